@@ -1,0 +1,22 @@
+using Shared.BusinessLogic.Web.Encargos;
+using System.Runtime.Serialization;
+using Shared.BusinessLogic.Web.Encargos.Errors;
+using Shared.BusinessLogic.Web.Encargos.Informe;
+using Shared.DataBase.Encargo;
+
+namespace Shared.BusinessLogic.Nacional.EncargosWS
+{
+    /// <summary>
+    /// Serialized under WCF data contract rules, so renaming a member changes the wire name and
+    /// breaks clients that still send the old name.
+    /// </summary>
+    [DataContract()]
+    public class LogEncargosWebRequest
+    {
+        [DataMember()]
+        public PeticionPostFirmaExpedienteBeanWebservice AltaRequest { get; set; }
+
+        [DataMember()]
+        public string Ruta { get; set; }
+    }
+}

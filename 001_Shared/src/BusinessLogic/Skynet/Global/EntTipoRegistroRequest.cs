@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.Serialization;
+using Generic.ModeledBusiness;
+using Shared.Tipos;
+using Generic.Validation;
+using System.Data;
+using Generic.Interfaces;
+
+
+namespace Shared.BusinessLogic.Skynet.Global
+{
+    /// <summary>
+    /// Request entity for a register type. Nombre is required and limited to 100 characters.
+    /// </summary>
+    [DataContract]
+    [Serializable]
+    public class EntTipoRegistroRequest : GenericModel, IDocumentacion
+    {
+        public EntTipoRegistroRequest()
+            : base()
+        {
+            // HasFiles is true, and auditing covers the entity plus Nombre and FechaBaja.
+            HasFiles = true;
+            Auditar = true;
+            this.Nombre.Auditar = true;
+            this.FechaBaja.Auditar = true;
+        }
+
+        private Field _Id = new Field("TipoRegistro.Id", DbType.Int32, TipoTablaBD.TipoRegistro, "Id", true,true,true,true); 
+        [DataMember]
+        public Field Id
+        {
+            get { return _Id; }
+            set { _Id = value; }
+        }
+
+        private Field _Nombre = new Field("TipoRegistro.Nombre", DbType.String, TipoTablaBD.TipoRegistro, "Nombre", false, false, false, true); 
+        [DataMember]
+        [RequiredFieldValidator]
+        [StringLengthValidator(100)]
+        public Field Nombre
+        {
+            get { return _Nombre; }
+            set { _Nombre = value; }
+        }
+
+        /// <summary>
+        /// FechaBaja has no validator, so leaving it empty passes validation.
+        /// </summary>
+        private Field _FechaBaja = new Field("TipoRegistro.FechaBaja", DbType.DateTime, TipoTablaBD.TipoRegistro, "FechaBaja", false, false, false, false); 
+        [DataMember]
+        public Field FechaBaja
+        {
+            get { return _FechaBaja; }
+            set { _FechaBaja = value; }
+        }
+        
+    }
+}

@@ -1,0 +1,23 @@
+namespace ELDEREL.Shared {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    
+    public class altaModifOperacionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://CommEntityWS/methods", Order=0)]
+        public ComEntidadAltaModifOperacionContainerResponseType ComEntidadAltaModifOperacionResponse;
+        
+        public altaModifOperacionResponse() {
+        }
+        
+        public altaModifOperacionResponse(ComEntidadAltaModifOperacionContainerResponseType ComEntidadAltaModifOperacionResponse)
+        {
+            this.ComEntidadAltaModifOperacionResponse = ComEntidadAltaModifOperacionResponse;
+        }
+    }
+}

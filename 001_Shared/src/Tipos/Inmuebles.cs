@@ -1,0 +1,11 @@
+namespace Shared.Tipos {
+    /// <summary>
+    /// Holds enum types for property management; it has no members of its own.
+    /// </summary>
+    public class Inmuebles {
+        public enum VersionGestion {
+            v1,
+            v2
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Shared.Tipos.Inmuebles
+{
+    public enum TipoFormaPagoSuplido : long { Transferencia, CartaDePago, Ventanilla}
+}

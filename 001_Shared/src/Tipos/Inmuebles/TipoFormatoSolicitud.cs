@@ -1,0 +1,4 @@
+namespace Shared.Tipos.Inmuebles
+{
+    public enum TipoFormatoSolicitud { CorreoElectronico, ValijaAdministrativa, CorreoOrdinario, Fax, WebOrganismo }
+}

@@ -1,0 +1,4 @@
+namespace Shared.Tipos.Inmuebles
+{
+    public enum TipoOrganismo { OrganismoOficial, Comunidad, AdministracionPublica, EmpresaServicio, ContactoInmueble}
+}

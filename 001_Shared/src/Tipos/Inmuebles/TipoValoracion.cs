@@ -1,0 +1,4 @@
+namespace Shared.Tipos.Inmuebles
+{
+    public enum TipoValoracion { Vacio, Mal, Regular, Bien }
+}

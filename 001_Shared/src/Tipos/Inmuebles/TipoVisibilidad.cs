@@ -1,0 +1,4 @@
+namespace Shared.Tipos.Inmuebles
+{
+    public enum TipoVisibilidad { Interna, Proveedor, Banco, Todos }
+}

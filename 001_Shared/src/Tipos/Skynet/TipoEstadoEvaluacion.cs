@@ -1,0 +1,9 @@
+namespace Shared.Tipos.Skynet
+{
+    public enum TipoEstadoEvaluacion
+    {
+        EnPruebas,
+        Apto,
+        NoApto
+    }
+}

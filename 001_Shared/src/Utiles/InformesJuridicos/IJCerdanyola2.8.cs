@@ -1,0 +1,8 @@
+using Shared.Excepciones;
+
+namespace Shared.Utiles.InformesJuridicos
+{
+    public partial class IJCerdanyola2 : UtilesProcesarNotas
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public partial class xmlFIRMA_FICHERO {
+    
+    private object fIRMAField;
+    
+    /// <remarks/>
+    public object FIRMA {
+        get {
+            return this.fIRMAField;
+        }
+        set {
+            this.fIRMAField = value;
+        }
+    }
+}
