@@ -28,7 +28,7 @@ namespace ELDEREL.Security.Shared.Logging
 
         }
 
-        public static void Log(string mensaje, string tipo, [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
+        public static void Log(string mensaje, string tipo = "", [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
         {
             string actorLog = Configuracion.GetItemValue("LogActive");
             if (!String.IsNullOrEmpty(actorLog) && Convert.ToBoolean(actorLog) && !String.IsNullOrEmpty(Configuracion.GetItemValue("LogFile")))
