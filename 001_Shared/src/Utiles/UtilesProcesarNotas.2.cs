@@ -1,8 +1,7 @@
-using ELDEREL.Generic.Excepciones;
+using Generic.Excepciones;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace Shared.Utiles {
     public partial class UtilesProcesarNotas {

@@ -4,12 +4,8 @@ using System.Text.RegularExpressions;
 
 namespace Shared.Utiles
 {
-    public class UtilesProcesarNotas
+    public partial class UtilesProcesarNotas
     {
-        protected const string separadorA = "-------------------------------------------------------------------------------";
-        protected const string DatoNoHallado = "Dato no hallado";
-        protected const string FincaLibreCargas = "Finca Libre Cargas";
-        protected const string FinCargas = "La finca de que se trata no tiene más cargas";
         /// <summary>
         /// Returns the volume number for the first layout the text matches, so branch order decides
         /// which layout wins when several markers appear. Any exception, including Substring with a

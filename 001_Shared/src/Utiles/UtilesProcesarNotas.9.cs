@@ -4,10 +4,8 @@ using System.Linq;
 
 namespace Shared.Utiles
 {
-    public class UtilesProcesarNotas
+    public partial class UtilesProcesarNotas
     {
-        protected const string DatoNoHallado = "Dato no hallado";
-        protected const int LongitudMaximaDescripcionBanco = 36;
 
         /// <summary>
         /// Finds the lender's name in a charge text. The first branch looks for BANCO, then GARRILIX,

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Shared.Utiles.InformesJuridicos;
-using System.Windows.Forms;
 using Shared.Utiles;
 
 namespace Shared.Utiles
@@ -583,21 +582,31 @@ namespace Shared.Utiles
                 // and that is only set by ExtraerTitularidades, so the charges step has to stay
                 // after the ownership step.
                 default:
-                    // Asientos pendientes de despacho
-                    pNota.AsientosPendientesDiario = this.ExtraerAsientosPendientesDiario(pNota);
-
-                    // Datos de inscripción de la finca (Al Tomo, Inscripción, E.Registral, etc.
-                    this.ExtraerDatosFinca(pNota);
-
-                    // Titularidad
-                    this.ExtraerTitularidades(pNota);
-
-                    // Estudiamos las cargas
-                    this.ExtraerCargas(pNota, pNota.Titularidad.Notario);
+                    pNota = this.Procesar(pNota);
                     break;
             }
             // Each office parser returns the note, and that value replaces pNota. The caller
             // should use the returned object, not assume that the object passed in was changed.
+            return pNota;
+        }
+
+        /// <summary>
+        /// The generic extraction (registradores.org layout). Offices without a parser of their
+        /// own inherit it; the parsers that have one hide it with their own Procesar.
+        /// </summary>
+        public NotaSimple Procesar(NotaSimple pNota)
+        {
+            // Asientos pendientes de despacho
+            pNota.AsientosPendientesDiario = this.ExtraerAsientosPendientesDiario(pNota);
+
+            // Datos de inscripción de la finca (Al Tomo, Inscripción, E.Registral, etc.
+            this.ExtraerDatosFinca(pNota);
+
+            // Titularidad
+            this.ExtraerTitularidades(pNota);
+
+            // Estudiamos las cargas
+            this.ExtraerCargas(pNota, pNota.Titularidad.Notario);
             return pNota;
         }
 
@@ -612,10 +621,10 @@ namespace Shared.Utiles
             string retorno = String.Empty;
             try
             {
-                // Searches a copy with newlines turned into spaces. The test is "> 0", so a
-                // heading found at index 0 is treated as absent and the result stays empty. A null
-                // note throws here and the catch returns the empty string.
-                if (nota.Replace('\n', ' ').IndexOf("Registrador de la Propiedad de") > 0)
+                // Searches a copy with newlines turned into spaces. The test is ">= 0", so a
+                // heading at the very start of the note is found too. A null note throws here
+                // and the catch returns the empty string.
+                if (nota.Replace('\n', ' ').IndexOf("Registrador de la Propiedad de") >= 0)
                 {
                     int posInicio = nota.Replace('\n', ' ').IndexOf("Registrador de la Propiedad de");
                     posInicio += "Registrador de la Propiedad de".Length;

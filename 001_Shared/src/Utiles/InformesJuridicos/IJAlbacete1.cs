@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.Objects;
 using System.Text.RegularExpressions;
 
 namespace Shared.Utiles.InformesJuridicos

@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.Informe;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -51,7 +51,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
 
-                pNota.DatosFinca = new Shared.DatosFinca();
+                pNota.DatosFinca = new Shared.Utiles.DatosFinca();
                 pNota.DatosFinca.DescripcionFinca = ExtraerDescripcionFinca(pNota.TextoCompleto);
                 pNota.DatosFinca.Coeficiente = ExtraerCoeficienteFinca(pNota.TextoCompleto);
                 pNota.DatosFinca.Direccion = ExtraerDireccionFinca(pNota.DatosFinca.DescripcionFinca);

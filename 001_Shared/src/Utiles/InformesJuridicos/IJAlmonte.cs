@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Tipos;
+using Generic.Tipos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Shared.Model.Customize;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Shared.Models;
-using Shared.Helpers;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Shared.Utiles.NotaSimple;
 
 namespace Shared.Utiles.InformesJuridicos
 {
@@ -991,7 +990,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Finding nothing is stored as DatoNoHallado, never as an empty string.
                 if (lTexto.Length == 0)
                 {
-                    lTexto = this.DatoNoHallado;
+                    lTexto = DatoNoHallado;
                 }
                 return lTexto.TrimEnd().TrimStart();
             }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Shared;
 using Shared.Utiles;
-using Shared.Dominio;
 #endregion
 
 namespace Shared.Utiles.InformesJuridicos

@@ -1,4 +1,3 @@
-using Shared.EntidadesGenericas.InformesJuridicos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

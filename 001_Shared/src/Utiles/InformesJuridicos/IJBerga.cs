@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Utiles;
+using Generic.Utiles;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +17,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// Fills the given note in place and returns that same instance; TextoCompleto is rewritten
         /// without the footer.
         /// </summary>
-        public Shared.NotaSimple Procesar(Shared.NotaSimple pNota)
+        public Shared.Utiles.NotaSimple Procesar(Shared.Utiles.NotaSimple pNota)
         {
             // Eliminamos la dirección de la pié de página
             pNota.TextoCompleto = Regex.Replace(pNota.TextoCompleto, @"http://www.registradores.org P[aá]g. \d+", "");
@@ -35,9 +35,9 @@ namespace Shared.Utiles.InformesJuridicos
             return pNota;
         }
 
-        private void ExtraerDatosFinca(Shared.NotaSimple pNota)
+        private void ExtraerDatosFinca(Shared.Utiles.NotaSimple pNota)
         {
-            pNota.DatosFinca = new Shared.DatosFinca();
+            pNota.DatosFinca = new Shared.Utiles.DatosFinca();
             
             // Descripción Finca
             pNota.DatosFinca.DescripcionFinca = ObtenerDescripcionFinca(pNota.TextoCompleto);
@@ -73,11 +73,11 @@ namespace Shared.Utiles.InformesJuridicos
             
         }
 
-        private void ExtraerTitularidades(Shared.NotaSimple pNota)
+        private void ExtraerTitularidades(Shared.Utiles.NotaSimple pNota)
         {
             string pBloqueTitularidades = ObtenerBloqueTitularidades(pNota.TextoCompleto);
 
-            pNota.Titularidad = new Shared.Titularidad();
+            pNota.Titularidad = new Shared.Utiles.Titularidad();
             // The block is flattened to one line for storage, but the raw block, still containing
             // newlines, is what gets passed to the field parsers below, because their patterns end
             // at "\n".
@@ -106,17 +106,17 @@ namespace Shared.Utiles.InformesJuridicos
         /// Builds one Cargas entry for each piece returned by SepararBloqueCargas; when there is no
         /// charges block, the list is left empty rather than null.
         /// </summary>
-        private void ExtraerCargas(Shared.NotaSimple pNota, string pNotarioTitular)
+        private void ExtraerCargas(Shared.Utiles.NotaSimple pNota, string pNotarioTitular)
         {
             try
             {
-                pNota.Cargas = new List<Shared.Cargas>();
+                pNota.Cargas = new List<Shared.Utiles.Cargas>();
                 pNota.BloqueCompletoCargas = ObtenerBloqueCargas(pNota.TextoCompleto);
                 var CargasSeparadas = SepararBloqueCargas(pNota.BloqueCompletoCargas);
-                Shared.Cargas carga;
+                Shared.Utiles.Cargas carga;
                 foreach (string strCarga in CargasSeparadas)
                 {
-                    carga = new Shared.Cargas();
+                    carga = new Shared.Utiles.Cargas();
                     carga.Capital = ObtenerCapitalCarga(strCarga);
                     carga.Costas = ObtenerCostasCarga(strCarga);
                     carga.Entidad = ObtenerBancoCarga(strCarga);
@@ -139,7 +139,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
         }
 
-        private string ExtraerAsientosPendientesDiario(Shared.NotaSimple pNota)
+        private string ExtraerAsientosPendientesDiario(Shared.Utiles.NotaSimple pNota)
         {
             return ObtenerBloqueAsientosPendientesDiario(pNota.TextoCompleto);
         }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using ELDEREL.Shared.Domain.Common.Calificaciones;
-using ELDEREL.Shared.Utiles.InformesJuridicos;
 
 namespace    Shared.Utiles.InformesJuridicos
 {

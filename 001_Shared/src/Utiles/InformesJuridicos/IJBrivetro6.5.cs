@@ -1,10 +1,6 @@
 namespace Shared.Utiles.InformesJuridicos
 {
     using System;
-    using iTextSharp.text.pdf;
-    using System.Windows.Forms;
-    using comunes;
-    using comunes.Datos;
 
     public partial class IJBrivetro6 : UtilesProcesarNotas
     {

@@ -1,4 +1,4 @@
-using ELDEREL.Generic;
+using Generic;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +11,7 @@ namespace Shared.Utiles.InformesJuridicos
     /// relies on the title list DefinicionTitulos and the end marker FinCargas, both inherited from
     /// UtilesProcesarNotas.
     /// </summary>
-    public class IJBrivetro6 : UtilesProcesarNotas
+    public partial class IJBrivetro6 : UtilesProcesarNotas
     {
         /// <summary>
         /// Tries one layout after another in a fixed order, and the first marker found decides the
@@ -24,6 +24,7 @@ namespace Shared.Utiles.InformesJuridicos
             List<string> listaBloquesCargasTmp = new List<string>(); // Aqui inicializamos la variable...
             
             List<int> indexes = new List<int>();
+            int posicion = 0;
             try
             {
                 #region Separar bloques
@@ -85,7 +86,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // The same offset carries on through every title search and into the
                     // own-charges section, so later searches start where earlier ones stopped.
-                    int posicion = 0;
+                    posicion = 0;
                     if (!cargasPorProcedencia.Contains("NO hay cargas registradas"))
                     {
                         indexes = new List<int>();

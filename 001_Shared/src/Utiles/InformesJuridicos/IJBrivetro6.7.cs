@@ -1,4 +1,3 @@
-using iTextSharp.text.pdf;
 using Shared.Utiles;
 using System;
 using System.Collections.Generic;

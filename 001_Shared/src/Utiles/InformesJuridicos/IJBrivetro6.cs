@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Shared.Utiles.InformesJuridicos
 {
-    public class IJBrivetro6 : UtilesProcesarNotas
+    public partial class IJBrivetro6 : UtilesProcesarNotas
     {
         /// <summary>
         /// The steps run in this order because ExtraerCargas reads pNota.Titularidad.Notario, which
@@ -35,10 +35,10 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.Titularidad.Folio = ObtenerFolio(bloqueDominioActual);
             // The fallback runs both when the block gives the not-found marker and when it gives
             // an empty string, since the helpers can return either.
-            if (pNota.Titularidad.Folio == this.DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
+            if (pNota.Titularidad.Folio == DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
                 pNota.Titularidad.Folio = ObtenerFolio(pNota.TextoCompleto);
             pNota.Titularidad.Tomo = ObtenerTomo(bloqueDominioActual);
-            if (pNota.Titularidad.Tomo == this.DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
+            if (pNota.Titularidad.Tomo == DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
                 pNota.Titularidad.Tomo = ObtenerTomo(pNota.TextoCompleto);
             pNota.Titularidad.Libro = ObtenerLibro(bloqueDominioActual);
             if (pNota.Titularidad.Libro == DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
@@ -80,34 +80,34 @@ namespace Shared.Utiles.InformesJuridicos
             bloqueCargas = bloqueCargas.Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
 
             pNota.BloqueCompletoCargas = bloqueCargas;
-            pNota.Cargas = new List<Entidades.Cargas>();
+            pNota.Cargas = new List<Shared.Utiles.Cargas>();
             // When no charges block is found, a single placeholder charge with every field set to
             // the not-found marker is added. Callers then see one entry instead of an empty list,
             // which keeps "could not read" apart from "no charges".
-            if (bloqueCargas == this.DatoNoHallado)
+            if (bloqueCargas == DatoNoHallado)
             {
-                pNota.Cargas.Add(new Entidades.Cargas()
+                pNota.Cargas.Add(new Shared.Utiles.Cargas()
                 {
-                    Entidad = this.DatoNoHallado,
-                    FechaEscritura = this.DatoNoHallado,
-                    FechaInscripcion = this.DatoNoHallado,
-                    Notario = this.DatoNoHallado,
-                    Titulo = this.DatoNoHallado,
-                    Descripcion = this.DatoNoHallado
+                    Entidad = DatoNoHallado,
+                    FechaEscritura = DatoNoHallado,
+                    FechaInscripcion = DatoNoHallado,
+                    Notario = DatoNoHallado,
+                    Titulo = DatoNoHallado,
+                    Descripcion = DatoNoHallado
                 });
                 return;
             }
 
             // A note free of charges returns with an empty list. The comparison with
             // NoHayCargasRegistradas ignores case, but the one with FincaLibreCargas is exact.
-            if (bloqueCargas == this.FincaLibreCargas || bloqueCargas.ToUpperInvariant() == NoHayCargasRegistradas.ToUpperInvariant())
+            if (bloqueCargas == FincaLibreCargas || bloqueCargas.ToUpperInvariant() == NoHayCargasRegistradas.ToUpperInvariant())
                 return;
 
             List<string> listadoCargas = SepararBloqueCargas(bloqueCargas);
 
             foreach (string cargaActual in listadoCargas)
             {
-                pNota.Cargas.Add(new Entidades.Cargas()
+                pNota.Cargas.Add(new Shared.Utiles.Cargas()
                 {
                     Hipoteca = CargaEsHipoteca(cargaActual),
                     Titulo = ObtenerTituloCarga(cargaActual),
@@ -547,7 +547,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (indFinal != -1)
                         result = pText.Substring(indInicial, (indFinal - indInicial)).Replace("\r\n", " ");
                     else
-                        result = this.DatoNoHallado;
+                        result = DatoNoHallado;
 
                 }
                 else if (pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase) != -1)

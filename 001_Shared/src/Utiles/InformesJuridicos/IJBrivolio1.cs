@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using ELDEREL.Generic;
+using Generic;
 
 namespace Shared.Utiles.InformesJuridicos
 {

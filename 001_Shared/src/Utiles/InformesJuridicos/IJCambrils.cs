@@ -55,15 +55,15 @@ namespace Shared.Utiles.InformesJuridicos
 			// Folio, tomo and libro are looked for in the ownership block first and only then in
 			// the whole text. The block lookup keeps the value tied to the owner's entry when the
 			// note holds several.
-			if ( pNota.Titularidad.Folio == this.DatoNoHallado || pNota.Titularidad.Folio.Length == 0 )
+			if ( pNota.Titularidad.Folio == DatoNoHallado || pNota.Titularidad.Folio.Length == 0 )
 				pNota.Titularidad.Folio = ObtenerFolio(pNota.TextoCompleto);
 			
 			pNota.Titularidad.Tomo = ObtenerTomo(lBloqueTitularidades);
-			if ( pNota.Titularidad.Tomo == this.DatoNoHallado || pNota.Titularidad.Tomo.Length == 0 )
+			if ( pNota.Titularidad.Tomo == DatoNoHallado || pNota.Titularidad.Tomo.Length == 0 )
 				pNota.Titularidad.Tomo = ObtenerTomo(pNota.TextoCompleto);
 			
 			pNota.Titularidad.Libro = ObtenerLibro(lBloqueTitularidades);
-            if (pNota.Titularidad.Libro == this.DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
+            if (pNota.Titularidad.Libro == DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
                 pNota.Titularidad.Libro = ObtenerLibro(pNota.TextoCompleto);
 		}
 
@@ -120,10 +120,10 @@ namespace Shared.Utiles.InformesJuridicos
             // When no charges block was found, one placeholder charge with every text field set to
             // DatoNoHallado is stored. The list is therefore never empty for that case, and
             // consumers can tell "not found" apart from "no charges".
-            if (lBloqueCargas == this.DatoNoHallado)
+            if (lBloqueCargas == DatoNoHallado)
                 pNota.Cargas.Add(new Cargas
                 {
-                    Entidad = this.DatoNoHallado,
+                    Entidad = DatoNoHallado,
                     FechaEscritura = DatoNoHallado,
                     FechaInscripcion = DatoNoHallado,
                     Notario = DatoNoHallado,
@@ -136,7 +136,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // marker nor the no-charges-registered text. That second check ignores case, so
                 // either wording leaves the list empty. An empty list is different from the single
                 // not-found entry added above.
-                if (lBloqueCargas != this.FincaLibreCargas && lBloqueCargas.ToUpperInvariant() != NoHayCargasRegistradas.ToUpperInvariant())
+                if (lBloqueCargas != FincaLibreCargas && lBloqueCargas.ToUpperInvariant() != NoHayCargasRegistradas.ToUpperInvariant())
                 {
                     List<string> lCargasSeparadas = SepararBloqueCargas(lBloqueCargas);
 
@@ -550,7 +550,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (lPos2 != -1)
                             lValorFinal = pText.Substring(lPos1, lPos2 - lPos1).Replace("\r\n", " ");
                         else
-                            lValorFinal = this.DatoNoHallado;
+                            lValorFinal = DatoNoHallado;
 					}
 					else if(pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase) != -1 )
 					{
@@ -1275,7 +1275,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (lPos2 != -1)
                             lValorFinal = pText.Substring(lPos1, lPos2 - lPos1);
                         else
-                            lValorFinal = this.DatoNoHallado;
+                            lValorFinal = DatoNoHallado;
                     }
                 }
                 else
@@ -1686,11 +1686,11 @@ namespace Shared.Utiles.InformesJuridicos
 				else
 				{
 					if(pText.IndexOf("Sin asientos pendientes\n") != -1 || pText.IndexOf("SIN ASIENTOS PENDIENTES\n") != -1)
-						lValorFinal = this.SinAsientosPendientes;
+						lValorFinal = SinAsientosPendientes;
 				}
 
 				if (lValorFinal.Length == 0)
-					lValorFinal = this.DatoNoHallado;
+					lValorFinal = DatoNoHallado;
 				
 				return lValorFinal.TrimEnd().TrimStart();
 			}

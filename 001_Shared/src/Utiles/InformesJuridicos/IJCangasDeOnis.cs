@@ -2,8 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.Diccionarios;
-using Shared.Extensions;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -105,7 +105,7 @@ namespace Shared.Utiles.InformesJuridicos
                 Regex regex_titulares = new Regex(@"(NOMBRE TITULAR).*?(?=\n___________________________________ CARGAS ____________________________________)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 TextoExverTitu = regex_titulares.Match(pTexto).ToString();
                 TextoExverTitu = TextoExverTitu.Replace(",----------------------------------------------------------------------", "");
-                TextoExverTitu = TextoExverTitu.Replace(this.separadorC, "");
+                TextoExverTitu = TextoExverTitu.Replace(separadorC, "");
                 return TextoExverTitu;
             }
             catch (Exception)

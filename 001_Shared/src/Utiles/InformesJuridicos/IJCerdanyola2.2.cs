@@ -4,7 +4,7 @@ using System;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using Shared.Utiles;
-using ELDEREL.Generic;
+using Generic;
 
 using System.Text.RegularExpressions;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 
 namespace Shared.Utiles.InformesJuridicos
 {

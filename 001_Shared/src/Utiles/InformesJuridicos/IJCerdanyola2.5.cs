@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -1,4 +1,3 @@
-using Shared.Excepciones;
 
 namespace Shared.Utiles.InformesJuridicos
 {

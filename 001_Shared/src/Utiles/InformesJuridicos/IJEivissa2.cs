@@ -212,7 +212,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                int direc_inicio, direc_fin;
+                int direc_inicio, direc_fin, fin_number;
                 if (pText.IndexOf("Vía Pública: ", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
                     direc_inicio = pText.IndexOf("Vía Pública: ", StringComparison.CurrentCultureIgnoreCase);
@@ -232,7 +232,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         direc_inicio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
                         direc_fin = -1;
-                        int fin_number = -1;
+                        fin_number = -1;
 
                         int calle = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
                         if ((calle != -1) && ((calle < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase)) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))

@@ -1782,7 +1782,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 listaPos.Add(0);
                                             // Positions are grouped, ordered and reduced to their
                                             // keys, so every cut point is used once and in order.
-                                            listaPos = listaPos.Cast<Int32>().GroupBy(i => new Congrua<Int32>(i)).OrderBy(agrup => agrup.Key.i).Select(agrup => agrup.Key.i).ToList<Int32>();
+                                            listaPos = listaPos.Cast<Int32>().GroupBy(i => new cg<Int32>(i)).OrderBy(agrup => agrup.Key.i).Select(agrup => agrup.Key.i).ToList<Int32>();
 
                                             for (int j = 0; j <= listaPos.Count - 1; j++)
                                             {

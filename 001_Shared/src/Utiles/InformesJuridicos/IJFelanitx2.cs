@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Collections.Generic;
-using Shared.Models;
 
 namespace Shared.Utiles.InformesJuridicos {
 	/// <summary>

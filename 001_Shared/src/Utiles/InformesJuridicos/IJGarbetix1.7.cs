@@ -1,11 +1,6 @@
-using Models.Generic;
-using Models.InformesJuridicos;
-using Repository;
-using Shared.Utiles.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 

@@ -1,5 +1,3 @@
-using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 using System;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;

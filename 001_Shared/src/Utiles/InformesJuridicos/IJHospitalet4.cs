@@ -1227,7 +1227,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // separadorC comes from the base class. When it is present, the next
                             // name starts right after it. Otherwise the next start is found after
                             // the next DNI/NIF (or DNI/CIF), at the following "y " or ", ".
-                            int auxSepA = pText.IndexOf(this.separadorC, sep);
+                            int auxSepA = pText.IndexOf(separadorC, sep);
                             if (auxSepA == -1)
                             {
                                 string dniNifAux;
@@ -1254,7 +1254,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     realizarBucle = false;
                             }
                             else
-                                ent = auxSepA + this.separadorC.Length;
+                                ent = auxSepA + separadorC.Length;
                         }
                         else
                             realizarBucle = false;

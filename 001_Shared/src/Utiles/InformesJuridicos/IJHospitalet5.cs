@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Shared.BLL;
-using Shared.Model;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Shared.Utiles.Helper;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Pro.Utiles;
+using Generic.Pro.Utiles;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -635,7 +635,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     if (datoNota.Length == 0)
-                        datoNota = this.DatoNoHallado;
+                        datoNota = DatoNoHallado;
                     else
                     {
                         // This branch returns early and trims only the trailing " , ". The newline
@@ -837,7 +837,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         else
                         {
-                            datoNota = this.DatoNoHallado;
+                            datoNota = DatoNoHallado;
                         }
                     }
                     else if (pText.IndexOf("-- T I T U L A R E S D E L A F I N C A --") != -1)

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.Modelos.Vistas;
-using Shared.Extends;
 using System.Text.RegularExpressions;
-using Shared.Modelos;
-using Shared.Repositorios;
 
 namespace Shared.Utiles.InformesJuridicos
 {

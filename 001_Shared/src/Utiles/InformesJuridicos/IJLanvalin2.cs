@@ -1,5 +1,3 @@
-using AutoMapper;
-using Shared.Utiles.CaracterizacionDocumentos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AutoMapper;
 using Generic;
 using System.Text.RegularExpressions;
 
@@ -47,7 +46,7 @@ namespace Shared.Utiles.InformesJuridicos
         {
             string bloqueTexto = ObtenerBloqueTitularidades(pNota.TextoCompleto);
 
-            pNota.Titularidad = new Shared.Utiles.InformesJuridicos.Titularidad();
+            pNota.Titularidad = new Shared.Utiles.Titularidad();
             // The stored block has line breaks turned into spaces, but the extractors below get
             // the raw block, because several owner patterns anchor on "\n".
             pNota.Titularidad.Bloque = bloqueTexto.Replace("\n", " ").Replace("\r", "");
@@ -115,7 +114,7 @@ namespace Shared.Utiles.InformesJuridicos
             // strings.
             try
             {
-                pNota.Cargas = new List<Shared.Utiles.InformesJuridicos.Cargas>();
+                pNota.Cargas = new List<Shared.Utiles.Cargas>();
 
                 // The full encumbrance block is kept on the note as well as split up, so the
                 // original wording can still be shown when splitting fails.
@@ -123,12 +122,12 @@ namespace Shared.Utiles.InformesJuridicos
                 // obtenemos del texto un fragmento de texto por cada carga
                 List<string> cachos = SepararBloqueCargas(pNota.BloqueCompletoCargas);
 
-                Shared.Utiles.InformesJuridicos.Cargas carga;
+                Shared.Utiles.Cargas carga;
 
                 foreach (string cacho in cachos)
                 {
                     // de cada carga obtenemos sus datos
-                    carga = new Shared.Utiles.InformesJuridicos.Cargas();
+                    carga = new Shared.Utiles.Cargas();
                     // Every encumbrance field below is read from this flattened text, so none of
                     // the per-encumbrance patterns can depend on "\n"; CargaEsHipoteca's
                     // "HIPOTECA\n" check therefore never matches here.

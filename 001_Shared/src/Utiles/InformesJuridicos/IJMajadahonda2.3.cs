@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using iTextSharp;
-using iTextSharp.text.pdf;
 using Shared.Utiles;
-using ELDEREL.Shared.Models;
-using iTextSharp.text.pdf.parser;
 
 namespace Shared.Utiles.InformesJuridicos
 {

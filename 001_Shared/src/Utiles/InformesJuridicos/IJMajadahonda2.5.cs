@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace Shared.Utiles.InformesJuridicos
 {
-    public class IJMajadahonda2 : UtilesProcesarNotas
+    public partial class IJMajadahonda2 : UtilesProcesarNotas
     {
         private List<string> SepararBloqueCargas(string pText)
         {

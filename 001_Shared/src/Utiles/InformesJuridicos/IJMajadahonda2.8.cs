@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using iTextSharp.text.pdf;
-using Shared.Utiles.TiposDatos;
-using UTILES;
 using Shared.Utiles;
-using ELDEREL.SourceCode.Utiles;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -1243,7 +1243,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Returns the first entry of DefinicionTitulos, in that list's order, found in the
                 // charge text without regard to case, in upper case. When none is found the result
                 // is null.
-                string lTitulo = UtilesProcesarNotas.DefinicionTitulos.Cast<string>().Where(titulo => pText.ToUpper().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).FirstOrDefault();
+                string lTitulo = DefinicionTitulos.Cast<string>().Where(titulo => pText.ToUpper().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).FirstOrDefault();
 
                 return lTitulo;
             }

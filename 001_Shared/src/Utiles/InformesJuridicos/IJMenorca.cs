@@ -1,4 +1,3 @@
-using Shared.Entities.Dtos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,13 +46,13 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.Titularidad.Folio = this.ObtenerFolio(resultTitularidad);
             // The fallback runs only on an empty value or DatoNoHallado. An error message from
             // ObtenerFolio is kept as it is.
-            if (pNota.Titularidad.Folio == this.DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
+            if (pNota.Titularidad.Folio == DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
                 pNota.Titularidad.Folio = this.ObtenerFolio(pNota.TextoCompleto);
             pNota.Titularidad.Tomo = this.ObtenerTomo(resultTitularidad);
-            if (pNota.Titularidad.Tomo == this.DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
+            if (pNota.Titularidad.Tomo == DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
                 pNota.Titularidad.Tomo = this.ObtenerTomo(pNota.TextoCompleto);
             pNota.Titularidad.Libro = this.ObtenerLibro(resultTitularidad);
-            if (pNota.Titularidad.Libro == this.DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
+            if (pNota.Titularidad.Libro == DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
                 pNota.Titularidad.Libro = this.ObtenerLibro(pNota.TextoCompleto);
         }
         /// <summary>
@@ -243,56 +242,56 @@ namespace Shared.Utiles.InformesJuridicos
                     if (Regex.Matches(pText, @"(?<=tiene\s+una\s+superf[ií]cie(\s+total\s+|(\s+|)(?!total))(constru[ií]da\s+|edificada\s+|)(\,\s+exclu[ií]da\s+la\s+rampa\,\s+|)(es\s+de|de(?!es))(\s+unos|(?!\s+unos)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=tiene\s+una\s+superf[ií]cie(\s+total\s+|(\s+|)(?!total))(constru[ií]da\s+|edificada\s+|)(\,\s+exclu[ií]da\s+la\s+rampa\,\s+|)(es\s+de|de(?!es))(\s+unos|(?!\s+unos)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da(\s+|)|edificada(\s+|)|)(\,|\;)\s+(y\s+|)en\s+.*?(es\s+de\s+|de\s+(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da(\s+|)|edificada(\s+|)|)(\,|\;)\s+(y\s+|)en\s+.*?(es\s+de\s+|de\s+(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da(\s+|)|edificada(\s+|)|)(\,|\;)\s+(y\s+|)en\s+.*?(es\s+de\s+|de\s+(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da|edificada)\s+(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da|edificada)\s+(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(constru[ií]da|edificada)\s+(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie\s+[uú]t(l|)il\s+(aproximada\s+|(?!aproximada))de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie\s+[uú]t(l|)il\s+(aproximada\s+|(?!aproximada))de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=superf[ií]cie\s+[uú]t(l|)il\s+(aproximada\s+|(?!aproximada))de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie\s+(aproximada\s+|(?!aproximada))(constru[ií]da\s+|(?!constru[ií]da\s+))(total\s+|(?!total\s+))(de|(?!de)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie\s+(aproximada\s+|(?!aproximada))(constru[ií]da\s+|(?!constru[ií]da\s+))(total\s+|(?!total\s+))(de|(?!de)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=superf[ií]cie\s+(aproximada\s+|(?!aproximada))(constru[ií]da\s+|(?!constru[ií]da\s+))(total\s+|(?!total\s+))(de|(?!de)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=de\s+superf[ií]cie\s+(aproximada|(?!aproximada)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=de\s+superf[ií]cie\s+(aproximada|(?!aproximada)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=de\s+superf[ií]cie\s+(aproximada|(?!aproximada)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Count == 1)
                         result = Regex.Match(pText, @"(?<=superf[ií]cie(\s+total\s+|\s+(?!total))(aproximada\s+|)(es\s+de|de(?!es)))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=mide(\s+aproximadamente|(?!\s+aproximadamente))(.*?\,\s+o\s+sea\,|))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft))
                 {
                     if (Regex.Matches(pText, @"(?<=mide(\s+aproximadamente|(?!\s+aproximadamente))(.*?\,\s+o\s+sea\,|))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Count == 1)
                         result = Regex.Match(pText, @"(?<=mide(\s+aproximadamente|(?!\s+aproximadamente))(.*?\,\s+o\s+sea\,|))(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=(superf[ií]cie(\s+|)(\:|\.(\-|(?!\-)))(\s+Ocupa|(?!\s+Ocupa))|\,\s+y)).*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²)(?=(\s+constru|(?>!(\s+constru|\s+[uú]ti|\s+de))|\,|\;|\.(?!\d+)))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft))
                 {
@@ -300,7 +299,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (m.Count == 1)
                         result = Regex.Match(pText, @"(?<=(superf[ií]cie(\s+|)(\:|\.(\-|(?!\-)))(\s+Ocupa|(?!\s+Ocupa))|\,\s+y)).*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²)(?=(\s+constru|(?>!(\s+constru|\s+[uú]ti|\s+de))|\,|\;|\.(?!\d+)))", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 result = result.Replace("\n", " ");
                 result = result.Replace("\r", "");
@@ -347,7 +346,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (m.Count == 1)
                         result = Regex.Match(pText, @"(?<=CUOTA\s+DE\s+PARTICIPACI[OÓ]N(\s+|)(\:|\.(\-|(?!\-))).*?\s+de).*?(?<=%|por\s+ciento)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=CUOTA(\s+|)(DE\s+PARTICIPACI[OÓ]N|(?!DE\s+PARTICIPACI[OÓ]N))(\s+|)(\:|\.(\-|(?!\-)))(.*?\s+de|)).*?(?<=%|por\s+ciento)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft))
                 {
@@ -355,7 +354,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (m.Count == 1)
                         result = Regex.Match(pText, @"(?<=CUOTA(\s+|)(DE\s+PARTICIPACI[OÓ]N|(?!DE\s+PARTICIPACI[OÓ]N))(\s+|)(\:|\.(\-|(?!\-)))(.*?\s+de|)).*?(?<=%|por\s+ciento)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=CUOTA(\s+|)(\:|\.(\-|(?!\-))).*?\s+de).*?(?<=%|por\s+ciento)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft))
                 {
@@ -363,7 +362,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (m.Count == 1)
                         result = Regex.Match(pText, @"(?<=CUOTA(\s+|)(\:|\.(\-|(?!\-))).*?\s+de).*?(?<=%|por\s+ciento)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=(cuota|coeficiente)\s+(es\s+|(?!es\s+))(de\s+|(?!de\s+))).*?(por\s+ciento|%)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
                 {
@@ -371,7 +370,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (m.Count == 1)
                         result = Regex.Match(pText, @"(?<=(cuota|coeficiente)\s+(es\s+|(?!es\s+))(de\s+|(?!de\s+))).*?(por\s+ciento|%)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     else
-                        result = this.DatoMultiple;
+                        result = DatoMultiple;
                 }
                 result = result.Replace("\n", " ");
                 result = result.Replace("\r", "");
@@ -664,7 +663,7 @@ namespace Shared.Utiles.InformesJuridicos
                 List<string> result = new List<string>();
                 // If any "free of charges" phrase appears anywhere in the block, it is treated as
                 // having no charges and an empty list is returned. The comparison ignores case.
-                if (pText.ToUpperInvariant().IndexOf(this.FincaLibreCargas.ToUpperInvariant()) == -1 && pText.ToUpperInvariant().IndexOf(this.NoHayCargasRegistradas.ToUpperInvariant()) == -1 && pText.ToUpperInvariant().IndexOf("LIBRE DE CARGAS") == -1)
+                if (pText.ToUpperInvariant().IndexOf(FincaLibreCargas.ToUpperInvariant()) == -1 && pText.ToUpperInvariant().IndexOf(NoHayCargasRegistradas.ToUpperInvariant()) == -1 && pText.ToUpperInvariant().IndexOf("LIBRE DE CARGAS") == -1)
                 {
                     // Case-sensitive: headings are matched only in the capitalisations listed.
                     // Text before the first heading is not returned.
@@ -942,7 +941,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // DatoNoHallado is set here, so callers never receive an empty string from this
                 // method except on error text.
                 if (result.Length == 0)
-                    result = this.DatoNoHallado;
+                    result = DatoNoHallado;
                 return result.TrimEnd().TrimStart();
             }
             catch (Exception)

@@ -226,19 +226,19 @@ namespace Shared.Utiles.InformesJuridicos {
                     } else {
                         // DatoMultiple marks ambiguity. Any figure is then left for a person to
                         // read from the description.
-                        vSuperficieConstruida = this.DatoMultiple;
+                        vSuperficieConstruida = DatoMultiple;
                     }
                 } else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie [uú]til (aproximada\s+|)de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie [uú]til (aproximada\s+|)de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Count == 1) {
                         vSuperficieConstruida = Regex.Match(pText, @"(?<=superf[ií]cie [uú]til (aproximada\s+|)de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
                     } else {
-                        vSuperficieConstruida = this.DatoMultiple;
+                        vSuperficieConstruida = DatoMultiple;
                     }
                 } else if (Regex.IsMatch(pText, @"(?<=superf[ií]cie\s+de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
                     if (Regex.Matches(pText, @"(?<=superf[ií]cie\s+de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Count == 1) {
                         vSuperficieConstruida = Regex.Match(pText, @"(?<=superf[ií]cie\s+de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
                     } else {
-                        vSuperficieConstruida = this.DatoMultiple;
+                        vSuperficieConstruida = DatoMultiple;
                     }
                 }
                 return vSuperficieConstruida.TrimEnd().TrimStart();
@@ -284,28 +284,28 @@ namespace Shared.Utiles.InformesJuridicos {
                     if (vCoficienteCollectionTmp.Count == 1) {
                         vCoeficienteFinca = Regex.Match(pText, @"(?<=(CUOTA|COEFICIENTE):).*?(por ciento)", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
                     } else {
-                        vCoeficienteFinca = this.DatoMultiple;
+                        vCoeficienteFinca = DatoMultiple;
                     }
                 } else if (Regex.IsMatch(pText, @"(?<=(coeficiente|cuota)\s+de\s+participaci[oó]n.*?del).*?(?<=(por\s+ciento|%))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
                     vCoficienteCollectionTmp = Regex.Matches(pText, @"(?<=(coeficiente|cuota)\s+de\s+participaci[oó]n.*?del).*?(?<=(por\s+ciento|%))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase);
                     if (vCoficienteCollectionTmp.Count == 1) {
                         vCoeficienteFinca = Regex.Match(pText, @"(?<=(coeficiente|cuota)\s+de\s+participaci[oó]n.*?del).*?(?<=(por\s+ciento|%))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
                     } else {
-                        vCoeficienteFinca = this.DatoMultiple;
+                        vCoeficienteFinca = DatoMultiple;
                     }
                 } else if (Regex.IsMatch(pText, @"(?<=(cuota|coeficiente).*?(de\s+))([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \.\,\-0-9]{1,})(POR\s+CIENTO|%)", RegexOptions.Compiled | RegexOptions.Singleline)) {
                     vCoficienteCollectionTmp = Regex.Matches(pText, @"(?<=(cuota|coeficiente).*?(de\s+))([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \.\,\-0-9]{1,})(POR\s+CIENTO|%)", RegexOptions.Compiled | RegexOptions.Singleline);
                     if (vCoficienteCollectionTmp.Count == 1) {
                         vCoeficienteFinca = Regex.Match(pText, @"(?<=(cuota|coeficiente).*?(de\s+))([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \.\,\-0-9]{1,})(POR\s+CIENTO|%)", RegexOptions.Compiled | RegexOptions.Singleline).Value;
                     } else {
-                        vCoeficienteFinca = this.DatoMultiple;
+                        vCoeficienteFinca = DatoMultiple;
                     }
                 } else if (Regex.IsMatch(pText, @"(?<=(cuota|coeficiente)\s+(del|de(?!l))).*?(por\s+ciento|%)", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase)) {
                     vCoficienteCollectionTmp = Regex.Matches(pText, @"(?<=(cuota|coeficiente)\s+(del|de(?!l))).*?(por\s+ciento|%)", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase);
                     if (vCoficienteCollectionTmp.Count == 1) {
                         vCoeficienteFinca = Regex.Match(pText, @"(?<=(cuota|coeficiente)\s+(del|de(?!l))).*?(por\s+ciento|%)", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
                     } else {
-                        vCoeficienteFinca = this.DatoMultiple;
+                        vCoeficienteFinca = DatoMultiple;
                     }
                 }
                 // This method uses Trim() and not the TrimEnd/TrimStart pair, and the result is

@@ -1,4 +1,3 @@
-using ELDEREL.Shared.Data.Informes;
 using System;
 using System.Collections.Generic;
 using System.Linq;

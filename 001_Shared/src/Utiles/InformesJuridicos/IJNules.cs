@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Drawing.Imaging;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
-using AutoMapper;
 
 namespace Shared.Utiles.InformesJuridicos
 {

@@ -1,23 +1,9 @@
 using System;
 using System.Text.RegularExpressions;
-using Shared.Servicios;
 using System.Linq;
-using AutoMapper;
-using Grupo3Generic.Utiles;
-using Britevo.Utiles.Help;
 using System.Net.Mail;
-using Grupo3Generic.Entities.ClienteActual;
-using Grupo3Generic.Entities.OrdenEntity;
-using Grupo3Generic.Utiles.Help;
-using Grupo3Generic.Entities.NotesEntity;
-using Grupo3Generic.Entities.EstudiosIJ;
-using Britevo.Informes_Juridicos.Nules;
-using Britevo.Informes_Juridicos.Help;
 using System.Collections.Generic;
 using System.Data;
-using Britevo.Informes_Juridicos.Maths;
-using iTextSharp.text.pdf;
-using Grupo3Generic.Entities.PdfNoteEntity;
 
 namespace Shared.Utiles.InformesJuridicos {
     public class IJNules3 : UtilesProcesarNotas {

@@ -44,7 +44,7 @@ namespace Shared.Utiles.InformesJuridicos
         {
             string bloqueTitularidades = ObtenerBloqueTitularidades(pNota.TextoCompleto);
 
-            pNota.Titularidad = new Shared.Titularidad();
+            pNota.Titularidad = new Shared.Utiles.Titularidad();
             pNota.Titularidad.Bloque = bloqueTitularidades;
             pNota.Titularidad.Titulares = ObtenerTitulares(bloqueTitularidades);
             pNota.Titularidad.Fecha = ObtenerFecha(bloqueTitularidades);
@@ -114,7 +114,7 @@ namespace Shared.Utiles.InformesJuridicos
             //Compruebo que me haya encontrado el bloque de cargas
             if (bloqueCargas == DatoNoHallado)
                 //No me ha encontrado el bloque de cargas, pero mostraré un objeto con los datos no hallados
-                pNota.Cargas.Add(new Shared.Cargas() { Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado, Notario = DatoNoHallado, Titulo = DatoNoHallado, Descripcion = DatoNoHallado });
+                pNota.Cargas.Add(new Shared.Utiles.Cargas() { Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado, Notario = DatoNoHallado, Titulo = DatoNoHallado, Descripcion = DatoNoHallado });
             else
             {
                 // The no-charges text is compared without regard to case, while FincaLibreCargas

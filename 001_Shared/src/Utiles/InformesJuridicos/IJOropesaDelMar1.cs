@@ -1,8 +1,6 @@
-using Shared.Utiles.Belrelix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Utiles;
 
 namespace Shared.Utiles.InformesJuridicos
 {
@@ -112,7 +110,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pNota.BloqueCompletoCargas = ExtraerBloqueCargas(pNota.TextoCompleto);
                 // This empty list is always replaced on the next line, so the assignment has no
                 // effect of its own.
-                pNota.Cargas = new List<Shared.Cargas>();
+                pNota.Cargas = new List<Shared.Utiles.Cargas>();
                 pNota.Cargas = ExtraerCargas(pNota.BloqueCompletoCargas);
             }
             catch (Exception ex)
@@ -673,11 +671,11 @@ namespace Shared.Utiles.InformesJuridicos
         /// Método que extrae todo las diferentes cargas.
         /// </summary>
         /// <returns></returns>
-        private List<Shared.Cargas> ExtraerCargas(string pCargas)
+        private List<Shared.Utiles.Cargas> ExtraerCargas(string pCargas)
         {
             try
             {
-                List<Shared.Cargas> ListaCargas = new List<Shared.Cargas>();
+                List<Shared.Utiles.Cargas> ListaCargas = new List<Shared.Utiles.Cargas>();
                 //Comenzamos a extraer todas las cargas que hay.
                 System.Text.RegularExpressions.Regex regexCargas = new System.Text.RegularExpressions.Regex
                     (@"(\nHIPOTECA|\nGRAVADA CON|\nMODIFICACION DE HIPOTECA|\nAFECTA CON CARACTER|\nDe PROCEDENCIA|\nCONDICION SUSPENSIVA:).*?(?=\nMODIFICACION DE HIPOTECA|\nCONDICION SUSPENSIVA:|\nHIPOTECA|\n___________________________________________________\n_____________________________________________\n|\n_____________________________________________\n)",
@@ -695,7 +693,7 @@ namespace Shared.Utiles.InformesJuridicos
                     textoBloqueCarga = textoBloqueCarga.Replace("___________________________________________________", "");
                     if (textoBloqueCarga.Length > 0)
                     {
-                        Shared.Cargas carga = new Shared.Cargas();
+                        Shared.Utiles.Cargas carga = new Shared.Utiles.Cargas();
                         carga.Descripcion = textoBloqueCarga;
                         carga.Capital = ObtenerCapital(textoBloqueCarga);
                         carga.Entidad = ObtenerBancoCarga(textoBloqueCarga);

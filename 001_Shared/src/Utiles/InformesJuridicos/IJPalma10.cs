@@ -1,4 +1,3 @@
-using Shared.Utiles.Principal;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace Shared.Utiles.InformesJuridicos
 {
-	public class IJPicassent2 : Shared.Utiles.InformesJuridicos.UtilesProcesarNotas
+	public class IJPicassent2 : Shared.Utiles.UtilesProcesarNotas
 	{
 		public NotaSimple Procesar(NotaSimple pNota)
 		{

@@ -1,10 +1,9 @@
-using ELDEREL.Generic.Lorroza.Servicios;
+using Generic.Lorroza.Servicios;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 
 namespace Shared.Utiles.InformesJuridicos
 

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDEREL.Generic.Exceptions;
-using Shared.Utiles.ExtractorDatos;
+using Generic.Exceptions;
 using System.Text.RegularExpressions;
 
 namespace Shared.Utiles.InformesJuridicos

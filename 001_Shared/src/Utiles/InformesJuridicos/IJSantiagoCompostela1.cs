@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Config.Settings;
+using Generic.Config.Settings;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

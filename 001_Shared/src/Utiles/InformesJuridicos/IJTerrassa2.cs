@@ -40,13 +40,13 @@ namespace Shared.Utiles.InformesJuridicos
             // A failed lookup inside the block can return "" or DatoNoHallado. Both trigger the
             // retry on the full text. The "Error" strings from the catch do not, and are kept as
             // they are.
-            if (pNota.Titularidad.Folio == Shared.Utiles.InformesJuridicos.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
+            if (pNota.Titularidad.Folio == Shared.Utiles.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Folio.Length == 0)
                 pNota.Titularidad.Folio = ObtenerFolio(pNota.TextoCompleto);
             pNota.Titularidad.Tomo = ObtenerTomo(textoTitularidad);
-            if (pNota.Titularidad.Tomo == Shared.Utiles.InformesJuridicos.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
+            if (pNota.Titularidad.Tomo == Shared.Utiles.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Tomo.Length == 0)
                 pNota.Titularidad.Tomo = ObtenerTomo(pNota.TextoCompleto);
             pNota.Titularidad.Libro = ObtenerLibro(textoTitularidad);
-            if (pNota.Titularidad.Libro == Shared.Utiles.InformesJuridicos.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
+            if (pNota.Titularidad.Libro == Shared.Utiles.UtilesProcesarNotas.DatoNoHallado || pNota.Titularidad.Libro.Length == 0)
                 pNota.Titularidad.Libro = ObtenerLibro(pNota.TextoCompleto);
         }
 

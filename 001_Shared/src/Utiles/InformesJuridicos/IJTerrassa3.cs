@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using System.Windows.Forms;
 
 namespace Shared.Utiles.InformesJuridicos
 {
@@ -1176,7 +1175,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (!_valor.Contains(_txtValor))
                                     _valor += _txtValor + "; ";
 
-                                Int32 Sep = pText.IndexOf(this.separadorC, _end);
+                                Int32 Sep = pText.IndexOf(separadorC, _end);
 
                                 if (Sep == -1)
                                 {
@@ -1203,7 +1202,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         _continuar = false;
                                 }
                                 else
-                                    _init = Sep + this.separadorC.Length;
+                                    _init = Sep + separadorC.Length;
                             }
                             else
                                 _continuar = false;

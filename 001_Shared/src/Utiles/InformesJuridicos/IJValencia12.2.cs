@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 
 namespace Shared.Utiles.InformesJuridicos {
-    public class IJValencia12 : UtilesProcesarNotas {
+    public partial class IJValencia12 : UtilesProcesarNotas {
 
         #region Datos
         // Obtiene la parte de la descripción de la finca del pText

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.Datos.RegistroPublico;
 using System.Text.RegularExpressions;
 using Generic.Activos.General;
-using System.Windows.Forms;
 using Generic.Negocio.General;
 
 

@@ -2754,7 +2754,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                             carga = carga.Replace("- Carga de procedencia por .", "").Trim() + ".";
                                                             if (esTitulo)
                                                             {
-                                                                var cargaTmp = carga.Replace(":", " ").Replace("Una ", "").Trim();
+                                                                cargaTmp = carga.Replace(":", " ").Replace("Una ", "").Trim();
                                                                 lstIndices = new System.Collections.Generic.List<int>();
                                                                 foreach (var titulo in DefinicionTitulos)
                                                                 {

@@ -1,5 +1,4 @@
 using System;
-using Utiles;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

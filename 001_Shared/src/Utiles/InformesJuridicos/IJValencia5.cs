@@ -1,4 +1,4 @@
-using ELDEREL.Generic;
+using Generic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

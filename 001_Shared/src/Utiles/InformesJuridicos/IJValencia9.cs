@@ -106,13 +106,13 @@ namespace Shared.Utiles.InformesJuridicos
             // The list is always replaced, so a NotaSimple processed twice does not pile up
             // charges. A free property, or a missing "SIN MAS CARGAS" end marker, leaves the list
             // empty.
-            pNota.Cargas = new List<Shared.Utiles.InformesJuridicos.Cargas>();
+            pNota.Cargas = new List<Shared.Utiles.Cargas>();
             pNota.BloqueCompletoCargas = ObtenerBloqueCargas(pNota.TextoCompleto);
             List<string> Cargas = SepararBloqueCargas(pNota.BloqueCompletoCargas);
-            Shared.Utiles.InformesJuridicos.Cargas Carga;
+            Shared.Utiles.Cargas Carga;
             foreach (string Texto in Cargas)
             {
-                Carga = new Shared.Utiles.InformesJuridicos.Cargas();
+                Carga = new Shared.Utiles.Cargas();
                 // Every charge extractor below works on the flattened single-line text. Patterns
                 // that look for "\n" therefore do not match inside a charge.
                 Carga.Descripcion = Texto.Replace("\n", " ").Replace("\r", "");

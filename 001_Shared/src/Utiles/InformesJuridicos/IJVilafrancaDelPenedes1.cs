@@ -1,4 +1,3 @@
-using ELDEREL.Dominio.NotasSimples;
 using System;
 using System.Collections.Generic;
 using System.Linq;

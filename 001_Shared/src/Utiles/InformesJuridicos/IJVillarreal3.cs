@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
-using Shared.Utiles.NotasSimples;
 
 namespace Shared.Utiles.InformesJuridicos
 {

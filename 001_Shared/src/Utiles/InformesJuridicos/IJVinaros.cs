@@ -2440,7 +2440,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Single-piece layout: the block is handled line by line after dropping
                         // lines that are just "-".
-                        listaBloquesCargasTmp = pText.Split(new[] { "\n" }).ToList();
+                        listaBloquesCargasTmp = pText.Split(new[] { "\n" }, StringSplitOptions.None).ToList();
                         listaBloquesCargasTmp =
                             (from cadaCarga in listaBloquesCargasTmp.ToList().Cast<String>()
                              where cadaCarga.Trim() != "-"

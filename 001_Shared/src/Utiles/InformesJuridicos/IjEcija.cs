@@ -4,7 +4,7 @@ namespace Shared.Utiles.InformesJuridicos
     using System.Collections.Generic;
     using System.Linq;
     using System.Text.RegularExpressions;
-    using ELDEREL.Generic.Extensions;
+    using Generic.Extensions;
 
     public class IJEcija : UtilesProcesarNotas
     {
@@ -873,8 +873,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 var resultado = new List<string>();
-                if (pText.ToUpperInvariant().IndexOf(this.FincaLibreCargas.ToUpperInvariant()) == -1 &&
-                    pText.ToUpperInvariant().IndexOf(this.NoHayCargasRegistradas.ToUpperInvariant()) == -1 &&
+                if (pText.ToUpperInvariant().IndexOf(FincaLibreCargas.ToUpperInvariant()) == -1 &&
+                    pText.ToUpperInvariant().IndexOf(NoHayCargasRegistradas.ToUpperInvariant()) == -1 &&
                     pText.ToUpperInvariant().IndexOf("LIBRE DE CARGAS") == -1)
                 {
                     // Each entry runs from a keyword at the start of a line (HIPOTECA, AFECCIÓN,

@@ -1,0 +1,7 @@
+namespace Shared.Utiles.InformesJuridicos
+{
+    // No parser of its own: runs the generic extraction of UtilesProcesarNotas.Procesar.
+    public class IJSagunt2 : UtilesProcesarNotas
+    {
+    }
+}
