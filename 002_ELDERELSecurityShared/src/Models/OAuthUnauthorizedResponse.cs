@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Formatting;
+using System.Net.Http.Headers;
 using System.Web.Http;
 
 namespace ELDEREL.Security.Shared.Models
@@ -16,7 +17,7 @@ namespace ELDEREL.Security.Shared.Models
                 wwwAuthorization += $", error_description=\"{_errorDescription}\"";
 
             StatusCode = HttpStatusCode.Unauthorized;
-            Headers.Add("Bearer", wwwAuthorization);
+            Headers.WwwAuthenticate.Add(new AuthenticationHeaderValue("Bearer", wwwAuthorization));
             Content = new ObjectContent<HttpError>(new HttpError(_errorDescription), new JsonMediaTypeFormatter(), "application/json");
         }
     }
