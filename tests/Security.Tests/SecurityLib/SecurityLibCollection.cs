@@ -6,7 +6,7 @@ namespace Security.Tests.SecurityLib
     /// The Security library keeps its settings in the static Configuracion: its tests run one at a time.
     /// </summary>
     [CollectionDefinition(Name, DisableParallelization = true)]
-    public class SecurityLibCollection
+    public class SecurityLibCollection : ICollectionFixture<AspNetHostFixture>
     {
         public const string Name = "SecurityLib";
     }
