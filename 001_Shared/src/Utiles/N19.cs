@@ -35,9 +35,8 @@ namespace Shared.Utiles
             RegistrosCabeceraPresentador[0].Campos.Add(new TextField(68, "", "Libre 2 Presentador"));
             RegistrosCabeceraPresentador[0].Campos.Add(new TextField(88, "", "Entidad"));
             RegistrosCabeceraPresentador[0].Campos.Add(new TextField(92, "", "Oficina"));
-            // This field is added after Oficina but starts at an earlier column. The index for
-            // each setter follows the order of the Add calls, not the column order.
-            RegistrosCabeceraPresentador[0].Campos.Add(new TextField(86, "", "Libre 3 Presentador"));
+            // Libre 3 follows Oficina (92-95) at column 96, as in the general-total record.
+            RegistrosCabeceraPresentador[0].Campos.Add(new TextField(96, "", "Libre 3 Presentador"));
             RegistrosCabeceraPresentador[0].Campos.Add(new TextField(108, "", "Libre 4 Presentador"));
             RegistrosCabeceraPresentador[0].Campos.Add(new TextField(148, "", "Libre 5 Presentador"));
 
