@@ -49,7 +49,7 @@ namespace Shared.Utiles
             RegistrosTotalesAcreedorFechaCobro.Add(new TextLine(600, ' '));
             RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(0, "04", "Codigo registro"));
             RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(2, "", "Id. Acreedor"));
-            RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(33, "", "Fecha de cobro"));
+            RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(37, "", "Fecha de cobro"));
             RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(45, "", "Total Importes"));
             RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(62, "", "Numero de adeudos"));
             RegistrosTotalesAcreedorFechaCobro[0].Campos.Add(new TextField(70, "", "Total Registros"));
@@ -216,7 +216,7 @@ namespace Shared.Utiles
             {
                 if (pFilterCodReg != null)
                 {
-                    if (item.RegistrosIndividualAdeudos[0].Campos[0].ToString() == pFilterCodReg.ToString())
+                    if (item.RegistrosIndividualAdeudos[0].Campos[0].Valor == pFilterCodReg.ToString())
                         registros += 1;
                 }
                 else
