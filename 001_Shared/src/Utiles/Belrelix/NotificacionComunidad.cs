@@ -67,6 +67,7 @@ namespace Shared.Utiles.Belrelix
             _NotificacionComunidad.Campos.Add(new TextField(500, string.Concat(Enumerable.Repeat(" ", 80)), "DescripcionError"));
             // Filler occupies offsets 580 to 697.
             _NotificacionComunidad.Campos.Add(new TextField(580, string.Concat(Enumerable.Repeat(" ", 118)), "Filler"));
+            _NotificacionComunidad.Campos.Add(new TextField(698, "", "CaracteresFinRegistro"));
         }
 
         /// <summary>

@@ -70,8 +70,9 @@ namespace Shared.Utiles.Belrelix
             this._NotificacionRefCatastral.Campos.Add(new TextField(184, String.Concat(Enumerable.Repeat(" ", 110)), "TextoComentario"));
             this._NotificacionRefCatastral.Campos.Add(new TextField(294, String.Concat(Enumerable.Repeat(" ", 80)), "DescripcionError"));
             // The filler starts at 374 and is 122 wide, so it ends at 496, short of the line width
-            // of 499.
+            // of 499; the two end-of-record characters close the line at 497.
             this._NotificacionRefCatastral.Campos.Add(new TextField(374, String.Concat(Enumerable.Repeat(" ", 122)), "Filler"));
+            this._NotificacionRefCatastral.Campos.Add(new TextField(497, "", "CaracteresFinRegistro"));
         }
 
         public TextLine BelrelixNotificacionRefCatastral
@@ -187,15 +188,11 @@ namespace Shared.Utiles.Belrelix
                 this._NotificacionRefCatastral.Campos[14].Valor = value;
             }
         }
-        /// <summary>
-        /// This setter writes index 15, the field declared as "Filler", and not a separate
-        /// end-of-record field.
-        /// </summary>
         public string CaracteresFinRegistro
         {
             set
             {
-                this._NotificacionRefCatastral.Campos[15].Valor = value;
+                this._NotificacionRefCatastral.Campos[16].Valor = value;
             }
         }
 
