@@ -1,4 +1,3 @@
-using Shared.Generico;
 using System;
 using System.Net.NetworkInformation;
 using System.ServiceModel;
