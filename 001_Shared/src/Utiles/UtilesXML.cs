@@ -50,9 +50,9 @@ namespace Shared.Utiles
        {
            try
            {
-               // An empty target namespace is passed here, so the namespace declared inside the
+               // A null target namespace is passed here, so the namespace declared inside the
                // schema is used.
-               return Validar(pRutaXML, "", pArchivoXSD);
+               return Validar(pRutaXML, null, pArchivoXSD);
 
            }
            catch (Exception ex)
