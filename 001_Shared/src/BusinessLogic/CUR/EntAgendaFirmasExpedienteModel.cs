@@ -1,7 +1,5 @@
 using System;
 using Shared.Tipos;
-using Comun.Utilidades.Helpers;
-using AutoMapper;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.BusinessLogic.CUR;
@@ -11,7 +9,6 @@ using Generic.ModeledBusiness;
 using Generic.ModeledBusiness.Interface;
 using Generic.Constants.Notificaciones;
 using Generic.ModeledBusiness.Data;
-using Shared.Tipos.DescripcionCUR;
 
 namespace Shared.BusinessLogic.CUR
 {

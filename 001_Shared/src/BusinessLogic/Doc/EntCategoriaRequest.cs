@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Shared.Tipos;
-using Comun.Utilidades.Helpers;
-using AutoMapper;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.BusinessLogic.CUR;

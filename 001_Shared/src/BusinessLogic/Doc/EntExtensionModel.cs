@@ -1,7 +1,5 @@
 using System;
 using Shared.Tipos;
-using Comun.Utilidades.Helpers;
-using AutoMapper;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.BusinessLogic.CUR;

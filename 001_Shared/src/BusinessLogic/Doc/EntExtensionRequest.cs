@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using Shared.Tipos;
-using Comun.Utilidades.Helpers;
-using AutoMapper;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.BusinessLogic.CUR;

@@ -6,7 +6,6 @@ namespace Shared.BusinessLogic.Gen
     using Generic;
     using Generic.ModeledBusiness;
     using Generic.Validation;
-    using Shared.BusinessLogic.Gen.Files;
     using System.Collections.Generic;
     using Shared.Tipos;
     using Shared.Tipos.GEN;

@@ -1,5 +1,4 @@
 using Generic.ModeledBusiness;
-using Shared.Publicos;
 using Shared.Tipos;
 using System;
 using System.Runtime.Serialization;

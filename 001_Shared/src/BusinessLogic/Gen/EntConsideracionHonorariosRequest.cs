@@ -1,4 +1,3 @@
-using Shared.Publicos;
 using Generic.Validation;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using Generic.ModeledBusiness;
 using Shared.Tipos;
 using Shared.Tipos.GEN;
 using Generic.Interfaces;
-using Shared.BusinessLogic.cah;
 
 namespace Shared.BusinessLogic.Gen
 {

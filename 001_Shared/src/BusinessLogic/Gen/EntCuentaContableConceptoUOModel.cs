@@ -1,6 +1,5 @@
 using Generic.Interfaces;
 using Generic.ModeledBusiness;
-using Shared.Publicos;
 using Shared.Tipos;
 using System;
 using System.Runtime.Serialization;

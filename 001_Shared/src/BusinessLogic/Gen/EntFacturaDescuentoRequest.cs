@@ -1,4 +1,3 @@
-using AutoMapper;
 using Generic;
 using Generic.ModeledBusiness;
 using Generic.Validation;

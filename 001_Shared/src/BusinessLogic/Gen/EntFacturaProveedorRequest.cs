@@ -1,4 +1,3 @@
-using AutoMapper;
 using Generic;
 using Generic.Interfaces;
 using Generic.ModeledBusiness;

@@ -6,8 +6,6 @@ using Generic.Configuration;
 using Generic.BusinessLogic;
 using Generic.Validation;
 using Shared.Tipos;
-using Shared.Exceptions.BaseDatos;
-using Shared.Util;
 
 namespace Shared.BusinessLogic.Gen {
 	/// <summary>

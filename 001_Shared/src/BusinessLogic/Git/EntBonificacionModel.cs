@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Shared.Tipos;
-using Shared.DataMapping.DataSets;
 using Generic.ModeledBusiness;
 using Generic.Enum;
 using Generic.Validation;

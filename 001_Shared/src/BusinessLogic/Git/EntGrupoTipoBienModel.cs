@@ -6,7 +6,6 @@ using Generic.Validation;
 using System;
 using System.Runtime.Serialization;
 using Shared.Tipos;
-using AutoMapper;
 using System.Collections.Generic;
 
 namespace Shared.BusinessLogic.Git

@@ -7,7 +7,6 @@ using System;
 using System.Runtime.Serialization;
 using Shared.Tipos;
 using System.Collections.Generic;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Git
 {

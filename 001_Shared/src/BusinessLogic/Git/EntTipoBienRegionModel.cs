@@ -6,7 +6,6 @@ using Generic.Validation;
 using System;
 using System.Runtime.Serialization;
 using Shared.Tipos;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Git
 {

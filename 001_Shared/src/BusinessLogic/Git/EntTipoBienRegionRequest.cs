@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
 using Shared.Tipos;
-using AutoMapper;
 
 
 namespace Shared.BusinessLogic.Git

@@ -1,9 +1,7 @@
 using Generic.ModeledBusiness;
-using Shared.BusinessLogic.Comun.Interfaces;
 using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Nacional.Inmuebles;
 using Shared.BusinessLogic.Nacional.Maestros;
-using Shared.Helper;
 using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 using Shared.Tipos.RecuperacionPosesion;

@@ -9,11 +9,8 @@ using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 using Shared.Tipos.RecuperacionPosesion;
 using Shared.BusinessLogic.Nacional.Maestros;
-using Shared.BusinessLogic.Nacional.Usuarios;
 using Persona = Shared.Tipos.Persona;
 using Shared.BusinessLogic.Nacional.Inmuebles;
-using Shared.Tipos.IntervencionesTecnicas;
-using Shared.Tipos.EntradaSalidaProps;
 
 namespace Shared.BusinessLogic.Inmuebles
 {

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 using Generic.Validation;
-using Shared.BusinessLogic.Otros;
-using Shared.Utilidades;
 
 namespace Shared.BusinessLogic.Inmuebles
 {  

@@ -4,13 +4,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Generic;
-using PresentationService;
 using Generic.ModeledBusiness;
 using Generic.ModeledDAL;
 using Generic.Validation;
 using Shared;
 using Shared.Tipos;
-using Shared.BusinessLogic.Peritaciones;
 
 using Generic.ModeledDALFactory;
 using Generic.ModeledBLL;

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using Generic.Validation.Methods;
 using Generic.Validation;
-using Shared.Defs;
 using Shared.BusinessLogic.Seguridad;
 using Shared.Tipos;
 using Localizacion = Generic.Localization;

@@ -9,7 +9,6 @@ namespace Shared.BusinessLogic.Soa
     using Generic.Interfaces;
     using Shared.Tipos;
     using Shared.Tipos.Soa;
-    using Shared.Utils;
 
     /// <summary>
     /// Definición de la entidad Alteración Catastral

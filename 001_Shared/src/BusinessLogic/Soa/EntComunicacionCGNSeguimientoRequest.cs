@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Serialization;
-using Shared.Settings;
 using Generic.DataAccess.SqlServer;
 using Shared.Tipos;
 using Shared.Tipos.Soa.Ancert;

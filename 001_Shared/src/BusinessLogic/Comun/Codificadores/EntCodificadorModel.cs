@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 
 using Generic;
+using ModeledBusiness = Generic.ModeledBusiness;
+using Validation = Generic.Validation;
 using Shared;
 using Shared.Tipos;
 using Shared.BusinessLogic;

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 
 using Generic;
+using ModeledBusiness = Generic.ModeledBusiness;
+using Validation = Generic.Validation;
 using Shared;
 using Shared.Tipos;
 using Shared.BusinessLogic;

@@ -1,6 +1,7 @@
 using System;
 
 using Generic;
+using ModeledBusiness = Generic.ModeledBusiness;
 using Shared;
 using Shared.Tipos;
 using Shared.BusinessLogic;

@@ -1,6 +1,5 @@
 using Shared.BusinessLogic.Skynet.Empresa;
 using AutoMapper;
-using Shared.Dal.Mapper;
 
 namespace Shared.BusinessLogic.Mapping.OnCustomer
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using System.Data.Common;
 using Generic.Validation;

@@ -5,8 +5,6 @@ using Generic;
 using Generic.Validation;
 using Generic.ModeledBusiness;
 using Generic.Exceptions;
-using Shared.BusinessLogic.Nacional.Utilidades;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Portugal.Tramitaciones
 {    

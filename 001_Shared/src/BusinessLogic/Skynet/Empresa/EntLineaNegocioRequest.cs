@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using Generic.Access;
 using Generic.Conversion;
-using Shared.DataLayer;
 using Generic.User;
 using System.Data;
 using Generic.ModeledBusiness;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using AutoMapper;
 using Generic.Validation;
 using Generic.ModeledBusiness;
 using Shared.Tipos;

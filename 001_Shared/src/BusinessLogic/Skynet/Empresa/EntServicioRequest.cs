@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using Generic.Access;
 using Generic.Conversion;
-using Shared.DataLayer;
 using Generic.User;
 using Generic.ModeledBusiness;
 using Generic.Validation;

@@ -1,8 +1,6 @@
 using System;
 
 using Generic.ModeledBusiness;
-using Shared.Validation;
-using Shared.Utils;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.Tipos;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using System.Runtime.Serialization;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 

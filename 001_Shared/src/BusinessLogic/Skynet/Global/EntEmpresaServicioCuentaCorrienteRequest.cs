@@ -5,7 +5,6 @@ using System.Data;
 using Shared.Tipos;
 using Generic.Validation;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Skynet.DBExterna;
 using Shared.BusinessLogic.Skynet.Global;
 using Generic.DataModeled;
 

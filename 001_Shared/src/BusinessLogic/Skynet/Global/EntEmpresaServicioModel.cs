@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Shared.Tipos;
 using Generic.Validation;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Skynet.DBExterna;
 using Shared.BusinessLogic.Skynet.Global;
 using Generic.DataModeled;
 

@@ -5,16 +5,11 @@ using System.Data;
 using System.Linq;
 using Shared.Tipos;
 using Shared.Tipos.Skynet.Persona;
-using Shared.Tipos.Skynet.ClienteOperativo;
 using Shared.Tipos.Skynet.Direccion;
-using Shared.Tipos.Skynet.EmpresaServicio;
-using Shared.Tipos.Skynet.TipoOrigen;
-using Shared.Tipos.Skynet.TelefonoFax;
 using Generic.Validation;
 using Generic.Interfaces;
 using System.Runtime.Serialization;
 
-using Shared.BusinessLogic.Skynet.DBExterna;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {

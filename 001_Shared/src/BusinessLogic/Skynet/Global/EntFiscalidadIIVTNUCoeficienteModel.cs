@@ -3,7 +3,6 @@ using Generic.ModeledBusiness;
 using Shared.Tipos;
 using Generic.Validation;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Skynet.DBExterna;
 using Shared.BusinessLogic.Skynet.Global;
 using Generic.DataModeled;
 

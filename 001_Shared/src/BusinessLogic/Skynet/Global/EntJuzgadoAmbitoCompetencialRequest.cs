@@ -3,14 +3,10 @@ using System.Collections.Generic;
 
 using System.Data;
 using Generic.ModeledBusiness;
-using Shared.Validation;
-using Shared.Utils;
 
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Skynet.Expedientes.Juzgados;
 using Generic.Validation;
 using Shared.Tipos;
-using Shared.BusinessLogic.Skynet.Comun;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {

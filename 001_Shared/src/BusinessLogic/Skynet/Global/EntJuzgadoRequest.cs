@@ -4,14 +4,12 @@ using System.Linq;
 using Shared.Tipos;
 using Shared.Tipos.Skynet.Direccion;
 using Shared.Tipos.Skynet.Persona;
-using Shared.PDF;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Generic.ModeledBusiness;
 using Generic.Interfaces;
 using Generic.Validation;
 using System.Data;
-using Shared.Util;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {

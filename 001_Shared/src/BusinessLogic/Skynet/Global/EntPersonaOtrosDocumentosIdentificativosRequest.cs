@@ -8,7 +8,6 @@ using Generic;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 
-using Shared.BusinessLogic.Services;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Skynet.Global

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Shared.Tipos;
 using Shared.Tipos.Skynet;
 using Shared.Tipos.Skynet.Direccion;
-using Shared.Tipos.Skynet.TipoDivision;
 using Generic.Interfaces;
 using Generic.Quality;
 using Generic.Quality.Codification;
@@ -15,7 +14,6 @@ using Generic.Quality.Survey;
 using Generic.Quality.Tasks;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Tipos.Skynet.TipoEmpresa;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {

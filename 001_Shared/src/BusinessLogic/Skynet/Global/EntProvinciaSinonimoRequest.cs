@@ -6,7 +6,6 @@ using Generic;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 
-using Shared.BusinessLogic.Services;
 
 using Shared.Tipos;
 

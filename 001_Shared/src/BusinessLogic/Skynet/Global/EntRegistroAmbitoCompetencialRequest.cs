@@ -3,10 +3,7 @@ using System.Collections.Generic;
 
 using System.Data;
 using Generic.ModeledBusiness;
-using Shared.Validation;
-using Shared.Utils;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Skynet.Expedientes.Juzgados;
 using Generic.Validation;
 using Shared.Tipos;
 

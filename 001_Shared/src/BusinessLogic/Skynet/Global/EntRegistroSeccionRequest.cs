@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using System.Data;
 using Generic.ModeledBusiness;
-using Shared.Validation;
-using Shared.Utils;
 using System.Runtime.Serialization;
 using Generic.Validation;
 using Shared.Tipos;

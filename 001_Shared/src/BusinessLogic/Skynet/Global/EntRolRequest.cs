@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;
-using Shared.BusinessLogic.IvaProcess;
 using Generic.Interfaces;
 
 namespace Shared.BusinessLogic.Skynet.Global

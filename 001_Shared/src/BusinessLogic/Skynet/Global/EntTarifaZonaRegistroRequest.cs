@@ -7,8 +7,6 @@ using Generic.Validation;
 using Shared.Tipos;
 using Generic.Interfaces;
 using Generic.BBDD;
-using AutoMapper;
-using Shared.BusinessLogic.Skynet.Global.Mapper;
 namespace Shared.BusinessLogic.Skynet.Global
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Data;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Generic.Interfaces;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using AutoMapper;
 
 using Generic;
 using Generic.ModeledBusiness;

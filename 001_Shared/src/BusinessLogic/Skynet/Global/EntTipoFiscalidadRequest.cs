@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Data;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Generic.Interfaces;

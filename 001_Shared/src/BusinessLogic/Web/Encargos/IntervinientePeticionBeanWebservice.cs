@@ -1,5 +1,3 @@
-using Componentes.Facturacion_Unificada;
-using Shared.DataAccess.Encargos;
 using System;
 
 namespace Shared.BusinessLogic.Web.Encargos

@@ -1,5 +1,4 @@
 using Generic.Utiles;
-using Shared.BusinessLogic.Base;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
 using System;

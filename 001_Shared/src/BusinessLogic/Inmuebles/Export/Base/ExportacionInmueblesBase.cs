@@ -1,7 +1,6 @@
 using Generic;
 using Generic.Utiles;
 using Shared.BusinessLogic.Comun.Auditoria;
-using Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

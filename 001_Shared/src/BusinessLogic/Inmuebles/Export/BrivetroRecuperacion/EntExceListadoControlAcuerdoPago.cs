@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
-using Shared.BusinessLogic.Gestiones.Data;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Shared.BusinessLogic.Inmuebles.Mapping;
-using Shared.BusinessLogic.Inmuebles.Export.MileroFase2.By70;
-using PlataformaABC.Util;
-using Shared.BusinessLogic.Plugins.Data;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
 {

@@ -1,5 +1,4 @@
 using Shared.BusinessLogic.Inmuebles.Export.Base;
-using Shared.Tipos.Inmuebles.Export;
 using System.Collections.Generic;
 using System.Linq;
 using Shared.Tipos;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
-using Shared.Tipos.Inmuebles.Export;
 using Generic.Utiles;
 using System.Windows.Forms;
 

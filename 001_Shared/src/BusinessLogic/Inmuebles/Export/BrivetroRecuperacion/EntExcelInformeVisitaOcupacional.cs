@@ -3,9 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Generic.Enumerados;
 using Generic.Utiles.UtilesXls;
-using Shared.BusinessLogic.Gestiones;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
-using Shared.BusinessLogic.Scripts;
 using Shared.Tipos;
 using Generic;
 

@@ -1,8 +1,5 @@
-using ELDEREL.BusinessLogic.Documentos;
 using Generic.Utiles;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
-using Shared.BusinessLogic.Inmuebles.Tools;
-using Shared.BusinessLogic.Maestros;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

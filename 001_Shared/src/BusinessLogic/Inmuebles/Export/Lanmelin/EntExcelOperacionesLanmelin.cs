@@ -1,7 +1,6 @@
 using Generic;
 using Generic.Utiles;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
-using Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -3,7 +3,6 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Base;
     using Shared.Tipos;
     using Generic.Utiles.UtilesXls;
 
