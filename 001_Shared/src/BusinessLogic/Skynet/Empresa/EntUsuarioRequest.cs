@@ -304,9 +304,9 @@ namespace Shared.BusinessLogic.Skynet.Empresa
 
         #region IPersonaRel Members
 
-        public TipoObjeto PersonaMemberType
+        public Shared.Tipos.Skynet.Persona.TipoObjeto PersonaMemberType
         {
-            get { return TipoObjeto.Usuario; }
+            get { return Shared.Tipos.Skynet.Persona.TipoObjeto.Usuario; }
         }
 
         public string PersonaMemberName

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
-using Generics.Interfaces;
 using Generic.ModeledBusiness;
 using Generic.Exceptions;
 using Generic.BusinessLogic.Data.DatabaseOperations;
 using Generic.Validation;
 using Generic.Interfaces;
 using Shared.Tipos;
+using Shared.BusinessLogic.Sylatro.Global;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Generics.Interfaces;
 using Generic.ModeledBusiness;
 using Generic.Exceptions;
 using Generic.BusinessLogic.Data.DatabaseOperations;

@@ -471,7 +471,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         /// object type and gives the qualified database column names used for its display name and
         /// key.
         /// </summary>
-        public TipoObjeto DireccionMemberType { get { return TipoObjeto.Persona; } }
+        public Shared.Tipos.Skynet.Direccion.TipoObjeto DireccionMemberType { get { return Shared.Tipos.Skynet.Direccion.TipoObjeto.Persona; } }
         /// <summary>
         /// Returns the qualified column name "Persona.Nombre", not the person's name value.
         /// </summary>

@@ -102,7 +102,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         /// <summary>
         /// Parámetros de Persona
         /// </summary>
-        public TipoObjeto PersonaMemberType { get { return Shared.Tipos.Skynet.Persona.TipoObjeto.ProfesionalIndependiente; } }
+        public Shared.Tipos.Skynet.Persona.TipoObjeto PersonaMemberType { get { return Shared.Tipos.Skynet.Persona.TipoObjeto.ProfesionalIndependiente; } }
 
         /// <summary>
         /// Both the name and the id members return the Id column name.
