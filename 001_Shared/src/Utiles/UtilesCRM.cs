@@ -8,7 +8,8 @@ namespace Shared.Utiles
 {
     public static class UtilesCRM
     {
-        private const string URL = "http://crm.example";
+        // The "CRMBaseAddress" setting points the client at another CRM (a test's stand-in).
+        private static string URL { get { string vUrl = Configuracion.GetItemValue("CRMBaseAddress"); return vUrl.Length > 0 ? vUrl : "http://crm.example"; } }
 
         private const string ServiceSendSMS = "index.php?entryPoint=restapi&action=createSms";
         private const string ServiceGetHistorialSMS = "index.php?entryPoint=restapi&action=getSms";
