@@ -1,6 +1,7 @@
 namespace Shared.BusinessLogic.Plataformas.CR.v2.EE_GAD_ReqSolVerificadora
 {
     using System.Xml.Serialization;
+    using Shared.BusinessLogic.Plataformas.CR.v2.Common;
 
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
