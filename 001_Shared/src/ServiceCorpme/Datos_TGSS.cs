@@ -1,3 +1,5 @@
+using ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar;
+
 namespace ServiceCorpme {
     /// <summary>
     /// Root element with no namespace. It carries up to three message bodies as sibling elements,

@@ -4,7 +4,6 @@ namespace ServiceCorpme {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1586.0")]
     [System.SerializableAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://LSX_V1.0", AnonymousType=true)]
     public enum FicheroTypeContenidoTipo_Contenido {
         

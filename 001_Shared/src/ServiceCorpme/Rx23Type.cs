@@ -1,5 +1,6 @@
 namespace ServiceCorpme {
     using System.Xml.Serialization;
+    using ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme;
 
     /// <summary>
     /// Mediator identity holding exactly one name element, chosen by ItemElementName.

@@ -10,7 +10,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme {
         
         public Tipo_Entidad Tipo_Entidad;
         
-        public Tipo_Mensaje Tipo_Mensaje;
+        public ServiceCorpme.CorpmeeDocTipo_Mensaje Tipo_Mensaje;
         
         /// <summary>
         /// Must be set explicitly. Its zero default has no matching Codigo_Entidad member and
@@ -20,7 +20,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme {
         
         public string Id_Tramite;
         
-        public Tipo_Registro Tipo_Registro;
+        public ServiceCorpme.CorpmeeDocTipo_Registro Tipo_Registro;
         
         /// <summary>
         /// A plain int field that is always written. Left unset, it is sent as 0 rather than

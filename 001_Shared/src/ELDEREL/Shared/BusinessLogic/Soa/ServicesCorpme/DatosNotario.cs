@@ -6,7 +6,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme
     /// </summary>
     public class DatosNotario
     {
-        public Motivo_Cierre_Tramite Motivo_Cierre_Tramite { get; set; }
+        public ServiceCorpme.Datos_REGISTROIdenDocumentoNotarialMotivo_Cierre_Tramite Motivo_Cierre_Tramite { get; set; }
         public string Detalle_Cierre_Tramite { get; set; }
         public string Codigo_Notaria { get; set; }
         public string Codigo_Notario { get; set; }

@@ -1,4 +1,3 @@
-using Shared.BusinessLogic.Nacional.Regulares;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 

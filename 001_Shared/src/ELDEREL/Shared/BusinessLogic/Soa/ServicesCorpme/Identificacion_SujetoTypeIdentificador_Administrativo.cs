@@ -9,7 +9,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme
         /// <summary>
         /// Tipo del identificador, para el caso del NIF podrá distinguirse entre NIF personal o CIF
         /// </summary>
-        public Identificacion_SujetoTypeIdentificador_AdministrativoTipo Tipo { get; set; }
+        public ServiceCorpme.Identificacion_SujetoTypeIdentificador_AdministrativoTipo Tipo { get; set; }
 
         /// <summary>
         /// Número del documento NIF, según el caso de una personas física o jurídica

@@ -1,5 +1,3 @@
-using Shared.BusinessLogic.Nacional.Regulares;
-using static ELDEREL.Shared.BusinessLogic.Soa.ServiceCorpme;
 
 namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme
 {

@@ -54,7 +54,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
     public class Identificacion_Documento_PrivadoTypeEntrada
     {
 
-        private Identificacion_Documento_PrivadoTypeEntradaTipo tipoField;
+        private ServiceCorpme.Identificacion_Documento_PrivadoTypeEntradaTipo tipoField;
 
         private ServiceCorpme.Identificacion_Documento_NotarialType identificacion_Documento_NotarialField;
 
@@ -70,7 +70,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
         /// With no XML attribute, XmlSerializer writes Tipo as a child element named after the
         /// property.
         /// </summary>
-        public Identificacion_Documento_PrivadoTypeEntradaTipo Tipo
+        public ServiceCorpme.Identificacion_Documento_PrivadoTypeEntradaTipo Tipo
         {
             get
             {
@@ -375,7 +375,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
 
         private string sub_Numero_FincaField;
 
-        [System.Xml.Serialization.XmlElementAttribute("Codigo_Municipio_Corpme", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("Codigo_Municipio_Corpme", typeof(int))]
         public int Codigo_Municipio_Corpme
         {
             get
@@ -388,7 +388,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("Codigo_Provincia_INE", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("Codigo_Provincia_INE", typeof(int))]
         public int Codigo_Provincia_INE
         {
             get
@@ -417,7 +417,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("IDUFIR", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("IDUFIR", typeof(int))]
         public int IDUFIR
         {
             get
@@ -430,7 +430,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("Numero_Finca", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("Numero_Finca", typeof(int))]
         public int Numero_Finca
         {
             get
@@ -443,7 +443,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("Numero_Finca_Dup", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("Numero_Finca_Dup", typeof(int))]
         public int Numero_Finca_Dup
         {
             get
@@ -456,7 +456,7 @@ namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme.FacturaCorpmeEnviar
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute("Seccion_Registral", typeof(string), DataType = "integer")]
+        [System.Xml.Serialization.XmlElementAttribute("Seccion_Registral", typeof(int))]
         public int Seccion_Registral
         {
             get
