@@ -1,0 +1,207 @@
+using System.Xml.Serialization;
+
+// GVA tax-file (xmlFICHEROMODELO) schema types that its classes use and that were missing;
+// only what they use, in the pattern of the HECHO_IMPONIBLEType* files.
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class SUJETOOBLType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class ACTORESType {
+
+    private ACTORESTypeSUJETO_PRESENTADOR sUJETO_PRESENTADORField;
+
+    /// <remarks/>
+    public ACTORESTypeSUJETO_PRESENTADOR SUJETO_PRESENTADOR {
+        get {
+            return this.sUJETO_PRESENTADORField;
+        }
+        set {
+            this.sUJETO_PRESENTADORField = value;
+        }
+    }
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class CARAC_TECNICASType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class AUTOLIQUIDACIONType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class DATOS_BANCARIOSType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class PAGOType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class REGISTRO_SALIDAType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class RESULTADOType {
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public partial class HECHO_IMPONIBLETypePERIODO {
+
+    private string cASILLAField;
+
+    private string valueField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CASILLA {
+        get {
+            return this.cASILLAField;
+        }
+        set {
+            this.cASILLAField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public string Value {
+        get {
+            return this.valueField;
+        }
+        set {
+            this.valueField = value;
+        }
+    }
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public partial class HECHO_IMPONIBLETypeCONCEPTO {
+
+    private string cASILLAField;
+
+    private string valueField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CASILLA {
+        get {
+            return this.cASILLAField;
+        }
+        set {
+            this.cASILLAField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public string Value {
+        get {
+            return this.valueField;
+        }
+        set {
+            this.valueField = value;
+        }
+    }
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public partial class HECHO_IMPONIBLETypeFECHA_DEVENGO {
+
+    private string cASILLAField;
+
+    private System.DateTime valueField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CASILLA {
+        get {
+            return this.cASILLAField;
+        }
+        set {
+            this.cASILLAField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTextAttribute(DataType="date")]
+    public System.DateTime Value {
+        get {
+            return this.valueField;
+        }
+        set {
+            this.valueField = value;
+        }
+    }
+}
+
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public partial class HECHO_IMPONIBLETypeFECHA_PRESENTACION {
+
+    private string cASILLAField;
+
+    private System.DateTime valueField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CASILLA {
+        get {
+            return this.cASILLAField;
+        }
+        set {
+            this.cASILLAField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTextAttribute(DataType="date")]
+    public System.DateTime Value {
+        get {
+            return this.valueField;
+        }
+        set {
+            this.valueField = value;
+        }
+    }
+}
+
+/// <summary>Territory code of HECHO_IMPONIBLE/COD_TERRI: the three provinces of the Comunitat Valenciana (INE codes).</summary>
+[System.SerializableAttribute()]
+public enum stringCOD_TERRI {
+
+    [XmlEnum(Name = "03")] Alicante,
+
+    [XmlEnum(Name = "12")] Castellon,
+
+    [XmlEnum(Name = "46")] Valencia,
+}
