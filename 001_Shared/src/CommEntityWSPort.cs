@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using ELDEREL.Shared;
+
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "3.0.4506.2152")]
 [System.SerializableAttribute()]

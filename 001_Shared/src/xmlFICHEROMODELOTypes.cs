@@ -194,14 +194,3 @@ public partial class HECHO_IMPONIBLETypeFECHA_PRESENTACION {
         }
     }
 }
-
-/// <summary>Territory code of HECHO_IMPONIBLE/COD_TERRI: the three provinces of the Comunitat Valenciana (INE codes).</summary>
-[System.SerializableAttribute()]
-public enum stringCOD_TERRI {
-
-    [XmlEnum(Name = "03")] Alicante,
-
-    [XmlEnum(Name = "12")] Castellon,
-
-    [XmlEnum(Name = "46")] Valencia,
-}

@@ -15,7 +15,7 @@ namespace Security.Tests.Soap
                 ID_MODELO = "600",
                 HECHO_IMPONIBLE = new HECHO_IMPONIBLEType
                 {
-                    COD_TERRI = new HECHO_IMPONIBLETypeCOD_TERRI { Value = stringCOD_TERRI.Valencia },
+                    COD_TERRI = new HECHO_IMPONIBLETypeCOD_TERRI { Value = stringCOD_TERRI.EH4600 },
                     ORG_GESTOR = new HECHO_IMPONIBLETypeORG_GESTOR { Value = stringORG_GESTOR.DTdeAlicante },
                     EJERCICIO = new HECHO_IMPONIBLETypeEJERCICIO { Value = 2024m },
                     NUMERO_PRESENTACION = new HECHO_IMPONIBLETypeNUMERO_PRESENTACION { Value = "6001234567" },
@@ -31,7 +31,7 @@ namespace Security.Tests.Soap
             Assert.Equal("600", (string)root.Attribute("ID_MODELO"));
             XElement hecho = root.Element("HECHO_IMPONIBLE");
             Assert.Equal("000", (string)hecho.Element("COD_TERRI").Attribute("CASILLA"));
-            Assert.Equal("46", hecho.Element("COD_TERRI").Value);
+            Assert.Equal("EH4600", hecho.Element("COD_TERRI").Value);
             Assert.Equal("D.T. de Alicante", hecho.Element("ORG_GESTOR").Value);
             Assert.Equal("002", (string)hecho.Element("EJERCICIO").Attribute("CASILLA"));
             Assert.Equal("2024", hecho.Element("EJERCICIO").Value);
@@ -41,7 +41,7 @@ namespace Security.Tests.Soap
 
             var back = CorpmeXmlTests.Read<xmlFICHEROMODELO>(xml);
             Assert.Equal(stringORG_GESTOR.DTdeAlicante, back.HECHO_IMPONIBLE.ORG_GESTOR.Value);
-            Assert.Equal(stringCOD_TERRI.Valencia, back.HECHO_IMPONIBLE.COD_TERRI.Value);
+            Assert.Equal(stringCOD_TERRI.EH4600, back.HECHO_IMPONIBLE.COD_TERRI.Value);
         }
 
         [Fact]
