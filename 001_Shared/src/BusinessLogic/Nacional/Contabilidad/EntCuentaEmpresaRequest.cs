@@ -2,7 +2,6 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
 {
     using Generic.ModeledBusiness;
     using Generic.Validation;
-    using Shared.BusinessLogic.Nacional.Sistema;
     using Shared.Tipos;
     using System;
     using System.Collections.Generic;

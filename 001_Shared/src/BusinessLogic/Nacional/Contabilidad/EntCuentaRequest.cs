@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Shared.Tipos;
 using System.Security.Permissions;
 using Generic.ModeledBusiness;
-using Shared.Util;
 using System.Data;
 using Shared.BusinessLogic;
 using Generic.Validation;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
-using Shared.Validadores.Derivados;
 using Generic.Validation;
-using Shared.Validadores;
 
 namespace Shared.BusinessLogic.Nacional.Contabilidad
 {

@@ -7,10 +7,8 @@ using System.Runtime.Serialization;
 using System.Data;
 using Shared.Tipos;
 using Shared.Tipos.Contabilidad;
-using Shared.Utilidades;
 using Generic.ExceptionHandling;
 using Generic.Helper.ExcelExport;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Nacional.Contabilidad
 {

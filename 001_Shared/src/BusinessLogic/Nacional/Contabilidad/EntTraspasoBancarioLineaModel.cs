@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;
-using Shared.Utilidades;
 
 namespace Shared.BusinessLogic.Nacional.Contabilidad
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Data;
 using Shared.Tipos;
 using Shared.Tipos.Contabilidad;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Nacional.Contabilidad
 {

@@ -2,7 +2,6 @@ using System.Data;
 using Generic.IList;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
-using AutoMapper;
 using Generic;
 using System.Runtime.Serialization;
 

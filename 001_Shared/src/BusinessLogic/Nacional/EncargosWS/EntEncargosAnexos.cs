@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
-using Shared.Tipos.Sanciones;
 using System.Data;
 
 namespace Shared.BusinessLogic.Nacional.EncargosWS

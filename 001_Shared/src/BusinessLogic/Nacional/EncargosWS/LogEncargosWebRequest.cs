@@ -1,8 +1,5 @@
 using Shared.BusinessLogic.Web.Encargos;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Web.Encargos.Errors;
-using Shared.BusinessLogic.Web.Encargos.Informe;
-using Shared.DataBase.Encargo;
 
 namespace Shared.BusinessLogic.Nacional.EncargosWS
 {

@@ -5,8 +5,6 @@ using Generic.TranslateEntities;
 using System;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
-using AutoMapper;
-using Shared.BusinessLogic.Nacional.Parametros;
 
 namespace Shared.BusinessLogic.Nacional.Finanzas
 {

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 using System.Data;
-using Shared.BusinessLogic.Firma;
 using Generic.Validation;
 
 namespace Shared.BusinessLogic.Nacional.Hacienda

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Entidades.Tablas;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.Hacienda

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Serialization;
-using AutoMapper;
 using Shared.Tipos;
 using Generic.ModeledBusiness;
 using Generic.Validation;

@@ -10,8 +10,6 @@ using Generic.Validation;
 using Generic.Utils;
 
 using Shared.Tipos;
-using Shared.ClaseMGD;
-using Shared.ClasesCSDGInternet;
 
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles

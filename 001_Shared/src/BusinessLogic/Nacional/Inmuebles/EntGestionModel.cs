@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Comun.Interfaces;
 using VersionGestion = Shared.Tipos.Inmuebles.VersionGestion;
 using Generic.ModeledBusiness;
 

@@ -9,8 +9,6 @@ using Generic.ModeledBusiness;
 
 using Shared.Tipos;
 
-using Shared.ClaseMGD;
-using Shared.ClasesCSDGInternet;
 using Generic.Utils;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles

@@ -4,7 +4,6 @@ using System.Data;
 
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using AutoMapper;
 
 using Generic;
 using Generic.ModeledBusiness;

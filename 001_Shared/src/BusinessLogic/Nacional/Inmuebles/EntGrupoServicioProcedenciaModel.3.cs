@@ -3,7 +3,7 @@ using Shared.Tipos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELDEREL.Shared.Tipos.Inmuebles;
+using Shared.Tipos.Inmuebles;
 using Shared.Tipos.Inmuebles;
 
 using Generic.Utiles;

@@ -3,18 +3,13 @@
 using System;
 using System.Runtime.Serialization;
 using Generic.Utilities.NumerosALetras;
-using Shared.DataTransferObject.Nacional.Inmuebles;
 using System.Collections.Generic;
 using System.Linq;
-using Shared.BusinessLogic.Nacional.Administracion;
-using Shared.DataTransferObject.Nacional.Administracion;
 
 #endregion
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {
-    [Serializable]
-    [DataContract]
     public partial class EntGrupoServicioProcedenciaModel
     {
         #region Métodos Públicos

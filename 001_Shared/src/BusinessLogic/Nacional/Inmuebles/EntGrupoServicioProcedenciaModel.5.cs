@@ -1,17 +1,13 @@
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {
     using Generic;
-    using Helpers;
     using System;
     using System.Runtime.Serialization;
-    using Mapper;
     using System.Data.SqlClient;
     using System.ServiceModel;
     using Tipos.Inmuebles;
     using Maestros;
 
-    [DataContract]
-    [Serializable]
     public partial class EntGrupoServicioProcedenciaModel
     {
         /// <summary>

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.ModeledBusiness;
+using Generic.ModeledBusiness;
 using System;
 using System.Runtime.Serialization;
 

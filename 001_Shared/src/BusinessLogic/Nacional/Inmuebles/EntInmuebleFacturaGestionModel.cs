@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using ELDEREL.Generic.ModeledBusiness;
+using Generic.ModeledBusiness;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {

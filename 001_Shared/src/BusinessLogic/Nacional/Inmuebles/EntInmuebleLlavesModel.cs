@@ -14,8 +14,6 @@ using Generic;
 using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 
-using Shared.BusinessLogic.Programacion.Peticiones;
-using Shared.Net.Notificaciones;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 using System.Collections.Generic;
-using Shared.Common;
 using Generic.Extension;
 using Generic.Validation;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Nacional.Eventos;
 using Shared.Tipos;
 using Generic.Validation;
 using Generic.ModeledBusiness;

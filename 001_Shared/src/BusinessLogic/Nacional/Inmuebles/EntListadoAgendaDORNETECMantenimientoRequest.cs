@@ -6,7 +6,6 @@ using System;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
-using Shared.Common;
 using Generic.Extension;
 using Generic.Validation;
 

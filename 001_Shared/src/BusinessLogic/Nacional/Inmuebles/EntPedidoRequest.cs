@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
-using Shared.SecurityTools;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles

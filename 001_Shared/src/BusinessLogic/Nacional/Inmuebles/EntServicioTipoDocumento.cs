@@ -9,8 +9,6 @@ using Generic.AutomapperCustom;
 using Generic.Entities.Validation;
 
 using Shared.Tipos;
-using Shared.Tipos.Nacional;
-using Shared.Tipos.Heraldica;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {

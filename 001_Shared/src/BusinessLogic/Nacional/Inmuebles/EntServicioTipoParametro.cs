@@ -9,8 +9,6 @@ using Generic.AutomapperCustom;
 using Generic.Entities.Validation;
 
 using Shared.Tipos;
-using Shared.Tipos.Heraldica;
-using Shared.Tipos.Nacional;
 using Shared.Tipos.Inmuebles;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles

@@ -9,7 +9,6 @@ using Generic.AutomapperCustom;
 using Generic.Entities.Validation;
 
 using Shared.Tipos;
-using Shared.Tipos.Nacional;
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles
 {

@@ -7,8 +7,6 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     using Generic;
     using Shared;
     using System.Runtime.Serialization;
-    using Shared.Business;
-    using Shared.Connection;
     using Shared.Tipos;
     using Generic.ModeledBusiness;
     

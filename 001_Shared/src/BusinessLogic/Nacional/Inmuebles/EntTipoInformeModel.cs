@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Utils;
 
 
 namespace Shared.BusinessLogic.Nacional.Inmuebles

@@ -4,9 +4,7 @@ using System.Data;
 using Generic;
 using Generic.ModeledBusiness;
 using Generic.Vigilante;
-using Shared.Accesos.Nacional;
 using Shared.Tipos;
-using Shared.Tipos.Common;
 using Generic.Validation;
 using Shared.Tipos.Inmuebles;
 

@@ -4,8 +4,6 @@ using Generic.PersistentData;
 using Generic.Security;
 using Generic.Validation;
 using Shared.BusinessLogic;
-using Shared.Extras;
-using Shared.Servicios.Nacional.Intranet;
 using Shared.Tipos;
 using System;
 using System.Runtime.Serialization;

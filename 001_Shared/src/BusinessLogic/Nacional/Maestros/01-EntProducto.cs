@@ -9,7 +9,6 @@ using Generic.ModeledBusiness;
 using Generic.Validation;
 using System.Data;
 using Shared.Tipos;
-using AutoMapper;
 namespace Shared.BusinessLogic.Nacional.Maestros
 {
     /// <summary>

@@ -7,7 +7,6 @@ using Generic.DataAccess;
 using Generic.DataAccess.DALConstants;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.BusinessLogic.Nacional.Constantes;
 using System.Data;
 using Shared.Tipos;
 

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Validadores;
-using Shared.Validadores.Derivados;
 
 namespace Shared.BusinessLogic.Nacional.Maestros
 {

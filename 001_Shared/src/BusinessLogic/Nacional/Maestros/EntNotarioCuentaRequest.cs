@@ -5,7 +5,6 @@ using Shared.Tipos;
 using Generic.Validation;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using Shared.AccesoDatos.Entities;
 using System.Data; 
 
 namespace Shared.BusinessLogic.Nacional.Maestros

@@ -12,7 +12,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 	using Shared;
 	using Shared.BusinessLogic;
 	using Shared.Tipos;
-	using Shared.Utils;
 	
 	/// <summary>
 	/// Request record for a courier exception of a notary, keyed by its own code and joined to the

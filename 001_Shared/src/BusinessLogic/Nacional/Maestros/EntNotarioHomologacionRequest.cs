@@ -12,7 +12,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 	using Shared;
 	using Shared.BusinessLogic;
 	using Shared.Tipos;
-	using Shared.Utils;
 	
 	/// <summary>
 	/// Request record for the link between a notary and an origin; the pair of codes identifies the

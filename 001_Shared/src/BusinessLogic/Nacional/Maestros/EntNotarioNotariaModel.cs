@@ -10,7 +10,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 	using Shared;
 	using Shared.BusinessLogic;
 	using Shared.Tipos;
-	using Shared.Utils;
 	
 	/// <summary>
 	/// Flat result row for the notary-to-office link, filled column by column through the attribute

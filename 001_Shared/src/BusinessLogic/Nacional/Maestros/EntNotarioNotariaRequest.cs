@@ -12,7 +12,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 	using Shared;
 	using Shared.BusinessLogic;
 	using Shared.Tipos;
-	using Shared.Utils;
 	
 	/// <summary>
 	/// Request record for the link between a notary and a notarial office; the pair of codes

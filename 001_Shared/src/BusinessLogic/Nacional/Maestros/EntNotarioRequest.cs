@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.BusinessLogic.Skynet.Global;

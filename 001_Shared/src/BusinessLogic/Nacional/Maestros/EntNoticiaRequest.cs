@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using System.Runtime.Serialization;
-using Shared.AccesoDatos.Entities;
 using Shared.Tipos;
 using System.Data; 
 

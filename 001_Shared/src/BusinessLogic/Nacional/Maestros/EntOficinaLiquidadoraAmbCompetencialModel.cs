@@ -10,7 +10,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 	using Shared;
 	using Shared.BusinessLogic;
 	using Shared.Tipos;
-	using Shared.Utils;
 	
 	/// <summary>
 	/// Flat result row for one municipality within a settlement office's area, with its province

@@ -5,7 +5,6 @@ using System.Data;
 using Generic.Validation;
 using Generic.Services;
 using Generic.ModeledBusiness;
-using Shared.BusinessLogic.Nacional.Financiero;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.Maestros

@@ -7,10 +7,8 @@ using System.Security.Permissions;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 using Generic.Validation;
-using Shared.Singleton;
 
 using Shared.BusinessLogic.Nacional.Tramitaciones;
-using Shared.BusinessLogic.Nacional.Formulario;
 
 namespace Shared.BusinessLogic.Nacional.Maestros
 {

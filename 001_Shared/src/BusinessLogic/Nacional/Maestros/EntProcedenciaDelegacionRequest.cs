@@ -4,7 +4,6 @@ using Shared.Tipos;
 using System.Data;
 using Generic.ModeledBusiness;
 using Shared.BusinessLogic;
-using Shared.Util;
 using System.Runtime.Serialization;
 using Generic;
 using Generic.Validation;

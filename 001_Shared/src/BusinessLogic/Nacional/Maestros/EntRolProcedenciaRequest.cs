@@ -9,8 +9,6 @@ namespace Shared.BusinessLogic.Nacional.Maestros
     using System.Collections.Generic;
     using Shared;
     using System.Runtime.Serialization;
-    using Shared.Business;
-    using Shared.Connection;
     using Shared.Tipos;
     using Generic.ModeledBusiness;
     using Generic.Validation;

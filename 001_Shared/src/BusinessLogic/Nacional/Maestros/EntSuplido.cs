@@ -5,7 +5,6 @@ using System.ServiceModel;
 using Shared;
 using Shared.Tipos;
 using System.Collections.Generic;
-using Shared.Constants;
 using Validation = Generic.Validation;
 
 namespace Shared.BusinessLogic.Nacional.Maestros

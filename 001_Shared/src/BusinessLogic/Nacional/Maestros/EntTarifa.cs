@@ -14,14 +14,10 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using Generic.Validation.Methods;
 using Generic.Validation;
-using Shared.Defs;
 using Shared.BusinessLogic.Seguridad;
 using Shared.Tipos;
 using Localizacion = Generic.Localization;
 using System.Linq.Expressions;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 
 namespace Shared.BusinessLogic.Nacional.Maestros
 {

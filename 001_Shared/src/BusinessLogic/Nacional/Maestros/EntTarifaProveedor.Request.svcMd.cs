@@ -13,7 +13,6 @@ using Shared.Tipos;
 using Generic;
 using Generic.Validation;
 using System.Windows.Forms;
-using Shared.CommonBL;
 
 namespace Shared.BusinessLogic.Nacional.Maestros
 {

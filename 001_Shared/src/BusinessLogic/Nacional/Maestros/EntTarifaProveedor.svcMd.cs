@@ -12,7 +12,6 @@ using Shared.Tipos;
 using Generic;
 using Generic.Validation;
 using System.Windows.Forms;
-using Shared.CommonBL;
 
 namespace Shared.BusinessLogic.Nacional.Maestros
 {

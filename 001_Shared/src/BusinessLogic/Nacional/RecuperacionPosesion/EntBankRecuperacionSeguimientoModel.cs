@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Generic.ModeledBusiness;
 using System.Runtime.Serialization;
-using Shared.Context;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.RecuperacionPosesion

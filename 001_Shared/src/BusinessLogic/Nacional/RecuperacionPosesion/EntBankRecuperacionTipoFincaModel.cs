@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
-using Shared.Context;
 using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 

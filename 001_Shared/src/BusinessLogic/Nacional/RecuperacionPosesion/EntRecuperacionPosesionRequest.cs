@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using Generic.IO;
 using Generic.ModeledBusiness;
-using Shared.Utilities;
 using Generic.Validation;
 using Shared.Tipos;
 using Generic.BusinessLogic;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;

@@ -1,4 +1,3 @@
-using AutoMapper;
 using Generic.BusinessLogic.General;
 using Generic.ModeledBusiness;
 using System;

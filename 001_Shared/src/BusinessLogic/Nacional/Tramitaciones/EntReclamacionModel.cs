@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using gbprAdmin;
 using System.Data.SqlClient;
 using Generic.ModeledBusiness;
 

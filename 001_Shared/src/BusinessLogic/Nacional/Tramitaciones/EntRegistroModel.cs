@@ -4,11 +4,7 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Entidades.Tablas;
 using Shared.Tipos;
-using Shared.Variables.Sesion;
-using Shared.Helper;
-using Shared.Variables.Configuracion;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones
 {

@@ -3,9 +3,7 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Entidades.Tablas;
 using Shared.Tipos;
-using Shared.Variables.Sesion;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones
 {

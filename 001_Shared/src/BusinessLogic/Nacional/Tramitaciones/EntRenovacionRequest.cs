@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Helper;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones
 {

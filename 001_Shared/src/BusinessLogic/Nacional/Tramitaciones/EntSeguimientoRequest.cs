@@ -1,4 +1,3 @@
-using Shared.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using AutoMapper;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;

@@ -1,6 +1,5 @@
 using System.Runtime;
 using System.Runtime.Serialization;
-using Shared.SharedApp;
 
 namespace Shared.BusinessLogic.Nacional.Clientes.DraveTro
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
-using Shared.SharedApp;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos.Clientes.DraveTro;

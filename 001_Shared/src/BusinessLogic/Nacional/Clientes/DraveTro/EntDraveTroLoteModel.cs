@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
-using Shared.SharedApp;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 

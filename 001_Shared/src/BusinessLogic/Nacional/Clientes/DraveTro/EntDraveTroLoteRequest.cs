@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
-using Shared.SharedApp;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos.Clientes.DraveTro;

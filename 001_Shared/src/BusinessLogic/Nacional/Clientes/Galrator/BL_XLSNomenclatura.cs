@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using Shared.BusinessLogic.Nacional.Clientes.Galrator;
 using System.Data;
-using System.Windows;
-using Shared.Tipos.Common;
 using Generic;
-using AutoMapper;
+using ModeledBusiness = Generic.ModeledBusiness;
+using Validation = Generic.Validation;
 
 namespace Shared.BusinessLogic.Nacional.Clientes.Galrator
 {

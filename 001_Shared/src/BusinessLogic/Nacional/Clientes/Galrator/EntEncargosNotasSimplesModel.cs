@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Shared.BusinessLogic.Nacional.Clientes.Galrator;
-using AutoMapper;
 
 namespace Shared.BusinessLogic.Nacional.Clientes.Galrator
 {

@@ -1,9 +1,7 @@
 using System;
 using Shared.BusinessLogic.Nacional.Clientes.Galrator;
-using System.Windows;
-using Shared.Tipos.Common;
 using Generic;
-using AutoMapper;
+using ModeledBusiness = Generic.ModeledBusiness;
 
 #region Ficheros de Exportación *.XLS (Excel)
 

@@ -1,7 +1,8 @@
 using System;
-using System.Windows;
 using System.Data;
 using Generic;
+using ModeledBusiness = Generic.ModeledBusiness;
+using Validation = Generic.Validation;
 
 
 #region Power BI

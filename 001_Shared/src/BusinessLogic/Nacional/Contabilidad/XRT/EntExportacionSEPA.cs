@@ -1,4 +1,3 @@
-using Shared.Entities;
 using Shared.Tipos;
 using Shared.Tipos.Contabilidad;
 using System.Collections.Generic;

@@ -1,8 +1,8 @@
-using ELDEREL.Generic.Entidades.Graficos;
-using ELDEREL.Generic.Utils;
-using ELDEREL.Generic.Utils.Documental.Account;
-using ELDEREL.Generic.Utils.Documental.HojaCalculo;
-using ELDEREL.Generic.Utils.Documental.Pdf;
+using Generic.Entidades.Graficos;
+using Generic.Utils;
+using Generic.Utils.Documental.Account;
+using Generic.Utils.Documental.HojaCalculo;
+using Generic.Utils.Documental.Pdf;
 using Shared;
 using System;
 using System.Runtime.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Serialization;
-using Shared.BusinessLogic.Nacional.Eventos;
 using Shared.Tipos;
 using Generic.Validation;
 using Generic.ModeledBusiness;

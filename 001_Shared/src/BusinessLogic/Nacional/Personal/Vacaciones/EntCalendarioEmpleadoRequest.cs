@@ -1,4 +1,3 @@
-using Combos;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;

@@ -1,4 +1,3 @@
-using Combos;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
 using System;

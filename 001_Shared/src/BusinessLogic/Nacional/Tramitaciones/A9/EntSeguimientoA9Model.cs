@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Shared;
 using Generic;
-using Shared.Validation;
 using Generic.ModeledBusiness;
 using System.ComponentModel.DataAnnotations;
 using Generic.Validation;

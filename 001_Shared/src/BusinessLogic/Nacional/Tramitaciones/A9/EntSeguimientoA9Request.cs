@@ -5,7 +5,6 @@ using Generic;
 using Shared;
 using Shared.BusinessLogic;
 using Shared.Tipos;
-using Shared.Validation;
 using Generic.ModeledBusiness;
 using System.ComponentModel.DataAnnotations;
 using Generic.Validation;

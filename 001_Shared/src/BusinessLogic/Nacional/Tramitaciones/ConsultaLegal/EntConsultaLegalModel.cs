@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.BusinessLogic.Nacional.Intranet;
-using Shared.BusinessLogic.Nacional.Tramitaciones.PrestamoHipotecario;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.ConsultaLegal
 {

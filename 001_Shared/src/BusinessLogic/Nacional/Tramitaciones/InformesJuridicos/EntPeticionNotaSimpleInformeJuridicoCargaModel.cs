@@ -3,10 +3,7 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Entidades.Tablas;
 using Shared.Tipos;
-using Shared.Variables.Sesion;
-using Shared.Helper;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.InformesJuridicos
 {

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using Shared;
 using Generic;
-using Shared.Validation;
 using Generic.ModeledBusiness;
 using System.ComponentModel.DataAnnotations;
 using Generic.Validation;

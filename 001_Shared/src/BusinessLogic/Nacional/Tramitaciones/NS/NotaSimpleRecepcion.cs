@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using System.Data;
-using Shared.Caching;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.NS

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Caching;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria

@@ -1,7 +1,6 @@
 using System;
 using Generic.ModeledBusiness;
 using Shared.Tipos;
-using Shared.Resources;
 using System.Runtime.Serialization;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria

@@ -5,9 +5,6 @@ using System.Data;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 {
-    using Shared.BusinessLogic.Presupuestos;
-    using Shared.BusinessLogic.Presupuestos.DataBase;
-    using Shared.BusinessLogic.QueryBuilder;
     using Shared.Tipos;
     using Generic.ModeledBusiness;
     using Generic.Validation;

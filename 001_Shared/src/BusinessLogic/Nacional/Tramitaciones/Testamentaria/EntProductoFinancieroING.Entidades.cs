@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;
-using Shared.Utils;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 {

@@ -4,9 +4,7 @@ using System.Data;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.DataManager;
 using Shared.Tipos;
-using Shared.Utils;
 
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 {

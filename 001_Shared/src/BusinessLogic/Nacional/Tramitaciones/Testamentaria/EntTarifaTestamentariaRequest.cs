@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Shared;
 using Shared.Tipos;
-using Shared.Models;
 
 using Generic;
 using Generic.ModeledBusiness;

@@ -1,8 +1,6 @@
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared;
-using Shared.BusinessLogic.Nacional.Colocaciones.Deposito;
-using Shared.Models;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.BusinessLogic.Nacional.Tramitaciones.Conyugal;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.BusinessLogic.Nacional.Registro.General;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

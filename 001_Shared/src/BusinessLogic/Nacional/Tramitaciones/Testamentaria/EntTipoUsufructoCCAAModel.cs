@@ -2,10 +2,10 @@
 using System;
 
 
-using Shared.Generic;
-using Shared.Generic.ModeledBusiness;
-using Shared.Generic.Validation;
-using Shared.Generic.Exceptions;
+using Generic;
+using Generic.ModeledBusiness;
+using Generic.Validation;
+using Generic.Exceptions;
 using Shared.Tipos;
 
 using System.Runtime.Serialization;

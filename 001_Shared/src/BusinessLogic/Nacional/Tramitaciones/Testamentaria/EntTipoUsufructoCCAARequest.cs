@@ -3,8 +3,6 @@ using Generic.ModeledBusiness;
 using Generic.Security;
 using Generic.Toolkit;
 using Generic.Validation;
-using Shared.Accessors.Nacional.Tramitaciones.Testamentaria;
-using Shared.Exceptions;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

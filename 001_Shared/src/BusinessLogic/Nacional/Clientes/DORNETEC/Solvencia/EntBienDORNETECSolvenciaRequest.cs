@@ -10,7 +10,6 @@ using Constants = Shared.Constantes.CnstGeneral;
 using Tipos = Shared.Tipos;
 using Shared.Tipos.Clientes.DORNETEC;
 using Shared.Tipos;
-using Shared.Tipos.CountrySubdivision;
 
 namespace Shared.BusinessLogic.Nacional.Clientes.DORNETEC.Solvencia
 {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using AutoMapper;
 using Generic;
 using Generic.DataAccess;
 using Generic.ExceptionHandling;
