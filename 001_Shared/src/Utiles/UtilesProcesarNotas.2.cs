@@ -140,11 +140,11 @@ namespace Shared.Utiles {
                     retorno = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Finca:") != -1) {
-                    // The condition tests "Finca:" without a space, but the search here uses
-                    // "Finca: " with one. If the space is missing, IndexOf returns -1, inicio
-                    // becomes 6, and the number is read from the wrong place.
-                    inicio = pText.IndexOf("Finca: ");
-                    inicio += "Finca: ".Length;
+                    // The search uses "Finca:" as the condition does; the space after the colon
+                    // is optional and skipped when present.
+                    inicio = pText.IndexOf("Finca:");
+                    inicio += "Finca:".Length;
+                    if (pText[inicio] == ' ') inicio++;
                     fin = pText.IndexOf(" ", inicio);
                     long temporal;
                     // A value that does not parse as a whole number, such as "244.934/G-2402", is
@@ -176,9 +176,8 @@ namespace Shared.Utiles {
                     inicio = pText.IndexOf("Datos Registrales Finca número");
                     inicio += "Datos Registrales Finca número".Length;
                     fin = pText.IndexOf("Tomo", inicio);
-                    // IndexOf returns -1, not 0, when "Tomo" is missing. In that case Substring
-                    // throws and the catch returns the error text.
-                    if (fin != 0)
+                    // IndexOf returns -1 when "Tomo" is missing; the number is then left empty.
+                    if (fin != -1)
                         retorno = pText.Substring(inicio, fin - inicio);
                 }
                 return retorno.TrimEnd().TrimStart();

@@ -31,10 +31,9 @@ namespace Shared.Utiles
                     ind2 = pText.IndexOf(separadorA, ind1);
                     descripcion = pText.Substring(ind1, (ind2 - ind1)).Replace("\n", "\r\n");
                 }
-                // This test is a separate if, not an else-if, so when the first banner (no space
-                // before the second dash line) matched, the chain below still runs and any later
-                // matching layout overwrites that description.
-                if (pText.IndexOf(
+                // The rest of the chain runs only when the first banner (no space before the
+                // second dash line) did not match, so a description found there is kept.
+                else if (pText.IndexOf(
                         "-------------------------------------------------------------------------------\nDESCRIPCIÓN DE LA FINCA\n -------------------------------------------------------------------------------")
                         != -1)
                 {

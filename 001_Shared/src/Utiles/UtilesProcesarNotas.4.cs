@@ -23,13 +23,13 @@ namespace Shared.Utiles
 
                 // This layout is checked before the plain "\nTITULARIDADES\n" heading further
                 // down, which would also match this text. The block runs to the next separadorA.
-                // Only this layout rewrites "\n" as "\r\n".
+                // Its line breaks stay "\n", as the table readers (Tomo, Libro, Folio) expect.
                 if (pText.IndexOf(separadorA + "\nTITULARIDADES\n" + separadorA) != -1)
                 {
                     inicio = pText.IndexOf(separadorA + "\nTITULARIDADES\n" + separadorA);
                     inicio += (separadorA + "\nTITULARIDADES\n" + separadorA).Length;
                     final = pText.IndexOf(separadorA, inicio);
-                    blockData = pText.Substring(inicio, final - inicio).Replace(separadorA, "").Replace("\n", "\r\n");
+                    blockData = pText.Substring(inicio, final - inicio).Replace(separadorA, "");
                 }
                 else if (pText.IndexOf("_________________ TITULARIDADES __________________") != -1)
                 {

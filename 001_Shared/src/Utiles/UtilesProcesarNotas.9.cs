@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Shared.Utiles
 {
@@ -441,10 +442,9 @@ namespace Shared.Utiles
                     inicioFechaInscripcion = pText.IndexOf("\nInscripción");
                     if (pText.IndexOf("\nInscripción") != -1)
                     {
-                        // The "de fecha" test looks at the whole text but the search starts at the
-                        // registration line; if it only occurs earlier, IndexOf gives -1 and the
-                        // start becomes 7, an offset into the text start.
-                        if (pText.IndexOf("de fecha") != -1)
+                        // "de fecha" is tested from the registration line, where the search
+                        // starts, so an earlier occurrence does not count.
+                        if (pText.IndexOf("de fecha", inicioFechaInscripcion) != -1)
                             inicioFechaInscripcion = pText.IndexOf("de fecha", inicioFechaInscripcion) + "de fecha".Length;
                         else
                             inicioFechaInscripcion = pText.IndexOf("de", inicioFechaInscripcion) + "de".Length;
@@ -882,13 +882,15 @@ namespace Shared.Utiles
         }
 
         /// <summary>
-        /// Always returns an empty string.
+        /// Returns the number (or letter) of the entry that registered the charge, as in
+        /// "Inscripción: 4ª" or "Anotación Letra: B"; an empty string when none is given.
         /// </summary>
         private string ObtenerNumInscripcion(string pText)
         {
             try
             {
-                return "";
+                Match numero = Regex.Match(pText.Replace("\n", " "), @"((?<=(inscripci[óo]n|anotaci[óo]n)\s*:?\s*)[0-9]{1,5}|(?<=anotaci[óo]n\s+letra\s*:?\s*)[A-Z])(?=(ª|º|\s|\.|,|;|$))", RegexOptions.IgnoreCase);
+                return numero.Success ? numero.Value : "";
             }
             catch (Exception)
             {

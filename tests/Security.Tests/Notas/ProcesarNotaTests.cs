@@ -1,0 +1,135 @@
+using System.Globalization;
+using System.Threading;
+using Shared.Utiles;
+using Xunit;
+
+namespace Security.Tests.Notas
+{
+    public class ProcesarNotaTests
+    {
+        public ProcesarNotaTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+        }
+
+        private static NotaSimple Procesar(string texto)
+        {
+            return new UtilesProcesarNotas().ProcesarNota(new NotaSimple(texto));
+        }
+
+        [Fact]
+        public void NotaDeOficinaSinParserPropio_SeExtraeConElProcesoGenerico()
+        {
+            NotaSimple nota = Procesar(Notas.Generica("TERUEL 1"));
+
+            Assert.Equal("12345", nota.DatosFinca.NFinca);
+            Assert.Equal("44001000123456", nota.DatosFinca.Idufir);
+            Assert.Equal("1234567XK1234S0001AB", nota.DatosFinca.ReferenciaCatastral);
+            Assert.Equal("calle Mayor número 12", nota.DatosFinca.Direccion);
+            Assert.Equal("95,40 metros", nota.DatosFinca.Superficie);
+            Assert.Equal("4,250 por ciento", nota.DatosFinca.Coeficiente);
+            // A description found under the first dashed banner is kept (UtilesProcesarNotas.3.cs).
+            Assert.Contains("URBANA: VIVIENDA en calle Mayor", nota.DatosFinca.DescripcionFinca);
+
+            Assert.Equal("GARCIA LOPEZ JUAN; MARTINEZ RUIZ ANA", nota.Titularidad.Titulares);
+            Assert.Equal("COMPRAVENTA", nota.Titularidad.Titulo);
+            Assert.Equal("10 de mayo de 2015", nota.Titularidad.Fecha);
+            Assert.Equal("Pedro Sanz Gil", nota.Titularidad.Notario);
+            // The holders table of the dashed TITULARIDADES block (UtilesProcesarNotas.4.cs).
+            Assert.Equal("2345", nota.Titularidad.Tomo);
+            Assert.Equal("678", nota.Titularidad.Libro);
+            Assert.Equal("90", nota.Titularidad.Folio);
+
+            Assert.Equal(2, nota.Cargas.Count);
+            Cargas hipoteca = nota.Cargas[0];
+            Assert.True(hipoteca.Hipoteca);
+            Assert.Equal("HIPOTECA", hipoteca.Titulo);
+            Assert.Equal("BANCO EJEMPLO", hipoteca.Entidad);
+            Assert.Equal("120.000,00 euros", hipoteca.Capital);
+            Assert.Equal("Pedro Sanz Gil", hipoteca.Notario);
+            Assert.Equal("10 de mayo de 2015", hipoteca.FechaEscritura);
+            Assert.Equal("4", hipoteca.NumeroInscripcion);
+            Cargas servidumbre = nota.Cargas[1];
+            Assert.False(servidumbre.Hipoteca);
+            Assert.StartsWith("SERVIDUMBRE", servidumbre.Titulo);
+            Assert.Equal("Luis Mora Paz", servidumbre.Notario);
+            Assert.Equal("3 de marzo de 2001", servidumbre.FechaEscritura);
+            Assert.Equal("2", servidumbre.NumeroInscripcion);
+
+            Assert.Equal("Asiento 1234 del Diario 98, presentado el 20 de enero de 2025: CANCELACIÓN de la hipoteca.", nota.AsientosPendientesDiario.Trim());
+        }
+
+        [Fact]
+        public void NotaDeManresa4_LaProcesaSuParser()
+        {
+            string texto =
+                "Registrador de la Propiedad de MANRESA\n4\n" +
+                "Finca de MANRESA Nº: 9876\n" +
+                "TITULARES ACTUALES\n" +
+                "Nombre: PUIG SOLER JORDI\n" +
+                "Fecha del Título: 12/03/2010\n" +
+                "Cargas\n" +
+                "SIN ASIENTOS PENDIENTES\n";
+
+            NotaSimple nota = Procesar(texto);
+
+            Assert.Equal("PUIG SOLER JORDI", nota.Titularidad.Titulares);
+            Assert.Equal("12/03/2010", nota.Titularidad.Fecha.Trim());
+            Assert.Equal("No hay asientos pendientes", nota.AsientosPendientesDiario);
+        }
+
+        [Fact]
+        public void NotaDeOficinaCuyaClaseFaltaba_SigueElProcesoGenerico()
+        {
+            // SUECA dispatches to IJSueca, which has no parser of its own.
+            NotaSimple nota = Procesar(Notas.Generica("SUECA"));
+
+            Assert.Equal("12345", nota.DatosFinca.NFinca);
+            Assert.Equal("GARCIA LOPEZ JUAN; MARTINEZ RUIZ ANA", nota.Titularidad.Titulares);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal("BANCO EJEMPLO", nota.Cargas[0].Entidad);
+        }
+
+        [Theory]
+        // The heading may stand at the very start of the note (UtilesProcesarNotas.cs).
+        [InlineData("Registrador de la Propiedad de MANRESA\n4\nFinca\n", "MANRESA 4")]
+        [InlineData("NOTA SIMPLE\nRegistrador de la Propiedad de\nMANRESA 4\nFinca\n", "MANRESA 4")]
+        [InlineData("NOTA SIMPLE\nRegistrador de la Propiedad de TERUEL 1\n----------\nFinca\n", "TERUEL 1")]
+        [InlineData("NOTA SIMPLE\nRegistrador de la Propiedad de\nVILLARREAL ( VILA - REAL ) 1\nFinca\n", "VILLARREAL ( VILA - REAL ) 1")]
+        [InlineData("NOTA SIMPLE\nRegistrador de la Propiedad de PUNTA UMBRIA\nFinca 1234\n", "PUNTA UMBRIA")]
+        [InlineData("NOTA SIMPLE\nFinca 1234\n", "")]
+        public void ExtraerRegistro_LeeLaOficinaDeLaCabecera(string texto, string oficina)
+        {
+            Assert.Equal(oficina, new UtilesProcesarNotas().ExtraerRegistro(texto));
+        }
+
+        [Theory]
+        // "Finca:" without the space after the colon (UtilesProcesarNotas.2.cs).
+        [InlineData("Datos de la nota\nFinca:5678 de Teruel\n", "5678")]
+        // "Datos Registrales Finca número" without "Tomo" after it (UtilesProcesarNotas.2.cs).
+        [InlineData("Datos de la nota\nDatos Registrales Finca número 777\n", "")]
+        public void NumeroDeFinca(string texto, string numero)
+        {
+            Assert.Equal(numero, Procesar(texto).DatosFinca.NFinca);
+        }
+
+        [Fact]
+        public void FechaDeInscripcion_SeBuscaDesdeLaLineaDeInscripcion()
+        {
+            // "de fecha" stands before the registration line only (UtilesProcesarNotas.9.cs).
+            string texto =
+                "Datos de la nota\n" +
+                Notas.A + "\nCARGAS\n" + Notas.A + "\n" +
+                Notas.C + "\n" +
+                "- SERVIDUMBRE de paso, constituida en escritura de fecha 3 de marzo de 2001 ante el Notario Don Luis Mora Paz,\n" +
+                "Inscripción 3ª de 12 de abril de 2001.\n" +
+                Notas.A + "\n";
+
+            NotaSimple nota = Procesar(texto);
+
+            Assert.Single(nota.Cargas);
+            Assert.Equal("12 de abril de 2001", nota.Cargas[0].FechaInscripcion.Trim());
+            Assert.Equal("3", nota.Cargas[0].NumeroInscripcion);
+        }
+    }
+}
