@@ -1004,8 +1004,8 @@ namespace Shared.Utiles
 
         /// <summary>
         /// Builds a description-to-code map over the offices chosen by the flags, keyed by display
-        /// name. With pLoadLIS and pLoadGARLATOR both true, the second "Lisboa" key makes Dictionary.Add
-        /// throw ArgumentException, so at most one of those flags may be true.
+        /// name. LIS and GARLATOR share the name "Lisboa": with both flags true that key holds LIS,
+        /// as GetValorDelegacion("Lisboa") does.
         /// </summary>
         static public Dictionary<string, string> GetDictionary(bool pLoadCentral, bool pLoadLIS, bool pLoadGARLATOR)
         {
@@ -1021,7 +1021,7 @@ namespace Shared.Utiles
                 {
                     // Codes without a description case, such as CENTRAL, are keyed by the raw
                     // code.
-                    Diccionario.Add(GetDescripcionDelegacion(sTemp), sTemp);
+                    Diccionario[GetDescripcionDelegacion(sTemp)] = sTemp;
                 }
 
                 return Diccionario;
@@ -1096,7 +1096,8 @@ namespace Shared.Utiles
         }
         /// <summary>
         /// Mirror of ListarDelegaciones for TipoDelegacionActual. The flags follow the same rules,
-        /// and DYN, SKYNET and SAP of that enum are always dropped. The two methods must be kept in
+        /// and DYN and SKYNET of that enum are always dropped, as is the name SAP (a TipoDelegacion
+        /// member only). The two methods must be kept in
         /// step by hand.
         /// </summary>
         public static List<string> ListarDelegacionesActuales(bool pLoadCentral, bool pLoadLIS, bool pLoadGARLATOR)
@@ -1109,7 +1110,7 @@ namespace Shared.Utiles
             List<String> vLista = new List<string>();
             foreach (string s in vTipos)
             {
-                if (s != TipoDelegacionActual.DYN.ToString() && s != TipoDelegacionActual.SKYNET.ToString() && s != TipoDelegacionActual.SAP.ToString())
+                if (s != TipoDelegacionActual.DYN.ToString() && s != TipoDelegacionActual.SKYNET.ToString() && s != TipoDelegacion.SAP.ToString())
                 {
                     if (!pLoadLIS || !pLoadCentral || !pLoadGARLATOR)
                     {
