@@ -69,14 +69,14 @@ namespace Shared.Utiles.DormeLor
         }
 
         /// <summary>
-        /// Each setter takes a fixed-length prefix of the value. Here a value shorter than 20
-        /// characters makes Substring throw, and a null value throws too.
+        /// Each setter cuts the value to at most its length; a shorter value is kept whole. A null
+        /// value throws.
         /// </summary>
         public string ExpedienteBanco
         {
             set
             {
-                this._Cliente.Campos[0].Valor = value.Substring(0, 20);
+                this._Cliente.Campos[0].Valor = (value.Length > 20 ? value.Substring(0, 20) : value);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Shared.Utiles.DormeLor
         {
             set
             {
-                this._Cliente.Campos[1].Valor = value.Substring(0, 12);
+                this._Cliente.Campos[1].Valor = (value.Length > 12 ? value.Substring(0, 12) : value);
             }
         }
 
@@ -92,7 +92,7 @@ namespace Shared.Utiles.DormeLor
         {
             set
             {
-                this._Cliente.Campos[2].Valor = value.Substring(0, 4);
+                this._Cliente.Campos[2].Valor = (value.Length > 4 ? value.Substring(0, 4) : value);
             }
         }
 
@@ -100,7 +100,7 @@ namespace Shared.Utiles.DormeLor
         {
             set
             {
-                this._Cliente.Campos[3].Valor = value.Substring(0, 14);
+                this._Cliente.Campos[3].Valor = (value.Length > 14 ? value.Substring(0, 14) : value);
             }
         }
 
@@ -108,8 +108,7 @@ namespace Shared.Utiles.DormeLor
         {
             set
             {
-                // An email shorter than 60 characters throws. Longer emails are cut to 60.
-                this._Cliente.Campos[4].Valor = value.Substring(0, 60);
+                this._Cliente.Campos[4].Valor = (value.Length > 60 ? value.Substring(0, 60) : value);
             }
         }
     }
