@@ -118,7 +118,6 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.SDD
                             oOIdent.Othr[0].Id = oAcreedor.IdentificacionAcreedor;
 
                             mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty = new PartyIdentification32();
-
                             // Bloque Parte 
                             mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty.Id = new Party6Choice();
                             mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty.Id.Item = oOIdent;
@@ -145,6 +144,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.SDD
                             oOIdent.Othr = new GenericOrganisationIdentification1[1] { new GenericOrganisationIdentification1() };
                             oOIdent.Othr[0].Id = oAcreedor.IdentificacionAcreedor;
 
+                            mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty = new PartyIdentification32();
                             // Bloque Parte 
                             mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty.Id = new Party6Choice();
                             mDocumentoSepa.CstmrDrctDbtInitn.GrpHdr.InitgPty.Id.Item = oOIdent;
