@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Shared.Tipos.Inmuebles;
-using Shared.Tipos.Inmuebles;
 
 using Generic.Utiles;
 using Shared.Tipos.RecuperacionPosesion;
@@ -60,7 +59,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                             // Only calendar entries with CodigoTipoDia 1 count as holidays. They
                             // are keyed by month and day with no year, so a holiday on 6 Jan
                             // matches 6 Jan of every year.
-                            listaCalendariosFestivos = calendarioFestivo.Where(cal => cal.CodigoTipoDia == 1)
+                            listaCalendariosFestivos = calendarioFestivo.Where(cal => cal.EsFestivo(cal.Fecha))
                                                                                 .Select(cal => new KeyValuePair<int, int>(cal.Fecha.Month, cal.Fecha.Day)).ToList();
                         }
 
@@ -158,7 +157,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                     List<KeyValuePair<int, int>> listaCalendariosFestivos = null;
                     if (calendarioFestivo != null && calendarioFestivo.Any())
                     {
-                        listaCalendariosFestivos = calendarioFestivo.Where(cal => cal.CodigoTipoDia == 1)
+                        listaCalendariosFestivos = calendarioFestivo.Where(cal => cal.EsFestivo(cal.Fecha))
                                                                             .Select(cal => new KeyValuePair<int, int>(cal.Fecha.Month, cal.Fecha.Day)).ToList();
                     }
 

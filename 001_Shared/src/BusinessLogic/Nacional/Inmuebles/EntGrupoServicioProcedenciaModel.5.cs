@@ -2,6 +2,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 {
     using Generic;
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Runtime.Serialization;
     using System.Data.SqlClient;
     using System.ServiceModel;
@@ -15,7 +17,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// filter's values and every other criterion of the rate must be null, so a rate carrying
         /// an extra criterion never matches a narrower predicate.
         /// </summary>
-        private sealed class FiltroTarifaVariable
+        private sealed partial class FiltroTarifaVariable
         {
             public int? tipoFinca;
             public int capitalProvincia;
@@ -183,6 +185,76 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                        && dato.EntregaLlaveJuzgado == null && dato.SitOcupacionalVacia == sitOcupaVacia;
             }
         }
+
+        /// <summary>
+        /// Candidate tariffs for obtenerTarifaPorGrupoServicioProcedencia: the group's variable tariffs
+        /// that match one of FiltroTarifaVariable's criteria combinations for these values, in the
+        /// collection's order. filtrarListadoPrecios then picks among them by priority.
+        /// </summary>
+        private List<EntGrupoServicioTarifaVariableModel> ObtenerListadoPreciosPorCriterios(int? tipoFinca, int capitalProvincia, int promocion, int? codigoCliente,
+            int? codigoSituacionPosesoria, int entregaLlavesJuzgado, int sitOcupaVacia)
+        {
+            FiltroTarifaVariable filtro = new FiltroTarifaVariable()
+            {
+                tipoFinca = tipoFinca,
+                capitalProvincia = capitalProvincia,
+                promocion = promocion,
+                codigoCliente = codigoCliente,
+                codigoSituacionPosesoria = codigoSituacionPosesoria,
+                entregaLlavesJuzgado = entregaLlavesJuzgado,
+                sitOcupaVacia = sitOcupaVacia
+            };
+            List<Func<EntGrupoServicioTarifaVariableModel, bool>> criterios = new List<Func<EntGrupoServicioTarifaVariableModel, bool>>()
+            {
+                filtro.CoincideTipoFincaPromocionSituacion,
+                filtro.CoincideTipoFincaPromocion,
+                filtro.CoincideCapitalTipoFinca,
+                filtro.CoincideTipoFincaCliente,
+                filtro.CoincideTipoFincaSituacion,
+                filtro.CoincideCapitalPromocion,
+                filtro.CoincideCapitalCliente,
+                filtro.CoincideCapitalSituacion,
+                filtro.CoincidePromocionCliente,
+                filtro.CoincidePromocionSituacion,
+                filtro.CoincideClienteSituacion,
+                filtro.CoincidePromocion,
+                filtro.CoincideCliente,
+                filtro.CoincideTipoFinca,
+                filtro.CoincideCapital,
+                filtro.CoincideSituacion,
+                filtro.CoincideEntregaLlaves,
+                filtro.CoincideSituacionOcupacionalVacia,
+                filtro.CoincideCapitalTipoFincaPromocionSituacionVacia,
+                filtro.CoincideCapitalTipoFincaClienteSituacionLlavesVacia,
+                filtro.CoincideCapitalTipoFincaClienteSituacion,
+                filtro.CoincideCapitalTipoFincaClienteSituacionLlaves,
+                filtro.CoincideCapitalTipoFincaClienteSituacionVacia,
+                filtro.CoincideCapitalPromocionClienteSituacionLlavesVacia,
+                filtro.CoincideCapitalPromocionClienteSituacion,
+                filtro.CoincideCapitalPromocionClienteSituacionLlaves,
+                filtro.CoincideCapitalPromocionClienteSituacionVacia,
+                filtro.CoincideTipoFincaPromocionClienteSituacionLlavesVacia,
+                filtro.CoincideTipoFincaPromocionClienteSituacion,
+                filtro.CoincideTipoFincaPromocionClienteSituacionVacia,
+                filtro.CoincideTipoFincaPromocionClienteSituacionLlaves,
+                filtro.CoincideCapitalTipoFincaPromocionLlavesVacia,
+                filtro.CoincideCapitalTipoFincaPromocionVacia,
+                filtro.CoincideCapitalTipoFincaPromocionLlaves,
+                filtro.CoincideCapitalTipoFincaPromocion,
+                filtro.CoincideCapitalTipoFincaClienteLlavesVacia,
+                filtro.CoincideCapitalTipoFincaClienteVacia,
+                filtro.CoincideCapitalTipoFincaClienteLlaves,
+                filtro.CoincideCapitalTipoFincaCliente,
+                filtro.CoincideTipoFincaPromocionClienteLlavesVacia,
+                filtro.CoincideTipoFincaPromocionClienteVacia
+            };
+
+            if (GrupoServicioTarifaVariable == null)
+                return new List<EntGrupoServicioTarifaVariableModel>();
+
+            return GrupoServicioTarifaVariable.Where(t => criterios.Any(coincide => coincide(t))).ToList();
+        }
+
 
         /// <summary>
         /// Holds the manager selection and start date; EsDelegacion and EsProveedor both require

@@ -2,7 +2,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 {
     public partial class EntGrupoServicioProcedenciaModel
     {
-        private sealed partial class bk
+        private sealed partial class FiltroTarifaVariable
         {
             /// <summary>
             /// Rule with capital, property type, promotion, possession situation and vacancy set,
