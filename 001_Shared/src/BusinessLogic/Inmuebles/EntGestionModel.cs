@@ -1,4 +1,5 @@
 using Generic.ModeledBusiness;
+using Shared.BusinessLogic.Comun.Interfaces;
 using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Nacional.Inmuebles;
 using Shared.BusinessLogic.Nacional.Maestros;
@@ -1053,8 +1054,8 @@ namespace Shared.BusinessLogic.Inmuebles
                 int dias = (int)diffDateStart.TotalDays;
                 // A null means "no filter" for type, client and possession situation. Each is set
                 // only when its code is positive, so 0 and negative codes both become null.
-                int? codigoTipo = null, esCapital = 0, esPromocion = 0, codigoCliente = null, codigoSituacionposlegal = null;
-                int entregaJuzgado = 0, esVacia = 0;
+                int? codigoTipo = null, codigoCliente = null, codigoSituacionposlegal = null;
+                int esCapital = 0, esPromocion = 0, entregaJuzgado = 0, esVacia = 0;
 
                 if (CodigoTipoInmueble > 0)
                     codigoTipo = CodigoTipoInmueble;

@@ -6,7 +6,6 @@ using Shared.Tipos;
 using System;
 using System.Data;
 using System.Runtime.Serialization;
-using static ELDEREL.Shared.BusinessLogic.Soa.ServiceCorpme;
 
 namespace Shared.BusinessLogic.Soa
 {

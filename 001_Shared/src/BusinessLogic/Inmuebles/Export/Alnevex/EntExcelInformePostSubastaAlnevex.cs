@@ -59,7 +59,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 LoadDeudoresInmueble = true,
 
                 // --Estilos
-                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Utiles.UtilesXls.XLSStyle>
+                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Generic.Utiles.UtilesXls.XLSStyle>
                 {
                     { "Asignación", null },
                     { "Estado", null },
@@ -77,7 +77,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                     { "ESTADO", null },
                     { "CANTIDAD", null },
                     { "FECHA FIRMA", null },
-                    { "OBSERVACIONES", Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto }
+                    { "OBSERVACIONES", Generic.Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto }
                 }
             };
         }

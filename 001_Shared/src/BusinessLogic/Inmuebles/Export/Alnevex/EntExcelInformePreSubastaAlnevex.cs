@@ -30,7 +30,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 LoadDeudoresInmueble = true,
 
                 // --Estilos
-                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Utiles.UtilesXls.XLSStyle>
+                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Generic.Utiles.UtilesXls.XLSStyle>
                 {
                     { "Fecha asignación", null },
                     { "CCC Acumulados", null },

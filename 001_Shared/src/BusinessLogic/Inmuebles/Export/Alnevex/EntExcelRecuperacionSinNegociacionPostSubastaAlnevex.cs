@@ -42,7 +42,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 },
 
                 // --Estilos
-                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Utiles.UtilesXls.XLSStyle>
+                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Generic.Utiles.UtilesXls.XLSStyle>
                 {
                     { "UF", null },
                     { "FECHA FIRMA", null },
@@ -54,7 +54,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                     { "PROVINCIA", null },
                     { "TELÉFONO", null },
                     { "ACUERDO REDACTADO", null },
-                    { "OBSERVACIONES", Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto },
+                    { "OBSERVACIONES", Generic.Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto },
                     { "TUTOR", null },
                     { "SOCIEDAD", null },
                     { "ESTADO", null }

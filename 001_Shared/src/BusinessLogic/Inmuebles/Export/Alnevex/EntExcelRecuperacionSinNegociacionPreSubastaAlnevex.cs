@@ -40,7 +40,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 },
 
                 // --Estilos
-                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Utiles.UtilesXls.XLSStyle>
+                CabeceraEstilo = new System.Collections.Generic.Dictionary<string, Generic.Utiles.UtilesXls.XLSStyle>
                 {
                     { "UF", null },
                     { "FECHA FIRMA", null },
@@ -52,7 +52,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                     { "PROVINCIA", null },
                     { "TELÉFONO", null },
                     { "ACUERDO REDACTADO", null },
-                    { "OBSERVACIONES", Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto },
+                    { "OBSERVACIONES", Generic.Utiles.UtilesXls.XLSStyle.DefaultNoAjustarTexto },
                     { "TUTOR", null },
                     { "ESTADO", null }
                 }

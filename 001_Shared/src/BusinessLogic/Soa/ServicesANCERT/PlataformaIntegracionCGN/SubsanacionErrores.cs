@@ -1,5 +1,4 @@
 using Shared.BusinessLogic.Soa.EntidadFinanciera;
-using static ELDEREL.Shared.BusinessLogic.Soa.ServiceCorpme;
 
 namespace Shared.BusinessLogic.Soa.ServicesANCERT.PlataformaIntegracionCGN {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
