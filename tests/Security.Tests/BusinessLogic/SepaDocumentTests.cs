@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Shared.BusinessLogic.Gen.SEPA;
+using Xunit;
+using Sdd = Shared.BusinessLogic.Gen.SEPA.SDD;
+using V3 = Shared.BusinessLogic.Gen.SEPA.V3;
+
+namespace Security.Tests.BusinessLogic
+{
+    public class SepaDocumentTests : IDisposable
+    {
+        private static readonly XNamespace Pain001 = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.03";
+        private static readonly XNamespace Pain008 = "urn:iso:std:iso:20022:tech:xsd:pain.008.001.02";
+        private readonly string _path = Path.Combine(Path.GetTempPath(), "sepa-" + Guid.NewGuid().ToString("N") + ".xml");
+        private readonly EsCulture _culture = new EsCulture();
+
+        public void Dispose()
+        {
+            _culture.Dispose();
+            if (File.Exists(_path)) File.Delete(_path);
+        }
+
+        private static V3.SepaDocumentV3 TransferDocument()
+        {
+            var empresa = new V3.IdentificacionParteImplicada { Nombre = "ELDEREL GESTION SL", CIF_NIF = "B12345678", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica };
+            return new V3.SepaDocumentV3(false)
+            {
+                Encabezado = new V3.Cabecera { IdentificadorMensaje = "MSG-0001", Fecha = new DateTime(2026, 12, 1, 9, 30, 0), TotalGasto = 350.75m, Sufijo = "000" },
+                InformacionPagos = new List<V3.InformacionPago>
+                {
+                    new V3.InformacionPago
+                    {
+                        IdentificadorInformacionPago = "PMT-1",
+                        MetodoPago = TipoMetodoPago.TRF,
+                        FechaEjecucionSolicitada = new DateTime(2026, 12, 3),
+                        InformacionTipoPago = new V3.InformacionTipoPago { TipoPago = V3.TipoPagoGet.NORM, Codigo = "SEPA" },
+                        Ordenante = new V3.Ordenante { IdentificacionOrdenante = empresa, IBAN = "ES9100810001000000000001", BICEntidad = "BSABESBBXXX" },
+                        Movimientos = new List<V3.Movimiento>
+                        {
+                            new V3.Movimiento
+                            {
+                                IdentificadorMovimiento = "MOV-1", Importe = 100.25m, concepto = new[] { "Factura 1 Peña" },
+                                Beneficiario = new V3.Beneficiario { IBAN = "ES7600490001000000000002", BIC = "BSCHESMMXXX",
+                                    Identificacion = new V3.IdentificacionParteImplicada { Nombre = "NOTARIA LOPEZ", CIF_NIF = "A87654321", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica } }
+                            },
+                            new V3.Movimiento
+                            {
+                                IdentificadorMovimiento = "MOV-2", Importe = 250.50m, concepto = new[] { "Factura 2" },
+                                Beneficiario = new V3.Beneficiario { IBAN = "ES1200750001000000000003", BIC = "POPUESMMXXX",
+                                    Identificacion = new V3.IdentificacionParteImplicada { Nombre = "JUAN GARCIA", CIF_NIF = "12345678Z", TipoParteImplicadada = TipoParteImplicada.PersonaFisica } }
+                            }
+                        }
+                    }
+                }
+            };
+        }
+
+        [Fact]
+        public void TransferDocumentWritesTwoPayments()
+        {
+            TransferDocument().Generar(_path);
+
+            XDocument doc = XDocument.Load(_path);
+            XElement init = doc.Root.Element(Pain001 + "CstmrCdtTrfInitn");
+            XElement grpHdr = init.Element(Pain001 + "GrpHdr");
+            Assert.Equal("MSG-0001", grpHdr.Element(Pain001 + "MsgId").Value);
+            Assert.Equal("2", grpHdr.Element(Pain001 + "NbOfTxs").Value);
+            Assert.Equal("350.75", grpHdr.Element(Pain001 + "CtrlSum").Value);
+            Assert.Equal("B12345678000", grpHdr.Descendants(Pain001 + "Othr").Single().Element(Pain001 + "Id").Value);
+
+            XElement pmtInf = init.Element(Pain001 + "PmtInf");
+            Assert.Equal("TRF", pmtInf.Element(Pain001 + "PmtMtd").Value);
+            Assert.Equal("NORM", pmtInf.Element(Pain001 + "PmtTpInf").Element(Pain001 + "InstrPrty").Value);
+            Assert.Equal("SEPA", pmtInf.Element(Pain001 + "PmtTpInf").Element(Pain001 + "SvcLvl").Element(Pain001 + "Cd").Value);
+            Assert.Equal("2026-12-03", pmtInf.Element(Pain001 + "ReqdExctnDt").Value);
+            Assert.Equal("ES", pmtInf.Element(Pain001 + "Dbtr").Element(Pain001 + "PstlAdr").Element(Pain001 + "Ctry").Value);
+            Assert.Equal("ES9100810001000000000001", pmtInf.Element(Pain001 + "DbtrAcct").Element(Pain001 + "Id").Element(Pain001 + "IBAN").Value);
+            // Entity 0081 repeats the header total in the block.
+            Assert.Equal("350.75", pmtInf.Element(Pain001 + "CtrlSum").Value);
+
+            List<XElement> txs = pmtInf.Elements(Pain001 + "CdtTrfTxInf").ToList();
+            Assert.Equal(2, txs.Count);
+            XElement amt = txs[0].Element(Pain001 + "Amt").Element(Pain001 + "InstdAmt");
+            Assert.Equal("EUR", amt.Attribute("Ccy").Value);
+            Assert.Equal("100.25", amt.Value);
+            Assert.Equal("MOV-1", txs[0].Element(Pain001 + "PmtId").Element(Pain001 + "EndToEndId").Value);
+            Assert.NotNull(txs[0].Element(Pain001 + "Cdtr").Element(Pain001 + "Id").Element(Pain001 + "OrgId"));
+            Assert.Equal("12345678Z", txs[1].Element(Pain001 + "Cdtr").Element(Pain001 + "Id").Element(Pain001 + "PrvtId").Element(Pain001 + "Othr").Element(Pain001 + "Id").Value);
+            // The cleaning pass leaves no Ñ/ñ in the file.
+            Assert.Equal("Factura 1 Pena", txs[0].Element(Pain001 + "RmtInf").Element(Pain001 + "Ustrd").Value);
+        }
+
+        [Theory]
+        [InlineData(TipoParteImplicada.PersonaFisica, "Persona Física")]
+        [InlineData(TipoParteImplicada.Otro, "'Otro'")]
+        public void TransferDocumentRefusesNonCompanyInitiator(TipoParteImplicada tipo, string mensaje)
+        {
+            V3.SepaDocumentV3 doc = TransferDocument();
+            doc.InformacionPagos[0].Ordenante.IdentificacionOrdenante.TipoParteImplicadada = tipo;
+
+            Exception ex = Assert.Throws<Exception>(() => doc.Generar(_path));
+            Assert.Contains(mensaje, ex.Message);
+            Assert.False(File.Exists(_path));
+        }
+
+        [Fact]
+        public void TransferDocumentRefusesZeroAmount()
+        {
+            V3.SepaDocumentV3 doc = TransferDocument();
+            doc.InformacionPagos[0].Movimientos[1].Importe = 0;
+
+            Exception ex = Assert.Throws<Exception>(() => doc.Generar(_path));
+            Assert.Contains("'Importe'", ex.Message);
+        }
+
+        [Fact]
+        public void DirectDebitDocumentWritesTwoCollections()
+        {
+            var acreedor = new Sdd.Acreedor
+            {
+                Identificacion = new Sdd.IdentificacionParteImplicada { Nombre = "ELDEREL GESTION SL", CIF_NIF = "B12345678", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica },
+                IdentificacionAcreedor = "ES12000B12345678",
+                CuentaAcreedor = "ES91 0081 0001 0000 0000 0001",
+                BICEntidad = "BSABESBBXXX"
+            };
+            var doc = new Sdd.SepaDocumentSDD
+            {
+                Encabezado = new Sdd.Cabecera { IdentificadorMensaje = "SDD-0001", Fecha = new DateTime(2026, 12, 1, 9, 30, 0), NumeroOperaciones = "2", ImporteTotal = 80m },
+                InformacionCobros = new List<Sdd.InformacionCobro>
+                {
+                    new Sdd.InformacionCobro
+                    {
+                        Acreedor = acreedor,
+                        IdentificadorInformacionPago = "COB-1",
+                        MetodoPago = TipoMetodoPago.DD,
+                        FechaEjecucionSolicitada = new DateTime(2026, 12, 10),
+                        InformacionTipoCobro = new Sdd.InformacionTipoCobro { TipoCobro = Sdd.TipoCobroGet.CORE, Codigo = "SEPA" },
+                        Movimientos = new List<Sdd.Movimiento>
+                        {
+                            new Sdd.Movimiento
+                            {
+                                IdentificadorMovimiento = "REC-1", Importe = 30m, Concepto = new[] { "Cuota diciembre" },
+                                mandato = new Sdd.Mandato { IdMandato = "MND-1", FechaMandato = new DateTime(2025, 3, 4) },
+                                Deudor = new Sdd.Deudor { CuentaDeudor = "ES76 0049 0001 0000 0000 0002", EntidadDeudor = "BSCHESMMXXX",
+                                    Identificacion = new Sdd.IdentificacionParteImplicada { Nombre = "JUAN GARCIA", CIF_NIF = "12345678Z", TipoParteImplicadada = TipoParteImplicada.PersonaFisica } }
+                            },
+                            new Sdd.Movimiento
+                            {
+                                IdentificadorMovimiento = "REC-2", Importe = 50m, Concepto = new string[0],
+                                Deudor = new Sdd.Deudor { CuentaDeudor = "ES1200750001000000000003", EntidadDeudor = "POPUESMMXXX",
+                                    Identificacion = new Sdd.IdentificacionParteImplicada { Nombre = "OBRAS SA", CIF_NIF = "A11111111", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica } }
+                            }
+                        }
+                    }
+                }
+            };
+
+            doc.Generar(_path);
+
+            XElement init = XDocument.Load(_path).Root.Element(Pain008 + "CstmrDrctDbtInitn");
+            Assert.Equal("2", init.Element(Pain008 + "GrpHdr").Element(Pain008 + "NbOfTxs").Value);
+            Assert.Equal("80", init.Element(Pain008 + "GrpHdr").Element(Pain008 + "CtrlSum").Value);
+            XElement pmtInf = init.Element(Pain008 + "PmtInf");
+            Assert.Equal("DD", pmtInf.Element(Pain008 + "PmtMtd").Value);
+            Assert.Equal("2026-12-10", pmtInf.Element(Pain008 + "ReqdColltnDt").Value);
+            XElement tpInf = pmtInf.Element(Pain008 + "PmtTpInf");
+            Assert.Equal("CORE", tpInf.Element(Pain008 + "LclInstrm").Element(Pain008 + "Cd").Value);
+            Assert.Equal("RCUR", tpInf.Element(Pain008 + "SeqTp").Value);
+            Assert.Equal("ES9100810001000000000001", pmtInf.Element(Pain008 + "CdtrAcct").Element(Pain008 + "Id").Element(Pain008 + "IBAN").Value);
+            XElement schme = pmtInf.Element(Pain008 + "CdtrSchmeId").Descendants(Pain008 + "Othr").Single();
+            Assert.Equal("ES12000B12345678", schme.Element(Pain008 + "Id").Value);
+            Assert.Equal("SEPA", schme.Element(Pain008 + "SchmeNm").Element(Pain008 + "Prtry").Value);
+
+            List<XElement> txs = pmtInf.Elements(Pain008 + "DrctDbtTxInf").ToList();
+            Assert.Equal(2, txs.Count);
+            XElement mandato = txs[0].Element(Pain008 + "DrctDbtTx").Element(Pain008 + "MndtRltdInf");
+            Assert.Equal("MND-1", mandato.Element(Pain008 + "MndtId").Value);
+            Assert.Equal("2025-03-04", mandato.Element(Pain008 + "DtOfSgntr").Value);
+            Assert.Equal("30", txs[0].Element(Pain008 + "InstdAmt").Value);
+            Assert.Equal("12345678Z", txs[0].Element(Pain008 + "Dbtr").Descendants(Pain008 + "Id").Last().Value);
+            Assert.NotNull(txs[0].Element(Pain008 + "Dbtr").Element(Pain008 + "Id").Element(Pain008 + "PrvtId"));
+            Assert.NotNull(txs[1].Element(Pain008 + "Dbtr").Element(Pain008 + "Id").Element(Pain008 + "OrgId"));
+            Assert.Null(txs[1].Element(Pain008 + "RmtInf"));
+            Assert.Equal("ES7600490001000000000002", txs[0].Element(Pain008 + "DbtrAcct").Element(Pain008 + "Id").Element(Pain008 + "IBAN").Value);
+        }
+    }
+}
