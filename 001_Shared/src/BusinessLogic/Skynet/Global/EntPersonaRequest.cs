@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Shared.Tipos;
 using Shared.Tipos.Skynet;
 using Shared.Tipos.Skynet.Direccion;
-using Shared.Tipos.Skynet.TipoDivision;
 using Generic.Interfaces;
 using Generic.Quality;
 using Generic.Quality.Codification;
@@ -15,7 +14,6 @@ using Generic.Quality.Survey;
 using Generic.Quality.Tasks;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Tipos.Skynet.TipoEmpresa;
 
 namespace Shared.BusinessLogic.Skynet.Global
 {
@@ -473,7 +471,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         /// object type and gives the qualified database column names used for its display name and
         /// key.
         /// </summary>
-        public TipoObjeto DireccionMemberType { get { return TipoObjeto.Persona; } }
+        public Shared.Tipos.Skynet.Direccion.TipoObjeto DireccionMemberType { get { return Shared.Tipos.Skynet.Direccion.TipoObjeto.Persona; } }
         /// <summary>
         /// Returns the qualified column name "Persona.Nombre", not the person's name value.
         /// </summary>
