@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Generic.Generic.Database;
+using Generic.Database;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 using Shared.Tipos;

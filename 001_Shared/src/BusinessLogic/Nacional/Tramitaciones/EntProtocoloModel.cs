@@ -164,7 +164,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// but changing a key does, so a key must match the column name exactly.
         /// </summary>
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PRODELEGA")]
+        [DataTableColumnAssignation(columnName: "PRODELEGA")]
         public string Delegacion { get { return _Delegacion; } set { _Delegacion = value; } }
 
         /// <summary>
@@ -172,47 +172,47 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// column, and changing it to int or long would change both the data contract and the
         /// column conversion.
         /// </summary>
-        [DataTableColumnAssignation(strKey: "PROCODINT")]
+        [DataTableColumnAssignation(columnName: "PROCODINT")]
         [DataMember]        
         public decimal Codigo { get { return _Codigo; } set { _Codigo = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PRONUMPRO")]
+        [DataTableColumnAssignation(columnName: "PRONUMPRO")]
         public string Numero { get { return _Numero; } set { _Numero = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROFECESC")]
+        [DataTableColumnAssignation(columnName: "PROFECESC")]
         public DateTime FechaEscritura { get { return _FechaEscritura; } set { _FechaEscritura = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROVALESC")]
+        [DataTableColumnAssignation(columnName: "PROVALESC")]
         public decimal ValorEscriturado { get { return _ValorEscriturado; } set { _ValorEscriturado = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PRODOCCOD")]
+        [DataTableColumnAssignation(columnName: "PRODOCCOD")]
         public int CodigoDocumento { get { return _CodigoDocumento; } set { _CodigoDocumento = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROPROOTR")]
+        [DataTableColumnAssignation(columnName: "PROPROOTR")]
         [DataMember]        
         public decimal ImporteProvisionadoOtros { get { return _ImporteProvisionadoOtros; } set { _ImporteProvisionadoOtros = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROPROIVA")]
+        [DataTableColumnAssignation(columnName: "PROPROIVA")]
         [DataMember]        
         public decimal ImporteProvisionadoIVA { get { return _ImporteProvisionadoIVA; } set { _ImporteProvisionadoIVA = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROPROGES")]
+        [DataTableColumnAssignation(columnName: "PROPROGES")]
         [DataMember]        
         public decimal ImporteProvisionadoGestion { get { return _ImporteProvisionadoGestion; } set { _ImporteProvisionadoGestion = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROFECEST")]
+        [DataTableColumnAssignation(columnName: "PROFECEST")]
         public DateTime FechaPrevistaFirma { get { return _FechaPrevistaFirma; } set { _FechaPrevistaFirma = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROGESACT")]
+        [DataTableColumnAssignation(columnName: "PROGESACT")]
         public decimal ValorGestionBase { get { return _ValorGestionBase; } set { _ValorGestionBase = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROIVAACT")]
+        [DataTableColumnAssignation(columnName: "PROIVAACT")]
         [DataMember]        
         public decimal ValorGestionIVA { get { return _ValorGestionIVA; } set { _ValorGestionIVA = value; } }
 
@@ -221,7 +221,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// any code it is compared with or joined on.
         /// </summary>
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROEXPCOD")]
+        [DataTableColumnAssignation(columnName: "PROEXPCOD")]
         public decimal CodigoExpediente { get { return _CodigoExpediente; } set { _CodigoExpediente = value; } }
 
         /// <summary>
@@ -229,136 +229,136 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// values only fill in when the row being mapped includes those columns. Otherwise they
         /// keep their defaults of "" and 0.
         /// </summary>
-        [DataTableColumnAssignation(strKey: "EXPNUMEXP")]
+        [DataTableColumnAssignation(columnName: "EXPNUMEXP")]
         [DataMember]        
         public string NumeroExpediente { get { return _NumeroExpediente; } set { _NumeroExpediente = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "EXPPROCOD")]
+        [DataTableColumnAssignation(columnName: "EXPPROCOD")]
         public decimal CodigoProcedencia { get { return _CodigoProcedencia; } set { _CodigoProcedencia = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTRAPOS")]
+        [DataTableColumnAssignation(columnName: "PROTRAPOS")]
         [DataMember]        
         public int TramitacionPostFirma { get { return _TramitacionPostFirma; } set { _TramitacionPostFirma = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTRAASI")]
+        [DataTableColumnAssignation(columnName: "PROTRAASI")]
         public int TramitacionAsistencia { get { return _TramitacionAsistencia; } set { _TramitacionAsistencia = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTRAPRE")]
+        [DataTableColumnAssignation(columnName: "PROTRAPRE")]
         public int TramitacionPreFirma { get { return _TramitacionPreFirma; } set { _TramitacionPreFirma = value; } }
 
         /// <summary>
         /// Documento and the DocumentoEs properties are keyed with a DOC prefix. Like the EXP
         /// columns, they are filled only when the source row carries those columns.
         /// </summary>
-        [DataTableColumnAssignation(strKey: "DOCDESCRI")]
+        [DataTableColumnAssignation(columnName: "DOCDESCRI")]
         [DataMember]        
         public string Documento { get { return _Documento; } set { _Documento = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROLIMHAC")]
+        [DataTableColumnAssignation(columnName: "PROLIMHAC")]
         public string LimiteHacienda { get { return _LimiteHacienda; } set { _LimiteHacienda = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTIPOPE")]
+        [DataTableColumnAssignation(columnName: "PROTIPOPE")]
         [DataMember]        
         public string TipoOperacion { get { return _TipoOperacion; } set { _TipoOperacion = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROFRENOT")]
+        [DataTableColumnAssignation(columnName: "PROFRENOT")]
         public DateTime FechaRecogidaNotaria { get { return _FechaRecogidaNotaria; } set { _FechaRecogidaNotaria = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROHACAJU")]
+        [DataTableColumnAssignation(columnName: "PROHACAJU")]
         [DataMember]        
         public string Tarifa { get { return _Tarifa; } set { _Tarifa = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTOTGES")]
+        [DataTableColumnAssignation(columnName: "PROTOTGES")]
         public decimal ValorTotalGestion { get { return _ValorTotalGestion; } set { _ValorTotalGestion = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PRODTOBAS")]
+        [DataTableColumnAssignation(columnName: "PRODTOBAS")]
         public decimal ValorDescuentoBase { get { return _ValorDescuentoBase; } set { _ValorDescuentoBase = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTOTIVA")]
+        [DataTableColumnAssignation(columnName: "PROTOTIVA")]
         [DataMember]        
         public decimal ValorTotalIVA { get { return _ValorTotalIVA; } set { _ValorTotalIVA = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTOTAL")]
+        [DataTableColumnAssignation(columnName: "PROTOTAL")]
         public decimal ValorTotal { get { return _ValorTotal; } set { _ValorTotal = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTOTNOT")]
+        [DataTableColumnAssignation(columnName: "PROTOTNOT")]
         [DataMember]        
         public decimal ValorTotalNotario { get { return _ValorTotalNotario; } set { _ValorTotalNotario = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTOTHAC")]
+        [DataTableColumnAssignation(columnName: "PROTOTHAC")]
         public decimal ValorTotalHacienda { get { return _ValorTotalHacienda; } set { _ValorTotalHacienda = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTOTOTR")]
+        [DataTableColumnAssignation(columnName: "PROTOTOTR")]
         [DataMember]        
         public decimal ValorTotalOtros { get { return _ValorTotalOtros; } set { _ValorTotalOtros = value; } }             
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTOTREG")]
+        [DataTableColumnAssignation(columnName: "PROTOTREG")]
         public decimal ValorTotalRegistro { get { return _ValorTotalRegistro; } set { _ValorTotalRegistro = value; } }        
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTOTACT")]
+        [DataTableColumnAssignation(columnName: "PROTOTACT")]
         public decimal ValorProvisionActual { get { return _ValorProvisionActual; } set { _ValorProvisionActual = value; } }
 
-        [DataTableColumnAssignation(strKey: "PRONOTACT")]
+        [DataTableColumnAssignation(columnName: "PRONOTACT")]
         [DataMember]        
         public decimal ValorNotarioActual { get { return _ValorNotarioActual; } set { _ValorNotarioActual = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROHACACT")]
+        [DataTableColumnAssignation(columnName: "PROHACACT")]
         public decimal ValorHaciendaActual { get { return _ValorHaciendaActual; } set { _ValorHaciendaActual = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROREGACT")]
+        [DataTableColumnAssignation(columnName: "PROREGACT")]
         [DataMember]        
         public decimal ValorRegistroActual { get { return _ValorRegistroActual; } set { _ValorRegistroActual = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROOTRACT")]
+        [DataTableColumnAssignation(columnName: "PROOTRACT")]
         [DataMember]        
         public decimal ValorOtrosActual { get { return _ValorOtrosActual; } set { _ValorOtrosActual = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROPROREG")]
+        [DataTableColumnAssignation(columnName: "PROPROREG")]
         [DataMember]        
         public decimal ImporteProvisionadoRegistro { get { return _ImporteProvisionadoRegistro; } set { _ImporteProvisionadoRegistro = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROPROHAC")]
+        [DataTableColumnAssignation(columnName: "PROPROHAC")]
         public decimal ImporteProvisionadoHacienda { get { return _ImporteProvisionadoHacienda; } set { _ImporteProvisionadoHacienda = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROPROBAS")]
+        [DataTableColumnAssignation(columnName: "PROPROBAS")]
         public decimal ImporteProvisionadoBase { get { return _ImporteProvisionadoBase; } set { _ImporteProvisionadoBase = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROPRONOT")]
+        [DataTableColumnAssignation(columnName: "PROPRONOT")]
         [DataMember]        
         public decimal ImporteProvisionadoNotario { get { return _ImporteProvisionadoNotario; } set { _ImporteProvisionadoNotario = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROBASCOS")]
+        [DataTableColumnAssignation(columnName: "PROBASCOS")]
         public decimal CostesYGastos { get { return _CostesYGastos; } set { _CostesYGastos = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROBASDEM")]
+        [DataTableColumnAssignation(columnName: "PROBASDEM")]
         [DataMember]        
         public decimal InteresesDemora { get { return _InteresesDemora; } set { _InteresesDemora = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROBASORD")]
+        [DataTableColumnAssignation(columnName: "PROBASORD")]
         public decimal InteresesOrdinarios { get { return _InteresesOrdinarios; } set { _InteresesOrdinarios = value; } }      
 
-        [DataTableColumnAssignation(strKey: "PROIMPDTO")]
+        [DataTableColumnAssignation(columnName: "PROIMPDTO")]
         [DataMember]        
         public decimal ImporteDescuento { get { return _ImporteDescuento; } set { _ImporteDescuento = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROCODMIN")]
+        [DataTableColumnAssignation(columnName: "PROCODMIN")]
         public int CodigoMinuta { get { return _CodigoMinuta; } set { _CodigoMinuta = value; } }
 
         /// <summary>
@@ -367,35 +367,35 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// others.
         /// </summary>
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROTRATER")]
+        [DataTableColumnAssignation(columnName: "PROTRATER")]
         public decimal TramitadaPorTerceros { get { return _TramitadaPorTerceros; } set { _TramitadaPorTerceros = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROTRATEL")]
+        [DataTableColumnAssignation(columnName: "PROTRATEL")]
         [DataMember]        
         public int TramitacionTelematica { get { return _TramitacionTelematica; } set { _TramitacionTelematica = value; } }
              
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROCODJUZ")]
+        [DataTableColumnAssignation(columnName: "PROCODJUZ")]
         public int Juzgado { get { return _Juzgado; } set { _Juzgado = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROCODORG")]
+        [DataTableColumnAssignation(columnName: "PROCODORG")]
         public int Organismo { get { return _Organismo; } set { _Organismo = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROCODNOT")]
+        [DataTableColumnAssignation(columnName: "PROCODNOT")]
         [DataMember]        
         public int CodigoNotario { get { return _CodigoNotario; } set { _CodigoNotario = value; } }
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROFACCON")]
+        [DataTableColumnAssignation(columnName: "PROFACCON")]
         public int FacturaCondonadaNotario { get { return _FacturaCondonadaNotario; } set { _FacturaCondonadaNotario = value; } }  
 
         [DataMember]        
-        [DataTableColumnAssignation(strKey: "PROES_VRE")]
+        [DataTableColumnAssignation(columnName: "PROES_VRE")]
         public int VencimientoRegistro { get { return _VencimientoRegistro; } set { _VencimientoRegistro = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROES_VHA")]
+        [DataTableColumnAssignation(columnName: "PROES_VHA")]
         [DataMember]        
         public int VencimientoHacienda { get { return _VencimientoHacienda; } set { _VencimientoHacienda = value; } }
 
@@ -446,63 +446,63 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
 
         public List<EntObservacionesExpedienteModel> ProtocoloObservacionesSeguimiento { get { return _ProtocoloObservacionesSeguimiento; } set { _ProtocoloObservacionesSeguimiento = value; } }
 
-        [DataTableColumnAssignation(strKey: "DOCES_FIR")]
+        [DataTableColumnAssignation(columnName: "DOCES_FIR")]
         [DataMember]
         public int DocumentoEsFirma { get { return _DocumentoEsFirma; } set { _DocumentoEsFirma = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "DOCES_PRE")]
+        [DataTableColumnAssignation(columnName: "DOCES_PRE")]
         public int DocumentoEsCompraventa { get { return _DocumentoEsCompraventa; } set { _DocumentoEsCompraventa = value; } }
 
-        [DataTableColumnAssignation(strKey: "DOCES_HIP")]
+        [DataTableColumnAssignation(columnName: "DOCES_HIP")]
         [DataMember]
         public int DocumentoEsHipoteca { get { return _DocumentoEsHipoteca; } set { _DocumentoEsHipoteca = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROCARGES")]
+        [DataTableColumnAssignation(columnName: "PROCARGES")]
         public int CargasGestionadas { get { return _CargasGestionadas; } set { _CargasGestionadas = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROES_TES")]
+        [DataTableColumnAssignation(columnName: "PROES_TES")]
         public int EsTestamentaria { get { return _EsTestamentaria; } set { _EsTestamentaria = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROES_CAN")]
+        [DataTableColumnAssignation(columnName: "PROES_CAN")]
         public int EsCancelacion { get { return _EsCancelacion; } set { _EsCancelacion = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROES_ADJ")]
+        [DataTableColumnAssignation(columnName: "PROES_ADJ")]
         public int EsAdjudicacion { get { return _EsAdjudicacion; } set { _EsAdjudicacion = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROES_RDE")]
+        [DataTableColumnAssignation(columnName: "PROES_RDE")]
         [DataMember]
         public int EsReclamacionDeuda { get { return _EsReclamacionDeuda; } set { _EsReclamacionDeuda = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PRONO_CAL")]
+        [DataTableColumnAssignation(columnName: "PRONO_CAL")]
         public int NoIncluirListadoCalidad { get { return _NoIncluirListadoCalidad; } set { _NoIncluirListadoCalidad = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROFACNOP")]
+        [DataTableColumnAssignation(columnName: "PROFACNOP")]
         [DataMember]
         public int FacturaRegNombreProcedencia { get { return _FacturaRegNombreProcedencia; } set { _FacturaRegNombreProcedencia = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "DOCRENORE")]
+        [DataTableColumnAssignation(columnName: "DOCRENORE")]
         public int DocumentoRetencionNoResidentes { get { return _DocumentoRetencionNoResidentes; } set { _DocumentoRetencionNoResidentes = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFINGES")]
+        [DataTableColumnAssignation(columnName: "PROFINGES")]
         public DateTime FechaInicioGestion { get { return _FechaInicioGestion; } set { _FechaInicioGestion = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFFIGES")]
+        [DataTableColumnAssignation(columnName: "PROFFIGES")]
         public DateTime  FechaFinGestion { get { return _FechaFinGestion; } set { _FechaFinGestion = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFECRAP")]
+        [DataTableColumnAssignation(columnName: "PROFECRAP")]
         public DateTime FechaRappel { get { return _FechaRappel; } set { _FechaRappel = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROIMPRAP")]
+        [DataTableColumnAssignation(columnName: "PROIMPRAP")]
         [DataMember]
         public decimal ImporteRappel { get { return _ImporteRappel; } set { _ImporteRappel = value; } }
 
@@ -512,7 +512,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// the serialized member name.
         /// </summary>
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROBLOHAC")]
+        [DataTableColumnAssignation(columnName: "PROBLOHAC")]
         public int CodigoUsaurioBloqueoHacienda { get { return _CodigoUsaurioBloqueoHacienda; } set { _CodigoUsaurioBloqueoHacienda = value; } }
 
 
@@ -520,31 +520,31 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// EstadoModelo901 is nullable and starts as null. A null here must stay distinct from any
         /// stored state value.
         /// </summary>
-        [DataTableColumnAssignation(strKey: "PRO901EST")]
+        [DataTableColumnAssignation(columnName: "PRO901EST")]
         [DataMember]
         public int? EstadoModelo901 { get { return _EstadoModelo901; } set { _EstadoModelo901 = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROEXPCAT")]
+        [DataTableColumnAssignation(columnName: "PROEXPCAT")]
         public string ExpedienteCatastro { get { return _ExpedienteCatastro; } set { _ExpedienteCatastro = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROID_NOA")]
+        [DataTableColumnAssignation(columnName: "PROID_NOA")]
         public int? IdOperacionNOA { get { return _IdOperacionNOA; } set {_IdOperacionNOA = value; } }    
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFCUREN")]
+        [DataTableColumnAssignation(columnName: "PROFCUREN")]
         public DateTime FechaEnvioCUR { get { return _FechaEnvioCUR; } set { _FechaEnvioCUR = value; } }
 
         /// <summary>
         /// BloqueadoRegistro is nullable and starts as null. Its null state is separate from any
         /// stored value, including zero.
         /// </summary>
-        [DataTableColumnAssignation(strKey: "PROBLOREG")]
+        [DataTableColumnAssignation(columnName: "PROBLOREG")]
         [DataMember]
         public int? BloqueadoRegistro { get { return _BloqueadoRegistro; } set { _BloqueadoRegistro = value; } }    
 
-        [DataTableColumnAssignation(strKey: "PROEXPCGN")]
+        [DataTableColumnAssignation(columnName: "PROEXPCGN")]
         [DataMember]
         public decimal IdExpedienteCGN { get { return _IdExpedienteCGN; } set { _IdExpedienteCGN = value; } }
 
@@ -553,38 +553,38 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// the mapped column and the other end of the contract.
         /// </summary>
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROTIPACT")]
+        [DataTableColumnAssignation(columnName: "PROTIPACT")]
         public short? TipoActa { get { return _TipoActa; } set { _TipoActa = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROESTANC")]
+        [DataTableColumnAssignation(columnName: "PROESTANC")]
         [DataMember]
         public int? EstadoAncert { get { return _EstadoAncert; } set { _EstadoAncert = value; } }    
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PRONTFCGN")]
+        [DataTableColumnAssignation(columnName: "PRONTFCGN")]
         public int? NotificacionCGN { get { return _NotificacionCGN; } set { _NotificacionCGN = value; } }  
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFECCGN")]
+        [DataTableColumnAssignation(columnName: "PROFECCGN")]
         public DateTime FechaAsignacionCGN { get { return _FechaAsignacionCGN; } set { _FechaAsignacionCGN = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PRONUMOPE")]
+        [DataTableColumnAssignation(columnName: "PRONUMOPE")]
         public string NumeroOperacionCGN { get { return _NumeroOperacionCGN; } set { _NumeroOperacionCGN = value; } }        
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROFVTOFP")]
+        [DataTableColumnAssignation(columnName: "PROFVTOFP")]
         public DateTime FechaVencimientoCGN { get { return _FechaVencimientoCGN; } set { _FechaVencimientoCGN = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROFENDCL")]
+        [DataTableColumnAssignation(columnName: "PROFENDCL")]
         [DataMember]
         public DateTime FechaEntregaDocumentacionCliente { get { return _FechaEntregaDocumentacionCliente; } set { _FechaEntregaDocumentacionCliente = value; } }
 
         [DataMember]
-        [DataTableColumnAssignation(strKey: "PROTIPINT")]
+        [DataTableColumnAssignation(columnName: "PROTIPINT")]
         public int? TipoInteresCGN { get { return _TipoInteresCGN; } set { _TipoInteresCGN = value; } }
 
-        [DataTableColumnAssignation(strKey: "PROGARADI")]
+        [DataTableColumnAssignation(columnName: "PROGARADI")]
         [DataMember]
         public int? GarantiasAdicionalesCGN { get { return _GarantiasAdicionalesCGN; } set { _GarantiasAdicionalesCGN = value; } }
     }

@@ -2862,7 +2862,7 @@ namespace Shared.BusinessLogic.Nacional.Clientes.DORNETEC.Solvencia
         /// </summary>
         [StringLengthValidator(240)]
         [DataMember]
-        [DataTableColumnAssignation(Tipos.TipoTablaBD.BBVABIEN + "." + Constants.OBSERVACIONES)]
+        [DataTableColumnAssignation("BBVABIEN" + "." + Constants.OBSERVACIONES)]
         public Field OBSERVACIONES
         {
             // OBSERVACIONES is mapped to an explicit data-table column, BBVABIEN.OBSERVACIONES,
