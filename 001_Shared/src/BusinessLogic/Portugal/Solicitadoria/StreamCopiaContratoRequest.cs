@@ -7,7 +7,7 @@ using Generic.Extensiones;
 
 using System.ServiceModel.Channels;
 using System.Runtime.Serialization;
-using Generic.Configuracion;
+using static Generic.Configuracion;
 using ELDEREL.Shared.wsGARLATOR;
 
 

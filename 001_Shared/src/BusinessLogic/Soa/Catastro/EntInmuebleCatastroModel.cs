@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.BusinessLogic.Mapping.Catastro;
 
 namespace Shared.BusinessLogic.Soa.Catastro

@@ -1,5 +1,5 @@
 using Generic.Utiles;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.BusinessLogic.Mapping.Catastro;
 using Shared.BusinessLogic.Soa.Catastro.ConsultaMasiva;
 

@@ -1,5 +1,5 @@
 using Generic.Utiles;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
 using System;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Generic.ModeledBusiness;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.Base

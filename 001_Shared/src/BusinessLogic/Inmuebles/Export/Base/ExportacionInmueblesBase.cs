@@ -4,7 +4,7 @@ using Shared.BusinessLogic.Comun.Auditoria;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Generic.Tipos;
+using Generic.Tipos;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.Base
 {

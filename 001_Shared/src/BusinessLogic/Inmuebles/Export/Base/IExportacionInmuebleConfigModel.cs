@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.Tipos;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.Base

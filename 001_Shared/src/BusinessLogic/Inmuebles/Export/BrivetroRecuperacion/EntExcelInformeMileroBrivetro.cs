@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
 {

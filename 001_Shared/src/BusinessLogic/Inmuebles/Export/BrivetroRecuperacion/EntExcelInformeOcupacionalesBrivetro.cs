@@ -1,4 +1,4 @@
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,7 @@ using System.Linq;
 using Shared.Tipos;
 using System.Data;
 using Generic.Utiles;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using System.ServiceModel;
 using Generic.Configuration;
 using Generic.Utiles.Auto;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Generic.Enumerados;
-using Generic.Utiles.UtilesXls;
+using static Generic.Utiles.UtilesXls;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.Tipos;
 using Generic;

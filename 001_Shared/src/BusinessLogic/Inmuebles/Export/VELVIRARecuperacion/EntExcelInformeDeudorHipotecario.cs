@@ -4,7 +4,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
     using System.Collections.Generic;
     using System.Linq;
     using Shared.Tipos;
-    using Generic.Utiles.UtilesXls;
+    using static Generic.Utiles.UtilesXls;
+    using Shared.BusinessLogic.Inmuebles.Export.Base;
 
     public class EntExcelInformeDeudorHipotecario : ExportacionInmueblesBase
     {
