@@ -10,7 +10,6 @@ using Constants = Shared.Constantes.CnstGeneral;
 using Tipos = Shared.Tipos;
 using Shared.Tipos.Clientes.DORNETEC;
 using Shared.Tipos;
-using Shared.Tipos.CountrySubdivision;
 
 namespace Shared.BusinessLogic.Nacional.Clientes.DORNETEC.Solvencia
 {
@@ -2863,7 +2862,7 @@ namespace Shared.BusinessLogic.Nacional.Clientes.DORNETEC.Solvencia
         /// </summary>
         [StringLengthValidator(240)]
         [DataMember]
-        [DataTableColumnAssignation(Tipos.TipoTablaBD.BBVABIEN + "." + Constants.OBSERVACIONES)]
+        [DataTableColumnAssignation("BBVABIEN" + "." + Constants.OBSERVACIONES)]
         public Field OBSERVACIONES
         {
             // OBSERVACIONES is mapped to an explicit data-table column, BBVABIEN.OBSERVACIONES,
