@@ -11,6 +11,9 @@ namespace Stubs.Services
     {
         private readonly ServiceHost _host;
 
+        // Mono's HTTP transport registers listeners in shared tables; hosts open one at a time.
+        private static readonly object OpenLock = new object();
+
         public EndpointAddress Address { get; }
 
         private SoapHost(ServiceHost host, EndpointAddress address)
@@ -22,11 +25,14 @@ namespace Stubs.Services
         /// <summary>Opens <paramref name="service"/> (a singleton) as <typeparamref name="TContract"/> at http://127.0.0.1:{free port}/{path}.</summary>
         public static SoapHost Open<TContract>(object service, string path)
         {
-            var uri = new Uri("http://127.0.0.1:" + FreePort() + "/" + path);
-            var host = new ServiceHost(service, uri);
-            host.AddServiceEndpoint(typeof(TContract), new BasicHttpBinding(), "");
-            host.Open();
-            return new SoapHost(host, new EndpointAddress(uri));
+            lock (OpenLock)
+            {
+                var uri = new Uri("http://127.0.0.1:" + FreePort() + "/" + path);
+                var host = new ServiceHost(service, uri);
+                host.AddServiceEndpoint(typeof(TContract), new BasicHttpBinding(), "");
+                host.Open();
+                return new SoapHost(host, new EndpointAddress(uri));
+            }
         }
 
         private static int FreePort()

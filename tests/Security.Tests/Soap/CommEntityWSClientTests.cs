@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Security.Tests.Soap
 {
+    [Collection("SOAP stand-ins")]
     public class CommEntityWSClientTests
     {
         [Fact]

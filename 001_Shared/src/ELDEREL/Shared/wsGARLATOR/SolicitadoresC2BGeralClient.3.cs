@@ -1,29 +1,8 @@
 namespace ELDEREL.Shared.wsGARLATOR {
     using System;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SolicitadoresC2BGeralClient : System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>, ISolicitadoresC2BGeral {
 
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PedidoSVListarActividadesRealizadasCompletedEventArgs> PedidoSVListarActividadesRealizadasCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PedidoAtribuicaoSVInserirCompletedEventArgs> PedidoAtribuicaoSVInserirCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PedidoApoioSVInserirCompletedEventArgs> PedidoApoioSVInserirCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PedidoSVListarFicheirosCompletedEventArgs> PedidoSVListarFicheirosCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PedidoSVListarDocumentosCompletedEventArgs> PedidoSVListarDocumentosCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PacoSVPesquisarOrdensPagamentoCompletedEventArgs> PacoSVPesquisarOrdensPagamentoCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PacoSVPesquisarFacturasCompletedEventArgs> PacoSVPesquisarFacturasCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.PacoSVRegistarFacturasCompletedEventArgs> PacoSVRegistarFacturasCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.CopiaContratoCertidaoTeorSVInserirCompletedEventArgs> CopiaContratoCertidaoTeorSVInserirCompleted;
-
-        public event System.EventHandler<ELDEREL.Shared.wsGARLATOR.FicheiroSVConsultarFicheiroCompletedEventArgs> FicheiroSVConsultarFicheiroCompleted;
 
         /// <remarks/>
         public ELDEREL.Shared.wsGARLATOR.ProcessoConcluidoSVInserirOut ProcessoConcluidoSVInserir(ELDEREL.Shared.wsGARLATOR.ProcessoConcluidoSVInserirIn objIn) {

@@ -616,5 +616,445 @@ namespace ELDEREL.Shared.wsGARLATOR {
             MarcacaoEscrituraSVConfirmarAgendamentoIn objIn = ((MarcacaoEscrituraSVConfirmarAgendamentoIn)(inValues[0]));
             return this.BeginMarcacaoEscrituraSVConfirmarAgendamento(objIn, callback, asyncState);
         }
+        
+        private object[] OnEndMarcacaoEscrituraSVConfirmarAgendamento(System.IAsyncResult result) {
+            MarcacaoEscrituraSVConfirmarAgendamentoOut retVal = this.EndMarcacaoEscrituraSVConfirmarAgendamento(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnMarcacaoEscrituraSVConfirmarAgendamentoCompleted(object state) {
+            if ((this.MarcacaoEscrituraSVConfirmarAgendamentoCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.MarcacaoEscrituraSVConfirmarAgendamentoCompleted(this, new MarcacaoEscrituraSVConfirmarAgendamentoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void MarcacaoEscrituraSVConfirmarAgendamentoAsync(MarcacaoEscrituraSVConfirmarAgendamentoIn objIn) {
+            this.MarcacaoEscrituraSVConfirmarAgendamentoAsync(objIn, null);
+        }
+        
+        public void MarcacaoEscrituraSVConfirmarAgendamentoAsync(MarcacaoEscrituraSVConfirmarAgendamentoIn objIn, object userState) {
+            if ((this.onBeginMarcacaoEscrituraSVConfirmarAgendamentoDelegate == null)) {
+                this.onBeginMarcacaoEscrituraSVConfirmarAgendamentoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginMarcacaoEscrituraSVConfirmarAgendamento);
+            }
+            if ((this.onEndMarcacaoEscrituraSVConfirmarAgendamentoDelegate == null)) {
+                this.onEndMarcacaoEscrituraSVConfirmarAgendamentoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndMarcacaoEscrituraSVConfirmarAgendamento);
+            }
+            if ((this.onMarcacaoEscrituraSVConfirmarAgendamentoCompletedDelegate == null)) {
+                this.onMarcacaoEscrituraSVConfirmarAgendamentoCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnMarcacaoEscrituraSVConfirmarAgendamentoCompleted);
+            }
+            base.InvokeAsync(this.onBeginMarcacaoEscrituraSVConfirmarAgendamentoDelegate, new object[] {
+                        objIn}, this.onEndMarcacaoEscrituraSVConfirmarAgendamentoDelegate, this.onMarcacaoEscrituraSVConfirmarAgendamentoCompletedDelegate, userState);
+        }
+        
+        public MarcacaoEscrituraSVConfirmarRealizacaoOut MarcacaoEscrituraSVConfirmarRealizacao(MarcacaoEscrituraSVConfirmarRealizacaoIn objIn) {
+            return base.Channel.MarcacaoEscrituraSVConfirmarRealizacao(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginMarcacaoEscrituraSVConfirmarRealizacao(MarcacaoEscrituraSVConfirmarRealizacaoIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginMarcacaoEscrituraSVConfirmarRealizacao(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public MarcacaoEscrituraSVConfirmarRealizacaoOut EndMarcacaoEscrituraSVConfirmarRealizacao(System.IAsyncResult result) {
+            return base.Channel.EndMarcacaoEscrituraSVConfirmarRealizacao(result);
+        }
+        
+        private System.IAsyncResult OnBeginMarcacaoEscrituraSVConfirmarRealizacao(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            MarcacaoEscrituraSVConfirmarRealizacaoIn objIn = ((MarcacaoEscrituraSVConfirmarRealizacaoIn)(inValues[0]));
+            return this.BeginMarcacaoEscrituraSVConfirmarRealizacao(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndMarcacaoEscrituraSVConfirmarRealizacao(System.IAsyncResult result) {
+            MarcacaoEscrituraSVConfirmarRealizacaoOut retVal = this.EndMarcacaoEscrituraSVConfirmarRealizacao(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnMarcacaoEscrituraSVConfirmarRealizacaoCompleted(object state) {
+            if ((this.MarcacaoEscrituraSVConfirmarRealizacaoCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.MarcacaoEscrituraSVConfirmarRealizacaoCompleted(this, new MarcacaoEscrituraSVConfirmarRealizacaoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void MarcacaoEscrituraSVConfirmarRealizacaoAsync(MarcacaoEscrituraSVConfirmarRealizacaoIn objIn) {
+            this.MarcacaoEscrituraSVConfirmarRealizacaoAsync(objIn, null);
+        }
+        
+        public void MarcacaoEscrituraSVConfirmarRealizacaoAsync(MarcacaoEscrituraSVConfirmarRealizacaoIn objIn, object userState) {
+            if ((this.onBeginMarcacaoEscrituraSVConfirmarRealizacaoDelegate == null)) {
+                this.onBeginMarcacaoEscrituraSVConfirmarRealizacaoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginMarcacaoEscrituraSVConfirmarRealizacao);
+            }
+            if ((this.onEndMarcacaoEscrituraSVConfirmarRealizacaoDelegate == null)) {
+                this.onEndMarcacaoEscrituraSVConfirmarRealizacaoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndMarcacaoEscrituraSVConfirmarRealizacao);
+            }
+            if ((this.onMarcacaoEscrituraSVConfirmarRealizacaoCompletedDelegate == null)) {
+                this.onMarcacaoEscrituraSVConfirmarRealizacaoCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnMarcacaoEscrituraSVConfirmarRealizacaoCompleted);
+            }
+            base.InvokeAsync(this.onBeginMarcacaoEscrituraSVConfirmarRealizacaoDelegate, new object[] {
+                        objIn}, this.onEndMarcacaoEscrituraSVConfirmarRealizacaoDelegate, this.onMarcacaoEscrituraSVConfirmarRealizacaoCompletedDelegate, userState);
+        }
+        
+        public PedidoChequeSVConfirmarDisponibilizacaoCapitalOut PedidoChequeSVConfirmarDisponibilizacaoCapital(PedidoChequeSVConfirmarDisponibilizacaoCapitalIn objIn) {
+            return base.Channel.PedidoChequeSVConfirmarDisponibilizacaoCapital(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPedidoChequeSVConfirmarDisponibilizacaoCapital(PedidoChequeSVConfirmarDisponibilizacaoCapitalIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPedidoChequeSVConfirmarDisponibilizacaoCapital(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public PedidoChequeSVConfirmarDisponibilizacaoCapitalOut EndPedidoChequeSVConfirmarDisponibilizacaoCapital(System.IAsyncResult result) {
+            return base.Channel.EndPedidoChequeSVConfirmarDisponibilizacaoCapital(result);
+        }
+        
+        private System.IAsyncResult OnBeginPedidoChequeSVConfirmarDisponibilizacaoCapital(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            PedidoChequeSVConfirmarDisponibilizacaoCapitalIn objIn = ((PedidoChequeSVConfirmarDisponibilizacaoCapitalIn)(inValues[0]));
+            return this.BeginPedidoChequeSVConfirmarDisponibilizacaoCapital(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndPedidoChequeSVConfirmarDisponibilizacaoCapital(System.IAsyncResult result) {
+            PedidoChequeSVConfirmarDisponibilizacaoCapitalOut retVal = this.EndPedidoChequeSVConfirmarDisponibilizacaoCapital(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnPedidoChequeSVConfirmarDisponibilizacaoCapitalCompleted(object state) {
+            if ((this.PedidoChequeSVConfirmarDisponibilizacaoCapitalCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.PedidoChequeSVConfirmarDisponibilizacaoCapitalCompleted(this, new PedidoChequeSVConfirmarDisponibilizacaoCapitalCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void PedidoChequeSVConfirmarDisponibilizacaoCapitalAsync(PedidoChequeSVConfirmarDisponibilizacaoCapitalIn objIn) {
+            this.PedidoChequeSVConfirmarDisponibilizacaoCapitalAsync(objIn, null);
+        }
+        
+        public void PedidoChequeSVConfirmarDisponibilizacaoCapitalAsync(PedidoChequeSVConfirmarDisponibilizacaoCapitalIn objIn, object userState) {
+            if ((this.onBeginPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate == null)) {
+                this.onBeginPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginPedidoChequeSVConfirmarDisponibilizacaoCapital);
+            }
+            if ((this.onEndPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate == null)) {
+                this.onEndPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndPedidoChequeSVConfirmarDisponibilizacaoCapital);
+            }
+            if ((this.onPedidoChequeSVConfirmarDisponibilizacaoCapitalCompletedDelegate == null)) {
+                this.onPedidoChequeSVConfirmarDisponibilizacaoCapitalCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPedidoChequeSVConfirmarDisponibilizacaoCapitalCompleted);
+            }
+            base.InvokeAsync(this.onBeginPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate, new object[] {
+                        objIn}, this.onEndPedidoChequeSVConfirmarDisponibilizacaoCapitalDelegate, this.onPedidoChequeSVConfirmarDisponibilizacaoCapitalCompletedDelegate, userState);
+        }
+        
+        public PedidoChequeSVConsultarOut PedidoChequeSVConsultar(PedidoChequeSVConsultarIn objIn) {
+            return base.Channel.PedidoChequeSVConsultar(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPedidoChequeSVConsultar(PedidoChequeSVConsultarIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPedidoChequeSVConsultar(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public PedidoChequeSVConsultarOut EndPedidoChequeSVConsultar(System.IAsyncResult result) {
+            return base.Channel.EndPedidoChequeSVConsultar(result);
+        }
+        
+        private System.IAsyncResult OnBeginPedidoChequeSVConsultar(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            PedidoChequeSVConsultarIn objIn = ((PedidoChequeSVConsultarIn)(inValues[0]));
+            return this.BeginPedidoChequeSVConsultar(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndPedidoChequeSVConsultar(System.IAsyncResult result) {
+            PedidoChequeSVConsultarOut retVal = this.EndPedidoChequeSVConsultar(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnPedidoChequeSVConsultarCompleted(object state) {
+            if ((this.PedidoChequeSVConsultarCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.PedidoChequeSVConsultarCompleted(this, new PedidoChequeSVConsultarCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void PedidoChequeSVConsultarAsync(PedidoChequeSVConsultarIn objIn) {
+            this.PedidoChequeSVConsultarAsync(objIn, null);
+        }
+        
+        public void PedidoChequeSVConsultarAsync(PedidoChequeSVConsultarIn objIn, object userState) {
+            if ((this.onBeginPedidoChequeSVConsultarDelegate == null)) {
+                this.onBeginPedidoChequeSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginPedidoChequeSVConsultar);
+            }
+            if ((this.onEndPedidoChequeSVConsultarDelegate == null)) {
+                this.onEndPedidoChequeSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndPedidoChequeSVConsultar);
+            }
+            if ((this.onPedidoChequeSVConsultarCompletedDelegate == null)) {
+                this.onPedidoChequeSVConsultarCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPedidoChequeSVConsultarCompleted);
+            }
+            base.InvokeAsync(this.onBeginPedidoChequeSVConsultarDelegate, new object[] {
+                        objIn}, this.onEndPedidoChequeSVConsultarDelegate, this.onPedidoChequeSVConsultarCompletedDelegate, userState);
+        }
+        
+        public PedidoChequeSVConfirmarLevantamentoOut PedidoChequeSVConfirmarLevantamento(PedidoChequeSVConfirmarLevantamentoIn objIn) {
+            return base.Channel.PedidoChequeSVConfirmarLevantamento(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPedidoChequeSVConfirmarLevantamento(PedidoChequeSVConfirmarLevantamentoIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPedidoChequeSVConfirmarLevantamento(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public PedidoChequeSVConfirmarLevantamentoOut EndPedidoChequeSVConfirmarLevantamento(System.IAsyncResult result) {
+            return base.Channel.EndPedidoChequeSVConfirmarLevantamento(result);
+        }
+        
+        private System.IAsyncResult OnBeginPedidoChequeSVConfirmarLevantamento(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            PedidoChequeSVConfirmarLevantamentoIn objIn = ((PedidoChequeSVConfirmarLevantamentoIn)(inValues[0]));
+            return this.BeginPedidoChequeSVConfirmarLevantamento(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndPedidoChequeSVConfirmarLevantamento(System.IAsyncResult result) {
+            PedidoChequeSVConfirmarLevantamentoOut retVal = this.EndPedidoChequeSVConfirmarLevantamento(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnPedidoChequeSVConfirmarLevantamentoCompleted(object state) {
+            if ((this.PedidoChequeSVConfirmarLevantamentoCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.PedidoChequeSVConfirmarLevantamentoCompleted(this, new PedidoChequeSVConfirmarLevantamentoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void PedidoChequeSVConfirmarLevantamentoAsync(PedidoChequeSVConfirmarLevantamentoIn objIn) {
+            this.PedidoChequeSVConfirmarLevantamentoAsync(objIn, null);
+        }
+        
+        public void PedidoChequeSVConfirmarLevantamentoAsync(PedidoChequeSVConfirmarLevantamentoIn objIn, object userState) {
+            if ((this.onBeginPedidoChequeSVConfirmarLevantamentoDelegate == null)) {
+                this.onBeginPedidoChequeSVConfirmarLevantamentoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginPedidoChequeSVConfirmarLevantamento);
+            }
+            if ((this.onEndPedidoChequeSVConfirmarLevantamentoDelegate == null)) {
+                this.onEndPedidoChequeSVConfirmarLevantamentoDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndPedidoChequeSVConfirmarLevantamento);
+            }
+            if ((this.onPedidoChequeSVConfirmarLevantamentoCompletedDelegate == null)) {
+                this.onPedidoChequeSVConfirmarLevantamentoCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPedidoChequeSVConfirmarLevantamentoCompleted);
+            }
+            base.InvokeAsync(this.onBeginPedidoChequeSVConfirmarLevantamentoDelegate, new object[] {
+                        objIn}, this.onEndPedidoChequeSVConfirmarLevantamentoDelegate, this.onPedidoChequeSVConfirmarLevantamentoCompletedDelegate, userState);
+        }
+        
+        public PedidoChequeSVDevolverOut PedidoChequeSVDevolver(PedidoChequeSVDevolverIn objIn) {
+            return base.Channel.PedidoChequeSVDevolver(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPedidoChequeSVDevolver(PedidoChequeSVDevolverIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPedidoChequeSVDevolver(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public PedidoChequeSVDevolverOut EndPedidoChequeSVDevolver(System.IAsyncResult result) {
+            return base.Channel.EndPedidoChequeSVDevolver(result);
+        }
+        
+        private System.IAsyncResult OnBeginPedidoChequeSVDevolver(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            PedidoChequeSVDevolverIn objIn = ((PedidoChequeSVDevolverIn)(inValues[0]));
+            return this.BeginPedidoChequeSVDevolver(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndPedidoChequeSVDevolver(System.IAsyncResult result) {
+            PedidoChequeSVDevolverOut retVal = this.EndPedidoChequeSVDevolver(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnPedidoChequeSVDevolverCompleted(object state) {
+            if ((this.PedidoChequeSVDevolverCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.PedidoChequeSVDevolverCompleted(this, new PedidoChequeSVDevolverCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void PedidoChequeSVDevolverAsync(PedidoChequeSVDevolverIn objIn) {
+            this.PedidoChequeSVDevolverAsync(objIn, null);
+        }
+        
+        public void PedidoChequeSVDevolverAsync(PedidoChequeSVDevolverIn objIn, object userState) {
+            if ((this.onBeginPedidoChequeSVDevolverDelegate == null)) {
+                this.onBeginPedidoChequeSVDevolverDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginPedidoChequeSVDevolver);
+            }
+            if ((this.onEndPedidoChequeSVDevolverDelegate == null)) {
+                this.onEndPedidoChequeSVDevolverDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndPedidoChequeSVDevolver);
+            }
+            if ((this.onPedidoChequeSVDevolverCompletedDelegate == null)) {
+                this.onPedidoChequeSVDevolverCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnPedidoChequeSVDevolverCompleted);
+            }
+            base.InvokeAsync(this.onBeginPedidoChequeSVDevolverDelegate, new object[] {
+                        objIn}, this.onEndPedidoChequeSVDevolverDelegate, this.onPedidoChequeSVDevolverCompletedDelegate, userState);
+        }
+        
+        public OrgaoSVConsultarOut OrgaoSVConsultar(OrgaoSVConsultarIn objIn) {
+            return base.Channel.OrgaoSVConsultar(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginOrgaoSVConsultar(OrgaoSVConsultarIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginOrgaoSVConsultar(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public OrgaoSVConsultarOut EndOrgaoSVConsultar(System.IAsyncResult result) {
+            return base.Channel.EndOrgaoSVConsultar(result);
+        }
+        
+        private System.IAsyncResult OnBeginOrgaoSVConsultar(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            OrgaoSVConsultarIn objIn = ((OrgaoSVConsultarIn)(inValues[0]));
+            return this.BeginOrgaoSVConsultar(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndOrgaoSVConsultar(System.IAsyncResult result) {
+            OrgaoSVConsultarOut retVal = this.EndOrgaoSVConsultar(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnOrgaoSVConsultarCompleted(object state) {
+            if ((this.OrgaoSVConsultarCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.OrgaoSVConsultarCompleted(this, new OrgaoSVConsultarCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void OrgaoSVConsultarAsync(OrgaoSVConsultarIn objIn) {
+            this.OrgaoSVConsultarAsync(objIn, null);
+        }
+        
+        public void OrgaoSVConsultarAsync(OrgaoSVConsultarIn objIn, object userState) {
+            if ((this.onBeginOrgaoSVConsultarDelegate == null)) {
+                this.onBeginOrgaoSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginOrgaoSVConsultar);
+            }
+            if ((this.onEndOrgaoSVConsultarDelegate == null)) {
+                this.onEndOrgaoSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndOrgaoSVConsultar);
+            }
+            if ((this.onOrgaoSVConsultarCompletedDelegate == null)) {
+                this.onOrgaoSVConsultarCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnOrgaoSVConsultarCompleted);
+            }
+            base.InvokeAsync(this.onBeginOrgaoSVConsultarDelegate, new object[] {
+                        objIn}, this.onEndOrgaoSVConsultarDelegate, this.onOrgaoSVConsultarCompletedDelegate, userState);
+        }
+        
+        public SubTipoDocumentoSVConsultarOut SubTipoDocumentoSVConsultar(SubTipoDocumentoSVConsultarIn objIn) {
+            return base.Channel.SubTipoDocumentoSVConsultar(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginSubTipoDocumentoSVConsultar(SubTipoDocumentoSVConsultarIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginSubTipoDocumentoSVConsultar(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public SubTipoDocumentoSVConsultarOut EndSubTipoDocumentoSVConsultar(System.IAsyncResult result) {
+            return base.Channel.EndSubTipoDocumentoSVConsultar(result);
+        }
+        
+        private System.IAsyncResult OnBeginSubTipoDocumentoSVConsultar(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            SubTipoDocumentoSVConsultarIn objIn = ((SubTipoDocumentoSVConsultarIn)(inValues[0]));
+            return this.BeginSubTipoDocumentoSVConsultar(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndSubTipoDocumentoSVConsultar(System.IAsyncResult result) {
+            SubTipoDocumentoSVConsultarOut retVal = this.EndSubTipoDocumentoSVConsultar(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnSubTipoDocumentoSVConsultarCompleted(object state) {
+            if ((this.SubTipoDocumentoSVConsultarCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.SubTipoDocumentoSVConsultarCompleted(this, new SubTipoDocumentoSVConsultarCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void SubTipoDocumentoSVConsultarAsync(SubTipoDocumentoSVConsultarIn objIn) {
+            this.SubTipoDocumentoSVConsultarAsync(objIn, null);
+        }
+        
+        public void SubTipoDocumentoSVConsultarAsync(SubTipoDocumentoSVConsultarIn objIn, object userState) {
+            if ((this.onBeginSubTipoDocumentoSVConsultarDelegate == null)) {
+                this.onBeginSubTipoDocumentoSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginSubTipoDocumentoSVConsultar);
+            }
+            if ((this.onEndSubTipoDocumentoSVConsultarDelegate == null)) {
+                this.onEndSubTipoDocumentoSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndSubTipoDocumentoSVConsultar);
+            }
+            if ((this.onSubTipoDocumentoSVConsultarCompletedDelegate == null)) {
+                this.onSubTipoDocumentoSVConsultarCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnSubTipoDocumentoSVConsultarCompleted);
+            }
+            base.InvokeAsync(this.onBeginSubTipoDocumentoSVConsultarDelegate, new object[] {
+                        objIn}, this.onEndSubTipoDocumentoSVConsultarDelegate, this.onSubTipoDocumentoSVConsultarCompletedDelegate, userState);
+        }
+        
+        public ColaboradorSVConsultarOut ColaboradorSVConsultar(ColaboradorSVConsultarIn objIn) {
+            return base.Channel.ColaboradorSVConsultar(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginColaboradorSVConsultar(ColaboradorSVConsultarIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginColaboradorSVConsultar(objIn, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public ColaboradorSVConsultarOut EndColaboradorSVConsultar(System.IAsyncResult result) {
+            return base.Channel.EndColaboradorSVConsultar(result);
+        }
+        
+        private System.IAsyncResult OnBeginColaboradorSVConsultar(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            ColaboradorSVConsultarIn objIn = ((ColaboradorSVConsultarIn)(inValues[0]));
+            return this.BeginColaboradorSVConsultar(objIn, callback, asyncState);
+        }
+        
+        private object[] OnEndColaboradorSVConsultar(System.IAsyncResult result) {
+            ColaboradorSVConsultarOut retVal = this.EndColaboradorSVConsultar(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnColaboradorSVConsultarCompleted(object state) {
+            if ((this.ColaboradorSVConsultarCompleted != null)) {
+                System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.InvokeAsyncCompletedEventArgs)(state));
+                this.ColaboradorSVConsultarCompleted(this, new ColaboradorSVConsultarCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void ColaboradorSVConsultarAsync(ColaboradorSVConsultarIn objIn) {
+            this.ColaboradorSVConsultarAsync(objIn, null);
+        }
+        
+        public void ColaboradorSVConsultarAsync(ColaboradorSVConsultarIn objIn, object userState) {
+            if ((this.onBeginColaboradorSVConsultarDelegate == null)) {
+                this.onBeginColaboradorSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.BeginOperationDelegate(this.OnBeginColaboradorSVConsultar);
+            }
+            if ((this.onEndColaboradorSVConsultarDelegate == null)) {
+                this.onEndColaboradorSVConsultarDelegate = new System.ServiceModel.ClientBase<ISolicitadoresC2BGeral>.EndOperationDelegate(this.OnEndColaboradorSVConsultar);
+            }
+            if ((this.onColaboradorSVConsultarCompletedDelegate == null)) {
+                this.onColaboradorSVConsultarCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnColaboradorSVConsultarCompleted);
+            }
+            base.InvokeAsync(this.onBeginColaboradorSVConsultarDelegate, new object[] {
+                        objIn}, this.onEndColaboradorSVConsultarDelegate, this.onColaboradorSVConsultarCompletedDelegate, userState);
+        }
+        
+        public PedidoDespesaSVInserirOut PedidoDespesaSVInserir(PedidoDespesaSVInserirIn objIn) {
+            return base.Channel.PedidoDespesaSVInserir(objIn);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginPedidoDespesaSVInserir(PedidoDespesaSVInserirIn objIn, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginPedidoDespesaSVInserir(objIn, callback, asyncState);
+        }
     }
 }

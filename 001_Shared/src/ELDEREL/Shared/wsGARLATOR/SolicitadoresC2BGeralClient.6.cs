@@ -2,15 +2,15 @@ namespace ELDEREL.Shared.wsGARLATOR {
     public partial class SolicitadoresC2BGeralClient {
         
         /// <summary>
-        /// Raised through the sync context captured by InvokeAsync; the event field bss may be null
+        /// Raised through the sync context captured by InvokeAsync; the event field PacoSVPesquisarOrdensPagamentoCompleted may be null
         /// when nobody subscribed, and then the result is dropped without being read.
         /// </summary>
         private void OnPacoSVPesquisarOrdensPagamentoCompleted(object state) {
-            if ((this.bss != null)) {
+            if ((this.PacoSVPesquisarOrdensPagamentoCompleted != null)) {
                 // The state is always the InvokeAsyncCompletedEventArgs built by the base client;
                 // Results holds the single value returned by the end delegate.
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bss(this, new PacoSVPesquisarOrdensPagamentoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.PacoSVPesquisarOrdensPagamentoCompleted(this, new PacoSVPesquisarOrdensPagamentoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -76,12 +76,12 @@ namespace ELDEREL.Shared.wsGARLATOR {
         }
         
         /// <summary>
-        /// The event field bst may be null; then completion is silently ignored.
+        /// The event field PacoSVPesquisarFacturasCompleted may be null; then completion is silently ignored.
         /// </summary>
         private void OnPacoSVPesquisarFacturasCompleted(object state) {
-            if ((this.bst != null)) {
+            if ((this.PacoSVPesquisarFacturasCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bst(this, new PacoSVPesquisarFacturasCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.PacoSVPesquisarFacturasCompleted(this, new PacoSVPesquisarFacturasCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -136,13 +136,13 @@ namespace ELDEREL.Shared.wsGARLATOR {
         }
         
         /// <summary>
-        /// Completion for invoice registration; bsu null means no subscriber and the reply is
+        /// Completion for invoice registration; PacoSVRegistarFacturasCompleted null means no subscriber and the reply is
         /// discarded.
         /// </summary>
         private void OnPacoSVRegistarFacturasCompleted(object state) {
-            if ((this.bsu != null)) {
+            if ((this.PacoSVRegistarFacturasCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bsu(this, new PacoSVRegistarFacturasCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.PacoSVRegistarFacturasCompleted(this, new PacoSVRegistarFacturasCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -197,12 +197,12 @@ namespace ELDEREL.Shared.wsGARLATOR {
         }
         
         /// <summary>
-        /// bsv null means no subscriber; the outcome, including any error, is then dropped.
+        /// CopiaContratoCertidaoTeorSVInserirCompleted null means no subscriber; the outcome, including any error, is then dropped.
         /// </summary>
         private void OnCopiaContratoCertidaoTeorSVInserirCompleted(object state) {
-            if ((this.bsv != null)) {
+            if ((this.CopiaContratoCertidaoTeorSVInserirCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bsv(this, new CopiaContratoCertidaoTeorSVInserirCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.CopiaContratoCertidaoTeorSVInserirCompleted(this, new CopiaContratoCertidaoTeorSVInserirCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -253,12 +253,12 @@ namespace ELDEREL.Shared.wsGARLATOR {
         }
         
         /// <summary>
-        /// bsw null means no subscriber for file retrieval completions.
+        /// FicheiroSVConsultarFicheiroCompleted null means no subscriber for file retrieval completions.
         /// </summary>
         private void OnFicheiroSVConsultarFicheiroCompleted(object state) {
-            if ((this.bsw != null)) {
+            if ((this.FicheiroSVConsultarFicheiroCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.bsw(this, new FicheiroSVConsultarFicheiroCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.FicheiroSVConsultarFicheiroCompleted(this, new FicheiroSVConsultarFicheiroCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
