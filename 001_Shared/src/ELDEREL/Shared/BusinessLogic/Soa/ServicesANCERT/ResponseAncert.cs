@@ -1,7 +1,6 @@
 using Generic.Validation;
 using Shared.BusinessLogic.Soa.EntidadFinanciera;
 using System.Collections.Generic;
-using static ELDEREL.Shared.BusinessLogic.Soa.ServiceCorpme;
 
 namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesANCERT
 {
