@@ -1,5 +1,4 @@
 using Generic.Validation;
-using Shared.BusinessLogic.Soa.EntidadFinanciera;
 using System.Collections.Generic;
 
 namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesANCERT
