@@ -1,7 +1,6 @@
 using Generic;
 using Generic.ModeledBusiness;
 using Generic.Validation;
-using Shared.Properties;
 using Shared.Tipos;
 using System;
 using System.ServiceModel;
