@@ -30,7 +30,7 @@ namespace Shared.BusinessLogic.Embargos
             set { _Id = value; }
         }
 
-        private Field _IdProcedencia = new Field(string.Format("{0}.{1}", TipoTablaBD.GrupoServicioProcedencia.ToString(), "IdProcedencia"), DbType.Int32, TipoTablaBD.GrupoServicioProcedencia, "Id Procedencia", false, false, false, true, enumType:TipoBusqueda.SkyNetUnidadOperativa);
+        private Field _IdProcedencia = new Field(string.Format("{0}.{1}", TipoTablaBD.GrupoServicioProcedencia.ToString(), "IdProcedencia"), DbType.Int32, TipoTablaBD.GrupoServicioProcedencia, "Id Procedencia", false, false, false, true, tipoBusqueda:TipoBusqueda.SkyNetUnidadOperativa);
 
         [IsNumericValidator]
         [DataMember]
@@ -54,7 +54,7 @@ namespace Shared.BusinessLogic.Embargos
             set { _Procedencia = value; }
         }
 
-        private Field _IdServicio = new Field(string.Format("{0}.{1}", TipoTablaBD.GrupoServicioProcedencia.ToString(), "IdServicio"), DbType.Int32, TipoTablaBD.GrupoServicioProcedencia, "Id Servicio", false, false, false, false, enumType:TipoBusqueda.ServicioInmuebles);
+        private Field _IdServicio = new Field(string.Format("{0}.{1}", TipoTablaBD.GrupoServicioProcedencia.ToString(), "IdServicio"), DbType.Int32, TipoTablaBD.GrupoServicioProcedencia, "Id Servicio", false, false, false, false, tipoBusqueda:TipoBusqueda.ServicioInmuebles);
 
         [IsNumericValidator]
         [DataMember]

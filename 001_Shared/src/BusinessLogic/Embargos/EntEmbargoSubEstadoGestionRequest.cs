@@ -30,7 +30,7 @@ namespace Shared.BusinessLogic.Embargos
         /// Filled from the EmbargoEstadoGestion lookup; required and numeric because it is the
         /// foreign key used by the join below.
         /// </summary>
-        private Field _IdEstadoGestion = new Field(string.Format("{0}.{1}", TipoTablaBD.SubEstadoGestion.ToString(), "IdEstadoGestion"), DbType.Int32, TipoTablaBD.SubEstadoGestion, "IdEstadoGestion", false, false, false, false, enumType: TipoBusqueda.EmbargoEstadoGestion);
+        private Field _IdEstadoGestion = new Field(string.Format("{0}.{1}", TipoTablaBD.SubEstadoGestion.ToString(), "IdEstadoGestion"), DbType.Int32, TipoTablaBD.SubEstadoGestion, "IdEstadoGestion", false, false, false, false, tipoBusqueda: TipoBusqueda.EmbargoEstadoGestion);
 
         [IsNumericValidator]
         [DataMember]

@@ -28,7 +28,7 @@ namespace Shared.BusinessLogic.Embargos
             set { _Id = value; }
         }
 
-        private Field _IdGrupoServicioProcedencia = new Field(string.Format("{0}.{1}", TipoTablaBD.TipologiaGestion.ToString(), "IdGrupoServicioProcedencia"), DbType.Int32, TipoTablaBD.TipologiaGestion, "Id Grupo Servicio Procedencia", false, false, false, false, enumType:TipoBusqueda.EmbargoGrupoServicioProcedencia);
+        private Field _IdGrupoServicioProcedencia = new Field(string.Format("{0}.{1}", TipoTablaBD.TipologiaGestion.ToString(), "IdGrupoServicioProcedencia"), DbType.Int32, TipoTablaBD.TipologiaGestion, "Id Grupo Servicio Procedencia", false, false, false, false, tipoBusqueda:TipoBusqueda.EmbargoGrupoServicioProcedencia);
 
         [DataMember]
         [RequiredFieldValidator]
@@ -98,7 +98,7 @@ namespace Shared.BusinessLogic.Embargos
         /// Aliased "AS IdProcedencia" so the UnidadOperativa Id column does not collide with this
         /// typology's own Id in the joined result.
         /// </summary>
-        private Field _IdProcedencia = new Field(string.Format("{0}.{1} AS IdProcedencia", TipoTablaBD.UnidadOperativa.ToString(), "Id"), DbType.Int32, TipoTablaBD.UnidadOperativa, "Id Procedencia", false, false, false, false, enumType:TipoBusqueda.SkyNetUnidadOperativa);
+        private Field _IdProcedencia = new Field(string.Format("{0}.{1} AS IdProcedencia", TipoTablaBD.UnidadOperativa.ToString(), "Id"), DbType.Int32, TipoTablaBD.UnidadOperativa, "Id Procedencia", false, false, false, false, tipoBusqueda:TipoBusqueda.SkyNetUnidadOperativa);
         
         /// <summary>
         /// Aliased "AS Procedencia" so the UnidadOperativa Nombre column does not collide with this
@@ -110,7 +110,7 @@ namespace Shared.BusinessLogic.Embargos
         /// Bare column name with no table prefix, so it must stay unique among all joined tables to
         /// resolve in the query.
         /// </summary>
-        private Field _IdServicio = new Field(string.Format("{0}", "SERCODIGO"), DbType.Int32, TipoTablaBD.DGTINMSER, "Id Servicio", false, false, false, false, enumType:TipoBusqueda.ServicioInmuebles);
+        private Field _IdServicio = new Field(string.Format("{0}", "SERCODIGO"), DbType.Int32, TipoTablaBD.DGTINMSER, "Id Servicio", false, false, false, false, tipoBusqueda:TipoBusqueda.ServicioInmuebles);
         
         private Field _Servicio = new Field(string.Format("{0}", "SERDESCRI"), DbType.String, TipoTablaBD.DGTINMSER, "Servicio", false, false, false, false, false, false);
 

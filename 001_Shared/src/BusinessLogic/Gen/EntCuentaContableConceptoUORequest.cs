@@ -32,96 +32,96 @@ namespace Shared.BusinessLogic.Gen
         /// database assigns it and edits never overwrite it.
         /// </summary>
         private Field _Id = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, ConstanteBd.Id), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, ConstanteEntity.Id,
-                            primaryKey: true, autoIncrementable: true, requerido: true, incluirEnSelect: true, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: true, isAutoincrement: true, isRequired: true);
         /// <summary>
         /// Required and numeric by attribute, but excluded from insert and update here. Writing
         /// this column depends on whatever the persistence layer does outside these flags.
         /// </summary>
         private Field _IdCuentaContable = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContable), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Cuenta Contable",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: true, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false);
         private Field _IdUnidadOperativa = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdUnidadOperativa), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Unidad Operativa",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: true, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false);
         /// <summary>
         /// Not included in the select even though the Delegacion join below depends on this column.
         /// Only the joined name in Delegacion comes back unless this flag changes.
         /// </summary>
         private Field _IdDelegacion = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdDelegacion), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Delegación",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Column name is a literal string rather than a Table constant, so renaming the column
         /// will not be caught at compile time.
         /// </summary>
         private Field _VigenciaDesde = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, "VigenciaDesde"), DbType.DateTime, TipoTablaBD.CuentaContableConceptoUO, "Vigencia Desde",
-                           primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: true, incluirEnInsert: false, incluirEnUpdate: false);
+                           isKey: false, isAutoincrement: false, isRequired: false);
         /// <summary>
         /// Unlike VigenciaDesde, this is not selected, so reads return no end date unless the flag
         /// changes.
         /// </summary>
         private Field _VigenciaHasta = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, "VigenciaHasta"), DbType.DateTime, TipoTablaBD.CuentaContableConceptoUO, "Vigencia Hasta",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _IdTipoMovimiento = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdTipoMovimiento), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Tipo Movimiento",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: true, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false);
         private Field _IdSubtipoMovimiento = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdSubtipoMovimiento), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Subtipo Movimiento",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _IdMetodoPago = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdMetodoPago), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Método Pago",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _ImporteMaximoFirmaAutomatica = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.ImporteMaximoFirmaAutomatica), DbType.Decimal, TipoTablaBD.CuentaContableConceptoUO, "Importe Máximo Firma Automática",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Stored as Int16 and validated only as numeric. No range is enforced here, so any small
         /// integer passes validation.
         /// </summary>
         private Field _CobroAutomatico = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.CobroAutomatico), DbType.Int16, TipoTablaBD.CuentaContableConceptoUO, "Cobro Automático",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _IdCuentaContableCliente = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContableCliente), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Cuenta Contable Cliente",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _IdCuentaContableCobro = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContableCobro), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Id Cuenta Contable Cobro",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Unlike the other fields, this uses the constructor's defaults for the insert and update
         /// flags. It also carries typeof(TipoExpediente), so the stored integer maps to that enum.
         /// </summary>
         private Field _TipoExpediente = new Field(string.Format("{0}.{1}", TipoTablaBD.CuentaContableConceptoUO, "TipoExpediente"), DbType.Int32, TipoTablaBD.CuentaContableConceptoUO, "Tipo Expediente",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, tipoEnumerado: typeof(TipoExpediente));
+                            isKey: false, isAutoincrement: false, isRequired: false, enumDataType: typeof(TipoExpediente)) { SelectInQuery = false };
         /// <summary>
         /// Read-only display column pulled from the joined account table and aliased, so its result
         /// column does not clash with the other Nombre columns from joined tables.
         /// </summary>
         private Field _CuentaContable = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.CuentaContable, ConstanteEntity.Nombre, ConstanteEntity.CuentaContable), DbType.String, TipoTablaBD.CuentaContable, "Cuenta Contable",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _UnidadOperativa = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.UnidadOperativa, ConstanteEntity.Nombre, ConstanteEntity.UnidadOperativa), DbType.String, TipoTablaBD.UnidadOperativa, "Unidad Operativa",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _Delegacion = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.Delegacion, ConstanteEntity.Nombre, ConstanteEntity.Delegacion), DbType.String, TipoTablaBD.Delegacion, "Nombre Delegacion",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _CuentaContableNumero = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.CuentaContable, Table.CuentaContable.Numero, Columna.CuentaContableNumero), DbType.String, TipoTablaBD.CuentaContable, "Cuenta Contable Número",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Uses the alias "CCCliente" instead of the table name because CuentaContable is joined
         /// twice. The alias must match the one declared in the CCCliente relation in the
         /// constructor.
         /// </summary>
         private Field _CuentaContableCliente = new Field(string.Format("{0}.{1} AS {2}", "CCCliente", Table.CuentaContable.Numero, Columna.CuentaContableCliente), DbType.String, TipoTablaBD.CuentaContable, "Cuenta Contable Cliente",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// TipoMovimiento resolves against the TipoPagoTerceros table, not a table named after
         /// movements. The relation in the constructor joins on the same table.
         /// </summary>
         private Field _TipoMovimiento = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.TipoPagoTerceros, ConstanteEntity.Nombre, Columna.TipoMovimiento), DbType.String, TipoTablaBD.TipoPagoTerceros, "Tipo Movimiento",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _SubtipoMovimiento = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.SubtipoPagoTercero, ConstanteEntity.Nombre, Columna.SubtipoMovimiento), DbType.String, TipoTablaBD.SubtipoPagoTercero, "Subtipo Movimiento",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _TipoMovimientoPrefijo = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.TipoPagoTerceros, Columna.Prefijo, Columna.TipoMovimientoPrefijo), DbType.String, TipoTablaBD.TipoPagoTerceros, "Tipo Movimiento Prefijo",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _SubtipoMovimientoPrefijo = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.SubtipoPagoTercero, Columna.Prefijo, Columna.SubtipoMovimientoPrefijo), DbType.String, TipoTablaBD.SubtipoPagoTercero, "Subtipo Movimiento Prefijo",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         private Field _MetodoPago = new Field(string.Format("{0}.{1} AS {2}", TipoTablaBD.MetodoPago, ConstanteEntity.Nombre, Columna.MetodoPago), DbType.String, TipoTablaBD.MetodoPago, "Método Pago",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Second alias of the account table, "CCCobro". It must stay in step with the CCCobro
         /// relation, or the query will reference an undefined alias.
         /// </summary>
         private Field _CuentaContableCobro = new Field(string.Format("{0}.{1} AS {2}", "CCCobro", Table.CuentaContable.Numero, Columna.CuentaContableCobro), DbType.String, TipoTablaBD.CuentaContable, "Cuenta Contable Cobro",
-                            primaryKey: false, autoIncrementable: false, requerido: false, incluirEnSelect: false, incluirEnInsert: false, incluirEnUpdate: false);
+                            isKey: false, isAutoincrement: false, isRequired: false) { SelectInQuery = false };
         /// <summary>
         /// Computed column with no table, so it is not tied to any join. It uses the positional
         /// overload and maps to TipoSiNo.

@@ -18,17 +18,17 @@ namespace Shared.BusinessLogic.Gen
     public class EntGrupoImpuestoRequest : GenericModel, IDocumentacion
     {
         //Campos
-        private Field _Id = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.Id", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.GrupoImpuesto, nombre: "Id", mostrarEnBusqueda: true, key: true, identity: true, autoincremental: true);
-        private Field _IdEmpresa = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.IdEmpresa", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.GrupoImpuesto, nombre: "Código Empresa", mostrarEnBusqueda: true, lookupObject: null, busqueda: TipoBusqueda.SkyNetEmpresa);
-        private Field _Nombre = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.Nombre", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.GrupoImpuesto, nombre: "Nombre", mostrarEnBusqueda: true);
-        private Field _CodigoNav = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.CodigoNav", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.GrupoImpuesto, nombre: "Codigo Nav", mostrarEnBusqueda: true);
-        private Field _ChecksumNav = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.ChecksumNav", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.GrupoImpuesto, nombre: "Check Sum Nav");
-        private Field _FechaBaja = new Field(campo: $"{TipoTablaBD.GrupoImpuesto}.FechaBaja", tipoDato: System.Data.DbType.DateTime, tabla: TipoTablaBD.GrupoImpuesto, nombre: "FechaBaja", mostrarEnBusqueda: true);
+        private Field _Id = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.Id", dbType: System.Data.DbType.Int32, table: TipoTablaBD.GrupoImpuesto, label: "Id", isKey: true, isAutoincrement: true);
+        private Field _IdEmpresa = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.IdEmpresa", dbType: System.Data.DbType.Int32, table: TipoTablaBD.GrupoImpuesto, label: "Código Empresa", tipoBusqueda: TipoBusqueda.SkyNetEmpresa);
+        private Field _Nombre = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.Nombre", dbType: System.Data.DbType.String, table: TipoTablaBD.GrupoImpuesto, label: "Nombre");
+        private Field _CodigoNav = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.CodigoNav", dbType: System.Data.DbType.String, table: TipoTablaBD.GrupoImpuesto, label: "Codigo Nav");
+        private Field _ChecksumNav = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.ChecksumNav", dbType: System.Data.DbType.String, table: TipoTablaBD.GrupoImpuesto, label: "Check Sum Nav");
+        private Field _FechaBaja = new Field(column: $"{TipoTablaBD.GrupoImpuesto}.FechaBaja", dbType: System.Data.DbType.DateTime, table: TipoTablaBD.GrupoImpuesto, label: "FechaBaja");
         /// <summary>
         /// Read-only display column: the alias makes the joined company name come back as a column
         /// named Empresa, so this name must match what readers of the result expect.
         /// </summary>
-        private Field _Empresa = new Field(campo: $"{TipoTablaBD.Empresa}.Nombre AS Empresa", nombre: "Empresa", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.Empresa);
+        private Field _Empresa = new Field(column: $"{TipoTablaBD.Empresa}.Nombre AS Empresa", label: "Empresa", dbType: System.Data.DbType.String, table: TipoTablaBD.Empresa);
 
         public EntGrupoImpuestoRequest()
         {

@@ -18,30 +18,30 @@ namespace Shared.BusinessLogic.Gen
     public class EntImpuestoAplicableRequest : GenericModel, IDocumentacion
     {
         //Campos
-        private Field _Id = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.Id", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Id", mostrarEnBusqueda: true, key: true, identity: true, autoincremental: true);
-        private Field _IdEmpresa = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.IdEmpresa", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Código Empresa", mostrarEnBusqueda: true, lookupObject: null, busqueda: TipoBusqueda.SkyNetEmpresa);
-        private Field _CuentaContableVentas = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.CuentaContableVentas", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Cuenta Contable Ventas", mostrarEnBusqueda: true);
-        private Field _CuentaContableCompras = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.CuentaContableCompras", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.ImpuestoAplicable, nombre:"Cuenta Contable Compras", mostrarEnBusqueda: true);
-        private Field _Nombre = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.Nombre", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Nombre", mostrarEnBusqueda: true);
+        private Field _Id = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.Id", dbType: System.Data.DbType.Int32, table: TipoTablaBD.ImpuestoAplicable, label: "Id", isKey: true, isAutoincrement: true);
+        private Field _IdEmpresa = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.IdEmpresa", dbType: System.Data.DbType.Int32, table: TipoTablaBD.ImpuestoAplicable, label: "Código Empresa", tipoBusqueda: TipoBusqueda.SkyNetEmpresa);
+        private Field _CuentaContableVentas = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.CuentaContableVentas", dbType: System.Data.DbType.String, table: TipoTablaBD.ImpuestoAplicable, label: "Cuenta Contable Ventas");
+        private Field _CuentaContableCompras = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.CuentaContableCompras", dbType: System.Data.DbType.String, table: TipoTablaBD.ImpuestoAplicable, label:"Cuenta Contable Compras");
+        private Field _Nombre = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.Nombre", dbType: System.Data.DbType.String, table: TipoTablaBD.ImpuestoAplicable, label: "Nombre");
         /// <summary>
         /// Tipo is stored as a Double and is the only numeric field here without a required
         /// validator, so it may be left blank.
         /// </summary>
-        private Field _Tipo = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.Tipo", tipoDato: System.Data.DbType.Double, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Tipo", mostrarEnBusqueda: true);
-        private Field _TipoGravamenNAV = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.TipoGravamenNAV", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Tipo Gravamen", mostrarEnBusqueda: true, requerimientoNaV:true);
-        private Field _GrupoImpuestoNAV = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.GrupoImpuestoNAV", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Grupo Impuesto", mostrarEnBusqueda: true, requerimientoNaV:true);
+        private Field _Tipo = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.Tipo", dbType: System.Data.DbType.Double, table: TipoTablaBD.ImpuestoAplicable, label: "Tipo");
+        private Field _TipoGravamenNAV = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.TipoGravamenNAV", dbType: System.Data.DbType.String, table: TipoTablaBD.ImpuestoAplicable, label: "Tipo Gravamen");
+        private Field _GrupoImpuestoNAV = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.GrupoImpuestoNAV", dbType: System.Data.DbType.String, table: TipoTablaBD.ImpuestoAplicable, label: "Grupo Impuesto");
         /// <summary>
         /// FechaBaja and ChecksumNAV are declared with key, identity and autoincremental set, like
         /// Id; any change to these flags alters how the generic layer treats them on insert and
         /// lookup.
         /// </summary>
-        private Field _FechaBaja = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.FechaBaja", tipoDato: System.Data.DbType.DateTime, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "FechaBaja", mostrarEnBusqueda: true, key: true, identity: true, autoincremental: true);
-        private Field _ChecksumNAV = new Field(campo: $"{TipoTablaBD.ImpuestoAplicable}.ChecksumNAV", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.ImpuestoAplicable, nombre: "Check Sum NAV", mostrarEnBusqueda: true, key: true, identity: true, autoincremental: true);
+        private Field _FechaBaja = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.FechaBaja", dbType: System.Data.DbType.DateTime, table: TipoTablaBD.ImpuestoAplicable, label: "FechaBaja", isKey: true, isAutoincrement: true);
+        private Field _ChecksumNAV = new Field(column: $"{TipoTablaBD.ImpuestoAplicable}.ChecksumNAV", dbType: System.Data.DbType.Int32, table: TipoTablaBD.ImpuestoAplicable, label: "Check Sum NAV", isKey: true, isAutoincrement: true);
 
         /// <summary>
         /// Alias Empresa gives the joined company name its column name in query results.
         /// </summary>
-        private Field _Empresa = new Field(campo: $"{TipoTablaBD.Empresa}.Nombre AS Empresa", nombre: "Empresa", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.Empresa);
+        private Field _Empresa = new Field(column: $"{TipoTablaBD.Empresa}.Nombre AS Empresa", label: "Empresa", dbType: System.Data.DbType.String, table: TipoTablaBD.Empresa);
 
         public EntImpuestoAplicableRequest()
         {

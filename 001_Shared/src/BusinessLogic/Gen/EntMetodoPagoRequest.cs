@@ -20,7 +20,7 @@ namespace Shared.BusinessLogic.Gen
         #region Variables
 
         private Field _Id = new Field("MetodoPago.Id", DbType.Int32, TipoTablaBD.MetodoPago, "Id", true, true, true, true);
-        private Field _IdEmpresa = new Field("MetodoPago.IdEmpresa", DbType.Int32, TipoTablaBD.MetodoPago, "IdEmpresa", false, false, false, true, padre: TipoBusqueda.SkyNetEmpresa);
+        private Field _IdEmpresa = new Field("MetodoPago.IdEmpresa", DbType.Int32, TipoTablaBD.MetodoPago, "IdEmpresa", false, false, false, true, tipoBusqueda: TipoBusqueda.SkyNetEmpresa);
         private Field _Nombre = new Field("MetodoPago.Nombre", DbType.String, TipoTablaBD.MetodoPago, "Nombre", false, false, false, false, false, true);
         private Field _FechaBaja = new Field("MetodoPago.FechaBaja", DbType.DateTime, TipoTablaBD.MetodoPago, "FechaBaja", false, false, false, true);
         private Field _CodigoNAV = new Field("MetodoPago.CodigoNAV", DbType.String, TipoTablaBD.MetodoPago, "CodigoNAV", false, false, false, true, false, true);

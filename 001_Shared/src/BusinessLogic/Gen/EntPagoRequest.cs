@@ -40,7 +40,7 @@ namespace Shared.BusinessLogic.Gen
         /// IdEstado takes its values from TipoEstadoPago, so a new payment state must first be
         /// added to that type.
         /// </summary>
-        Field _IdEstado = new Field("Pago.IdEstado", DbType.Int32, TipoTablaBD.Pago, "Código Estado", inputType: typeof(TipoEstadoPago)) { FilterOrder = 6 };
+        Field _IdEstado = new Field("Pago.IdEstado", DbType.Int32, TipoTablaBD.Pago, "Código Estado", enumDataType: typeof(TipoEstadoPago)) { FilterOrder = 6 };
         Field _IdTipoMovimiento = new Field("Pago.IdTipoMovimiento", DbType.Int32, TipoTablaBD.Pago, "Código Tipo Movimiento", tipoBusqueda: TipoBusqueda.SkyNetTipoPagoTerceros, aplicacionSkynet: true) { FilterOrder = 3 };
         Field _IdSubtipoMovimiento = new Field("Pago.IdSubtipoMovimiento", DbType.Int32, TipoTablaBD.Pago, "Código Subtipo Movimiento", false, false, false, false, tipoBusqueda: TipoBusqueda.SkynetSubtipoPagoTerceros, aplicacionSkynet: true) { FilterOrder = 4 };
         Field _IdMetodoPago = new Field("Pago.IdMetodoPago", DbType.Int32, TipoTablaBD.Pago, "Código Metodo Pago", false, false, false, true, tipoBusqueda: TipoBusqueda.MetodoPago) { FilterOrder = 5 };
@@ -69,7 +69,7 @@ namespace Shared.BusinessLogic.Gen
         /// This is the only field declared nullable, so a payment can exist with no related
         /// movement.
         /// </summary>
-        Field _IdMovimientoPagoRelacionado = new Field("Pago.IdMovimientoPagoRelacionado", DbType.Int32, TipoTablaBD.Pago, "Id Movimiento Pago Relacionado", false, false, false, false, isNullable: true) { FilterOrder = 15 };
+        Field _IdMovimientoPagoRelacionado = new Field("Pago.IdMovimientoPagoRelacionado", DbType.Int32, TipoTablaBD.Pago, "Id Movimiento Pago Relacionado", false, false, false, false) { FilterOrder = 15 };
         Field _FechaVolcadoDynamics = new Field("Pago.FechaVolcadoDynamics", DbType.DateTime, TipoTablaBD.Pago, "Fecha Volcado Dynamics");
         Field _Cliente = new Field("Pago.Cliente", DbType.String, TipoTablaBD.Pago, "Cliente");
         Field _DocumentoIdentificativoContribuyente = new Field("Pago.DocumentoIdentificativoContribuyente", DbType.String, TipoTablaBD.Pago, "Documento Id. Contribuyente");

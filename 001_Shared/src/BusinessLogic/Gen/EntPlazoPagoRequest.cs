@@ -19,7 +19,7 @@ namespace Shared.BusinessLogic.Gen
         #region Variables
 
         private Field _Id = new Field("PlazoPago.Id", DbType.Int32, TipoTablaBD.PlazoPago, "Id", true, true, true, true);
-        private Field _IdEmpresa = new Field("PlazoPago.IdEmpresa", DbType.Int32, TipoTablaBD.PlazoPago, "Código Empresa", false, false, false, true, padre: TipoBusqueda.SkyNetEmpresa);
+        private Field _IdEmpresa = new Field("PlazoPago.IdEmpresa", DbType.Int32, TipoTablaBD.PlazoPago, "Código Empresa", false, false, false, true, tipoBusqueda: TipoBusqueda.SkyNetEmpresa);
         /// <summary>
         /// Unlike MetodoPago, Nombre, FechaBaja, CodigoNAV and ChecksumNAV here pass true for the
         /// first three Field flags, the same as the key column.
@@ -32,7 +32,7 @@ namespace Shared.BusinessLogic.Gen
         /// NumeroDias is passed requerido: false by name; it is optional and only checked to be
         /// numeric.
         /// </summary>
-        private Field _NumeroDias = new Field("PlazoPago.NumeroDias", DbType.Int32, TipoTablaBD.PlazoPago, "Número Días", requerido: false);
+        private Field _NumeroDias = new Field("PlazoPago.NumeroDias", DbType.Int32, TipoTablaBD.PlazoPago, "Número Días", isRequired: false);
 
         private Field _Empresa = new Field("Empresa.Nombre AS Empresa", DbType.String, TipoTablaBD.Empresa, "Empresa");
 

@@ -17,24 +17,24 @@ namespace Shared.BusinessLogic.Gen
     public class EntPropuestaSuplidoRequest : GenericModel
     {
         //Campos
-        private Field _Id = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.Id", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.PropuestaSuplido, nombre: "Id", mostrarEnBusqueda: true, key: true, identity: true, autoincremental: true);
-        private Field _IdPropuesta = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdPropuesta", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Propuesta", mostrarEnBusqueda: true);
-        private Field _IdTipoSuplido = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdTipoSuplido", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Tipo Suplido", mostrarEnBusqueda: true);
-        private Field _Importe = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.Importe", tipoDato: System.Data.DbType.Decimal, tabla: TipoTablaBD.PropuestaSuplido, nombre: "Importe", mostrarEnBusqueda: true);
+        private Field _Id = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.Id", dbType: System.Data.DbType.Int32, table: TipoTablaBD.PropuestaSuplido, label: "Id", isKey: true, isAutoincrement: true);
+        private Field _IdPropuesta = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdPropuesta", dbType: System.Data.DbType.Int32, table: TipoTablaBD.PropuestaSuplido, label:"Id Propuesta");
+        private Field _IdTipoSuplido = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdTipoSuplido", dbType: System.Data.DbType.Int32, table: TipoTablaBD.PropuestaSuplido, label:"Id Tipo Suplido");
+        private Field _Importe = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.Importe", dbType: System.Data.DbType.Decimal, table: TipoTablaBD.PropuestaSuplido, label: "Importe");
         /// <summary>
         /// IdExpediente, IdOperacion and IdReferenciaCliente are free-text references up to 50
         /// characters and optional, not numeric keys.
         /// </summary>
-        private Field _IdExpediente = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdExpediente", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Expediente");
-        private Field _IdOperacion = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdOperacion", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Operación");
-        private Field _IdReferenciaCliente = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdReferenciaCliente", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Referencia Cliente");
-        private Field _IdDelegacion = new Field(campo: $"{TipoTablaBD.PropuestaSuplido}.IdDelegacion", tipoDato: System.Data.DbType.Int32, tabla: TipoTablaBD.PropuestaSuplido, nombre:"Id Delegación", mostrarEnBusqueda: true);
+        private Field _IdExpediente = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdExpediente", dbType: System.Data.DbType.String, table: TipoTablaBD.PropuestaSuplido, label:"Id Expediente");
+        private Field _IdOperacion = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdOperacion", dbType: System.Data.DbType.String, table: TipoTablaBD.PropuestaSuplido, label:"Id Operación");
+        private Field _IdReferenciaCliente = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdReferenciaCliente", dbType: System.Data.DbType.String, table: TipoTablaBD.PropuestaSuplido, label:"Id Referencia Cliente");
+        private Field _IdDelegacion = new Field(column: $"{TipoTablaBD.PropuestaSuplido}.IdDelegacion", dbType: System.Data.DbType.Int32, table: TipoTablaBD.PropuestaSuplido, label:"Id Delegación");
         /// <summary>
         /// TipoSuplido and Delegacion are read-only display columns from joined tables; the alias
         /// NombreDelegacion must match the column mapped by EntPropuestaSuplidoModel.Delegacion.
         /// </summary>
-        private Field _TipoSuplido = new Field(campo: $"{TipoTablaBD.TipoSuplido}.Nombre AS TipoSuplido", nombre: "Tipo Suplido", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.TipoSuplido);
-        private Field _Delegacion = new Field(campo: $"{TipoTablaBD.Delegacion}.Nombre AS NombreDelegacion", nombre: "Nombre Delegación", tipoDato: System.Data.DbType.String, tabla: TipoTablaBD.Delegacion);
+        private Field _TipoSuplido = new Field(column: $"{TipoTablaBD.TipoSuplido}.Nombre AS TipoSuplido", label: "Tipo Suplido", dbType: System.Data.DbType.String, table: TipoTablaBD.TipoSuplido);
+        private Field _Delegacion = new Field(column: $"{TipoTablaBD.Delegacion}.Nombre AS NombreDelegacion", label: "Nombre Delegación", dbType: System.Data.DbType.String, table: TipoTablaBD.Delegacion);
         public EntPropuestaSuplidoRequest()
         {
         	

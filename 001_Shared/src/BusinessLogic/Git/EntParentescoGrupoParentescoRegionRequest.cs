@@ -23,27 +23,27 @@ namespace Shared.BusinessLogic.Git
         /// <summary>
         /// Variable para IdParentesco
         /// </summary>
-        private Field _IdParentesco = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdParentesco", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Parentesco", isKeyForSearch: false, isSearchByHelp: false, isRequired: true, helpBase: TipoBusqueda.GitParentesco);
+        private Field _IdParentesco = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdParentesco", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Parentesco", isKey: false, isRequired: true, tipoBusqueda: TipoBusqueda.GitParentesco);
 
         /// <summary>
         /// Variable para IdGrupoParentesco
         /// </summary>
-        private Field _IdGrupoParentesco = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdGrupoParentesco", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Grupo Parentesco", isKeyForSearch: false, isSearchByHelp: false, isRequired: true, helpBase: TipoBusqueda.GitGrupoParentesco);
+        private Field _IdGrupoParentesco = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdGrupoParentesco", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Grupo Parentesco", isKey: false, isRequired: true, tipoBusqueda: TipoBusqueda.GitGrupoParentesco);
 
         /// <summary>
         /// Variable para IdComunidadAutonoma
         /// </summary>
-        private Field _IdComunidadAutonoma = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdComunidadAutonoma", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Comunidad Autonoma", isKeyForSearch: false, isSearchByHelp: false, isRequired: true, helpBase: TipoBusqueda.SkyNetComunidadAutonoma);
+        private Field _IdComunidadAutonoma = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdComunidadAutonoma", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Comunidad Autonoma", isKey: false, isRequired: true, tipoBusqueda: TipoBusqueda.SkyNetComunidadAutonoma);
 
         /// <summary>
         /// Variable para IdProvincia
         /// </summary>
-        private Field _IdProvincia = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdProvincia", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Provincia", isKeyForSearch: false, isSearchByHelp: false, helpBase: TipoBusqueda.SkyNetProvincia);
+        private Field _IdProvincia = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".IdProvincia", DbType.Int32, TipoTablaBD.ParentescoGrupoParentesco, "Id Provincia", isKey: false, tipoBusqueda: TipoBusqueda.SkyNetProvincia);
 
         /// <summary>
         /// Variable para FechaBaja
         /// </summary>
-        private Field _FechaBaja = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".FechaBaja", DbType.DateTime, TipoTablaBD.ParentescoGrupoParentesco, "Fecha Baja", isKeyForSearch: false, isRequired: false, isSearchByHelp: false);
+        private Field _FechaBaja = new Field(TipoTablaBD.ParentescoGrupoParentesco + ".FechaBaja", DbType.DateTime, TipoTablaBD.ParentescoGrupoParentesco, "Fecha Baja", isKey: false, isRequired: false);
 
         /// <summary>
         /// Nombre de la comunidad autonoma

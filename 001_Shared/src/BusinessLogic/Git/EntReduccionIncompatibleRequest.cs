@@ -37,10 +37,9 @@ namespace Shared.BusinessLogic.Git
                                                DbType.Int32, 
                                                TipoTablaBD.ReduccionIncompatible,
                                                "Reducción",
-                                               isKeyForSearch: false,
-                                               isSearchByHelp: false,
+                                               isKey: false,
                                                isRequired: true,
-                                               helpBase: TipoBusqueda.GitReduccion);
+                                               tipoBusqueda: TipoBusqueda.GitReduccion);
 
 		/// <summary>
 		/// Reducción con la que es incompatible
@@ -49,10 +48,9 @@ namespace Shared.BusinessLogic.Git
                                                        DbType.Int32, 
                                                        TipoTablaBD.ReduccionIncompatible,
                                                        "Reducción Afectada",
-                                                       isKeyForSearch: false,
-                                                       isSearchByHelp: false,
+                                                       isKey: false,
                                                        isRequired: true,
-                                                       helpBase: TipoBusqueda.GitReduccion);
+                                                       tipoBusqueda: TipoBusqueda.GitReduccion);
 
 		/// <summary>
 		/// Tipo de Incompatibilidad
@@ -61,9 +59,8 @@ namespace Shared.BusinessLogic.Git
                                                           DbType.Int32, 
                                                           TipoTablaBD.ReduccionIncompatible,
                                                           "Tipo Incompatibilidad",
-                                                          isKeyForSearch: false,
-                                                          isSearchByHelp: false,
-                                                          helpBase: TipoBusqueda.GitTipoIncompatibilidad);
+                                                          isKey: false,
+                                                          tipoBusqueda: TipoBusqueda.GitTipoIncompatibilidad);
 
 		/// <summary>
 		/// porcentaje
@@ -72,9 +69,8 @@ namespace Shared.BusinessLogic.Git
                                               DbType.Decimal, 
                                               TipoTablaBD.ReduccionIncompatible,
                                               "Porcentaje",
-                                              isKeyForSearch: false,
-                                              isRequired: false,
-                                              isSearchByHelp: false);
+                                              isKey: false,
+                                              isRequired: false);
 
 		/// <summary>
 		/// Fecha baja
@@ -83,9 +79,8 @@ namespace Shared.BusinessLogic.Git
                                              DbType.DateTime, 
                                              TipoTablaBD.ReduccionIncompatible,
                                              "FechaBaja",
-                                             isKeyForSearch: false,
-                                             isRequired: false,
-                                             isSearchByHelp: false);
+                                             isKey: false,
+                                             isRequired: false);
 
         /// <summary>
         /// Nombre de la reduccion

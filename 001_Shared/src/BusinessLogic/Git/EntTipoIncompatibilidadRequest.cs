@@ -36,7 +36,7 @@ namespace Shared.BusinessLogic.Git
                                           DbType.String, 
                                           TipoTablaBD.TipoIncompatibilidad,
                                           "Nombre",
-                                          isKeyForSearch: false,
+                                          isKey: false,
                                           isRequired: true);
 
 		/// <summary>
@@ -46,9 +46,8 @@ namespace Shared.BusinessLogic.Git
                                              DbType.DateTime, 
                                              TipoTablaBD.TipoIncompatibilidad,
                                              "FechaBaja",
-                                             isKeyForSearch: false,
-                                             isRequired: false,
-                                             isSearchByHelp: false);
+                                             isKey: false,
+                                             isRequired: false);
 				
         /// <summary>
         /// Initializes a new instance of the <see cref="EntTipoIncompatibilidadRequest" /> class.

@@ -32,13 +32,13 @@ namespace Shared.BusinessLogic.Soa
         /// here.
         /// </summary>
         private Field _IdDelegacion = new Field("AlteracionCatastral.IdDelegacion",
-            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Delegación", false, false, false, true, out_Type: null, out_Enum: TipoBusqueda.SkyNetDelegacion)
+            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Delegación", false, false, false, true, enumDataType: null, tipoBusqueda: TipoBusqueda.SkyNetDelegacion)
         {
             FilterOrder = 1
         };
 
         private Field _IdVertical = new Field("AlteracionCatastral.IdVertical",
-            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Vertical", false, false, false, true, out_Type: null, out_Enum: TipoBusqueda.SkynetVertical)
+            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Vertical", false, false, false, true, enumDataType: null, tipoBusqueda: TipoBusqueda.SkynetVertical)
         {
             FilterOrder = 2
         };
@@ -60,7 +60,7 @@ namespace Shared.BusinessLogic.Soa
         /// against that enum.
         /// </summary>
         private Field _IdPrioridad = new Field("AlteracionCatastral.IdPrioridad",
-            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Prioridad", false, false, false, true, typeof(TipoPrioridadAlteracion), out_Enum: null)
+            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Prioridad", false, false, false, true, typeof(TipoPrioridadAlteracion), tipoBusqueda: null)
         {
             FilterOrder = 6
         };
@@ -85,7 +85,7 @@ namespace Shared.BusinessLogic.Soa
         /// </summary>
         private Field _IdEstadoExpediente = new Field("AlteracionCatastral.IdEstadoExpediente",
             System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Estado Expediente", false, false, false, true,
-            typeof(TipoEstadoExpediente), null, false, true)
+            typeof(Shared.Tipos.Soa.TipoEstadoExpediente), null, false, true)
         {
             FilterOrder = 9
         };
@@ -149,7 +149,7 @@ namespace Shared.BusinessLogic.Soa
         /// although its field is declared further down.
         /// </summary>
         private Field _IdUnidadOperativa = new Field("AlteracionCatastral.IdUnidadOperativa",
-            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Unidad Operativa", false, false, false, false, out_Type: null, out_Enum: TipoBusqueda.SkyNetUnidadOperativa)
+            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Id Unidad Operativa", false, false, false, false, enumDataType: null, tipoBusqueda: TipoBusqueda.SkyNetUnidadOperativa)
         {
             FilterOrder = 3
         };
@@ -166,7 +166,7 @@ namespace Shared.BusinessLogic.Soa
         /// The billing client filter is placed 16th, just before the parcel reference filter (17).
         /// </summary>
         private Field _IdClienteFacturacion = new Field("IdClienteFacturacion",
-            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Código Cliente Facturación", false, false, false, false, out_Type: null, out_Enum: TipoBusqueda.SkynetClienteFacturacion)
+            System.Data.DbType.Int32, TipoTablaBD.AlteracionCatastral, "Código Cliente Facturación", false, false, false, false, enumDataType: null, tipoBusqueda: TipoBusqueda.SkynetClienteFacturacion)
         {
             FilterOrder = 16
         };

@@ -16,7 +16,7 @@ namespace Shared.BusinessLogic.Comun.Configuracion
         /// Named arguments show the flags: Codigo is autoincremented by the database, so it carries
         /// no validators and is not supplied by the caller.
         /// </summary>
-        private Field _Codigo = new Field("CFGCODIGO", DbType.Int32, TipoTablaBD.DGTCONFIG, "Código", primaryKey: false, autoincrement: true, hasConstraintBD: true,isVisible: true);
+        private Field _Codigo = new Field("CFGCODIGO", DbType.Int32, TipoTablaBD.DGTCONFIG, "Código", isKey: false, isAutoincrement: true);
         private Field _Descripcion = new Field("CFGDESCRI", DbType.String, TipoTablaBD.DGTCONFIG, "Descripción",false,false,false,true);
         private Field _Valor = new Field("CFG_VALOR", DbType.String, TipoTablaBD.DGTCONFIG, "Valor", false, false, false, true);
         private Field _Tipo = new Field("CFGPARCOD", DbType.String, TipoTablaBD.DGTCONFIG, "Tipo", false, false, false, true);

@@ -22,257 +22,207 @@ namespace Shared.BusinessLogic.Portugal.Tramitaciones
         /// key-or-like filters. Codigo is an identity column, so its value comes from the database
         /// on insert rather than from the caller.
         /// </summary>
-        private Field _Codigo = new Field(columnDB: "MEXCODEXP",
-                                            dbTypeColumnDB: DbType.Int32,
-                                            tableDB: "PDGMASEXP",
-                                            friendlyName: "Código",
-                                            isForm: false,
+        private Field _Codigo = new Field(column: "MEXCODEXP",
+                                            dbType: DbType.Int32,
+                                            table: "PDGMASEXP",
+                                            label: "Código",
                                             isKey: true,
-                                            isIdentity: true,
-                                            isKeyOrLikeFilter: true);
+                                            isAutoincrement: true);
 
         /// <summary>
         /// Delegacion is the second half of the composite key. It is marked as the branch property
         /// and must be exactly the three-character code checked by its validator.
         /// </summary>
-        private Field _Delegacion = new Field(columnDB: "MEXDELEGA",
-                                                dbTypeColumnDB: DbType.String,
-                                                tableDB: "PDGMASEXP",
-                                                friendlyName: "Delegación",
-                                                isForm: false,
+        private Field _Delegacion = new Field(column: "MEXDELEGA",
+                                                dbType: DbType.String,
+                                                table: "PDGMASEXP",
+                                                label: "Delegación",
                                                 isKey: true,
-                                                isIdentity: false,
-                                                isKeyOrLikeFilter: true);
+                                                isAutoincrement: false);
 
         /// <summary>
         /// NumeroExpediente is mapped to DGTEXPEDI rather than PDGMASEXP. Its value can only be
         /// read when the join built by the boolean constructor is present.
         /// </summary>
-        private Field _NumeroExpediente = new Field(columnDB: "EXPNUMEXP",
-                                                    dbTypeColumnDB: DbType.String,
-                                                    tableDB: "DGTEXPEDI",
-                                                    friendlyName: "Número Expediente",
-                                                    isForm: false,
+        private Field _NumeroExpediente = new Field(column: "EXPNUMEXP",
+                                                    dbType: DbType.String,
+                                                    table: "DGTEXPEDI",
+                                                    label: "Número Expediente",
                                                     isKey: true,
-                                                    isIdentity: false,
-                                                    isKeyOrLikeFilter: false);
+                                                    isAutoincrement: false);
         
         /// <summary>
         /// NumeroExpedienteBanco also belongs to DGTEXPEDI, so it needs the same join to be filled.
         /// </summary>
-        private Field _NumeroExpedienteBanco = new Field(columnDB: "EXPNUMBAN",
-                                                    dbTypeColumnDB: DbType.String,
-                                                    tableDB: "DGTEXPEDI",
-                                                    friendlyName: "Número Expediente Banco",
-                                                    isForm: false,
+        private Field _NumeroExpedienteBanco = new Field(column: "EXPNUMBAN",
+                                                    dbType: DbType.String,
+                                                    table: "DGTEXPEDI",
+                                                    label: "Número Expediente Banco",
                                                     isKey: false,
-                                                    isIdentity: false,
-                                                    isKeyOrLikeFilter: false);
+                                                    isAutoincrement: false);
 
         /// <summary>
         /// The buyer client is stored as an Int32 reference. The buyer's name, address, postcode,
         /// locality and NIF are kept as separate text columns on the same row.
         /// </summary>
-        private Field _CompradorCliente = new Field(columnDB: "MEXCOMCLI",
-                                                   dbTypeColumnDB: DbType.Int32,
-                                                   tableDB: "PDGMASEXP",
-                                                   friendlyName: "Comprador Cliente",
-                                                   isForm: false,
+        private Field _CompradorCliente = new Field(column: "MEXCOMCLI",
+                                                   dbType: DbType.Int32,
+                                                   table: "PDGMASEXP",
+                                                   label: "Comprador Cliente",
                                                    isKey: false,
-                                                   isIdentity: false,
-                                                   isKeyOrLikeFilter: false);
+                                                   isAutoincrement: false);
 
-        private Field _CompradorDireccion = new Field(columnDB: "MEXCOMMOR",
-                                                    dbTypeColumnDB: DbType.String,
-                                                    tableDB: "PDGMASEXP",
-                                                    friendlyName: "Comprador Dirección",
-                                                    isForm: false,
+        private Field _CompradorDireccion = new Field(column: "MEXCOMMOR",
+                                                    dbType: DbType.String,
+                                                    table: "PDGMASEXP",
+                                                    label: "Comprador Dirección",
                                                     isKey: false,
-                                                    isIdentity: false,
-                                                    isKeyOrLikeFilter: false);
+                                                    isAutoincrement: false);
 
-        private Field _CompradorNombre = new Field(columnDB: "MEXCOMNOM",
-                                                dbTypeColumnDB: DbType.String,
-                                                tableDB: "PDGMASEXP",
-                                                friendlyName: "Comprador Nombre",
-                                                isForm: false,
+        private Field _CompradorNombre = new Field(column: "MEXCOMNOM",
+                                                dbType: DbType.String,
+                                                table: "PDGMASEXP",
+                                                label: "Comprador Nombre",
                                                 isKey: false,
-                                                isIdentity: false,
-                                                isKeyOrLikeFilter: false);
+                                                isAutoincrement: false);
         
-        private Field _CompradorCP = new Field(columnDB: "MEXCOM_CP",
-                                                    dbTypeColumnDB: DbType.String,
-                                                    tableDB: "PDGMASEXP",
-                                                    friendlyName: "Comprador CP",
-                                                    isForm: false,
+        private Field _CompradorCP = new Field(column: "MEXCOM_CP",
+                                                    dbType: DbType.String,
+                                                    table: "PDGMASEXP",
+                                                    label: "Comprador CP",
                                                     isKey: false,
-                                                    isIdentity: false,
-                                                    isKeyOrLikeFilter: false);
+                                                    isAutoincrement: false);
 
-        private Field _CompradorLocalidad = new Field(columnDB: "MEXCOMLOC",
-                                                        dbTypeColumnDB: DbType.String,
-                                                        tableDB: "PDGMASEXP",
-                                                        friendlyName: "Comprador Localidad",
-                                                        isForm: false,
+        private Field _CompradorLocalidad = new Field(column: "MEXCOMLOC",
+                                                        dbType: DbType.String,
+                                                        table: "PDGMASEXP",
+                                                        label: "Comprador Localidad",
                                                         isKey: false,
-                                                        isIdentity: false,
-                                                        isKeyOrLikeFilter: false);
+                                                        isAutoincrement: false);
         
-        private Field _CompradorNIF = new Field(columnDB: "MEXCOMNIF",
-                                                   dbTypeColumnDB: DbType.String,
-                                                   tableDB: "PDGMASEXP",
-                                                   friendlyName: "Comprador NIF",
-                                                   isForm: false,
+        private Field _CompradorNIF = new Field(column: "MEXCOMNIF",
+                                                   dbType: DbType.String,
+                                                   table: "PDGMASEXP",
+                                                   label: "Comprador NIF",
                                                    isKey: false,
-                                                   isIdentity: false,
-                                                   isKeyOrLikeFilter: false);
+                                                   isAutoincrement: false);
 
         /// <summary>
         /// The seller fields mirror the buyer fields column for column, with VEN in place of COM in
         /// each column name.
         /// </summary>
-        private Field _VendedorCliente = new Field(columnDB: "MEXVENCLI",
-                                                  dbTypeColumnDB: DbType.Int32,
-                                                  tableDB: "PDGMASEXP",
-                                                  friendlyName: "Vendedor Cliente",
-                                                  isForm: false,
+        private Field _VendedorCliente = new Field(column: "MEXVENCLI",
+                                                  dbType: DbType.Int32,
+                                                  table: "PDGMASEXP",
+                                                  label: "Vendedor Cliente",
                                                   isKey: false,
-                                                  isIdentity: false,
-                                                  isKeyOrLikeFilter: false);
+                                                  isAutoincrement: false);
 
-        private Field _VendedorDireccion = new Field(columnDB: "MEXVENMOR",
-                                                   dbTypeColumnDB: DbType.String,
-                                                   tableDB: "PDGMASEXP",
-                                                   friendlyName: "Vendedor Direccion",
-                                                   isForm: false,
+        private Field _VendedorDireccion = new Field(column: "MEXVENMOR",
+                                                   dbType: DbType.String,
+                                                   table: "PDGMASEXP",
+                                                   label: "Vendedor Direccion",
                                                    isKey: false,
-                                                   isIdentity: false,
-                                                   isKeyOrLikeFilter: false);
+                                                   isAutoincrement: false);
 
-        private Field _VendedorNombre = new Field(columnDB: "MEXVENNOM",
-                                                dbTypeColumnDB: DbType.String,
-                                                tableDB: "PDGMASEXP",
-                                                friendlyName: "Vendedor Nombre",
-                                                isForm: false,
+        private Field _VendedorNombre = new Field(column: "MEXVENNOM",
+                                                dbType: DbType.String,
+                                                table: "PDGMASEXP",
+                                                label: "Vendedor Nombre",
                                                 isKey: false,
-                                                isIdentity: false,
-                                                isKeyOrLikeFilter: false);
+                                                isAutoincrement: false);
 
-        private Field _VendedorCP = new Field(columnDB: "MEXVEN_CP",
-                                                    dbTypeColumnDB: DbType.String,
-                                                    tableDB: "PDGMASEXP",
-                                                    friendlyName: "Vendedor CP",
-                                                    isForm: false,
+        private Field _VendedorCP = new Field(column: "MEXVEN_CP",
+                                                    dbType: DbType.String,
+                                                    table: "PDGMASEXP",
+                                                    label: "Vendedor CP",
                                                     isKey: false,
-                                                    isIdentity: false,
-                                                    isKeyOrLikeFilter: false);
+                                                    isAutoincrement: false);
 
-        private Field _VendedorLocalidad = new Field(columnDB: "MEXVENLOC",
-                                                       dbTypeColumnDB: DbType.String,
-                                                       tableDB: "PDGMASEXP",
-                                                       friendlyName: "Vendedor Localidad",
-                                                       isForm: false,
+        private Field _VendedorLocalidad = new Field(column: "MEXVENLOC",
+                                                       dbType: DbType.String,
+                                                       table: "PDGMASEXP",
+                                                       label: "Vendedor Localidad",
                                                        isKey: false,
-                                                       isIdentity: false,
-                                                       isKeyOrLikeFilter: false);
+                                                       isAutoincrement: false);
 
-        private Field _VendedorNIF = new Field(columnDB: "MEXVENNIF",
-                                                  dbTypeColumnDB: DbType.String,
-                                                  tableDB: "PDGMASEXP",
-                                                  friendlyName: "Vendedor NIF",
-                                                  isForm: false,
+        private Field _VendedorNIF = new Field(column: "MEXVENNIF",
+                                                  dbType: DbType.String,
+                                                  table: "PDGMASEXP",
+                                                  label: "Vendedor NIF",
                                                   isKey: false,
-                                                  isIdentity: false,
-                                                  isKeyOrLikeFilter: false);
+                                                  isAutoincrement: false);
 
         /// <summary>
         /// All procedure dates are nullable-in-practice DateTime columns on PDGMASEXP. None of them
         /// is a key or a filter, so they never restrict a query by themselves.
         /// </summary>
-        private Field _FechaApresentaoConversao = new Field(columnDB: "MEXDATAPC",
-                                                               dbTypeColumnDB: DbType.DateTime,
-                                                               tableDB: "PDGMASEXP",
-                                                               friendlyName: "Fecha Apresentao Conversao",
-                                                               isForm: false,
+        private Field _FechaApresentaoConversao = new Field(column: "MEXDATAPC",
+                                                               dbType: DbType.DateTime,
+                                                               table: "PDGMASEXP",
+                                                               label: "Fecha Apresentao Conversao",
                                                                isKey: false,
-                                                               isIdentity: false,
-                                                               isKeyOrLikeFilter: false);
+                                                               isAutoincrement: false);
 
-        private Field _FechaLiquidacionIMT = new Field(columnDB: "MEXDATIMT",
-                                                          dbTypeColumnDB: DbType.DateTime,
-                                                          tableDB: "PDGMASEXP",
-                                                          friendlyName: "Fecha Liquidación IMT",
-                                                          isForm: false,
+        private Field _FechaLiquidacionIMT = new Field(column: "MEXDATIMT",
+                                                          dbType: DbType.DateTime,
+                                                          table: "PDGMASEXP",
+                                                          label: "Fecha Liquidación IMT",
                                                           isKey: false,
-                                                          isIdentity: false,
-                                                          isKeyOrLikeFilter: false);
+                                                          isAutoincrement: false);
 
-        private Field _FechaRegistroProvisorio = new Field(columnDB: "MEXDATREP",
-                                                             dbTypeColumnDB: DbType.DateTime,
-                                                             tableDB: "PDGMASEXP",
-                                                             friendlyName: "Fecha Registro Provisorio",
-                                                             isForm: false,
+        private Field _FechaRegistroProvisorio = new Field(column: "MEXDATREP",
+                                                             dbType: DbType.DateTime,
+                                                             table: "PDGMASEXP",
+                                                             label: "Fecha Registro Provisorio",
                                                              isKey: false,
-                                                             isIdentity: false,
-                                                             isKeyOrLikeFilter: false);
+                                                             isAutoincrement: false);
 
-        private Field _FechaAgendamentoEscritura = new Field(columnDB: "MEXDATAGE",
-                                                                dbTypeColumnDB: DbType.DateTime,
-                                                                tableDB: "PDGMASEXP",
-                                                                friendlyName: "Fecha Agendamento Escritura",
-                                                                isForm: false,
+        private Field _FechaAgendamentoEscritura = new Field(column: "MEXDATAGE",
+                                                                dbType: DbType.DateTime,
+                                                                table: "PDGMASEXP",
+                                                                label: "Fecha Agendamento Escritura",
                                                                 isKey: false,
-                                                                isIdentity: false,
-                                                                isKeyOrLikeFilter: false);
+                                                                isAutoincrement: false);
 
-        private Field _FechaEfectuaoConversao = new Field(columnDB: "MEXDATEFC",
-                                                             dbTypeColumnDB: DbType.DateTime,
-                                                             tableDB: "PDGMASEXP",
-                                                             friendlyName: "Fecha Efectuao Conversao",
-                                                             isForm: false,
+        private Field _FechaEfectuaoConversao = new Field(column: "MEXDATEFC",
+                                                             dbType: DbType.DateTime,
+                                                             table: "PDGMASEXP",
+                                                             label: "Fecha Efectuao Conversao",
                                                              isKey: false,
-                                                             isIdentity: false,
-                                                             isKeyOrLikeFilter: false);
+                                                             isAutoincrement: false);
 
-        private Field _FechaCelebracionEscritura = new Field(columnDB: "MEXDATCEE",
-                                                                dbTypeColumnDB: DbType.DateTime,
-                                                                tableDB: "PDGMASEXP",
-                                                                friendlyName: "Fecha Celebracion Escritura",
-                                                                isForm: false,
+        private Field _FechaCelebracionEscritura = new Field(column: "MEXDATCEE",
+                                                                dbType: DbType.DateTime,
+                                                                table: "PDGMASEXP",
+                                                                label: "Fecha Celebracion Escritura",
                                                                 isKey: false,
-                                                                isIdentity: false,
-                                                                isKeyOrLikeFilter: false);
+                                                                isAutoincrement: false);
 
-        private Field _FechaRegistroDirecto = new Field(columnDB: "MEXDATRED",
-                                                            dbTypeColumnDB: DbType.DateTime,
-                                                            tableDB: "PDGMASEXP",
-                                                            friendlyName: "Fecha Registro Directo",
-                                                            isForm: false,
+        private Field _FechaRegistroDirecto = new Field(column: "MEXDATRED",
+                                                            dbType: DbType.DateTime,
+                                                            table: "PDGMASEXP",
+                                                            label: "Fecha Registro Directo",
                                                             isKey: false,
-                                                            isIdentity: false,
-                                                            isKeyOrLikeFilter: false);
+                                                            isAutoincrement: false);
         
-        private Field _FechaEnvioComprobanteBanco = new Field(columnDB: "MEXDATECB",
-                                                       dbTypeColumnDB: DbType.DateTime,
-                                                       tableDB: "PDGMASEXP",
-                                                       friendlyName: "Fecha Envio Comprobante Banco",
-                                                       isForm: false,
+        private Field _FechaEnvioComprobanteBanco = new Field(column: "MEXDATECB",
+                                                       dbType: DbType.DateTime,
+                                                       table: "PDGMASEXP",
+                                                       label: "Fecha Envio Comprobante Banco",
                                                        isKey: false,
-                                                       isIdentity: false,
-                                                       isKeyOrLikeFilter: false);
+                                                       isAutoincrement: false);
 
         /// <summary>
         /// NI is declared here with the other columns, but its property is declared last in the
         /// class, after the related lists.
         /// </summary>
-        private Field _NI = new Field(columnDB: "MEXNUMINT",
-                                      dbTypeColumnDB: DbType.String,
-                                      tableDB: "PDGMASEXP",
-                                      friendlyName: "NI",
-                                      isForm: false,
+        private Field _NI = new Field(column: "MEXNUMINT",
+                                      dbType: DbType.String,
+                                      table: "PDGMASEXP",
+                                      label: "NI",
                                       isKey: false,
-                                      isIdentity: false,
-                                      isKeyOrLikeFilter: false);
+                                      isAutoincrement: false);
 
 
 

@@ -20,95 +20,77 @@ namespace Shared.BusinessLogic.Portugal.Tramitaciones
         /// CodigoProtocolo and Delegacion form the key of PDGADVOGA. CodigoProtocolo is an identity
         /// column, so the database assigns it.
         /// </summary>
-        private Field _CodigoProtocolo = new Field(columnDB: "ADVCODPRO",
-                                                   dbTypeColumnDB: DbType.Int32,
-                                                   tableDB: "PDGADVOGA",
-                                                   friendlyName: "Código",
-                                                   isForm: false,
+        private Field _CodigoProtocolo = new Field(column: "ADVCODPRO",
+                                                   dbType: DbType.Int32,
+                                                   table: "PDGADVOGA",
+                                                   label: "Código",
                                                    isKey: true,
-                                                   isIdentity: true,
-                                                   isKeyOrLikeFilter: true);
+                                                   isAutoincrement: true);
 
         /// <summary>
         /// Delegacion is the branch part of the key and is limited by its validator to three
         /// characters.
         /// </summary>
-        private Field _Delegacion = new Field(columnDB: "ADVDELEGA",
-                                              dbTypeColumnDB: DbType.String,
-                                              tableDB: "PDGADVOGA",
-                                              friendlyName: "Delegación",
-                                              isForm: false,
+        private Field _Delegacion = new Field(column: "ADVDELEGA",
+                                              dbType: DbType.String,
+                                              table: "PDGADVOGA",
+                                              label: "Delegación",
                                               isKey: true,
-                                              isIdentity: false,
-                                              isKeyOrLikeFilter: true);
+                                              isAutoincrement: false);
 
         /// <summary>
         /// The ADVAEX columns hold the external adviser's milestones: final process, sending to the
         /// responsible party, invoice, payment and client documentation. The ADVARE columns hold
         /// the responsible party's own final-process date and bank-dispatch date.
         /// </summary>
-        private Field _FechaExtFinalProceso = new Field(columnDB: "ADVAEXDFP",
-                                                        dbTypeColumnDB: DbType.DateTime,
-                                                        tableDB: "PDGADVOGA",
-                                                        friendlyName: "Fecha Final Proceso Externo",
-                                                        isForm: false,
+        private Field _FechaExtFinalProceso = new Field(column: "ADVAEXDFP",
+                                                        dbType: DbType.DateTime,
+                                                        table: "PDGADVOGA",
+                                                        label: "Fecha Final Proceso Externo",
                                                         isKey: false,
-                                                        isIdentity: false,
-                                                        isKeyOrLikeFilter: false);
+                                                        isAutoincrement: false);
 
-        private Field _FechaExtEnvioResponsable = new Field(columnDB: "ADVAEXDEA",
-                                                            dbTypeColumnDB: DbType.DateTime,
-                                                            tableDB: "PDGADVOGA",
-                                                            friendlyName: "Fecha Envio Responsable",
-                                                            isForm: false,
+        private Field _FechaExtEnvioResponsable = new Field(column: "ADVAEXDEA",
+                                                            dbType: DbType.DateTime,
+                                                            table: "PDGADVOGA",
+                                                            label: "Fecha Envio Responsable",
                                                             isKey: false,
-                                                            isIdentity: false,
-                                                            isKeyOrLikeFilter: false);
+                                                            isAutoincrement: false);
 
-        private Field _FechaExtFactura = new Field(columnDB: "ADVAEXDFA",
-                                                   dbTypeColumnDB: DbType.DateTime,
-                                                   tableDB: "PDGADVOGA",
-                                                   friendlyName: "Fecha Factura",
-                                                   isForm: false,
+        private Field _FechaExtFactura = new Field(column: "ADVAEXDFA",
+                                                   dbType: DbType.DateTime,
+                                                   table: "PDGADVOGA",
+                                                   label: "Fecha Factura",
                                                    isKey: false,
-                                                   isIdentity: false,
-                                                   isKeyOrLikeFilter: false);
+                                                   isAutoincrement: false);
 
-        private Field _FechaExtPago = new Field(columnDB: "ADVAEXDPA",
-                                                dbTypeColumnDB: DbType.DateTime,
-                                                tableDB: "PDGADVOGA",
-                                                friendlyName: "Fecha Pago",
-                                                isForm: false,
+        private Field _FechaExtPago = new Field(column: "ADVAEXDPA",
+                                                dbType: DbType.DateTime,
+                                                table: "PDGADVOGA",
+                                                label: "Fecha Pago",
                                                 isKey: false,
-                                                isIdentity: false,
-                                                isKeyOrLikeFilter: false);
+                                                isAutoincrement: false);
 
-        private Field _FechaExtDocumentacionCliente = new Field(columnDB: "ADVAEXDDC",
-                                                                dbTypeColumnDB: DbType.DateTime,
-                                                                tableDB: "PDGADVOGA",
-                                                                friendlyName: "Fecha Documentacion Cliente",
-                                                                isForm: false,
+        private Field _FechaExtDocumentacionCliente = new Field(column: "ADVAEXDDC",
+                                                                dbType: DbType.DateTime,
+                                                                table: "PDGADVOGA",
+                                                                label: "Fecha Documentacion Cliente",
                                                                 isKey: false,
-                                                                isIdentity: false,
-                                                                isKeyOrLikeFilter: false);
+                                                                isAutoincrement: false);
 
-        private Field _FechaRespFinalProceso = new Field(columnDB: "ADVAREDFP",
-                                                         dbTypeColumnDB: DbType.DateTime,
-                                                         tableDB: "PDGADVOGA",
-                                                         friendlyName: "Fecha Final Proceso Responsable",
-                                                         isForm: false,
+        private Field _FechaRespFinalProceso = new Field(column: "ADVAREDFP",
+                                                         dbType: DbType.DateTime,
+                                                         table: "PDGADVOGA",
+                                                         label: "Fecha Final Proceso Responsable",
                                                          isKey: false,
-                                                         isIdentity: false,
-                                                         isKeyOrLikeFilter: false);
+                                                         isAutoincrement: false);
 
-        private Field _FechaRespEnvioBanco = new Field(columnDB: "ADVAREDEB",
-                                                       dbTypeColumnDB: DbType.DateTime,
-                                                       tableDB: "PDGADVOGA",
-                                                       friendlyName: "Fecha Envio Banco Responsable",
-                                                       isForm: false,
+        private Field _FechaRespEnvioBanco = new Field(column: "ADVAREDEB",
+                                                       dbType: DbType.DateTime,
+                                                       table: "PDGADVOGA",
+                                                       label: "Fecha Envio Banco Responsable",
                                                        isKey: false,
-                                                       isIdentity: false,
-                                                       isKeyOrLikeFilter: false);
+                                                       isAutoincrement: false);
 
         #endregion
 

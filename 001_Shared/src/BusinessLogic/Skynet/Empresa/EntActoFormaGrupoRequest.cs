@@ -31,39 +31,30 @@ namespace Shared.BusinessLogic.Skynet.Empresa
         /// act table below.
         /// </summary>
         private Field _IdActo = new Field(
-            alias: TipoTablaBD.ActoFormaGrupo + ".IdActo",
-            type: DbType.Int32,
-            tableName: TipoTablaBD.ActoFormaGrupo,
-            columnName: "Id Acto",
-            searchable: false,
-            aplicaBusqueda: false,
-            editable: true,
-            foreignWinnder: TipoBusqueda.SkynetActo,
-            showOnDatagridview: false);
+            column: TipoTablaBD.ActoFormaGrupo + ".IdActo",
+            dbType: DbType.Int32,
+            table: TipoTablaBD.ActoFormaGrupo,
+            label: "Id Acto",
+            isReadOnly: false,
+            tipoBusqueda: TipoBusqueda.SkynetActo);
         private Field _IdForma = new Field(
-            alias: TipoTablaBD.ActoFormaGrupo + ".IdForma",
-            type: DbType.Int32,
-            tableName: TipoTablaBD.ActoFormaGrupo,
-            columnName: "Id Forma",
-            searchable: false,
-            aplicaBusqueda: false,
-            editable: true,
-            foreignWinnder: TipoBusqueda.SkynetForma,
-            showOnDatagridview: false);
+            column: TipoTablaBD.ActoFormaGrupo + ".IdForma",
+            dbType: DbType.Int32,
+            table: TipoTablaBD.ActoFormaGrupo,
+            label: "Id Forma",
+            isReadOnly: false,
+            tipoBusqueda: TipoBusqueda.SkynetForma);
         /// <summary>
         /// Not editable here and not required, but the join below is inner, so a row whose group id
         /// matches no group is dropped from results.
         /// </summary>
         private Field _IdGrupoActo = new Field(
-            alias: TipoTablaBD.ActoFormaGrupo + ".IdGrupoActo",
-            type: DbType.Int32,
-            tableName: TipoTablaBD.ActoFormaGrupo,
-            columnName: "Id GrupoActo",
-            searchable: false,
-            aplicaBusqueda: false,
-            editable: false,
-            foreignWinnder: TipoBusqueda.SkynetGrupoActo,
-            showOnDatagridview: false);
+            column: TipoTablaBD.ActoFormaGrupo + ".IdGrupoActo",
+            dbType: DbType.Int32,
+            table: TipoTablaBD.ActoFormaGrupo,
+            label: "Id GrupoActo",
+            isReadOnly: true,
+            tipoBusqueda: TipoBusqueda.SkynetGrupoActo);
         /// <summary>
         /// Audited though no validator is attached; it is the only date on the link row.
         /// </summary>

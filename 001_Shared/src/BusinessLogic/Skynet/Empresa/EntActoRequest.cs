@@ -78,11 +78,11 @@ namespace Shared.BusinessLogic.Skynet.Empresa
         /// TipoSiNo.
         /// </summary>
         private Field _Vigente = new Field(
-            alias: "Vigente",
-            type: DbType.Int16,
-            tableName: "",
-            columnName: "Vigente",
-            foreignEnum: typeof(TipoSiNo));
+            column: "Vigente",
+            dbType: DbType.Int16,
+            table: "",
+            label: "Vigente",
+            enumDataType: typeof(TipoSiNo));
         /// <summary>
         /// Only the request, name and validity dates are audited; the calculation flags and
         /// AplicaRH are not.

@@ -26,11 +26,11 @@ namespace Shared.BusinessLogic.Skynet.Empresa
         /// Picked through the form search; required and numeric, and used as the join key below.
         /// </summary>
         private Field _IdForma = new Field(
-            alias: TipoTablaBD.GrupoActo + ".IdForma",
-            type: DbType.Int32, 
-            tableName: TipoTablaBD.GrupoActo,
-            columnName: "Código Forma",
-            foreignWinnder: TipoBusqueda.SkynetForma);
+            column: TipoTablaBD.GrupoActo + ".IdForma",
+            dbType: DbType.Int32, 
+            table: TipoTablaBD.GrupoActo,
+            label: "Código Forma",
+            tipoBusqueda: TipoBusqueda.SkynetForma);
         private Field _Nombre = new Field(
             TipoTablaBD.GrupoActo + ".Nombre",
             DbType.String,

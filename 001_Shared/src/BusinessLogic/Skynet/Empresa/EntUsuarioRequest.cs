@@ -33,7 +33,7 @@ namespace Shared.BusinessLogic.Skynet.Empresa
         /// <summary>
         /// allowEmpty lets the end date stay unset, unlike FechaAlta.
         /// </summary>
-        Field _FechaBaja = new Field("Usuario.FechaBaja", DbType.DateTime, TipoTablaBD.Usuario, "FechaBaja", allowEmpty:true);
+        Field _FechaBaja = new Field("Usuario.FechaBaja", DbType.DateTime, TipoTablaBD.Usuario, "FechaBaja", isRequired:false);
         /// <summary>
         /// Stored as Int16 and read as the TipoUsuario enum.
         /// </summary>
