@@ -384,10 +384,8 @@ public class xmlFICHEROIDENTIFICACIONID_COMUNICACION
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
-[System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-public class RESULTADOType
+public partial class RESULTADOType
 {
 
     private stringRETURNCODE rETURNCODEField;
@@ -451,10 +449,8 @@ public class RESULTADOTypeERRORES {
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
-[System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-public class REGISTRO_SALIDAType {
+public partial class REGISTRO_SALIDAType {
     
     private string nUM_REG_SALIDAField;
     
