@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using Generic.ModeledBusiness;
+using Shared.BusinessLogic.Portugal.Solicitadoria;
+using Xunit;
+
+namespace Security.Tests.Generic
+{
+    /// <summary>
+    /// A request's GetObjectData override hands its Field properties to GenericModel.Serialize and
+    /// its deserialization constructor reads them back through SetSerializedValues.
+    /// </summary>
+    public class GenericModelSerializationTests
+    {
+        private static T RoundTrip<T>(T model)
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            using (MemoryStream stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, model);
+                stream.Position = 0;
+                return (T)formatter.Deserialize(stream);
+            }
+        }
+
+        [Fact]
+        public void Request_keeps_its_field_values_through_a_formatter()
+        {
+            EntPedidoSolicitadoriaRequest request = new EntPedidoSolicitadoriaRequest();
+            request.Codigo.Value = 42;
+            request.CodigoFase.Value = "F1";
+            request.FechaInicio.Value = new DateTime(2024, 5, 6);
+
+            EntPedidoSolicitadoriaRequest copy = RoundTrip(request);
+
+            Assert.NotSame(request, copy);
+            Assert.Equal(42, copy.Codigo.Value);
+            Assert.Equal("F1", copy.CodigoFase.Value);
+            Assert.Equal(new DateTime(2024, 5, 6), copy.FechaInicio.Value);
+            Assert.Null(copy.Cliente.Value);
+            // Column mapping comes from the request's own field initializers.
+            Assert.Equal("PEDCODIGO", copy.Codigo.DbFieldName);
+            Assert.Equal("PDGBPIPED", copy.Codigo.DbTableName);
+        }
+
+        [Fact]
+        public void A_field_set_to_null_comes_back_as_a_field_without_value()
+        {
+            EntPedidoSolicitadoriaRequest request = new EntPedidoSolicitadoriaRequest();
+            request.Orgao = null;
+
+            EntPedidoSolicitadoriaRequest copy = RoundTrip(request);
+
+            Assert.NotNull(copy.Orgao);
+            Assert.Null(copy.Orgao.Value);
+        }
+    }
+}
