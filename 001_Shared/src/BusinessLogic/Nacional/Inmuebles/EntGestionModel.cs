@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Shared.BusinessLogic.Comun.Interfaces;
 using VersionGestion = Shared.Tipos.Inmuebles.VersionGestion;
 using Generic.ModeledBusiness;
 

@@ -53,5 +53,13 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             set { _IdProductoSkynet = value; }
         }
         #endregion
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntGrupoServicioCampos
+        {
+            public const string GSECODIGO = "GSECODIGO";
+        }
     }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Shared.Tipos.Inmuebles;
+using ELDEREL.Shared.Tipos.Inmuebles;
 
 using Generic.Utiles;
 using Shared.Tipos.RecuperacionPosesion;

@@ -412,5 +412,33 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 
 
         #endregion
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntGrupoServicioProcedenciaCampos
+        {
+            public const string GSPCALFLI = "GSPCALFLI";
+            public const string GSPCODDOC = "GSPCODDOC";
+            public const string GSPCODGRU = "GSPCODGRU";
+            public const string GSPCODIGO = "GSPCODIGO";
+            public const string GSPCODPRO = "GSPCODPRO";
+            public const string GSPCODSER = "GSPCODSER";
+            public const string GSPFECBAJ = "GSPFECBAJ";
+            public const string GSPIDPROD = "GSPIDPROD";
+            public const string GSPINGAPP = "GSPINGAPP";
+            public const string GSPINGDIF = "GSPINGDIF";
+            public const string GSPINGEDI = "GSPINGEDI";
+            public const string GSPINGRES = "GSPINGRES";
+            public const string GSPINGURG = "GSPINGURG";
+            public const string GSPLIGFLA = "GSPLIGFLA";
+            public const string GSPNUMREF = "GSPNUMREF";
+            public const string GSPPLAURG = "GSPPLAURG";
+            public const string GSPREQVAL = "GSPREQVAL";
+            public const string GSPTIPMED = "GSPTIPMED";
+            public const string GSPTIPPLA = "GSPTIPPLA";
+            public const string GSPVALCON = "GSPVALCON";
+            public const string GSP_PLAZO = "GSP_PLAZO";
+        }
     }
 }

@@ -132,6 +132,15 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                 this._CodigoSubTipoMovimiento = value;
             }
         }
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntServicioCampos
+        {
+            public const string SERCODIGO = "SERCODIGO";
+            public const string SERTIPSER = "SERTIPSER";
+        }
     }
 }
 #pragma warning restore 1591

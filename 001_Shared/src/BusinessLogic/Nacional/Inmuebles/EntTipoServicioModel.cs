@@ -28,5 +28,13 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             get { return _Descripcion; }
             set { _Descripcion = value; }
         }
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntTipoServicioCampos
+        {
+            public const string TSECODIGO = "TSECODIGO";
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// Length limit of 4 applies through the validator on the property, and the value is meant
         /// to come from the TipoFichero codes.
         /// </summary>
-        private Field _CodigoTipoCarpeta = new Field("CARTIPCOD", DbType.String, TipoTablaBD.DGTCARPET, "Código Tipo Carpeta", false, false, false, false, typeof(TipoFichero));
+        private Field _CodigoTipoCarpeta = new Field("CARTIPCOD", DbType.String, TipoTablaBD.DGTCARPET, "Código Tipo Carpeta", false, false, false, false, typeof(Shared.Tipos.Codificadores.TipoFichero));
 
         /// <summary>
         /// Stored as Int16 and checked with IsNumericValidator; the allowed values come from

@@ -18,7 +18,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// from the rest.
         /// </summary>
         private Field _Codigo = new Field("DFICODIGO", DbType.Int32, TipoTablaBD.DGTDOCFIR, "Código", true, true, true, true, false, false);
-        private Field _CodigoProcedencia = new Field("DFICODPRO", DbType.Int32, TipoTablaBD.DGTDOCFIR, "Código Procedencia", false, false, false,true, busqueda: TipoBusqueda.Procedencia);
+        private Field _CodigoProcedencia = new Field("DFICODPRO", DbType.Int32, TipoTablaBD.DGTDOCFIR, "Código Procedencia", false, false, false,true, tipoBusqueda: TipoBusqueda.Procedencia);
         private Field _Nombre = new Field("DFINOMBRE", DbType.String, TipoTablaBD.DGTDOCFIR, "Nombre", false, false, false, true);
         private Field _PorDefecto = new Field("DFIDEFECT", DbType.Int16, TipoTablaBD.DGTDOCFIR, "Por Defecto", false, false, false, true, false, false);
         private Field _FechaBaja = new Field("DFIFECBAJ", DbType.DateTime, TipoTablaBD.DGTDOCFIR, "Fecha Baja");

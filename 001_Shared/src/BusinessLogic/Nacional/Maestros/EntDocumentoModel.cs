@@ -335,5 +335,13 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         private int _DocumentoExpedientesGastosBanco = 0;
         private int _CodigoSkynet = 0;
         private bool _MultiSeleccion = false;
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntDocumentoCampos
+        {
+            public const string DOCCODIGO = "DOCCODIGO";
+        }
     }
 }

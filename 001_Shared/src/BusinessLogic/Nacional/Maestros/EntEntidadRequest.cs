@@ -104,7 +104,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// The busqueda argument ties this code to a Procedencia lookup; it is the foreign key the
         /// constructor's join uses.
         /// </summary>
-        private Field _CodigoProcedencia = new Field("ENTCODPRO", System.Data.DbType.Int32, TipoTablaBD.DGTENTIDAD, "Código Procedencia", false, false, false, false, busqueda: TipoBusqueda.Procedencia);
+        private Field _CodigoProcedencia = new Field("ENTCODPRO", System.Data.DbType.Int32, TipoTablaBD.DGTENTIDAD, "Código Procedencia", false, false, false, false, tipoBusqueda: TipoBusqueda.Procedencia);
         [IsNumericValidator]
         [System.Runtime.Serialization.DataMember()]
         public Field CodigoProcedencia

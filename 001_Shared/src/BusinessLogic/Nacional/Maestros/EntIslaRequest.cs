@@ -15,7 +15,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// <summary>
         /// Stored as a string, so province codes keep any leading zeros that an integer would lose.
         /// </summary>
-        private Field _CodigoProvincia = new Field("ISLCODPRO", DbType.String, TipoTablaBD.DGTISLAS, "Código Provincia", false, false, false, false, busqueda:TipoBusqueda.Provincia);
+        private Field _CodigoProvincia = new Field("ISLCODPRO", DbType.String, TipoTablaBD.DGTISLAS, "Código Provincia", false, false, false, false, tipoBusqueda:TipoBusqueda.Provincia);
         private Field _Provincia = new Field("PRONOMBRE", DbType.String, TipoTablaBD.INTPROVIN, "Provincia");
 
         public EntIslaRequest()

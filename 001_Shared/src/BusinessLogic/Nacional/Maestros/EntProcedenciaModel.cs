@@ -677,5 +677,13 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             get { return _MultiSeleccion; }
             set { _MultiSeleccion = value; }
         }
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntProcedeCampos
+        {
+            public const string PROCODIGO = "PROCODIGO";
+        }
     }
 }

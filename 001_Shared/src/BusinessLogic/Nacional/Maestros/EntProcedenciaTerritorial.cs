@@ -94,7 +94,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// DGTPROCED list.
         /// </summary>
         private Field _CodigoProcedencia = new Field("TERCODPRO",
-                                                    DbType.Int32, TipoTablaBD.DGTTERRIT, "Código Procedencia", false, false, false, true, typeBusqueda:TipoBusqueda.Procedencia);
+                                                    DbType.Int32, TipoTablaBD.DGTTERRIT, "Código Procedencia", false, false, false, true, tipoBusqueda:TipoBusqueda.Procedencia);
 
         private Field _PasswordWeb = new Field("TERPWDWEB",
                                                     DbType.String, TipoTablaBD.DGTTERRIT, "Password Web", false, false, false, false, false, false);

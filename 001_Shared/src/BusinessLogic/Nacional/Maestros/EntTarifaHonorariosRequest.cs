@@ -35,7 +35,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// Operation type takes its values from the TipoOperacion type given as the assign type, so
         /// stored integers must stay in step with that type.
         /// </summary>
-        private Field _TipoOperacion = new Field("TAHTIPOPE", DbType.Int32, TipoTablaBD.DGTTARHON, "Tipo Operación", false, false, false, false, tipoAssing: typeof(TipoOperacion));
+        private Field _TipoOperacion = new Field("TAHTIPOPE", DbType.Int32, TipoTablaBD.DGTTARHON, "Tipo Operación", false, false, false, false, enumDataType: typeof(TipoOperacion));
         private Field _NumeroProtocolos = new Field("TAHNUMPRO", DbType.Int32, TipoTablaBD.DGTTARHON, "Número Protocolos", false, false, false, false, false, false);
         private Field _VigenciaDesde = new Field("TAHVIGDES", DbType.DateTime, TipoTablaBD.DGTTARHON, "Vigencia Desde", false, false, false, false);
         private Field _VigenciaHasta = new Field("TAHVIGHAS", DbType.DateTime, TipoTablaBD.DGTTARHON, "Vigencia Hasta", false, false, false, false);

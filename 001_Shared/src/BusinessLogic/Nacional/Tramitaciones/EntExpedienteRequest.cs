@@ -76,7 +76,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Entidad de la Procedencia
         /// </summary>
-        private Field _ProcedenciaEntidad = new Field("PROENTIDA", System.Data.DbType.String, TipoTablaBD.DGTPROCED, "Procedencia Entidad", IsLabel: false);
+        private Field _ProcedenciaEntidad = new Field("PROENTIDA", System.Data.DbType.String, TipoTablaBD.DGTPROCED, "Procedencia Entidad", isKey: false);
 
         /// <summary>
         /// Código Oficina 
@@ -202,137 +202,137 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Cliente Código Postal
         /// </summary>
-        private Field _ClienteCodigoPostal = new Field("EXPCLICP", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName:"Código Postal Cliente");
+        private Field _ClienteCodigoPostal = new Field("EXPCLICP", System.Data.DbType.String, table: "DGTEXPEDI", label:"Código Postal Cliente");
 
         /// <summary>
         /// Cliente Poblacion
         /// </summary>
-        private Field _ClientePoblacion = new Field("EXPCLIPOB", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Población Cliente");
+        private Field _ClientePoblacion = new Field("EXPCLIPOB", System.Data.DbType.String, table: "DGTEXPEDI", label: "Población Cliente");
 
         /// <summary>
         /// Cliente Dirección
         /// </summary>
-        private Field _ClienteDireccion = new Field("EXPCLIDIR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Dirección Cliente");
+        private Field _ClienteDireccion = new Field("EXPCLIDIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Dirección Cliente");
 
         /// <summary>
         /// Cliente NIF 
         /// </summary>
-        private Field _ClienteNIF = new Field("EXPCLINIF", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "NIF Cliente");
+        private Field _ClienteNIF = new Field("EXPCLINIF", System.Data.DbType.String, table: "DGTEXPEDI", label: "NIF Cliente");
 
         /// <summary>
         /// Provisión Total
         /// </summary>
-        private Field _ProvisionTotal = new Field("EXPPROTOT", System.Data.DbType.Decimal, DbFieldName: "DGTEXPEDI", LabelName: "Provisión Total");
+        private Field _ProvisionTotal = new Field("EXPPROTOT", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Provisión Total");
 
         /// <summary>
         /// Cuenta Bancaria del Cliente
         /// </summary>
-        private Field _ClienteNumeroCuenta = new Field("EXPCLICTA", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "NIF Cliente");
+        private Field _ClienteNumeroCuenta = new Field("EXPCLICTA", System.Data.DbType.String, table: "DGTEXPEDI", label: "NIF Cliente");
 
         /// <summary>
         /// Porcentaje IVA
         /// </summary>
-        private Field _PorcentajeIVA = new Field("EXPPORIVA", System.Data.DbType.Double, DbFieldName: "DGTEXPEDI", LabelName: "Porcentaje IVA");
+        private Field _PorcentajeIVA = new Field("EXPPORIVA", System.Data.DbType.Double, table: "DGTEXPEDI", label: "Porcentaje IVA");
 
         /// <summary>
         /// EsSIF CheckBox
         /// </summary>
-        private Field _EsSIF = new Field("EXPES_SIF", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es SIF");
+        private Field _EsSIF = new Field("EXPES_SIF", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es SIF");
 
         /// <summary>
         /// EsCLB CheckBox
         /// </summary>
-        private Field _EsCLB = new Field("EXPES_CLB", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es CLB");
+        private Field _EsCLB = new Field("EXPES_CLB", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es CLB");
 
         /// <summary>
         /// EsCOM CheckBox
         /// </summary>
-        private Field _EsCOM = new Field("EXPES_COM", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es COM");
+        private Field _EsCOM = new Field("EXPES_COM", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es COM");
 
         /// <summary>
         /// EsFormalizadoCentro CheckBox
         /// </summary>
-        private Field _EsFormalizadoCentro = new Field("EXPFORCEN", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Formalizado Centro");
+        private Field _EsFormalizadoCentro = new Field("EXPFORCEN", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Formalizado Centro");
 
         /// <summary>
         /// EsPUTJalmelio CheckBox
         /// </summary>
-        private Field _EsPUTJalmelio = new Field("EXPBAYPUT", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es PUT");
+        private Field _EsPUTJalmelio = new Field("EXPBAYPUT", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es PUT");
 
         /// <summary>
         /// EsPUFJalmelio CheckBox
         /// </summary>
-        private Field _EsPUFJalmelio = new Field("EXPBAYPUF", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es PUF");
+        private Field _EsPUFJalmelio = new Field("EXPBAYPUF", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es PUF");
 
         /// <summary>
         /// EsApoderamientoJalmelio CheckBox
         /// </summary>
-        private Field _EsApoderamientoJalmelio = new Field("EXPBAYAPO", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Apoderamento Jalmelio");
+        private Field _EsApoderamientoJalmelio = new Field("EXPBAYAPO", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Apoderamento Jalmelio");
 
         /// <summary>
         /// EsTitulizado CheckBox
         /// </summary>
-        private Field _EsTitulizado = new Field("EXPES_TIT", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Titulizado");
+        private Field _EsTitulizado = new Field("EXPES_TIT", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Titulizado");
 
         /// <summary>
         /// EsPyme CheckBox
         /// </summary>
-        private Field _EsPyme = new Field("EXPESPYME", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es PYME");
+        private Field _EsPyme = new Field("EXPESPYME", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es PYME");
 
         /// <summary>
         /// EsOperacionEmpleado CheckBox
         /// </summary>
-        private Field _EsOperacionEmpleado = new Field("EXPOPEEMP", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Operación Empleado");
+        private Field _EsOperacionEmpleado = new Field("EXPOPEEMP", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Operación Empleado");
 
         /// <summary>
         /// EsAutoPromotor CheckBox
         /// </summary>
-        private Field _EsAutoPromotor = new Field("EXPAUTPRM", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Auto Promotor");
+        private Field _EsAutoPromotor = new Field("EXPAUTPRM", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Auto Promotor");
 
         /// <summary>
         /// EsFaseObra CheckBox
         /// </summary>
-        private Field _EsFaseObra = new Field("EXPFASOBR", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Fase Obra");
+        private Field _EsFaseObra = new Field("EXPFASOBR", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Fase Obra");
 
         /// <summary>
         /// EsUrgente CheckBox
         /// </summary>
-        private Field _EsUrgente = new Field("EXPURGENT", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es Urgente");
+        private Field _EsUrgente = new Field("EXPURGENT", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es Urgente");
 
         /// <summary>
         /// EsENotario CheckBox
         /// </summary>
-        private Field _EsENotario = new Field("EXPE_NOTA", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es e-Notario");
+        private Field _EsENotario = new Field("EXPE_NOTA", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es e-Notario");
 
         /// <summary>
         /// EsPAlnova CheckBox
         /// </summary>
-        private Field _EsPAlnova = new Field("EXPCAMPAL", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "es PAlnova");
+        private Field _EsPAlnova = new Field("EXPCAMPAL", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "es PAlnova");
 
         /// <summary>
         /// ReAbrirDeposito CheckBox
         /// </summary>
-        private Field _ReAbrirDeposito = new Field("EXPREADEC", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Reabrir Depósito");
+        private Field _ReAbrirDeposito = new Field("EXPREADEC", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Reabrir Depósito");
 
         /// <summary>
         /// PendienteAmpliacion CheckBox
         /// </summary>
-        private Field _PendienteAmpliacion = new Field("EXPPDTAMI", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Pendiente Ampliación");
+        private Field _PendienteAmpliacion = new Field("EXPPDTAMI", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Pendiente Ampliación");
 
         /// <summary>
         /// NoHacer3040 CheckBox
         /// </summary>
-        private Field _NoHacer3040 = new Field("EXPP34SIN", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "No hacer 30/40");
+        private Field _NoHacer3040 = new Field("EXPP34SIN", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "No hacer 30/40");
 
         /// <summary>
         /// Provisión Banco
         /// </summary>
-        private Field _ProvisionBanco = new Field("EXPPROBAN", System.Data.DbType.Decimal, DbFieldName: "DGTEXPEDI", LabelName: "es SIF");
+        private Field _ProvisionBanco = new Field("EXPPROBAN", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "es SIF");
 
         /// <summary>
         /// Código de Lugar de Firma
         /// </summary>
-        private Field _CodigoLugarFirma = new Field("EXPLUGFIR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Código Lugar Firma");
+        private Field _CodigoLugarFirma = new Field("EXPLUGFIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Código Lugar Firma");
 
         /// <summary>
         /// Lugar de Firma
@@ -342,7 +342,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Hora de Firma
         /// </summary>
-        private Field _HoraFirma = new Field("EXPHORFIR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Hora Firma");
+        private Field _HoraFirma = new Field("EXPHORFIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Hora Firma");
 
         /// <summary>
         /// Código INE de la Población del Notario
@@ -377,7 +377,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Código Empleado que Prepara la firma
         /// </summary>
-        private Field _CodigoEmpleadoPreparacion = new Field("EXPPRFUSU", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName:"Código Empleado Preparación");
+        private Field _CodigoEmpleadoPreparacion = new Field("EXPPRFUSU", System.Data.DbType.Int32, table: "DGTEXPEDI", label:"Código Empleado Preparación");
 
         /// <summary>
         /// Nombre del Empleado que Prepara la firma
@@ -402,285 +402,285 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Ficha de Provisión
         /// </summary>
-        private Field _FichaProvision = new Field("EXPFCHPRV", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Ficha Provisión");
+        private Field _FichaProvision = new Field("EXPFCHPRV", System.Data.DbType.String, table: "DGTEXPEDI", label: "Ficha Provisión");
 
         /// <summary>
         /// Código de la familia y código de facturación
         /// </summary>
-        private Field _CodigoFacturacion = new Field("EXPCODFAC", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Código Factura");
+        private Field _CodigoFacturacion = new Field("EXPCODFAC", System.Data.DbType.String, table: "DGTEXPEDI", label: "Código Factura");
 
         /// <summary>
         /// Referencia Hercules
         /// </summary>
-        private Field _ReferenciaHercules = new Field("EXPREFHER", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Referencia Hércules");
+        private Field _ReferenciaHercules = new Field("EXPREFHER", System.Data.DbType.String, table: "DGTEXPEDI", label: "Referencia Hércules");
 
         /// <summary>
         /// Es Hipotecario Comprador
         /// </summary>
-        private Field _EsHipotecarioComprador = new Field("EXPHERHCO", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Es Hipotecario Comprador");
+        private Field _EsHipotecarioComprador = new Field("EXPHERHCO", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es Hipotecario Comprador");
 
         /// <summary>
         /// Es Subrogación Acreedor
         /// </summary>
-        private Field _EsSubrogacionAcreedor = new Field("EXPHERSAC", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Es Subrogación Acreedor");
+        private Field _EsSubrogacionAcreedor = new Field("EXPHERSAC", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es Subrogación Acreedor");
 
         /// <summary>
         /// Operación Hercules
         /// </summary>
-        private Field _OperacionHercules = new Field("EXPHERTIP", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Tipo Operación Hércules");
+        private Field _OperacionHercules = new Field("EXPHERTIP", System.Data.DbType.String, table: "DGTEXPEDI", label: "Tipo Operación Hércules");
 
         /// <summary>
         /// Es Dotable
         /// </summary>
-        private Field _EsDotable = new Field("EXPES_DOT", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Es Dotable");
+        private Field _EsDotable = new Field("EXPES_DOT", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es Dotable");
 
         /// <summary>
         /// Fecha Factura Colaborador
         /// </summary>
-        private Field _FacturaColaboradores = new Field("EXPFACCOL", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Factura Colaboradores");
+        private Field _FacturaColaboradores = new Field("EXPFACCOL", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Factura Colaboradores");
 
         /// <summary>
         /// Fecha Cierre y Revisión
         /// </summary>
-        private Field _FechaCierreYRevision = new Field("EXPCERREV", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Cierre y Revisión");
+        private Field _FechaCierreYRevision = new Field("EXPCERREV", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Cierre y Revisión");
 
         /// <summary>
         /// Código Inmobiliaria Procedencia
         /// </summary>
-        private Field _CodigoInmobiliariaProcedencia = new Field("EXPINMCOD", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Código Inmobiliaria");
+        private Field _CodigoInmobiliariaProcedencia = new Field("EXPINMCOD", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Inmobiliaria");
 
         /// <summary>
         /// Código Solcitante
         /// </summary>
-        private Field _CodigoSolicitante = new Field("EXPSOLICI", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Código Solicitante");
+        private Field _CodigoSolicitante = new Field("EXPSOLICI", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Solicitante");
 
         /// <summary>
         /// Código de Despacho
         /// </summary>
-        private Field _CodigoDespacho = new Field("EXPCODDES", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Codigo Despacho");
+        private Field _CodigoDespacho = new Field("EXPCODDES", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Codigo Despacho");
 
         /// <summary>
         /// Importe Base de la Factura
         /// </summary>
-        private Field _ImporteBaseFactura = new Field("FACBASE", System.Data.DbType.Decimal, DbFieldName: "DGTFACTURA", LabelName: "Importe Base Factura");
+        private Field _ImporteBaseFactura = new Field("FACBASE", System.Data.DbType.Decimal, table: "DGTFACTURA", label: "Importe Base Factura");
 
         /// <summary>
         /// Operación VIP
         /// </summary>
-        private Field _OperacionVIP = new Field("EXPOPEVIP", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Operación VIP");
+        private Field _OperacionVIP = new Field("EXPOPEVIP", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Operación VIP");
 
         /// <summary>
         /// Usuario que bloquea un expediente
         /// </summary>
-        private Field _UsuarioBloqueo = new Field("EXPBLOUSR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Bloqueo Usuario");
+        private Field _UsuarioBloqueo = new Field("EXPBLOUSR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Bloqueo Usuario");
 
         /// <summary>
         /// Número de factura
         /// </summary>
-        private Field _NumeroFactura = new Field("FACNUMFAC", System.Data.DbType.String, DbFieldName: "DGTFACTURA", LabelName: "Número Factura");
+        private Field _NumeroFactura = new Field("FACNUMFAC", System.Data.DbType.String, table: "DGTFACTURA", label: "Número Factura");
 
         /// <summary>
         /// Número del Pedido
         /// </summary>
-        private Field _NumeroPedido = new Field("EXPINMNPE", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Número Pedido");
+        private Field _NumeroPedido = new Field("EXPINMNPE", System.Data.DbType.String, table: "DGTEXPEDI", label: "Número Pedido");
 
         /// <summary>
         /// Línea de Factura del Pedido
         /// </summary>
-        private Field _LineaFactura = new Field("EXPINMLFA", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Línea Factura");
+        private Field _LineaFactura = new Field("EXPINMLFA", System.Data.DbType.String, table: "DGTEXPEDI", label: "Línea Factura");
 
         /// <summary>
         /// Entidad del activo inmobiliario
         /// </summary>
-        private Field _Entidad = new Field("EXPINMENT", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Entidad");
+        private Field _Entidad = new Field("EXPINMENT", System.Data.DbType.String, table: "DGTEXPEDI", label: "Entidad");
 
         /// <summary>
         /// Nombre del Activo inmobiliario
         /// </summary>
-        private Field _Activo = new Field("EXPINMACT", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Activo");
+        private Field _Activo = new Field("EXPINMACT", System.Data.DbType.String, table: "DGTEXPEDI", label: "Activo");
 
         /// <summary>
         /// Fecha de la factura
         /// </summary>
-        private Field _FechaFactura = new Field("EXPFECLIQ", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Factura");
+        private Field _FechaFactura = new Field("EXPFECLIQ", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Factura");
 
         /// <summary>
         /// Tipo de servicio del inmueble
         /// </summary>
-        private Field _TipoServicioInmueble = new Field("EXPINMTSE", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Tipo Servicio Inmueble", IsLabel: false);
+        private Field _TipoServicioInmueble = new Field("EXPINMTSE", System.Data.DbType.String, table: "DGTEXPEDI", label: "Tipo Servicio Inmueble", isKey: false);
 
         /// <summary>
         /// Código Gestoría Tramitación 
         /// </summary>
-        private Field _CodigoGestoriaTramitacion = new Field("EXPGESTRA", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Código Gestoria Tramitación");
+        private Field _CodigoGestoriaTramitacion = new Field("EXPGESTRA", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Gestoria Tramitación");
 
         /// <summary>
         /// Expediente origen de quien desistimos
         /// </summary>
-        private Field _ExpedienteOrigen = new Field("EXPNUMORI", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Expediente Origen");
+        private Field _ExpedienteOrigen = new Field("EXPNUMORI", System.Data.DbType.String, table: "DGTEXPEDI", label: "Expediente Origen");
         
         /// <summary>
         /// Número opcional de Filiales
         /// </summary>
-        private Field _NumeroOpcional = new Field("EXPNUMEXPOPT", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Número Opcional", IsLabel: false);
+        private Field _NumeroOpcional = new Field("EXPNUMEXPOPT", System.Data.DbType.String, table: "DGTEXPEDI", label: "Número Opcional", isKey: false);
 
         /// <summary>
         /// Numero de factura a la que pertenece el expediente dentro del grupo de Expedientes Agregados
         /// </summary>
-        private Field _NumeroFacturaAgrupada = new Field("EXPNFAAGR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "NúmeroFacturaAgrupada", IsLabel: false);
+        private Field _NumeroFacturaAgrupada = new Field("EXPNFAAGR", System.Data.DbType.String, table: "DGTEXPEDI", label: "NúmeroFacturaAgrupada", isKey: false);
         
         /// <summary>
         /// Teléfono del cliente
         /// </summary>
-        private Field _TelefonoCliente = new Field("EXPCLITLF", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "TelefonoCliente", IsLabel: false);
+        private Field _TelefonoCliente = new Field("EXPCLITLF", System.Data.DbType.String, table: "DGTEXPEDI", label: "TelefonoCliente", isKey: false);
 
         /// <summary>
         /// Detalle de tipo de provision
         /// </summary>
-        private Field _DetalleProvisionTipo = new Field("EXPCODTCO", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Detalle Provisión Tipo", IsLabel: false);
+        private Field _DetalleProvisionTipo = new Field("EXPCODTCO", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Tipo", isKey: false);
         
         /// <summary>
         /// Detalle de una provision fecha
         /// </summary>
-        private Field _DetalleProvisionFecha = new Field("EXPDCOFEC", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Detalle Provisión Fecha", IsLabel: false);
+        private Field _DetalleProvisionFecha = new Field("EXPDCOFEC", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Detalle Provisión Fecha", isKey: false);
         
         /// <summary>
         /// Detalle de provision importe
         /// </summary>
-        private Field _DetalleProvisionImporte = new Field("EXPDCOIMP", System.Data.DbType.Decimal, DbFieldName: "DGTEXPEDI", LabelName: "Detalle Provisión Importe", IsLabel: false);
+        private Field _DetalleProvisionImporte = new Field("EXPDCOIMP", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Detalle Provisión Importe", isKey: false);
         
         /// <summary>
         /// Detalle de provision observacion
         /// </summary>
-        private Field _DetalleProvisonObservacion = new Field("EXPDCOOBS", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Detalle Provisión Observación", IsLabel: false);
+        private Field _DetalleProvisonObservacion = new Field("EXPDCOOBS", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Observación", isKey: false);
         
         /// <summary>
         /// Detalle de provision modificada por usuario
         /// </summary>
-        private Field _DetalleProvisonModificadoPor = new Field("EXPUSUDCO", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Detalle Provisón Modificado Por", IsLabel: false);
+        private Field _DetalleProvisonModificadoPor = new Field("EXPUSUDCO", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Detalle Provisón Modificado Por", isKey: false);
         
         /// <summary>
         /// Marca para conocer si se trata de operación de riesgo
         /// </summary>
-        private Field _OperacionDeRiesgo = new Field("EXPOPERIE", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Operación de Riesgo", IsLabel: false);
+        private Field _OperacionDeRiesgo = new Field("EXPOPERIE", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Operación de Riesgo", isKey: false);
 
         /// <summary>
         /// Código de tipo de expediente
         /// </summary>
-        private Field _CodigoTipoExpediente = new Field("EXPBSTEXP", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Código Tipo Expediente", IsLabel: false);
+        private Field _CodigoTipoExpediente = new Field("EXPBSTEXP", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Tipo Expediente", isKey: false);
 
         /// <summary>
         /// Gastos de administración
         /// </summary>
-        private Field _GastosAdministracion = new Field("EXPGASADM", System.Data.DbType.Decimal, DbFieldName: "DGTEXPEDI", LabelName: "Gastos Administracion", IsLabel: false);
+        private Field _GastosAdministracion = new Field("EXPGASADM", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Gastos Administracion", isKey: false);
         
         /// <summary>
         /// Es apoderado verbal
         /// </summary>
-        private Field _EsApoderadoVerbal = new Field("EXPAPOVER", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Es aporderado Verbal", IsLabel: false);
+        private Field _EsApoderadoVerbal = new Field("EXPAPOVER", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es aporderado Verbal", isKey: false);
 
         /// <summary>
         /// El asistente a la firma es el apoderado o no
         /// </summary>
-        private Field _AsistenteAFirmasEsApoderado = new Field("EXPISAPOD", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "El asistente de la firma es el apoderado", IsLabel: false);
+        private Field _AsistenteAFirmasEsApoderado = new Field("EXPISAPOD", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "El asistente de la firma es el apoderado", isKey: false);
 
         /// <summary>
         /// Gastos Banco
         /// </summary>
-        private Field _GastosBanco = new Field("EXPGASBAN", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Gastos Banco", IsLabel: false);
+        private Field _GastosBanco = new Field("EXPGASBAN", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco", isKey: false);
 
         /// <summary>
         /// Gastos Cliente
         /// </summary>
-        private Field _GastosCliente = new Field("EXPGASCLI", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Gastos Banco", IsLabel: false); 
+        private Field _GastosCliente = new Field("EXPGASCLI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco", isKey: false); 
 
         /// <summary>
         /// Número Expediente Origen de Novación
         /// </summary>
-        private Field _NumeroOnC = new Field("EXPNUMONC", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Nº Expediente NOA", IsLabel: false);
+        private Field _NumeroOnC = new Field("EXPNUMONC", System.Data.DbType.String, table: "DGTEXPEDI", label: "Nº Expediente NOA", isKey: false);
 
         /// <summary>
         /// Código Notaria
         /// </summary>
-        private Field _CodigoNotaria = new Field("EXPNOTARA", System.Data.DbType.Int32, DbFieldName: "DGTEXPEDI", LabelName: "Código Notaria", IsLabel: false);
+        private Field _CodigoNotaria = new Field("EXPNOTARA", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Notaria", isKey: false);
 
         /// <summary>
         /// Fecha Envio CUR
         /// </summary>
-        private Field _FechaEnvioCUR = new Field("EXPFCUREN", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio CUR", IsLabel: false);
+        private Field _FechaEnvioCUR = new Field("EXPFCUREN", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio CUR", isKey: false);
 
         /// <summary>
         /// Delegación de la Firma
         /// </summary>
-        private Field _DelegacionFirma = new Field("EXPDELFIR", System.Data.DbType.String, DbFieldName: "DGTEXPEDI", LabelName: "Delegación Firma", IsLabel: false);
+        private Field _DelegacionFirma = new Field("EXPDELFIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Delegación Firma", isKey: false);
 
         /// <summary>
         /// Sin Asistencia en la firma
         /// </summary>
-        private Field _SinAsistenciaFirma = new Field("EXPSINASI", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Sin Asistencia Firma", IsLabel: false);
+        private Field _SinAsistenciaFirma = new Field("EXPSINASI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Sin Asistencia Firma", isKey: false);
 
         /// <summary>
         /// Cliente único honorarios y suplidos
         /// </summary>
-        private Field _ClienteUnico = new Field("EXPCLIUNI", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Cliente único honorarios y suplidos", IsLabel: false);
+        private Field _ClienteUnico = new Field("EXPCLIUNI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Cliente único honorarios y suplidos", isKey: false);
 
         /// <summary>
         /// Tiempos de los procesos
         /// </summary>
-        private Field _FechaEnvioBancoOficina = new Field("EXPFENVBO", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Banco / Oficina");
+        private Field _FechaEnvioBancoOficina = new Field("EXPFENVBO", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Banco / Oficina");
         /// <summary>
         /// The progress dates come in send/receive pairs for each counterpart. Each one maps its
         /// own DGTEXPEDI column.
         /// </summary>
-        private Field _FechaRecepcionBancoOficina = new Field("EXPFRECBO", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Banco / Oficina");
+        private Field _FechaRecepcionBancoOficina = new Field("EXPFRECBO", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Banco / Oficina");
         /// <summary>
         /// The second round of dates for the bank/office counterpart.
         /// </summary>
-        private Field _FechaEnvioBancoOficina2 = new Field("EXPFENVB2", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Banco / Oficina 2");
-        private Field _FechaRecepcionBancoOficina2 = new Field("EXPFRECB2", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Banco / Oficina 2");
-        private Field _FechaEnvioCliente = new Field("EXPFENCLI", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Cliente");
-        private Field _FechaRecepcionCliente = new Field("EXPFRECLI", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Cliente");
-        private Field _FechaEnvioCFormalizacion = new Field("EXPFENVCF", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio C. Formalización");
-        private Field _FechaRecepcionCFormalizacion = new Field("EXPFRECCF", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción C. Formalización");
-        private Field _FechaEnvioDelegacion = new Field("EXPFENDEL", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Delegación");
-        private Field _FechaRecepcionDelegacion = new Field("EXPFREDEL", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Delegación");
+        private Field _FechaEnvioBancoOficina2 = new Field("EXPFENVB2", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Banco / Oficina 2");
+        private Field _FechaRecepcionBancoOficina2 = new Field("EXPFRECB2", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Banco / Oficina 2");
+        private Field _FechaEnvioCliente = new Field("EXPFENCLI", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Cliente");
+        private Field _FechaRecepcionCliente = new Field("EXPFRECLI", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Cliente");
+        private Field _FechaEnvioCFormalizacion = new Field("EXPFENVCF", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio C. Formalización");
+        private Field _FechaRecepcionCFormalizacion = new Field("EXPFRECCF", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción C. Formalización");
+        private Field _FechaEnvioDelegacion = new Field("EXPFENDEL", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Delegación");
+        private Field _FechaRecepcionDelegacion = new Field("EXPFREDEL", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Delegación");
         /// <summary>
         /// The SSCC sends are numbered 1 and 2. The field for round 2 is declared before the field
         /// for round 1, but each maps its own column.
         /// </summary>
-        private Field _FechaEnvioBancoSCC2 = new Field("EXPSEGENV", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Banco / SSCC 2");
+        private Field _FechaEnvioBancoSCC2 = new Field("EXPSEGENV", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Banco / SSCC 2");
         /// <summary>
         /// The first-round SSCC send date.
         /// </summary>
-        private Field _FechaEnvioBancoSCC1 = new Field("EXPPRIENV", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Envio Banco / SSCC 1");
+        private Field _FechaEnvioBancoSCC1 = new Field("EXPPRIENV", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio Banco / SSCC 1");
         /// <summary>
         /// Expediente Originario de la Agenda ATACAS
         /// </summary>        
-        private Field _EsExpedienteAtacas = new Field("EXPATACAS", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Expediente Origen Atacas", IsLabel: false);
+        private Field _EsExpedienteAtacas = new Field("EXPATACAS", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Expediente Origen Atacas", isKey: false);
 
         /// <summary>
         /// The first-round SSCC receive date, paired with the first-round SSCC send.
         /// </summary>
-        private Field _FechaRecepcionBancoSCC1 = new Field("EXPRPRIEN", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Banco / SSCC 1");
+        private Field _FechaRecepcionBancoSCC1 = new Field("EXPRPRIEN", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Banco / SSCC 1");
         /// <summary>
         /// The second-round SSCC receive date, paired with the second-round SSCC send.
         /// </summary>
-        private Field _FechaRecepcionBancoSCC2 = new Field("EXPRSEGEN", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Recepción Banco / SSCC 2");
+        private Field _FechaRecepcionBancoSCC2 = new Field("EXPRSEGEN", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Recepción Banco / SSCC 2");
         
         /// <summary>
         /// Comunicación vía whastshspp
         /// </summary>        
-        private Field _ComunicacionWhatshap = new Field("EXPWHATSH", System.Data.DbType.Int16, DbFieldName: "DGTEXPEDI", LabelName: "Comunicación via Whatshap", IsLabel: false);
+        private Field _ComunicacionWhatshap = new Field("EXPWHATSH", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Comunicación via Whatshap", isKey: false);
         
         /// <summary>
         /// Fecha de entrada al archivo
         /// </summary>        
-        private Field _FechaEntradaArchivo = new Field("EXPFENARC", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "_Fecha Entrada Archivo");
+        private Field _FechaEntradaArchivo = new Field("EXPFENARC", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "_Fecha Entrada Archivo");
         
         /// <summary>
         /// Fecha de salida del archivo
         /// </summary>  
-        private Field _FechaSalidaArchivo = new Field("EXPFSAARC", System.Data.DbType.DateTime, DbFieldName: "DGTEXPEDI", LabelName: "Fecha Salida Archivo");
+        private Field _FechaSalidaArchivo = new Field("EXPFSAARC", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Salida Archivo");
         /// <summary>
         ///  Propiedad Protocolos
         /// </summary>

@@ -32,7 +32,7 @@ namespace Shared.BusinessLogic.Nacional.Clientes.DraveTro
         /// <summary>
         /// This field takes typeof(TipoFichero), linking the stored integer to that type's values.
         /// </summary>
-        Field _TipoFichero = new Field(TipoTablaBD.DGTAGSSFO + "." + "AGSTIPFIC", System.Data.DbType.Int32, TipoTablaBD.DGTAGSSFO, "Tipo Fichero", false, false, false, false, typeof(TipoFichero), null);
+        Field _TipoFichero = new Field(TipoTablaBD.DGTAGSSFO + "." + "AGSTIPFIC", System.Data.DbType.Int32, TipoTablaBD.DGTAGSSFO, "Tipo Fichero", false, false, false, false, typeof(Shared.Tipos.Clientes.DraveTro.TipoFichero), null);
         Field _FechaCierre = new Field(TipoTablaBD.DGTAGSSFO + "." + "AGSFECCIE", System.Data.DbType.DateTime, TipoTablaBD.DGTAGSSFO, "Fecha Cierre", false, false, false, false);
         Field _EnvioJustificantes = new Field(TipoTablaBD.DGTAGSSFO + "." + "AGSENVJUST", System.Data.DbType.DateTime, TipoTablaBD.DGTAGSSFO, "Envío Justificante", false, false, false, false);
         /// <summary>
