@@ -315,13 +315,13 @@ namespace Shared.BusinessLogic.Nacional.Intranet
     {
       // Without a configured root the path cannot be built, so this throws before any field is
       // read.
-      if (string.IsNullOrEmpty(Configuracion.Path_Documentacion_NET))
+      if (string.IsNullOrEmpty(Generic.Configuracion.Path_Documentacion_NET))
         throw new Exception("Falta configurar el path de documentación .NET");
       // The folder is year and month of AltaBD joined by a hyphen, e.g. an AltaBD of 2019-03-14
       // gives "2019-03\"; the value is turned to text and parsed back, so it must convert to a
       // date under the current culture.
       string sdir = Convert.ToDateTime(this.AltaBD.Value.ToString()).ToString("yyyy") + "-" + Convert.ToDateTime(this.AltaBD.Value.ToString()).ToString("MM") + "\\";
-      string sdirectorioDoc = Configuracion.Path_Documentacion_NET;
+      string sdirectorioDoc = Generic.Configuracion.Path_Documentacion_NET;
       // A separator is added only when the configured root lacks a trailing backslash, so
       // "D:\Docs" and "D:\Docs\" both yield "D:\Docs\2019-03\".
       sdirectorioDoc += sdirectorioDoc.EndsWith("\\") ? sdir : "\\" + sdir;
