@@ -7,8 +7,6 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     using Generic;
     using Shared;
     using System.Runtime.Serialization;
-    using Shared.Business;
-    using Shared.Connection;
     using Shared.Tipos;
     using Generic.ModeledBusiness;
     
@@ -133,6 +131,15 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             {
                 this._CodigoSubTipoMovimiento = value;
             }
+        }
+
+        /// <summary>
+        /// Column names of the table this model reads, as the request classes build their fields and joins from them.
+        /// </summary>
+        public static class EntServicioCampos
+        {
+            public const string SERCODIGO = "SERCODIGO";
+            public const string SERTIPSER = "SERTIPSER";
         }
     }
 }

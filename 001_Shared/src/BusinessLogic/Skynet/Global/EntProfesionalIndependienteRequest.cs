@@ -8,7 +8,6 @@ using Generic;
 using Generic.ModeledBusiness;
 using Generic.Validation;
 
-using Shared.BusinessLogic.Services;
 using Shared.Tipos;
 
 using Shared.Tipos.Skynet;
@@ -103,7 +102,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         /// <summary>
         /// Parámetros de Persona
         /// </summary>
-        public TipoObjeto PersonaMemberType { get { return Shared.Tipos.Skynet.Persona.TipoObjeto.ProfesionalIndependiente; } }
+        public Shared.Tipos.Skynet.Persona.TipoObjeto PersonaMemberType { get { return Shared.Tipos.Skynet.Persona.TipoObjeto.ProfesionalIndependiente; } }
 
         /// <summary>
         /// Both the name and the id members return the Id column name.

@@ -1,11 +1,10 @@
 using Generic;
 using Generic.Utiles;
 using Shared.BusinessLogic.Comun.Auditoria;
-using Shared.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Generic.Tipos;
+using Generic.Tipos;
 
 namespace Shared.BusinessLogic.Inmuebles.Export.Base
 {

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Generic.Enumerados;
-using Generic.Utiles.UtilesXls;
-using Shared.BusinessLogic.Gestiones;
+using static Generic.Utiles.UtilesXls;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
-using Shared.BusinessLogic.Scripts;
 using Shared.Tipos;
 using Generic;
 

@@ -3,9 +3,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Base;
     using Shared.Tipos;
-    using Generic.Utiles.UtilesXls;
+    using static Generic.Utiles.UtilesXls;
+    using Shared.BusinessLogic.Inmuebles.Export.Base;
 
     public class EntExcelInformeDeudorHipotecario : ExportacionInmueblesBase
     {
