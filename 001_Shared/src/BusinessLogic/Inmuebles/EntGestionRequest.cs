@@ -9,7 +9,6 @@ using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 using Shared.Tipos.RecuperacionPosesion;
 using Shared.BusinessLogic.Nacional.Maestros;
-using Persona = Shared.Tipos.Persona;
 using Shared.BusinessLogic.Nacional.Inmuebles;
 
 namespace Shared.BusinessLogic.Inmuebles
