@@ -124,19 +124,19 @@ namespace Shared.Security
         {
             switch (pTipoEntidadAccion)
             {
-                case TipoEntidadAccionSeguridad.CREAR:
+                case TipoEntidadAccionSeguridad.Crear:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Crear.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.EDITAR:
+                case TipoEntidadAccionSeguridad.Editar:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Editar.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.ELIMINAR:
+                case TipoEntidadAccionSeguridad.Eliminar:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Eliminar.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.GESTIONAR_DOCUMENTOS:
+                case TipoEntidadAccionSeguridad.GestionarDocumentos:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.GestionarDocumentos.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.IMPRIMIR:
+                case TipoEntidadAccionSeguridad.Imprimir:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Imprimir.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.LISTAR:
+                case TipoEntidadAccionSeguridad.Listar:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Listar.Equals(1)).ToList())).Count > 0;
-                case TipoEntidadAccionSeguridad.MODIFICAR:
+                case TipoEntidadAccionSeguridad.Modificar:
                     return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Modificar.Equals(1)).ToList())).Count > 0;
                 default:
                     return false;
