@@ -14,6 +14,7 @@ namespace Shared.Security
     /// </summary>
     [Serializable]
     [DataContract]
+    [KnownType(typeof(ElderelIdentity))]
     public class ElderelPrincipal : GenericPrincipal
     {
         private List<EntGrupoAccionModel> mListGrupoAccion;
