@@ -5,7 +5,6 @@ using Shared.BusinessLogic.Git;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using Shared.Entity;
 
 namespace Shared.ServiceContracts.Git
 {

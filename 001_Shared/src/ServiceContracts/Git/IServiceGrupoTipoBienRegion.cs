@@ -2,7 +2,6 @@ using Generic;
 using Generic.ExceptionFault;
 using Generic.Validation;
 using Shared.BusinessLogic.Git;
-using Shared.Entity;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;

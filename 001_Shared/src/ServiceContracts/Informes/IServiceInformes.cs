@@ -1,6 +1,5 @@
 using Generic.ExceptionFault;
 using Shared.BusinessLogic.Informes;
-using Shared.Config;
 using Shared.Security;
 using System.ServiceModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using Shared.Security;
-using Shared.Config;
 using Shared.BusinessLogic.Inmuebles;
 using Generic.ExceptionFault;
 using Generic.Validation;

@@ -7,6 +7,8 @@ using Generic.Validation;
 using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Inmuebles.BrivetroRecuperacion;
 using Shared.BusinessLogic.Nacional.Inmuebles;
+using EntGestionRequest = Shared.BusinessLogic.Inmuebles.EntGestionRequest;
+using EntGestionModel = Shared.BusinessLogic.Inmuebles.EntGestionModel;
 using Shared.Security;
 
 namespace Shared.ServiceContracts.Inmuebles

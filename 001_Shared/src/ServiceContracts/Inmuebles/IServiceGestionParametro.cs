@@ -1,6 +1,8 @@
 using Generic.ExceptionFault;
 using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Nacional.Inmuebles;
+using EntGestionRequest = Shared.BusinessLogic.Inmuebles.EntGestionRequest;
+using EntGestionModel = Shared.BusinessLogic.Inmuebles.EntGestionModel;
 using System.Collections.Generic;
 using System.ServiceModel;
 

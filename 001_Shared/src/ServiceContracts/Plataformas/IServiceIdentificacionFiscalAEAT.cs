@@ -15,10 +15,10 @@ namespace Shared.ServiceContracts.Plataformas
         /// ValidationFaultException, and a slow remote response through TimeOutException.
         /// </summary>
         [OperationContract(Name = "ValidarCliente")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         BusinessLogic.Plataformas.AEAT.EntIdentificacionFiscalAEATModel ValidarCliente(String pNombre, String pNif);
 
         /// <summary>

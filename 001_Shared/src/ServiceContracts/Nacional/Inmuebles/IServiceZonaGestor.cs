@@ -8,6 +8,7 @@ using System.ServiceModel;
 //Shared
 using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Nacional.Inmuebles;
+using EntGestionRequest = Shared.BusinessLogic.Inmuebles.EntGestionRequest;
 using Shared.ServiceContracts.Inmuebles;
 using Generic.Validation;
 using Generic.ExceptionFault;

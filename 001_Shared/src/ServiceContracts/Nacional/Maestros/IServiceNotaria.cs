@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using Generic;
+using ExceptionFault = Generic.ExceptionFault;
+using Validation = Generic.Validation;
 using Shared.BusinessLogic.Nacional.Maestros;
 
 namespace Shared.ServiceContracts.Nacional.Maestros

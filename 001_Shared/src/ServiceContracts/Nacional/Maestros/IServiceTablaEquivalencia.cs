@@ -3,8 +3,8 @@ using Shared.Security;
 using System.Collections.Generic;
 using Shared.BusinessLogic.Nacional.Maestros;
 using System.ServiceModel;
-using Shared.Generic.ExceptionFault;
-using Shared.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 
 namespace Shared.ServiceContracts.Nacional.Maestros
 {

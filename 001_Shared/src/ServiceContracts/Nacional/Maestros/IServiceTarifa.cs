@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using Shared.BusinessLogic.Nacional.Maestros;
 using System.ServiceModel;
 using Shared.Tipos;
-using Shared.Generic.ExceptionFault;
-using Shared.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 
 namespace Shared.ServiceContracts.Nacional.Maestros
 {

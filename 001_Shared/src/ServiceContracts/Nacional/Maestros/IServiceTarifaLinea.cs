@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Shared.BusinessLogic.Nacional.Maestros;
 using System.ServiceModel;
 using Shared.Tipos;
-using Shared.Generic.ExceptionFault;
+using Generic.ExceptionFault;
 
 namespace Shared.ServiceContracts.Nacional.Maestros
 {

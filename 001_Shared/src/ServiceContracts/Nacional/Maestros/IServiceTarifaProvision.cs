@@ -1,5 +1,5 @@
 using Shared.BusinessLogic.Nacional.Maestros;
-using Shared.Generic.ExceptionFault;
+using Generic.ExceptionFault;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;

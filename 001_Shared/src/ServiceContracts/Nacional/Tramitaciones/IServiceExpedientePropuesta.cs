@@ -1,6 +1,6 @@
 using Shared.BusinessLogic.Nacional.Tramitaciones;
-using Shared.Generic.ExceptionFault;
-using Shared.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 using Shared.Tipos;
 using System;
 using System.Collections.Generic;

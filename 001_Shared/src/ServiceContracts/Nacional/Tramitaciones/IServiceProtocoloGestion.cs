@@ -1,6 +1,5 @@
 using Generic.ExceptionFault;
 using Generic.Validation;
-using Shared.BusinessLogic.Nacional.Comun;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Security;
 using Shared.Tipos;

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Validation;
+using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 using System;
@@ -15,10 +15,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
     public interface IServiceProtocoloOtros
     {
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         Int64 Add(EntProtocoloOtrosRequest oProtocoloOtros, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -26,10 +26,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// change.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Update(EntProtocoloOtrosRequest oProtocoloOtrosValue, EntProtocoloOtrosRequest oProtocoloOtrosFilter, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -37,9 +37,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// fault.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         List<EntProtocoloOtrosModel> Get(EntProtocoloOtrosRequest oProtocoloOtros, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -47,9 +47,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// to Update.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         EntProtocoloOtrosRequest GetItem(EntProtocoloOtrosRequest oProtocoloOtros, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -57,9 +57,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// back as a typed validation fault.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
         Int64 Delete(EntProtocoloOtrosRequest oProtocoloOtros, TipoDelegacion pDelegacion);
 

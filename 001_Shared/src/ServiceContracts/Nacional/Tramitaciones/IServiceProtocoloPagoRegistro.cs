@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Validation;
+using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 using System;
@@ -11,10 +11,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
     public interface IServiceProtocoloPagoRegistro
     {
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Add(EntProtocoloPagoRegistroRequest oProtocoloPagoRegistro, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -22,16 +22,16 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// records they apply to; both are scoped by pDelegacion.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Update(EntProtocoloPagoRegistroRequest oProtocoloPagoRegistroValue, EntProtocoloPagoRegistroRequest oProtocoloPagoRegistroFilter, TipoDelegacion pDelegacion);
 
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntProtocoloPagoRegistroModel> Get(EntProtocoloPagoRegistroRequest oProtocoloPagoRegistro, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -39,9 +39,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// back in the same shape that Add and Update accept.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         EntProtocoloPagoRegistroRequest GetItem(EntProtocoloPagoRegistroRequest oProtocoloPagoRegistro, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -49,10 +49,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// an Int64 as Add and Update do.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Delete(EntProtocoloPagoRegistroRequest oProtocoloPagoRegistro, TipoDelegacion pDelegacion);
 
         /// <summary>

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Validation;
+using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 using System;
@@ -15,9 +15,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
     public interface IServiceProtocoloRegistro
     {
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         [FaultContract(typeof(ValidationFaultException))]
         Int64 Add(EntProtocoloRegistroRequest oProtocoloRegistro, TipoDelegacion pDelegacion);
 
@@ -26,9 +26,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// </summary>
         [OperationContract]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         Int64 Update(EntProtocoloRegistroRequest oProtocoloRegistroValue, EntProtocoloRegistroRequest oProtocoloRegistroFilter, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -36,15 +36,15 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// surface typed validation faults.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         List<EntProtocoloRegistroModel> Get(EntProtocoloRegistroRequest oProtocoloRegistro, TipoDelegacion pDelegacion);
 
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         EntProtocoloRegistroRequest GetItem(EntProtocoloRegistroRequest oProtocoloRegistro, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -53,9 +53,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// only read here that takes flags.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         List<EntProtocoloRegistroModel> GetWithSubItems(EntProtocoloRegistroRequest oProtocoloRegistro, TipoDelegacion mTipoDelegacion, bool pLoadProtocoloPagoRegistro, bool pLoadProtocoloSubsanacion);
 
         /// <summary>
@@ -63,9 +63,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// validation fault.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         [FaultContract(typeof(ValidationFaultException))]
         Int64 Delete(EntProtocoloRegistroRequest oProtocoloRegistro, TipoDelegacion pDelegacion);
 

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Validation;
+using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 using System;
@@ -16,9 +16,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
     {
         [OperationContract]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Add(EntReclamacionRequest oReclamacion, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -26,10 +26,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// which complaints receive them.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         Int64 Update(EntReclamacionRequest oReclamacionValue, EntReclamacionRequest oReclamacionFilter, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -37,9 +37,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// returns the request type.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         List<EntReclamacionModel> Get(EntReclamacionRequest oReclamacion, TipoDelegacion pDelegacion);
 
         /// <summary>
@@ -47,18 +47,18 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// Delete unchanged.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         EntReclamacionRequest GetItem(EntReclamacionRequest oReclamacion, TipoDelegacion pDelegacion);
 
         /// <summary>
         /// Delete declares ValidationFaultException like the other write operations.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         [FaultContract(typeof(ValidationFaultException))]
         Int64 Delete(EntReclamacionRequest oReclamacion, TipoDelegacion pDelegacion);
 

@@ -1,4 +1,4 @@
-using ELDEREL.Generic.Validation;
+using Generic.Validation;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.Tipos;
 using System;
@@ -16,9 +16,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
     public interface IServiceRegistro
     {
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
         Int64 Add(EntRegistroRequest pValues);
 
@@ -27,16 +27,16 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// filter's contents into the records matched by the values.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Update(EntRegistroRequest pValues, EntRegistroRequest pFilter);
 
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntRegistroModel> Get(EntRegistroRequest pFilter);
 
         /// <summary>
@@ -44,18 +44,18 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// form apart by type alone.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntRegistroModel> GetResumido(EntRegistroRequest pFilter);
 
         /// <summary>
         /// GetItem returns the request type, so the record can be edited and sent back to Update.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         EntRegistroRequest GetItem(EntRegistroRequest pFilter);
 
         /// <summary>
@@ -63,10 +63,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// affected.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         Int64 Delete(EntRegistroRequest pFilter);
 
         /// <summary>
@@ -75,10 +75,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones
         /// with each record.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntRegistroModel> GetWithSubItems(EntRegistroRequest oRegistro, bool pLoadCuentas, bool pLoadAmbitosCompetenciales, bool pLoadExcepcionesMensajeria);
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVAgendarOut W35A_AgendamentoEscritura(ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVAgendarIn oIn);
 
@@ -44,7 +44,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVConfirmarAgendamentoOut W35B_ConfirmarAgendamentoEscritura(ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVConfirmarAgendamentoIn oIn);
@@ -61,7 +61,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVConfirmarRealizacaoOut W36_ConfirmarRealizacionEscritura(ELDEREL.Shared.wsGARLATOR.MarcacaoEscrituraSVConfirmarRealizacaoIn oIn);
@@ -77,7 +77,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.ProcessoConcluidoSVInserirOut W38_EnvioProcesoConcluido(ELDEREL.Shared.wsGARLATOR.ProcessoConcluidoSVInserirIn oIn);
@@ -93,7 +93,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.PedidoContactoSVInserirOut W39_ContactoMediador(ELDEREL.Shared.wsGARLATOR.PedidoContactoSVInserirIn oIn);
@@ -109,7 +109,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.PedidoChequeSVConfirmarLevantamentoOut W65_ConfirmaRecogidaCheques(ELDEREL.Shared.wsGARLATOR.PedidoChequeSVConfirmarLevantamentoIn oIn);
@@ -126,7 +126,7 @@ namespace Shared.ServiceContracts.Portugal.Solicitadoria
         [OperationContract]
         [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Generic.Exception.Fault.ServerUnavailableFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.ServerUnavailableFaultException))]
         [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
         [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         ELDEREL.Shared.wsGARLATOR.RegistoProvisorioSVInserirOut W66_ConfirmarPresentacionRegistros(ELDEREL.Shared.wsGARLATOR.RegistoProvisorioSVInserirIn oIn);

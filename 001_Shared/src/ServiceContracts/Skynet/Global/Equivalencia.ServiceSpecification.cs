@@ -7,7 +7,6 @@ using Generic.ExceptionFault;
 using Generic.Core.Interface.Skynet.Global;
 using Generic.Core.Interface;
 using Shared.BusinessLogic.Skynet.Global;
-using Shared.Entity.Skynet.Global;
 
 namespace Shared.ServiceContracts.Skynet.Global
 {

@@ -3,6 +3,7 @@ namespace Shared.ServiceContracts.Skynet.Global
     using Generic.ExceptionFault;
     using Generic.Validation;
     using Shared.BusinessLogic.Skynet.Global;
+    using Shared.BusinessLogic.Sylatro.Global;
     using System;
     using System.Collections.Generic;
     using System.ServiceModel;

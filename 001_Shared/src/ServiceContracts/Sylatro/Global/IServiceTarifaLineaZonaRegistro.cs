@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using Generic.ExceptionFault;
 using Generic.Validation;
-using Shared.BusinessLogic.Sylatro.Global;
+using Shared.BusinessLogic.Skynet.Global;
 
 namespace Shared.ServiceContracts.Sylatro.Global
 {

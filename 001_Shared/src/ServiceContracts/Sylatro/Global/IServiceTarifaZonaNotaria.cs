@@ -5,11 +5,8 @@ using System.ServiceModel;
 using Generic.DataAccess;
 using Generic.ExceptionFault;
 using Generic.Validation;
-using Shared.BusinessLogic.Sylatro.Global;
-using Shared.Delegates.Sylatro.Global;
+using Shared.BusinessLogic.Skynet.Global;
 using Shared.Security;
-using Shared.Security.Permissions;
-using Shared.Services.Sylatro.Global;
 
 namespace Shared.ServiceContracts.Sylatro.Global
 {

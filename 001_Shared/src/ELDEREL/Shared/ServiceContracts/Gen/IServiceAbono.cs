@@ -1,5 +1,5 @@
-using ELDEREL.Generic.ExceptionFault;
-using ELDEREL.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 using ELDEREL.Shared;
 using ELDEREL.Shared.ServiceContracts;
 using Shared.BusinessLogic.Gen;

@@ -1,5 +1,5 @@
-using ELDEREL.Generic.ExceptionFault;
-using ELDEREL.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 using Shared.BusinessLogic.Gen;
 using System;
 using System.Collections.Generic;

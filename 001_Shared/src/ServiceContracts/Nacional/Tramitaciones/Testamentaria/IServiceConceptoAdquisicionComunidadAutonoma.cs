@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
-using Shared.Generic.ExceptionFault;
-using Shared.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 
 namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
 {

@@ -18,10 +18,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// catch for this call.
         /// </summary>
         [OperationContract(Name = "Add")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Add(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructo);
 
         /// <summary>
@@ -43,10 +43,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Swapping them would overwrite the records that match the values instead.
         /// </summary>
         [OperationContract(Name = "Update")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Update(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructoValue, BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructoFilter);
 
         /// <summary>
@@ -63,9 +63,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// reaches the client as an untyped fault.
         /// </summary>
         [OperationContract(Name = "Get")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoModel> Get(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructo);
 
         [OperationContract(AsyncPattern = true)]
@@ -79,9 +79,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// the regional variants are loaded along with each type.
         /// </summary>
         [OperationContract()]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoModel> GetWithSubItems(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructo, bool pLoadTipoUsufructoCCAA);
 
         /// <summary>
@@ -99,9 +99,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// in the shape it sends for editing.
         /// </summary>
         [OperationContract(Name = "GetItem")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest GetItem(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructo);
 
         [OperationContract(AsyncPattern = true)]
@@ -114,10 +114,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Delete takes the same request type as a filter. Any rows it matches are removed.
         /// </summary>
         [OperationContract(Name = "Delete")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Delete(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoRequest oTipoUsufructo);
 
         [OperationContract(AsyncPattern = true)]

@@ -17,10 +17,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// IServiceTipoUsufructo, so the shared names do not clash.
         /// </summary>
         [OperationContract(Name = "Add")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Add(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAA);
 
         [OperationContract(AsyncPattern = true)]
@@ -34,10 +34,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// to update. Their order must stay the same in BeginUpdate.
         /// </summary>
         [OperationContract(Name = "Update")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Update(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAAValue, BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAAFilter);
 
         [OperationContract(AsyncPattern = true)]
@@ -51,9 +51,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// faults are not among them here.
         /// </summary>
         [OperationContract(Name = "Get")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAAModel> Get(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAA);
 
         [OperationContract(AsyncPattern = true)]
@@ -66,9 +66,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Returns the request type as a single record rather than a list of models.
         /// </summary>
         [OperationContract(Name = "GetItem")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest GetItem(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAA);
 
         [OperationContract(AsyncPattern = true)]
@@ -81,10 +81,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// The argument acts as a filter, so every regional variant it matches is deleted.
         /// </summary>
         [OperationContract(Name = "Delete")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Delete(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTipoUsufructoCCAARequest oTipoUsufructoCCAA);
 
         [OperationContract(AsyncPattern = true)]

@@ -20,10 +20,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// client receives.
         /// </summary>
         [OperationContract(Name = "Add")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Add(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorio);
 
         [OperationContract(AsyncPattern = true)]
@@ -37,10 +37,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// them changes which records are affected.
         /// </summary>
         [OperationContract(Name = "Update")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Update(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorioValue, BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorioFilter);
 
         /// <summary>
@@ -58,9 +58,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// untyped.
         /// </summary>
         [OperationContract(Name = "Get")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioModel> Get(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorio);
 
         [OperationContract(AsyncPattern = true)]
@@ -73,9 +73,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Returns one record in request form, to be sent back through Update.
         /// </summary>
         [OperationContract(Name = "GetItem")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest GetItem(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorio);
 
         [OperationContract(AsyncPattern = true)]
@@ -88,10 +88,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// The request acts as a filter, so every title it matches is deleted.
         /// </summary>
         [OperationContract(Name = "Delete")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Delete(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTituloSucesorioRequest oTituloSucesorio);
 
         [OperationContract(AsyncPattern = true)]

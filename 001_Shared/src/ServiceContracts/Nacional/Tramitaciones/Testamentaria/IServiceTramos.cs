@@ -17,10 +17,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// as well.
         /// </summary>
         [OperationContract(Name = "Add")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Add(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramos);
 
         [OperationContract(AsyncPattern = true)]
@@ -33,10 +33,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// The values come first and the filter second. BeginUpdate must keep this order.
         /// </summary>
         [OperationContract(Name = "Update")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Update(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramosValue, BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramosFilter);
 
         [OperationContract(AsyncPattern = true)]
@@ -49,9 +49,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Returns every bracket that matches the filter, as model objects.
         /// </summary>
         [OperationContract(Name = "Get")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosModel> Get(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramos);
 
         [OperationContract(AsyncPattern = true)]
@@ -64,9 +64,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Returns a single bracket in request form.
         /// </summary>
         [OperationContract(Name = "GetItem")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest GetItem(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramos);
 
         [OperationContract(AsyncPattern = true)]
@@ -80,10 +80,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// irrelevant, and the set of four faults is the same.
         /// </summary>
         [OperationContract(Name = "Delete")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         long Delete(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntTramosRequest oTramos);
 
         [OperationContract(AsyncPattern = true)]

@@ -15,10 +15,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// pValues holds the record to insert.
         /// </summary>
         [OperationContract(Name = "Add")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Add(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pValues);
 
         [OperationContract(AsyncPattern = true)]
@@ -32,10 +32,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// so the compiler will not catch them being swapped.
         /// </summary>
         [OperationContract(Name = "Update")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Update(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pValues, BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pFilter);
 
         /// <summary>
@@ -52,9 +52,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// reads.
         /// </summary>
         [OperationContract(Name = "Get")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         List<BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarModel> Get(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pFilter);
 
         [OperationContract(AsyncPattern = true)]
@@ -67,9 +67,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// Returns one record in request form.
         /// </summary>
         [OperationContract(Name = "GetItem")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest GetItem(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pFilter);
 
         [OperationContract(AsyncPattern = true)]
@@ -83,10 +83,10 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria
         /// operation.
         /// </summary>
         [OperationContract(Name = "Delete")]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         long Delete(BusinessLogic.Nacional.Tramitaciones.Testamentaria.EntViviendaFamiliarRequest pFilter);
 
         [OperationContract(AsyncPattern = true)]

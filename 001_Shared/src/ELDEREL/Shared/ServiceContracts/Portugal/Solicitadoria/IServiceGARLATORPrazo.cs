@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Shared.BusinessLogic.Portugal.Solicitadoria;
-using ELDEREL.Shared.Generic.ExceptionFault;
-using ELDEREL.Shared.Generic.Validation;
+using Shared.BusinessLogic.Portugal.Solicitadoria;
+using Generic.ExceptionFault;
+using Generic.Validation;
 
 namespace ELDEREL.Shared.ServiceContracts.Portugal.Solicitadoria
 {        

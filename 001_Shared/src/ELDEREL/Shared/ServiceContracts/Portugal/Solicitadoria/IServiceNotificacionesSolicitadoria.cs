@@ -1,8 +1,8 @@
 using System.ServiceModel;
-using ELDEREL.Generic.Exception.Fault;
-using ELDEREL.Shared.BusinessLogic.Portugal.Solicitadoria;
-using ELDEREL.Shared.Generic.ExceptionFault;
-using ELDEREL.Shared.Generic.Validation;
+using Generic.ExceptionFault;
+using Shared.BusinessLogic.Portugal.Solicitadoria;
+using Generic.ExceptionFault;
+using Generic.Validation;
 using ELDEREL.Shared.wsGARLATOR;         
                                                                
 namespace ELDEREL.Shared.ServiceContracts.Portugal.Solicitadoria

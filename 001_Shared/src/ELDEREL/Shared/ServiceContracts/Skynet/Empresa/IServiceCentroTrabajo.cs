@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Generic.ExceptionFault;
-using ELDEREL.Generic.Validation;
+using Generic.ExceptionFault;
+using Generic.Validation;
 using Shared.BusinessLogic.Skynet.Empresa;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Shared.ServiceContracts.Generic;
 using Shared.BusinessLogic.Skynet.Empresa;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
@@ -18,10 +17,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <returns>El ID del registro insertado en caso de que 
         /// se haya realizado la inserción, en caso de que sea error devuelve el error</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Add(EntTipoFacturacionBelralorRequest pValues);
 
         /// <summary>Actualiza los registros que cumplen la condición dada
@@ -30,10 +29,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para aplicar sobre el update.</param>
         /// <returns>El número de registros actualizados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Update(EntTipoFacturacionBelralorRequest pValues, EntTipoFacturacionBelralorRequest pFilter);
 
         /// <summary>Obtiene los registros que cumplen la condición dada
@@ -41,9 +40,9 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para la consulta.</param>
         /// <returns>Listado de entidades con los registros cumpliendo la condición.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntTipoFacturacionBelralorModel> Get(EntTipoFacturacionBelralorRequest pFilter);
 
         /// <summary>
@@ -51,19 +50,19 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// identify one record. Unlike Add, Update and Delete, it declares no validation fault, so
         /// a bad filter reaches the client as one of the other faults.
         /// </summary>
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         [OperationContract]
         EntTipoFacturacionBelralorRequest GetItem(EntTipoFacturacionBelralorRequest pFilter);
         /// <summary>Borra los registros que cumplen la condición dada.</summary>
         /// <param name="pFilter">Condición con la que realizar el borrado.</param>
         /// <returns>El número de registros borrados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Delete(EntTipoFacturacionBelralorRequest pFilter);
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Shared.ServiceContracts.Generic;
 using Shared.BusinessLogic.Skynet.Empresa;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
@@ -18,10 +17,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <returns>El ID del registro insertado en caso de que 
         /// se haya realizado la inserción, en caso de que sea error devuelve el error</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Add(EntTipoPagoTerceroRequest pValues);
 
         /// <summary>Actualiza los registros que cumplen la condición dada
@@ -30,10 +29,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para aplicar sobre el update.</param>
         /// <returns>El número de registros actualizados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Update(EntTipoPagoTerceroRequest pValues, EntTipoPagoTerceroRequest pFilter);
 
         /// <summary>Obtiene los registros que cumplen la condición dada
@@ -41,9 +40,9 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para la consulta.</param>
         /// <returns>Listado de entidades con los registros cumpliendo la condición.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntTipoPagoTerceroModel> Get(EntTipoPagoTerceroRequest pFilter);
 
         /// <summary>
@@ -51,28 +50,28 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// receive a form they can edit and send to Update. No validation fault is declared for
         /// this call.
         /// </summary>
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         [OperationContract]
         EntTipoPagoTerceroRequest GetItem(EntTipoPagoTerceroRequest pFilter);
         /// <summary>Borra los registros que cumplen la condición dada.</summary>
         /// <param name="pFilter">Condición con la que realizar el borrado.</param>
         /// <returns>El número de registros borrados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Delete(EntTipoPagoTerceroRequest pFilter);
         /// <summary>
         /// Range query over two dates. It has no entity filter and declares no validation fault, so
         /// a reversed or empty range surfaces only through the generic or timeout faults.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntTipoPagoTerceroModel> GetRange(DateTime dateFrom, DateTime dateTo);
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Shared.ServiceContracts.Generic;
 using Shared.BusinessLogic.Skynet.Empresa;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
@@ -18,10 +17,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <returns>El ID del registro insertado "D_ID_UNIDAD_OPERATIVA" en caso de que 
         /// se haya realizado la inserción, en caso de que sea error devuelve el error</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Add(EntUnidadOperativaRequest pValues);
 
         /// <summary>Actualiza los registros de la tabla Ent_Unidades_Operativas que cumplen la condición dada
@@ -30,10 +29,10 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para aplicar sobre el update.</param>
         /// <returns>El número de registros actualizados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Update(EntUnidadOperativaRequest pValues, EntUnidadOperativaRequest pFilter);
 
         /// <summary>Obtiene los registros de la tabla Ent_Unidades_Operativas que cumplen la condición dada
@@ -41,36 +40,36 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// <param name="pFilter">Condición para la consulta.</param>
         /// <returns>Listado de entidad EntUnidadOperativaModel con los registros cumpliendo la condición.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntUnidadOperativaModel> Get(EntUnidadOperativaRequest pFilter);
 
         /// <summary>
         /// Returns the request type, not the model. Only the timeout, generic and permission faults
         /// are declared, with no validation fault.
         /// </summary>
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         [OperationContract]
         EntUnidadOperativaRequest GetItem(EntUnidadOperativaRequest pFilter);
         /// <summary>Borra los registros de la tabla Ent_Unidades_Operativas que cumplen la condición dada.</summary>
         /// <param name="pFilter">Condición con la que realizar el borrado.</param>
         /// <returns>El número de registros borrados.</returns>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         long Delete(EntUnidadOperativaRequest pFilter);
         /// <summary>
         /// Queries by a date pair alone. No validation fault is declared for it.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntUnidadOperativaModel> GetRange(DateTime dateFrom, DateTime dateTo);
         /// <summary>
         /// Each bool chooses whether one group of related details is loaded, and pIncluirEliminados
@@ -78,9 +77,9 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// inserting one breaks existing clients and the matching async form.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntUnidadOperativaModel> GetWithSubItems(EntUnidadOperativaRequest pUnidadOperativa, bool pIncluirEliminados, bool pLoadProductos, bool pLoadContactos, bool pLoadCuentasContables, bool pLoadTiposAplicacion, bool pLoadNotariosHomologados, bool pLoadActosGastosBanco, bool pLoadOportunidadVenta);
         /// <summary>
         /// Takes more flags than GetWithSubItems (price, price-line and operation details), in a
@@ -88,9 +87,9 @@ namespace ELDEREL.Shared.ServiceContracts.Skynet.Empresa
         /// the argument order from GetWithSubItems.
         /// </summary>
         [OperationContract]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.TimeOutException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.GenericFaultException))]
-        [FaultContract(typeof(ELDEREL.Shared.ServiceContracts.Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
         List<EntUnidadOperativaRequest> GetListItemWithSubItems(EntUnidadOperativaRequest pFilter, bool pIncluirEliminados, bool pLoadProductos, bool pLoadContactos, bool pLoadPreciosProducto, bool pLoadLineasPrecioRequest, bool pLoadCuentasContables, bool pLoadNotariosHomologados, bool pLoadTiposAplicacion, bool pLoadActosGastosBanco, bool pLoadOperaciones, bool pLoadOperacionesActo, bool pLoadOportunidadVenta);
         #endregion
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ELDEREL.Generic.ExceptionFault;
+using Generic.ExceptionFault;
 using Shared.BusinessLogic.Skynet.Empresa;
 using System.ServiceModel;
 

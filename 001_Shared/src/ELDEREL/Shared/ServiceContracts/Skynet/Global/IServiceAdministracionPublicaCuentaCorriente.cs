@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Generic.ExceptionFault;
+using Generic.ExceptionFault;
 using Shared.BusinessLogic.Skynet.Global;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Global

@@ -2,8 +2,8 @@ using Shared.BusinessLogic.Skynet.Global;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Generic.Validation;
-using ELDEREL.Generic.ExceptionFault;
+using Generic.Validation;
+using Generic.ExceptionFault;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Global
 {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using Shared.BusinessLogic.Skynet.Global;
-using ELDEREL.Generic.Validation;
-using ELDEREL.Generic.ExceptionFault;
+using Generic.Validation;
+using Generic.ExceptionFault;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Global
 {

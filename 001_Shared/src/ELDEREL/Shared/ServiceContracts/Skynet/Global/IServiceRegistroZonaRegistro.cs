@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ELDEREL.Shared.ServiceContracts.Skynet.Generic;
 using Generic.Request;
-using Shared.BusinessLogic.Skynet.Generic;
 using Shared.BusinessLogic.Skynet.Global;
 
 // ReSharper disable once CheckNamespace

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Shared.BusinessLogic.Skynet.Generic;
 using Shared.BusinessLogic.Skynet.Global;
-using ELDEREL.Shared.ServiceContracts.Skynet.Generic;
 using Generic.Request;
 
 // ReSharper disable once CheckNamespace

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using ELDEREL.Generic;
-using ELDEREL.Generic.ExceptionFault;
+using Generic;
+using Generic.ExceptionFault;
 using Shared.BusinessLogic.Skynet.Global;
-using ELDEREL.Generic.SearchType;
-using ELDEREL.Generic.Validation;
+using Generic.SearchType;
+using Generic.Validation;
 
 namespace ELDEREL.Shared.ServiceContracts.Skynet.Global
 {

@@ -15,9 +15,9 @@ namespace Shared.ServiceContracts.Nacional.Tramitaciones.Testamentaria.GIT
         /// simulation input comes back as a typed fault.
         /// </summary>
         [OperationContract(Name = "GetProvision")]
-        [FaultContract(typeof(Shared.Generic.Validation.ValidationFaultException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.PermissionNotFoundException))]
-        [FaultContract(typeof(Shared.Generic.ExceptionFault.TimeOutException))]
+        [FaultContract(typeof(Generic.Validation.ValidationFaultException))]
+        [FaultContract(typeof(Generic.ExceptionFault.PermissionNotFoundException))]
+        [FaultContract(typeof(Generic.ExceptionFault.TimeOutException))]
         [FaultContract(typeof(Generic.ExceptionFault.GenericFaultException))]
         BusinessLogic.Nacional.Tramitaciones.Testamentaria.GIT.ProvisionResponse GetProvision(BusinessLogic.Nacional.Tramitaciones.Testamentaria.GIT.ProvisionRequest pValues);
 
