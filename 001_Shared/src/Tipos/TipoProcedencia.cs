@@ -188,7 +188,18 @@ namespace Shared.Tipos
         ValsaNixCallosa=692,
         DormeLorVentas=719,
         AlririoOtrosServicios=745,
-        UnicajaRecuperacionPosesion=746
+        UnicajaRecuperacionPosesion=746,
+        /// <summary>
+        /// Sources the exports and the service groups name; their codes follow the last one above.
+        /// </summary>
+        RennevanRecuperacionPosesion=747,
+        DalmemexRecuperacionPosesion=748,
+        TalvanexRecuperacionPosesion=749,
+        DalmeliaRecuperacionPosesion=750,
+        ElravioRecuperacionPosesion=751,
+        VeltetorRecuperacionPosesion=752,
+        ZenberoRecuperacionPosesion=753,
+        IxrorioIITaskForceGenerica=754
     }
 
     
