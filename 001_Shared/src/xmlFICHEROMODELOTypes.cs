@@ -1,7 +1,8 @@
 using System.Xml.Serialization;
 
 // GVA tax-file (xmlFICHEROMODELO) schema types that its classes use and that were missing;
-// only what they use, in the pattern of the HECHO_IMPONIBLEType* files.
+// only what they use, in the pattern of the HECHO_IMPONIBLEType* files (RESULTADOType and
+// REGISTRO_SALIDAType stand in BusinessLogic/Soa/Impuestos/GVA/AbstractServicioImpuestoModels.cs).
 
 /// <remarks/>
 [System.SerializableAttribute()]
@@ -49,18 +50,6 @@ public partial class DATOS_BANCARIOSType {
 [System.SerializableAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public partial class PAGOType {
-}
-
-/// <remarks/>
-[System.SerializableAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-public partial class REGISTRO_SALIDAType {
-}
-
-/// <remarks/>
-[System.SerializableAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-public partial class RESULTADOType {
 }
 
 /// <remarks/>
