@@ -1,3 +1,15 @@
+namespace Generic.Activos.General { }
+namespace Generic.Comun.Enums { }
+namespace Generic.Config.Settings { }
+namespace Generic.Excepciones { }
+namespace Generic.Exceptions { }
+namespace Generic.Extensions { }
+namespace Generic.Logger { }
+namespace Generic.Lorroza.Servicios { }
+namespace Generic.Negocio.General { }
+namespace Generic.Pro.Utiles { }
+namespace Generic.Services.Geoposicionamiento { }
+namespace Generic.Tipos { }
 namespace Generic.Utiles { }
 // Namespaces of the in-house framework that files name in using directives but from which they
 // use nothing; declared so those directives resolve. One line each (merged by union).
