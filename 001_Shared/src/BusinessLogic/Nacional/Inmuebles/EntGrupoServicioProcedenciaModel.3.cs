@@ -44,14 +44,14 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                             // A row with no branch code acts as a wildcard for every branch. Rows
                             // tied to a supplier are excluded. The first match in list order wins,
                             // and the result is null when nothing matches.
-                            grupoServicioProcedenciaProveedor = GrupoServicioProcedenciaProveedor.FirstOrDefault(gsp => (gsp.CodigoDelegacion == null || gsp.CodigoDelegacion == pIdGestor) && gsp.CodigoProveedor == null);
+                            grupoServicioProcedenciaProveedor = GrupoServicioProcedenciaProveedor.FirstOrDefault(gsp => (gsp.CodigoDelegacion == 0 || gsp.CodigoDelegacion == pIdGestor) && gsp.CodigoProveedor == 0);
                         }
                         //Si es un tipo de  gestor proveedor
                         else if (pTipoGestor == TipoGestor.Proveedor)
                         {
                             // A supplier only matches rows with no branch code and that exact
                             // supplier code.
-                            grupoServicioProcedenciaProveedor = GrupoServicioProcedenciaProveedor.FirstOrDefault(gsp => (gsp.CodigoDelegacion == null) && gsp.CodigoProveedor == pIdGestor);
+                            grupoServicioProcedenciaProveedor = GrupoServicioProcedenciaProveedor.FirstOrDefault(gsp => (gsp.CodigoDelegacion == 0) && gsp.CodigoProveedor == pIdGestor);
                         }
 
 
