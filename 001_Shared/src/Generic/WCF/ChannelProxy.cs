@@ -1,13 +1,15 @@
 using System;
+using System.Configuration;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Configuration;
 
 namespace Generic.WCF
 {
     /// <summary>
     /// Holds one client channel of contract T and the factory that made it. The binding is an instance
-    /// of the given binding type, read from the named binding configuration when a name is given; the
+    /// of the given binding type with the named binding configuration applied when a name is given; the
     /// factory carries the client certificate, the service certificate and the user name and password,
     /// and the binding's security decides which of them travel.
     /// </summary>
@@ -22,9 +24,9 @@ namespace Generic.WCF
         /// </summary>
         public T GetChannel(string address, string bindingConfig, Type bindingType, X509Certificate2 clientCert, X509Certificate2 serviceCert, string user, string password, int timeout)
         {
-            Binding binding = string.IsNullOrEmpty(bindingConfig)
-                ? (Binding)Activator.CreateInstance(bindingType)
-                : (Binding)Activator.CreateInstance(bindingType, bindingConfig);
+            Binding binding = (Binding)Activator.CreateInstance(bindingType);
+            if (!string.IsNullOrEmpty(bindingConfig))
+                ApplyConfiguration(binding, bindingConfig);
             if (timeout > 0)
             {
                 binding.ReceiveTimeout = TimeSpan.FromSeconds(timeout);
@@ -49,6 +51,32 @@ namespace Generic.WCF
             mChannel = mFactory.CreateChannel();
             ((ICommunicationObject)mChannel).Open();
             return mChannel;
+        }
+
+        /// <summary>
+        /// Applies the binding configuration of that name and binding type from the application's
+        /// system.serviceModel/bindings section; a name that is not there throws.
+        /// </summary>
+        private static void ApplyConfiguration(Binding binding, string bindingConfig)
+        {
+            BindingsSection bindings = (BindingsSection)ConfigurationManager.GetSection("system.serviceModel/bindings");
+            if (bindings != null)
+            {
+                foreach (BindingCollectionElement collection in bindings.BindingCollections)
+                {
+                    if (collection.BindingType != binding.GetType())
+                        continue;
+                    foreach (IBindingConfigurationElement element in collection.ConfiguredBindings)
+                    {
+                        if (element.Name == bindingConfig)
+                        {
+                            element.ApplyConfiguration(binding);
+                            return;
+                        }
+                    }
+                }
+            }
+            throw new ConfigurationErrorsException(string.Format("No binding configuration '{0}' of type {1} in system.serviceModel/bindings", bindingConfig, binding.GetType().Name));
         }
 
         /// <summary>State of the channel; Created before GetChannel has made one.</summary>
