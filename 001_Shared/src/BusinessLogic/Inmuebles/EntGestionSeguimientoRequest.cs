@@ -70,7 +70,7 @@ namespace Shared.BusinessLogic.Inmuebles {
         /// The province name is also called PRONOMBRE. Qualifying the column with the table and
         /// aliasing it keeps the procedencia name distinct from INTPROVIN.PRONOMBRE.
         /// </summary>
-        private Field _Procedencia = new Field(string.Format("{0}.{1} AS PRONOMBRE", TipoTablaBD.DGTPROCED, EntProcedenciaModel.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Procedencia");
+        private Field _Procedencia = new Field(string.Format("{0}.{1} AS PRONOMBRE", TipoTablaBD.DGTPROCED, "PRONOMBRE"), DbType.String, TipoTablaBD.DGTPROCED, "Procedencia");
         private Field _OT = new Field("INMID_GCR", DbType.String, TipoTablaBD.DGTINMUEB, "OT");
         private Field _EMD = new Field("INMNUMEMD", DbType.String, TipoTablaBD.DGTINMUEB, "EMD");
         /// <summary>
@@ -96,63 +96,63 @@ namespace Shared.BusinessLogic.Inmuebles {
             // back empty. The chain is notes → gestión → property and gestión → service group →
             // service, so each relation has to follow the one that adds its source table.
             List<Condition> listCondition = new List<Condition>();
-            listCondition.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, EntGestionSeguimientoModel.INOCODUSU), string.Format("{0}.{1}", TipoTablaBD.INTEMPLEA, EntEmpleadoRequest.EMLCODUSU)));
+            listCondition.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, "INOCODUSU"), string.Format("{0}.{1}", TipoTablaBD.INTEMPLEA, "EMLCODUSU")));
             Relation relation = new Relation(TipoTablaBD.DGTINMOBS, TipoTablaBD.INTEMPLEA, RelationType.LeftJoin, listCondition);
             this.RelationList.Add(relation);
 
             List<Condition> listCondition2 = new List<Condition>();
-            listCondition2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, EntGestionSeguimientoModel.INOCODTIS), string.Format("{0}.{1}", TipoTablaBD.DGTINMTIS, EntTipoSeguimientoModel.TSICODIGO)));
+            listCondition2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, "INOCODTIS"), string.Format("{0}.{1}", TipoTablaBD.DGTINMTIS, "TSICODIGO")));
             Relation relation2 = new Relation(TipoTablaBD.DGTINMOBS, TipoTablaBD.DGTINMTIS, RelationType.LeftJoin, listCondition2);
             this.RelationList.Add(relation2);
 
             // The note links to its gestión through INOCODGIN. The property, service, office and
             // state joins below all hang from this one.
             List<Condition> listCondition4 = new List<Condition>();
-            listCondition4.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, EntGestionSeguimientoModel.INOCODGIN), string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, EntGestionRequest.INGCODIGO)));
+            listCondition4.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMOBS, "INOCODGIN"), string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, "INGCODIGO")));
             Relation relation4 = new Relation(TipoTablaBD.DGTINMOBS, TipoTablaBD.DGTINMGES, RelationType.LeftJoin, listCondition4);
             this.RelationList.Add(relation4);
 
             List<Condition> listCondition5 = new List<Condition>();
-            listCondition5.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, EntGestionRequest.INGCODINM), string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, EntInmuebleRequest.INMCODIGO)));
+            listCondition5.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, "INGCODINM"), string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, "INMCODIGO")));
             Relation relation5 = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMUEB, RelationType.LeftJoin, listCondition5);
             this.RelationList.Add(relation5);
 
             List<Condition> listCondition9 = new List<Condition>();
-            listCondition9.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, EntGestionRequest.INGCODGSP), string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, EntGrupoServicioModel.GSPCODIGO)));
+            listCondition9.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, "INGCODGSP"), string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, "GSPCODIGO")));
             Relation relation9 = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMGSP, RelationType.LeftJoin, listCondition9);
             this.RelationList.Add(relation9);
 
             // The service is reached only through the gestión's service group, which is relation9,
             // added just above.
             List<Condition> listCondition10 = new List<Condition>();
-            listCondition10.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, EntGrupoServicioModel.GSPCODSER), string.Format("{0}.{1}", TipoTablaBD.DGTINMSER, EntServicioModel.SERCODIGO)));
+            listCondition10.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, "GSPCODSER"), string.Format("{0}.{1}", TipoTablaBD.DGTINMSER, "SERCODIGO")));
             Relation relation10 = new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTINMSER, RelationType.LeftJoin, listCondition10);
             this.RelationList.Add(relation10);
 
             // Procedencia, province and municipality hang from the property table, which relation5
             // adds.
             List<Condition> listCondition16 = new List<Condition>();
-            listCondition16.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, EntInmuebleRequest.INMCODPRC), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, EntProcedenciaModel.PROCODIGO)));
+            listCondition16.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, "INMCODPRC"), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, "PROCODIGO")));
             Relation relation16 = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.DGTPROCED, RelationType.LeftJoin, listCondition16);
             this.RelationList.Add(relation16);
 
             List<Condition> listCondition17 = new List<Condition>();
-            listCondition17.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, EntInmuebleRequest.INMCODPRO), string.Format("{0}.{1}", TipoTablaBD.INTPROVIN, EntProvinciaRequest.PROCODIGO)));
+            listCondition17.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, "INMCODPRO"), string.Format("{0}.{1}", TipoTablaBD.INTPROVIN, "PROCODIGO")));
             Relation relation17 = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTPROVIN, RelationType.LeftJoin, listCondition17);
             this.RelationList.Add(relation17);
 
             List<Condition> listCondition18 = new List<Condition>();
-            listCondition18.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, EntInmuebleRequest.INMCODMUN), string.Format("{0}.{1}", TipoTablaBD.INTMUNICI, EntMunicipioModel.MUNCODIGO)));
+            listCondition18.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, "INMCODMUN"), string.Format("{0}.{1}", TipoTablaBD.INTMUNICI, "MUNCODIGO")));
             Relation relation18 = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTMUNICI, RelationType.LeftJoin, listCondition18);
             this.RelationList.Add(relation18);
 
             List<Condition> listCondition19 = new List<Condition>();
-            listCondition19.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, EntGestionRequest.INGCODDEL), string.Format("{0}.{1}", TipoTablaBD.INTDELEGA, EntDelegacionModel.DELCODIGO)));
+            listCondition19.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, "INGCODDEL"), string.Format("{0}.{1}", TipoTablaBD.INTDELEGA, "DELCODIGO")));
             Relation relation19 = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.INTDELEGA, RelationType.LeftJoin, listCondition19);
             this.RelationList.Add(relation19);
 
             List<Condition> listCondition20 = new List<Condition>();
-            listCondition20.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, EntGestionRequest.INGCODESG), string.Format("{0}.{1}", TipoTablaBD.DGTINMESG, EntEstadoGestionModel.ESGCODIGO)));
+            listCondition20.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGES, "INGCODESG"), string.Format("{0}.{1}", TipoTablaBD.DGTINMESG, "ESGCODIGO")));
             Relation relation20 = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMESG, RelationType.LeftJoin, listCondition20);
             this.RelationList.Add(relation20);
             #endregion
