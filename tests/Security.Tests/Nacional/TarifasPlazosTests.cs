@@ -74,6 +74,19 @@ namespace Security.Tests.Nacional
             Assert.Equal((decimal)esperado, ingreso);
         }
 
+        [Theory]
+        [InlineData(true, 260.0)]
+        [InlineData(false, 300.0)]
+        public void IngresoVariableDescuentaElDiferencialConInformeAsociado(bool informeAsociado, double esperado)
+        {
+            var grupo = GrupoConTarifas();
+            grupo.CodigoProcedencia.Value = (int)TipoProcedencia.RennevanRecuperacionPosesion;
+            grupo.Servicio.Value = "Recuperación Posesión";
+            grupo.IngresoDiferencial.Value = 40m;
+
+            Assert.Equal((decimal)esperado, grupo.GetIngresoVariable(new DateTime(2024, 6, 1), 45, 1, 1, 0, 0m, null, 2, 0, 1, informeAsociado));
+        }
+
         [Fact]
         public void IngresoVariableSoloConMedidaDeTarifaVariable()
         {
