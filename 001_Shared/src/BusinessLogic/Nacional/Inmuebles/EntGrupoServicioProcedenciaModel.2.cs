@@ -38,7 +38,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                     if (listaTarifas != null && listaTarifas.Any())
                     {
 
-                        // The date cut-off is inclusive. A tariff whose FechaVigencia equals
+                        // The date cut-off is inclusive. A tariff whose VigenciaDesde equals
                         // fechaVigencia is kept, and because the comparison includes the time
                         // part, a tariff stamped later on the same day is dropped. Older tariffs
                         // are not removed, so every tariff dated on or before fechaVigencia stays
@@ -46,7 +46,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                         // first in the collection's order, not the most recent one.
                         listaTarifas = listaTarifas.Where((it) => it.VigenciaDesde <= fechaVigencia).ToList();
                         // Days work as a threshold: a tariff applies once the case has at least
-                        // its NumeroDias. For example, tariffs with NumeroDias 0, 30 and 90 and
+                        // its DiasDesde. For example, tariffs with DiasDesde 0, 30 and 90 and
                         // numeroDias 45 leave the 0 and 30 tariffs. Both remain candidates for
                         // every step below, and list order decides between them.
                         listaTarifas = listaTarifas.Where((it) => it.DiasDesde <= numeroDias).ToList();
@@ -75,7 +75,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                             // This is the most specific step, where all seven fields must match.
                             // tipoFinca and codigoSituacionPosesoria are nullable, so a null
                             // argument never equals a tariff that holds a value in that field.
-                            // Incentivo is a decimal compared by value, so 1.5 and 1.50 count as
+                            // IncentivoDesde is a decimal compared by value, so 1.5 and 1.50 count as
                             // equal.
                             temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca 
                                                             && it.CapitalProvincia == capitalProvincia 
@@ -105,7 +105,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                     result = temp.Ingreso;
                                 else
                                 {
-                                    // EntregaLlavesJuzgado is no longer required here. A tariff
+                                    // EntregaLlaveJuzgado is no longer required here. A tariff
                                     // set for a different value can still match as long as the
                                     // other six fields agree.
                                     temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca
@@ -119,8 +119,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                         result = temp.Ingreso;
                                     else
                                     {
-                                        // Incentivo, SitOcupacionPosesoria, EntregaLlavesJuzgado
-                                        // and SitOcupaVacua are dropped. A tariff matches here on
+                                        // IncentivoDesde, CodigoSituacionPosesoria, EntregaLlaveJuzgado
+                                        // and SitOcupacionalVacia are dropped. A tariff matches here on
                                         // TipoFinca, CapitalProvincia and Promocion only.
                                         temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca
                                                                     && it.CapitalProvincia == capitalProvincia
