@@ -236,9 +236,8 @@ namespace Shared.BusinessLogic.Embargos
                       .Select(cal => new KeyValuePair<int, int>(cal.Fecha.Month, cal.Fecha.Day)).ToList();
                     }
 
-                    // Starts at the default DateTime, not at pFechaInicio or pFechaLanzamiento,
-                    // and nothing below adds the term to it.
-                    DateTime auxFechaLanzamientoPlazo = new DateTime();
+                    // The term is counted from the launch date, as in the fixed-term branch.
+                    DateTime auxFechaLanzamientoPlazo = UtilesDateTime.AddDays(pFechaLanzamiento.Value, this.PlazoServicio, this.TipoPlazo, calendarioFestivoList);
                     // With ValidarFestivos, the date steps back one day at a time while it falls
                     // on a holiday in calendarioFestivo or on a weekend. It ends on the nearest
                     // earlier working day.
@@ -251,7 +250,7 @@ namespace Shared.BusinessLogic.Embargos
                             auxFechaLanzamientoPlazo = auxFechaLanzamientoPlazo.AddDays(-1);
                         }
                     }
-                    // Without ValidarFestivos the unadjusted default DateTime is returned.
+                    // Without ValidarFestivos the counted date is returned as it is.
                     return auxFechaLanzamientoPlazo;
                     
                 }
