@@ -8,12 +8,14 @@ namespace Generic.ModeledBusiness
 {
     /// <summary>
     /// Base of the modeled entities (requests and models): the joins of its query, the audit and
-    /// files flags, and the ISerializable round trip of its Field properties that the derived
-    /// GetObjectData overrides and deserialization constructors call.
+    /// files flags, and the round trip of its Field properties through a SerializationInfo that the
+    /// derived GetObjectData overrides and deserialization constructors call. It doesn't declare
+    /// ISerializable: its [DataContract] requests travel over WCF, and DataContractSerializer refuses
+    /// a type that is both.
     /// </summary>
     [Serializable]
     [DataContract]
-    public partial class GenericModel : ISerializable
+    public partial class GenericModel
     {
         private List<Relation> _RelationList = new List<Relation>();
         private bool _Auditar;

@@ -17,7 +17,7 @@ namespace Security.Tests.Contratos
         /// the request's Field values reach the service, the models and the request come back with
         /// their values, and a declared validation fault arrives typed.
         /// </summary>
-        [Fact(Skip = Pending.GenericModelDataContract)]
+        [Fact]
         public void Municipio_contract_carries_request_fields_models_and_faults_over_WCF()
         {
             var service = new MunicipioService();

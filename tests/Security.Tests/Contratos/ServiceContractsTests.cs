@@ -18,7 +18,7 @@ namespace Security.Tests.Contratos
         /// a channel factory (operations, Begin/End pairs, faults), and every type its operations carry
         /// (parameters, results, fault details) exports as a data contract.
         /// </summary>
-        [Fact(Skip = Pending.GenericModelDataContract)]
+        [Fact]
         public void Every_service_contract_of_Shared_loads_with_its_data_and_fault_contracts()
         {
             Type[] contracts = typeof(Shared.ServiceContracts.Nacional.Contabilidad.SEPA.IServiceSEPA).Assembly

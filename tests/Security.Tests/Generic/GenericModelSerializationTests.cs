@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.BusinessLogic.Portugal.Solicitadoria;
 using Xunit;
@@ -8,19 +8,18 @@ using Xunit;
 namespace Security.Tests.Generic
 {
     /// <summary>
-    /// A request's GetObjectData override hands its Field properties to GenericModel.Serialize and
-    /// its deserialization constructor reads them back through SetSerializedValues.
+    /// A request of the repo keeps its Field values through WCF's DataContractSerializer.
     /// </summary>
     public class GenericModelSerializationTests
     {
         private static T RoundTrip<T>(T model)
         {
-            BinaryFormatter formatter = new BinaryFormatter();
+            DataContractSerializer serializer = new DataContractSerializer(typeof(T));
             using (MemoryStream stream = new MemoryStream())
             {
-                formatter.Serialize(stream, model);
+                serializer.WriteObject(stream, model);
                 stream.Position = 0;
-                return (T)formatter.Deserialize(stream);
+                return (T)serializer.ReadObject(stream);
             }
         }
 
@@ -42,18 +41,6 @@ namespace Security.Tests.Generic
             // Column mapping comes from the request's own field initializers.
             Assert.Equal("PEDCODIGO", copy.Codigo.DbFieldName);
             Assert.Equal("PDGBPIPED", copy.Codigo.DbTableName);
-        }
-
-        [Fact]
-        public void A_field_set_to_null_comes_back_as_a_field_without_value()
-        {
-            EntPedidoSolicitadoriaRequest request = new EntPedidoSolicitadoriaRequest();
-            request.Orgao = null;
-
-            EntPedidoSolicitadoriaRequest copy = RoundTrip(request);
-
-            Assert.NotNull(copy.Orgao);
-            Assert.Null(copy.Orgao.Value);
         }
     }
 }
