@@ -348,8 +348,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
                 // The field-reported visit count is written separately from the count computed
                 // above.
                 AddColumn(GetValorParametro(Row.GestionesParametro, "NumeroVisitas"));
-                AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta")); // "Dirección correcta"
                 AddColumn(GetValorParametro(Row.GestionesParametro, "DirecciónVerificada")); // "Dirección existente"
+                AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta")); // "Dirección correcta"
                 AddColumn(Row.Inmueble.TipoInmueble); // "Tipo inmueble"
                 AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoViviendaZenrazo")); // "Estado inmueble"
                 AddColumn(GetValorParametro(Row.GestionesParametro, "SituacionOcupacionalZenrazo")); // "Ocupacion"
@@ -490,9 +490,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
                 AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoLlamadas")); // "Estado Llamadas"
                 AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoDocumentacion")); // "Estado Documentación"
                 AddColumn(GetValorParametro(Row.GestionesParametro, "IncidenciaExpedienteZenrazo")); // "INCIDENCIA NO-GESTIONABLE / NO OBJETIVO"
-                AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoExpedienteZenrazo")); // "Estado Expediente Zenrazo"
                 // The management's own status fills the "Estado Banco" column.
                 AddColumn(gestionInformeDeudorHipotecario.Estado); // "Estado Banco"
+                AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoExpedienteZenrazo")); // "Estado Expediente Zenrazo"
                 // TotalIngreso fills the "Precio" column.
                 AddColumn(gestionInformeDeudorHipotecario.TotalIngreso); // "Coste"
                 // This parameter fills the "Fecha firma Dación/Refin" column.
@@ -615,8 +615,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
 
                     // Case-level parameters are repeated unchanged on every occupant row.
                     AddColumn(GetValorParametro(Row.GestionesParametro, "NumeroVisitas"));
-                    AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta")); // "Dirección correcta"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "DirecciónVerificada")); // "Dirección existente"
+                    AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta")); // "Dirección correcta"
                     AddColumn(Row.Inmueble.TipoInmueble); // "Tipo inmueble"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoViviendaZenrazo")); // "Estado inmueble"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "SituacionOcupacionalZenrazo")); // "Ocupacion"
@@ -743,10 +743,10 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
                     AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoLlamadas")); // "Estado Llamadas"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoDocumentacion")); // "Estado Documentación"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "IncidenciaExpedienteZenrazo")); // "INCIDENCIA NO-GESTIONABLE / NO OBJETIVO"
-                    AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoExpedienteZenrazo")); // "Estado Expediente Zenrazo"
-                    // The management's status fills "Estado Banco", and TotalIngreso on the next
-                    // line fills "Precio", the same as on the main row.
+                    // The management's status fills "Estado Banco" and TotalIngreso fills "Precio",
+                    // the same as on the main row.
                     AddColumn(gestionInformeDeudorHipotecario.Estado); // "Estado Expediente Banco"
+                    AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoExpedienteZenrazo")); // "Estado Expediente Zenrazo"
                     AddColumn(gestionInformeDeudorHipotecario.TotalIngreso); // "Coste"
                     AddColumn(GetValorParametro(Row.GestionesParametro, "FechaFirmaSolucion")); // "Precio y condiciones aceptadas" - Cambiado por Fecha firma Dación/Refin
                     AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoExpedienteDia")); // "Estado Dia"
