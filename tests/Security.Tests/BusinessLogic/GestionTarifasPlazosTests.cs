@@ -4,6 +4,8 @@ using Shared.BusinessLogic.Inmuebles;
 using Shared.BusinessLogic.Nacional.Inmuebles;
 using EntGestionModel = Shared.BusinessLogic.Inmuebles.EntGestionModel;
 using EntGestionParametroModel = Shared.BusinessLogic.Inmuebles.EntGestionParametroModel;
+using EntGestionParametroRequest = Shared.BusinessLogic.Inmuebles.EntGestionParametroRequest;
+using EntGestionRequest = Shared.BusinessLogic.Inmuebles.EntGestionRequest;
 using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
 using Xunit;
@@ -133,6 +135,66 @@ namespace Security.Tests.BusinessLogic
             gestion.GestionParametro.Add(Parametro("FechaLanzamientoAsistencia", "", "30/04/2024"));
             using (new EsCulture())
                 Assert.Equal(new DateTime(2024, 4, 20), gestion.GetFechaLimite(null));
+        }
+
+        private static EntGrupoServicioTarifaVariableRequest TarifaRequest(int dias, int promocion, int llaves, int vacia, decimal ingreso)
+        {
+            var t = new EntGrupoServicioTarifaVariableRequest();
+            t.VigenciaDesde.Value = new DateTime(2024, 1, 1);
+            t.DiasDesde.Value = dias;
+            t.CodigoTipoFinca.Value = 1;
+            t.CapitalProvincia.Value = 1;
+            t.Promocion.Value = promocion;
+            t.IncentivoDesde.Value = 0m;
+            t.EntregaLlaveJuzgado.Value = llaves;
+            t.SitOcupacionalVacia.Value = vacia;
+            t.Ingreso.Value = ingreso;
+            return t;
+        }
+
+        private static EntGestionParametroRequest ParametroRequest(string referencia, string valor, string mostrado)
+        {
+            var p = new EntGestionParametroRequest();
+            p.ReferenciaServicio.Value = referencia;
+            p.Valor.Value = valor;
+            p.ValorMostrado.Value = mostrado;
+            return p;
+        }
+
+        [Fact]
+        public void RequestFeeReadsTheTaskAsAFilledForm()
+        {
+            using (new EsCulture())
+            {
+                var grupo = new EntGrupoServicioProcedenciaRequest();
+                grupo.TipoMedida.Value = (int)TipoMedida.Ingreso_TarifaVariable;
+                grupo.GrupoServicioTarifaVariable.Add(TarifaRequest(60, 1, 1, 1, 500m));
+                grupo.GrupoServicioTarifaVariable.Add(TarifaRequest(0, 0, 0, 0, 250m));
+
+                // A task read back from its search form: dates as text, blanks as "".
+                var gestion = new EntGestionRequest { GrupoServicioProcedencia = grupo };
+                gestion.FechaInicio.Value = "01/03/2024";
+                gestion.FechaFin.Value = "15/05/2024";
+                gestion.CodigoTipoInmueble.Value = "1";
+                gestion.CapitalProvincia.Value = "1";
+                gestion.CodigoPromocion.Value = "77";
+                gestion.ContraprestacionesEV.Value = "";
+                gestion.CodigoCliente.Value = "";
+                gestion.CodigoProcedenciaSituacionPosesoria.Value = "";
+                gestion.GestionParametro = new List<EntGestionParametroRequest>
+                {
+                    ParametroRequest("EntregaLlavesJuzgado", "True", "Sí"),
+                    ParametroRequest("SituacionOcupacionalInmueble", "3", "vacía"),
+                };
+
+                Assert.Equal(500m, gestion.GetIngresoVariable());
+
+                // No promotion code and fewer days: the base rate.
+                gestion.CodigoPromocion.Value = "";
+                gestion.FechaFin.Value = "20/03/2024";
+                gestion.GestionParametro = null;
+                Assert.Equal(250m, gestion.GetIngresoVariable());
+            }
         }
 
         [Fact]
