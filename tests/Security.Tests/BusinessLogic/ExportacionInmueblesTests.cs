@@ -178,6 +178,21 @@ namespace Security.Tests.BusinessLogic
         }
 
         [Fact]
+        public void ZonaCentroListsEachTaskOnItsOwnRow()
+        {
+            var export = new Shared.BusinessLogic.Inmuebles.Export.EntExcelListadoZonaCentro();
+            var data = DatosZenrazo(1440);
+
+            List<Dictionary<string, object>> filas = Exportar(export, data);
+
+            // Property 1 has three tasks and property 2 one: a row of 24 cells for each.
+            Assert.Equal(4, filas.Count);
+            Assert.Equal(new object[] { "En trámite", "Cerrada", "", "" }, filas.Select(f => Celda(export, f, "Estado")));
+            Assert.Equal(new object[] { "ACT-1", "ACT-1", "ACT-1", "" }, filas.Select(f => Celda(export, f, "Activo")));
+            Assert.All(filas, f => Assert.Equal(export.Configuracion.CabeceraEstilo.Count, f.Count));
+        }
+
+        [Fact]
         public void RowsGatherOnlyTheRecordsOfTheirPropertyAndTasks()
         {
             var export = new EntExceListadoControlAcuerdoPago();

@@ -184,9 +184,10 @@ namespace Shared.BusinessLogic.Inmuebles.Export
         /// </summary>
         public override void ExportRow(Base.EntExportacionInmuebleRowModel Row)
         {
-            bool primero = false;
             foreach (var g in Row.Gestiones)
             {
+                // One row per case, as the other exports start theirs.
+                AddRow();
                 AddColumn(g == null ? "" : g.Gestor);
                 AddColumn(g == null ? "" : g.Tutor);
                 AddColumn(g == null ? "" : g.Procedencia);
@@ -220,14 +221,6 @@ namespace Shared.BusinessLogic.Inmuebles.Export
                 AddColumn(g == null ? string.Empty : g.Delegacion.ToString());
                 AddColumn(Row.Inmueble.Promocion);
 
-                // When a property has more than one case, a new row is started after the first
-                // case's columns. Because primero is set once, this happens only on the first
-                // pass.
-                if (Row.Gestiones.Count > 1 && !primero)
-                {
-                    AddRow();
-                    primero = true;
-                }
             }
         }
     }

@@ -236,9 +236,10 @@ namespace Shared.BusinessLogic.Inmuebles.Export
         /// </summary>
         public override void ExportRow(Base.EntExportacionInmuebleRowModel Row)
         {
-            var MultiGestion = false;
             foreach (var Gestion in Row.Gestiones)
             {                
+                // One row per case, as the other exports start theirs.
+                AddRow();
                 AddColumn(Gestion == null ? "" : Gestion.Gestor);
                 AddColumn(Gestion == null ? "" : Gestion.Tutor);
                 AddColumn(Gestion == null ? "" : Gestion.Procedencia);
@@ -275,11 +276,6 @@ namespace Shared.BusinessLogic.Inmuebles.Export
                 AddColumn(Gestion == null ? string.Empty : Gestion.Delegacion.ToString());
                 AddColumn(Row.Inmueble.Promocion);
 
-                if(Row.Gestiones.Count > 1 && !MultiGestion)
-                {
-                    AddRow();
-                    MultiGestion = true;
-                }
             }
 
             
