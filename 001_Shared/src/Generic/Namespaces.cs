@@ -1,20 +1,5 @@
-namespace Generic.Activos.General { }
-namespace Generic.Comun.Enums { }
-namespace Generic.Config.Settings { }
-namespace Generic.Excepciones { }
-namespace Generic.Exceptions { }
-namespace Generic.Extensions { }
-namespace Generic.Logger { }
-namespace Generic.Lorroza.Servicios { }
-namespace Generic.Negocio.General { }
-namespace Generic.Pro.Utiles { }
-namespace Generic.Services.Geoposicionamiento { }
-namespace Generic.Tipos { }
-namespace Generic.Utiles { }
 // Namespaces of the in-house framework that files name in using directives but from which they
 // use nothing; declared so those directives resolve. One line each (merged by union).
-namespace Generic.Access { }
-namespace Generic.Activos.General { }
 namespace Generic.AutomapperCustom { }
 namespace Generic.BBDD { }
 namespace Generic.Browser { }
@@ -83,6 +68,7 @@ namespace Generic.IList { }
 namespace Generic.IO { }
 namespace Generic.Interfaces.ExtensionMethods { }
 namespace Generic.Labeling { }
+namespace Generic.Localization { }
 namespace Generic.Log { }
 namespace Generic.Logger { }
 namespace Generic.Logging { }
@@ -131,6 +117,7 @@ namespace Generic.StandardLibrary { }
 namespace Generic.SupportLayer.DataAccess { }
 namespace Generic.TablaTextos { }
 namespace Generic.Themes { }
+namespace Generic.Tipos { }
 namespace Generic.Toolkit { }
 namespace Generic.Tools { }
 namespace Generic.TranslateEntities { }
@@ -140,6 +127,7 @@ namespace Generic.UILogic { }
 namespace Generic.Ultil { }
 namespace Generic.User { }
 namespace Generic.Util { }
+namespace Generic.Utiles { }
 namespace Generic.Utiles.Auto { }
 namespace Generic.Utiles.Exportacion { }
 namespace Generic.Utiles.UtilesBbdd { }
@@ -156,4 +144,3 @@ namespace Generic.Vigilante { }
 namespace Generic.Web { }
 namespace Generic.WebServices.Base { }
 namespace Generic.Workflow { }
-namespace Generic.Localization { }
