@@ -1,5 +1,7 @@
 // Namespaces of the in-house framework that files name in using directives but from which they
 // use nothing; declared so those directives resolve. One line each (merged by union).
+namespace Generic.Access { }
+namespace Generic.Activos.General { }
 namespace Generic.AutomapperCustom { }
 namespace Generic.BBDD { }
 namespace Generic.Browser { }
