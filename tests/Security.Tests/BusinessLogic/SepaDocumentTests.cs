@@ -7,6 +7,7 @@ using Shared.BusinessLogic.Gen.SEPA;
 using Xunit;
 using Sdd = Shared.BusinessLogic.Gen.SEPA.SDD;
 using V3 = Shared.BusinessLogic.Gen.SEPA.V3;
+using NV3 = Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V3;
 
 namespace Security.Tests.BusinessLogic
 {
@@ -78,7 +79,7 @@ namespace Security.Tests.BusinessLogic
             Assert.Equal("2026-12-03", pmtInf.Element(Pain001 + "ReqdExctnDt").Value);
             Assert.Equal("ES", pmtInf.Element(Pain001 + "Dbtr").Element(Pain001 + "PstlAdr").Element(Pain001 + "Ctry").Value);
             Assert.Equal("ES9100810001000000000001", pmtInf.Element(Pain001 + "DbtrAcct").Element(Pain001 + "Id").Element(Pain001 + "IBAN").Value);
-            // Entity 0081 repeats the header total in the block.
+            // Entity 0081 gives the block the sum of its own transfers.
             Assert.Equal("350.75", pmtInf.Element(Pain001 + "CtrlSum").Value);
 
             List<XElement> txs = pmtInf.Elements(Pain001 + "CdtTrfTxInf").ToList();
@@ -91,6 +92,49 @@ namespace Security.Tests.BusinessLogic
             Assert.Equal("12345678Z", txs[1].Element(Pain001 + "Cdtr").Element(Pain001 + "Id").Element(Pain001 + "PrvtId").Element(Pain001 + "Othr").Element(Pain001 + "Id").Value);
             // The cleaning pass leaves no Ñ/ñ in the file.
             Assert.Equal("Factura 1 Pena", txs[0].Element(Pain001 + "RmtInf").Element(Pain001 + "Ustrd").Value);
+        }
+
+        [Fact]
+        public void TransferDocumentsCountEveryTransferAndTotalEachBlock()
+        {
+            // Both V3 builders, two blocks of 2 and 1 transfers on entity 0081: the header counts
+            // all 3, and each block's CtrlSum is its own sum, not the header's TotalGasto.
+            Action comprobar = () =>
+            {
+                XElement init = XDocument.Load(_path).Root.Element(Pain001 + "CstmrCdtTrfInitn");
+                Assert.Equal("3", init.Element(Pain001 + "GrpHdr").Element(Pain001 + "NbOfTxs").Value);
+                Assert.Equal(new[] { "2", "1" }, init.Elements(Pain001 + "PmtInf").Select(p => p.Element(Pain001 + "NbOfTxs").Value));
+                Assert.Equal(new[] { "350.75", "10.00" }, init.Elements(Pain001 + "PmtInf").Select(p => p.Element(Pain001 + "CtrlSum").Value));
+            };
+
+            V3.SepaDocumentV3 gen = TransferDocument();
+            V3.InformacionPago primero = gen.InformacionPagos[0];
+            gen.Encabezado.TotalGasto = 360.75m;
+            gen.InformacionPagos.Add(new V3.InformacionPago
+            {
+                IdentificadorInformacionPago = "PMT-2", MetodoPago = TipoMetodoPago.TRF, FechaEjecucionSolicitada = primero.FechaEjecucionSolicitada, Ordenante = primero.Ordenante,
+                Movimientos = new List<V3.Movimiento> { new V3.Movimiento { IdentificadorMovimiento = "MOV-3", Importe = 10.00m, concepto = new[] { "Factura 3" }, Beneficiario = primero.Movimientos[0].Beneficiario } }
+            });
+            gen.Generar(_path);
+            comprobar();
+
+            var juridica = new NV3.IdentificacionParteImplicada { Nombre = "ELDEREL GESTION SL", CIF_NIF = "B12345678", TipoParteImplicadada = Shared.BusinessLogic.Nacional.Contabilidad.SEPA.TipoParteImplicada.PersonaJuridica };
+            var ordenante = new NV3.Ordenante { IdentificacionOrdenante = juridica, IBAN = "ES9100810001000000000001", BICEntidad = "BSABESBBXXX" };
+            Func<string, decimal, NV3.Movimiento> mov = (id, importe) => new NV3.Movimiento
+            {
+                IdentificadorMovimiento = id, Importe = importe, concepto = new[] { "Factura " + id },
+                Beneficiario = new NV3.Beneficiario { IBAN = "ES7600490001000000000002", BIC = "BSCHESMMXXX", Identificacion = juridica }
+            };
+            new NV3.SepaDocumentV3(false)
+            {
+                Encabezado = new NV3.Cabecera { IdentificadorMensaje = "MSG-0002", TotalGasto = 360.75m },
+                InformacionPagos = new List<NV3.InformacionPago>
+                {
+                    new NV3.InformacionPago { Ordenante = ordenante, IdentificadorInformacionPago = "PMT-1", FechaEjecucionSolicitada = new DateTime(2026, 12, 3), Movimientos = new List<NV3.Movimiento> { mov("1", 100.25m), mov("2", 250.50m) } },
+                    new NV3.InformacionPago { Ordenante = ordenante, IdentificadorInformacionPago = "PMT-2", FechaEjecucionSolicitada = new DateTime(2026, 12, 3), Movimientos = new List<NV3.Movimiento> { mov("3", 10.00m) } }
+                }
+            }.Generar(_path);
+            comprobar();
         }
 
         [Theory]

@@ -110,6 +110,9 @@ namespace Security.Tests.Nacional
             factura.NumeroFactura.Value = "F-1";
             factura.NumeroFacturaAgrupada.Value = "FA-1";
             factura.PorcentajeIVA.Value = 21;
+            factura.Estado.Value = (short)2;
+            factura.FechaCobro.Value = "20/03/2024";
+            factura.FacturaNoNavision.Value = (short)1;
 
             EntFacturaModel modelo = factura.ToModel();
 
@@ -126,6 +129,9 @@ namespace Security.Tests.Nacional
             Assert.Equal(21m, modelo.PorcentajeIVA);
             Assert.Equal("MAD", modelo.Delegacion);
             Assert.Equal("FA-1", modelo.NumeroFacturaAgrupada);
+            Assert.Equal(2, modelo.Estado);
+            Assert.Equal(new DateTime(2024, 3, 20), modelo.FechaCobro);
+            Assert.Equal(1, modelo.FacturaNoNavision);
         }
 
         [Theory]

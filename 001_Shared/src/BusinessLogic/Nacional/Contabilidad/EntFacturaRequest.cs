@@ -323,10 +323,18 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
                 Model.NumeroFactura = _NumeroFactura.Value.ToString();
                 Model.NumeroFacturaAgrupada = _NumeroFacturaAgrupada.Value.ToString();
 
-                // Only PorcentajeIVA is converted from the remaining fields; Estado, FechaCobro,
-                // FacturaNoNavision and Orden are never passed to the model.
+                // Orden is not passed: the model has no property for it.
                 if (Decimal.TryParse(_PorcentajeIVA.Value.ToString(), out Numero2))
                     Model.PorcentajeIVA = Numero2;
+
+                if (Int32.TryParse(_Estado.Value.ToString(), out Numero))
+                    Model.Estado = Numero;
+
+                if (DateTime.TryParse(_FechaCobro.Value.ToString(), out Fecha))
+                    Model.FechaCobro = Fecha;
+
+                if (Int32.TryParse(_FacturaNoNavision.Value.ToString(), out Numero))
+                    Model.FacturaNoNavision = Numero;
 
                 return Model;
             }

@@ -101,6 +101,9 @@ namespace Shared.BusinessLogic.Gen.SEPA.V3
                 else
                     mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.CreDtTm = DateTime.Now;
 
+                // NbOfTxs counts the movements of every block, e.g. blocks of 3 and 1 give "4".
+                mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.NbOfTxs = InformacionPagos.Sum(vInf => vInf.Movimientos.Count).ToString();
+
                 //Se actualiza el campo con el TOTAL de los movimientos.
                 mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.CtrlSum = Encabezado.TotalGasto;
                 // CtrlSum is always emitted, even when TotalGasto is 0.
@@ -177,9 +180,6 @@ namespace Shared.BusinessLogic.Gen.SEPA.V3
                 { //Por cada entrada de InformacionPagos
 
                     mDocuementSepa.CstmrCdtTrfInitn.PmtInf[i] = new Shared.BusinessLogic.Gen.SEPA.V3.PaymentInitiation.PaymentInstructionInformation3();
-                    // This is reassigned on every pass, so after the loop the group header holds
-                    // the count of the last block's Movimientos.
-                    mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.NbOfTxs = InformacionPagos[i].Movimientos.Count.ToString();
                     mDocuementSepa.CstmrCdtTrfInitn.PmtInf[i].NbOfTxs = InformacionPagos[i].Movimientos.Count.ToString();
 
                     //Información del Encabezado del conjunto [ INFORMACIÓN DE PAGO - (MOVIMIENTOS) ] / [ INFORMACIÓN DE PAGO - (RECIBOS)]
@@ -279,10 +279,8 @@ namespace Shared.BusinessLogic.Gen.SEPA.V3
                         //Suma de controles de los meovimientos (Importes) solo será obligatoria en las cuentas de los bancos y solo entre entidades bancarias.
                         if (Encabezado.TotalGasto != 0)
                         {
-                            // This is the header total for the whole document, not the sum of this
-                            // block. With several blocks on that entity, each one repeats the same
-                            // figure.
-                            mDocuementSepa.CstmrCdtTrfInitn.PmtInf[i].CtrlSum = Encabezado.TotalGasto;
+                            // Each block carries the sum of its own movements, not the header total.
+                            mDocuementSepa.CstmrCdtTrfInitn.PmtInf[i].CtrlSum = InformacionPagos[i].Movimientos.Sum(vMov => vMov.Importe);
                             mDocuementSepa.CstmrCdtTrfInitn.PmtInf[i].CtrlSumSpecified = true;
                         }
                     }

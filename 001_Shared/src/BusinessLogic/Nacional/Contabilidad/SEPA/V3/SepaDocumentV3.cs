@@ -84,9 +84,9 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V3
                 if (Encabezado.Fecha != DateTime.MinValue) this.mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.CreDtTm = Encabezado.Fecha;
                 else this.mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.CreDtTm = DateTime.Now;
 
-                // This counts elements of InformacionPagos, one per payment block, not the
-                // movements inside them. Nothing below reads it.
-                var numTransTotal = (from inf in this.InformacionPagos.Cast<InformacionPago>() select inf.Movimientos.Count).Count();
+                // NbOfTxs counts the movements of every payment block, e.g. blocks of 3 and 1 give "4".
+                var numTransTotal = (from inf in this.InformacionPagos.Cast<InformacionPago>() select inf.Movimientos.Count).Sum();
+                this.mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.NbOfTxs = numTransTotal.ToString();
                 // CtrlSum is taken as given from Encabezado.TotalGasto and is always emitted, even
                 // when it is 0. It is never checked against the movement amounts.
                 this.mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.CtrlSum = Encabezado.TotalGasto;
@@ -145,9 +145,6 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V3
                 {
                     this.mDocuementSepa.CstmrCdtTrfInitn.PmtInf[c] =
                         new PaymentInitiation.PaymentInstructionInformation3();
-                    // The group header count is overwritten on every pass, so it ends up holding
-                    // only the last payment block's movement count, not the total across blocks.
-                    this.mDocuementSepa.CstmrCdtTrfInitn.GrpHdr.NbOfTxs = InformacionPagos[c].Movimientos.Count.ToString();
                     this.mDocuementSepa.CstmrCdtTrfInitn.PmtInf[c].NbOfTxs = InformacionPagos[c].Movimientos.Count.ToString();
                     // Characters 4-7 of an IBAN with at least 8 characters are the bank code used
                     // by the checks below. For "ES9121000418450200051332" this yields "2100". A
@@ -194,12 +191,10 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V3
                     //Si estamos creando un traspaso de nomina (IBAN de la Entidad 0081) se añade control sum con el valor total bruto.
                     if (sKeyIban == "0081")
                     {
-                        // This adds the header total to every block of this bank, not a per-block
-                        // sum. With two blocks and TotalGasto 1500, both blocks carry CtrlSum
-                        // 1500.
+                        // Each block carries the sum of its own movements, not the header total.
                         if (Encabezado.TotalGasto != 0)
                         {
-                            this.mDocuementSepa.CstmrCdtTrfInitn.PmtInf[c].CtrlSum = Encabezado.TotalGasto;
+                            this.mDocuementSepa.CstmrCdtTrfInitn.PmtInf[c].CtrlSum = InformacionPagos[c].Movimientos.Sum(mov => mov.Importe);
                             this.mDocuementSepa.CstmrCdtTrfInitn.PmtInf[c].CtrlSumSpecified = true;
                         }
                         
