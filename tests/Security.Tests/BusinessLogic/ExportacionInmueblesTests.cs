@@ -4,8 +4,10 @@ using System.Linq;
 using global::Generic.Utiles;
 using Shared.BusinessLogic.Comun.Auditoria;
 using Shared.BusinessLogic.Inmuebles;
+using Shared.BusinessLogic.Inmuebles.Export.Alnevex;
 using Shared.BusinessLogic.Inmuebles.Export.Base;
 using Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion;
+using Shared.BusinessLogic.Inmuebles.Export.Lanmelin;
 using Shared.BusinessLogic.Inmuebles.Export.Zenrazo;
 using Shared.Tipos;
 using Xunit;
@@ -190,6 +192,69 @@ namespace Security.Tests.BusinessLogic
             Assert.Equal(new object[] { "En trámite", "Cerrada", "", "" }, filas.Select(f => Celda(export, f, "Estado")));
             Assert.Equal(new object[] { "ACT-1", "ACT-1", "ACT-1", "" }, filas.Select(f => Celda(export, f, "Activo")));
             Assert.All(filas, f => Assert.Equal(export.Configuracion.CabeceraEstilo.Count, f.Count));
+        }
+
+        /// <summary>
+        /// Property 1 has two cases of the export's group (the newest first on the sheet) and two
+        /// eviction-assistance records; property 2 has one case.
+        /// </summary>
+        private static EntExportacionInmuebleDataModel DatosExportacion(int gsp)
+        {
+            return new EntExportacionInmuebleDataModel
+            {
+                Inmuebles = new List<EntInmuebleModel>
+                {
+                    new EntInmuebleModel { Codigo = 1, CodigoActivo = "ACT-1", Descripcion = "Piso exterior" },
+                    new EntInmuebleModel { Codigo = 2, CodigoActivo = "ACT-2" },
+                },
+                Deudores = new List<EntInmuebleDeudorModel>(),
+                Gestiones = new List<EntGestionModel>
+                {
+                    new EntGestionModel { Codigo = 100, CodigoInmueble = 1, CodigoGrupoServicioProcedencia = gsp, FechaInicio = new DateTime(2025, 3, 1), Estado = "En trámite", Cliente = "Sociedad A" },
+                    new EntGestionModel { Codigo = 101, CodigoInmueble = 1, CodigoGrupoServicioProcedencia = gsp, FechaInicio = new DateTime(2025, 1, 10), Estado = "En trámite", Cliente = "Sociedad A" },
+                    new EntGestionModel { Codigo = 110, CodigoInmueble = 1, CodigoGrupoServicioProcedencia = 642, FechaInicio = new DateTime(2025, 1, 1) },
+                    new EntGestionModel { Codigo = 111, CodigoInmueble = 1, CodigoGrupoServicioProcedencia = 642, FechaInicio = new DateTime(2025, 2, 1) },
+                    new EntGestionModel { Codigo = 200, CodigoInmueble = 2, CodigoGrupoServicioProcedencia = gsp, Estado = "En trámite" },
+                },
+                GestionesParametro = new List<EntGestionParametroModel>
+                {
+                    Parametro(100, "Visitado", "No"),
+                    Parametro(100, "DirecciónVerificada", "Calle verificada"),
+                    Parametro(110, "ResultadoLanzamiento", "Antiguo"),
+                    Parametro(111, "ResultadoLanzamiento", "Reciente"),
+                },
+                GestionesSeguimiento = new List<EntGestionSeguimientoModel>(),
+                GestionesVisita = new List<EntGestionVisitaModel>
+                {
+                    new EntGestionVisitaModel { CodigoGestion = 100, FechaVisita = new DateTime(2025, 3, 5) },
+                    new EntGestionVisitaModel { CodigoGestion = 101, FechaVisita = new DateTime(2025, 1, 12) },
+                },
+                GestionesTarea = new List<EntTareasModel>(),
+                Auditorias = new List<EntAuditoriaModel>(),
+            };
+        }
+
+        [Theory]
+        [InlineData(typeof(EntExcelOperacionesLanmelin), 1543, 3, 0, "Descripción", "Piso exterior")]
+        [InlineData(typeof(EntExcelRecuperacionSinNegociacionPostSubastaAlnevex), 1142, 2, 0, "SOCIEDAD", "Sociedad A")]
+        [InlineData(typeof(EntExcelRecuperacionSinNegociacionPreSubastaAlnevex), 1143, 2, 0, "ESTADO", "En trámite")]
+        [InlineData(typeof(EntExcelInformePreSubastaAlnevex), 731, 2, 0, "ESTADO", "En trámite")]
+        [InlineData(typeof(EntExcelInformeMorosidadBrivetro), 723, 2, 0, "Visitado Sí/no", "No")]
+        [InlineData(typeof(EntExcelInformeMileroBrivetro), 637, 3, 0, "RESULTADO LANZAMIENTO", "Reciente")]
+        [InlineData(typeof(Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion.EntExcelInformeDeudorHipotecario), 1026, 3, 1, "VISITADO", "Si")]
+        [InlineData(typeof(EntExcelInformeDeudorHipotecario), 1440, 3, 0, "Direccion_existente", "Calle verificada")]
+        public void ExportsWriteEachCellUnderItsHeader(Type tipo, int gsp, int filasEsperadas, int fila, string cabecera, string esperado)
+        {
+            global::Generic.Configuracion.EntornoBD = global::Generic.Tipos.TipoEntornoBD.Real;
+            var export = (ExportacionInmueblesBase)Activator.CreateInstance(tipo);
+
+            List<Dictionary<string, object>> filas = Exportar(export, DatosExportacion(gsp));
+
+            // Each property, or each case where the export lists them all, starts its own row
+            // of one cell per header.
+            Assert.Equal(filasEsperadas, filas.Count);
+            Assert.All(filas, f => Assert.Equal(export.Configuracion.CabeceraEstilo.Count, f.Count));
+            Assert.Equal(esperado, Celda(export, filas[fila], cabecera));
         }
 
         [Fact]

@@ -65,6 +65,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
 
             if (gestionInformePreSubasta != null)
             {
+                // AÑADIMOS CADA LINEA
+                AddRow();
+
                 // DateTime.MinValue stands for no date and is shown as empty.
                 AddColumn(Row.Inmueble.FechaAlta != System.DateTime.MinValue ? Row.Inmueble.FechaAlta.ToShortDateString() : string.Empty);
 

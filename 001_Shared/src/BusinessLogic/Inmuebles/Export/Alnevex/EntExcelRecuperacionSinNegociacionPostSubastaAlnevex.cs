@@ -63,9 +63,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
         }
 
         /// <summary>
-        /// Column order must follow CabeceraEstilo. There are 14 headers but 13 cells are added: no
-        /// value is written for SOCIEDAD, so TUTOR and ESTADO land one column to the left of their
-        /// headers.
+        /// Column order must follow CabeceraEstilo: one row of 14 cells per property.
         /// </summary>
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
@@ -75,6 +73,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
 
             if (gestionSinNegociacionPreSubasta != null)
             {
+                // AÑADIMOS CADA LINEA
+                AddRow();
+
                 // FILTRACION DE PARAMETROS
                 Row.GestionesParametro = Row.GestionesParametro.Where(c => c.CodigoGestion == gestionSinNegociacionPreSubasta.Codigo).ToList();
 
@@ -114,6 +115,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 // line. The enum's hash code is its integer value.
                 AddColumn(string.Join(Environment.NewLine, Row.GestionesSeguimiento.Where(c => c.CodigoGestion == gestionSinNegociacionPreSubasta.Codigo && c.TipoSeguimiento == "General" && c.TipoVisibilidad == TipoVisibilidad.Todos.GetHashCode()).OrderBy(c => c.Fecha).Select(c => c.Fecha.ToShortDateString() + ": " + c.Descripcion)));
                 AddColumn(gestionSinNegociacionPreSubasta.Tutor);
+                AddColumn(gestionSinNegociacionPreSubasta.Cliente);
                 AddColumn(gestionSinNegociacionPreSubasta.Estado);
             }
         }

@@ -71,6 +71,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
 
             if (gestionSinNegociacionPreSubasta != null)
             {
+                // AÑADIMOS CADA LINEA
+                AddRow();
+
                 // FILTRACION DE PARAMETROS
                 Row.GestionesParametro = Row.GestionesParametro.Where(c => c.CodigoGestion == gestionSinNegociacionPreSubasta.Codigo).ToList();
 

@@ -218,8 +218,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
                 .OrderByDescending(c => c.FechaInicio).ToList();
             #endregion
             #region "Información clasificada según GSP IDD (FEC IN)"
-            // The lawsuit, negotiated-exit and recovery records each take the one with the latest
-            // start date when there are several.
+            // The lawsuit, eviction-assistance, negotiated-exit and recovery records each take the
+            // one with the latest start date when there are several.
             EntGestionModel gestionInterposicionDemanda = (from c in Row.Gestiones
                                                            where c.CodigoGrupoServicioProcedencia == this.GSP_InterposicionDemanda
                                                            select c).OrderByDescending(c => c.FechaInicio).FirstOrDefault();
@@ -227,7 +227,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
             #region "Información clasificada según GSP AL (FEC IN)"
             EntGestionModel gestionAsistenciaLanzamiento = (from c in Row.Gestiones
                                                             where c.CodigoGrupoServicioProcedencia == this.GSP_AsistenciaLanzamiento
-                                                            select c).OrderByDescending(c => c.FechaInicio).LastOrDefault();
+                                                            select c).OrderByDescending(c => c.FechaInicio).FirstOrDefault();
             #endregion
             #region "Información clasificada según GSP DP (FEC IN)"
             EntGestionModel gestionDesalojoPactado = (from c in Row.Gestiones

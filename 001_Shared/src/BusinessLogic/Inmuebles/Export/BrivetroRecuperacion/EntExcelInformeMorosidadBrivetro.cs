@@ -134,6 +134,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
             EntGestionModel gestionInformeMorosidad = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_InformeMorosidad).OrderByDescending(c => c.FechaInicio).FirstOrDefault();
             if (gestionInformeMorosidad != null)
             {
+                // AÑADIMOS CADA LINEA
+                AddRow();
 
                 // Parameters and visits are narrowed to the chosen management so that values from
                 // older managements of the same property cannot leak into this row.
@@ -191,8 +193,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
                 AddColumn(GetValorParametro(Row.GestionesParametro, "FechaLanzamiento")); //LANZAMIENTO FECHA
                 AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoLanzamiento")); //LANZAMIENTO ESTADO
 
-                // Written as a constant, not read from the "Visitado" parameter.
-                AddColumn("Sí"); //VISITADO
+                AddColumn(GetValorParametro(Row.GestionesParametro, "Visitado")); //VISITADO
 
                 AddColumn(GetValorParametro(Row.GestionesParametro, "Ocupado"));//OCUPADO
                 AddColumn(GetValorParametro(Row.GestionesParametro, "PersonasSitEspecial")); //VULNERABLES

@@ -143,16 +143,19 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Lanmelin
                 AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.Factura.ToString());
                 AddColumn(gestionInformeOcupacional != null && gestionInformeOcupacional.FechaFactura != DateTime.MinValue ? gestionInformeOcupacional.FechaFactura.ToShortDateString() : string.Empty);
                 AddColumn(gestionInformeOcupacional == null ? "" : gestionInformeOcupacional.Cliente);
+                AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.ValorFacturado.ToString());
+                AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.Cobrado.ToString());
                 AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.Cerrajero.ToString());
                 AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.ContraprestacionesEV.ToString());
                 AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.HonorariosExternos.ToString());
                 AddColumn(gestionInformeOcupacional == null ? string.Empty : gestionInformeOcupacional.Otros.ToString());
-                // These property fields fill the cells under "Sit. Posesoria", "Fecha Prevista
-                // Posesión", "Sit. Jurídica" and "Tipo Inmueble", because cells are assigned by
-                // position.
                 AddColumn(Row.Inmueble.SituacionPosesoria);
+                AddColumn(Row.Inmueble.FechaSeñaladaPosesion != DateTime.MinValue ? Row.Inmueble.FechaSeñaladaPosesion.ToShortDateString() : string.Empty);
                 AddColumn(Row.Inmueble.SituacionJuridicaProcesal);
                 AddColumn(Row.Inmueble.TipoInmueble);
+                // No field of the model holds the rent debt; the empty cell keeps the columns in place.
+                AddColumn(string.Empty);
+                AddColumn(Row.Inmueble.Descripcion);
                 AddColumn(Row.Inmueble.Promocion);
                 // Empty when the case has no "NivelUrgencia" parameter.
                 AddColumn(GetValorParametro(Row.GestionesParametro, "NivelUrgencia"));

@@ -81,8 +81,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
 
         /// <summary>
         /// Writes one spreadsheet row per debtor-report task of the property, newest start date
-        /// first. Row.GestionesParametro is overwritten on every pass, so the full parameter list
-        /// is copied into gestionesParametro before the loop and each pass filters from that copy.
+        /// first. Row.GestionesParametro and Row.GestionesVisita are overwritten on every pass, so
+        /// both full lists are copied before the loop and each pass filters from those copies.
         /// </summary>
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
@@ -96,6 +96,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
                                                    .OrderByDescending(c => c.FechaInicio).ToList();
             //Para cada gestión, hay que recuperar los parámetros que guardan la respuesta.
             var gestionesParametro = Row.GestionesParametro.ToList();
+            var gestionesVisita = Row.GestionesVisita.ToList();
 
             //Por cada accion, se realiza un apunte en el excel
             foreach (EntGestionModel gestionInformeDeudorHipotecario in col_GestionInformeDeudorHipotecario)
@@ -106,7 +107,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion
                 //nos quedamos solo con las gestiones de la accion
                 Row.GestionesParametro = gestionesParametro.Where(c => gestionInformeDeudorHipotecario != null && c.CodigoGestion == gestionInformeDeudorHipotecario.Codigo).ToList();
                 //nos quedamos solo con gestiones de visita
-                Row.GestionesVisita = Row.GestionesVisita.Where(c => c.CodigoGestion == gestionInformeDeudorHipotecario.Codigo).ToList();
+                Row.GestionesVisita = gestionesVisita.Where(c => c.CodigoGestion == gestionInformeDeudorHipotecario.Codigo).ToList();
 
                 //nº del prestamo
                 AddColumn(Row.Inmueble.CodigoActivo);

@@ -257,8 +257,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
                 AddColumn(string.Empty);
                 AddColumn(string.Empty);
             }
-            AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta"));
             AddColumn(GetValorParametro(Row.GestionesParametro, "DirecciónVerificada"));
+            AddColumn(GetValorParametro(Row.GestionesParametro, "DireccionCorrecta"));
             AddColumn(Row.Inmueble.TipoInmueble);
             AddColumn(GetValorParametro(Row.GestionesParametro, "EstadoViviendaZenrazo"));
             AddColumn(GetValorParametro(Row.GestionesParametro, "SituacionOcupacionalZenrazo"));
