@@ -45,7 +45,7 @@ namespace Security.Tests.Ficheros
             Assert.Equal(new string(' ', 31), a02.Substring(143));
 
             // A01: loan|date|time block, document type, zeros, loan, case type, "S", folder-file
-            // (spaces removed), then the batch file name, or the file name with extension.
+            // (spaces as '-', other symbols removed), then the batch file name, or the file name with extension.
             Assert.Equal(903, a01.Length);
             Assert.Equal("A010000000000", a01.Substring(0, 13));
             Assert.StartsWith("7|H |000000012345678|", a01.Substring(13, 200));
@@ -54,9 +54,9 @@ namespace Security.Tests.Ficheros
             Assert.Equal("0000000000", a01.Substring(233, 10));
             Assert.Equal("7|H |000000012345678", a01.Substring(243, 30).TrimEnd());
             Assert.Equal("HIPOTECA", a01.Substring(273, 20).TrimEnd());
-            Assert.Equal("SCARPETA1-escrituracomprapdf", a01.Substring(293, 81).TrimEnd());
+            Assert.Equal("SCARPETA1-escritura-comprapdf", a01.Substring(293, 81).TrimEnd());
             Assert.Equal("lote.txt", a01.Substring(403, 250).TrimEnd());
-            Assert.Equal("escrituracomprapdf.pdf", primera.Substring(403, 250).TrimEnd());
+            Assert.Equal("escritura-comprapdf.pdf", primera.Substring(403, 250).TrimEnd());
 
             // Each document line is stamped one second after the previous one.
             Assert.Equal(DateTime.ParseExact(orden1, "HHmmss", null).AddSeconds(1).ToString("HHmmss"), orden2);

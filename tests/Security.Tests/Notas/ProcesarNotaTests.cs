@@ -131,5 +131,56 @@ namespace Security.Tests.Notas
             Assert.Equal("12 de abril de 2001", nota.Cargas[0].FechaInscripcion.Trim());
             Assert.Equal("3", nota.Cargas[0].NumeroInscripcion);
         }
+
+        [Theory]
+        // Without "€", the costs after "de costas por" run to "euros" (ObtenerCostasCarga of each office).
+        [InlineData("CALVIA 1", "Cargas\n", "SIN ASIENTOS\n")]
+        [InlineData("VILLARREAL ( VILA - REAL ) 1", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        [InlineData("VILLARREAL ( VILA - REAL ) 2", "Cargas sobre la finca:\n", "Documentos relativos a la finca, ninguno\n")]
+        [InlineData("VALENCIA 3", "\nCARGAS DE LA FINCA\n", "\nDOCUMENTOS\n")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        [InlineData("NULES 1", "Cargas sobre la finca:\n", "Documentos relativos a la finca, ninguno\n")]
+        [InlineData("SITGES", "CARGAS\n", "SIN MAS CARGAS\n")]
+        [InlineData("CASTELLO DE LA PLANA 2", "_____________________CARGAS ______________________\n", "__________________________________________________\n")]
+        [InlineData("ALMORADI", "CARGAS VIGENTES\n", "SIN MAS CARGAS\n")]
+        [InlineData("ALACANT 5", "Cargas sobre la finca:\n", "Documentos relativos a la finca, ninguno\n")]
+        [InlineData("BRIVETRO 5", "_______________________ CARGAS _______________________\n", "__________________________________________\n")]
+        [InlineData("ELDA 2", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        [InlineData("ORIHUELA 2", "CARGAS DE LA FINCA\n", "ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO\n")]
+        [InlineData("VINAROZ", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        public void CostasEnEuros_SeLeenHastaEuros(string oficina, string inicioCargas, string finCargas)
+        {
+            string texto =
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "EMBARGO a favor de BANCO EJEMPLO, S.A., en reclamación de 10.000,00 euros de principal y de costas por un importe de tres mil euros, con vencimiento el 1 de enero de 2030. Inscripción: 3ª Tomo: 1.100 Libro: 300 Folio: 12 Fecha: 20/04/2020\n" +
+                finCargas;
+
+            Assert.Equal("un importe de tres mil euros", Assert.Single(Procesar(texto).Cargas).Costas);
+        }
+
+        [Fact]
+        public void NotarioAsientosYFechas_DeParsersPropios()
+        {
+            // MADRID 20: the owners' notary comes back without the "; " separator.
+            NotaSimple madrid = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nMADRID 20\n" +
+                "TITULARES\nDon JUAN GARCIA LOPEZ, con DNI 12345678Z, por compra ante el notario Don Luis Gomez Sanz, el 3 de mayo de 2010.\n" +
+                "CARGAS DE LA FINCA\nNo hay cargas registradas\n");
+            Assert.Equal("Luis Gomez Sanz", madrid.Titularidad.Notario);
+
+            // TORRENT 2: the pending entries are joined on one line.
+            NotaSimple torrent = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTORRENT 2\n" +
+                "ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO\nAsiento 12 del Diario 30,\npresentado el 2 de enero de 2025.\n--- FIN DE LA NOTA SIMPLE ---\n");
+            Assert.Equal("Asiento 12 del Diario 30, presentado el 2 de enero de 2025.", torrent.AsientosPendientesDiario);
+
+            // SANT CUGAT DEL VALLES 1: a date narrowed from "entre ellas el ... y" is added to those before it.
+            NotaSimple santCugat = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nSANT CUGAT DEL VALLES 1\n" +
+                "TITULARES ACTUALES\nNombre: PUIG SOLER JORDI\nFecha del Título: 12/03/2010\n" +
+                "Nombre: PUIG SOLER MARTA\nFecha del Título: varias escrituras, entre ellas el 5/06/2015 y otra\n" +
+                "RESUMEN DE CARGAS\n");
+            Assert.Equal("12/03/2010; 5/06/2015", santCugat.Titularidad.Fecha.Trim());
+        }
     }
 }

@@ -165,9 +165,8 @@ namespace Shared.Utiles.Brivetro
 
                 //Sacamos a parte, para que coincida en Brivetro/SelreZa.
                 string sNombreSinPrefijo = pValue.Fichero.ToString().Replace(" ", "-");
-                // This replaces the result of the line above, so spaces are removed, not turned
-                // into '-'. The class "a-zA-Z0-9--" keeps letters, digits and '-'.
-                sNombreSinPrefijo = System.Text.RegularExpressions.Regex.Replace(pValue.Fichero.ToString(), "[^a-zA-Z0-9--]", "");
+                // The class "a-zA-Z0-9--" keeps letters, digits and '-'.
+                sNombreSinPrefijo = System.Text.RegularExpressions.Regex.Replace(sNombreSinPrefijo, "[^a-zA-Z0-9--]", "");
 
                 string nom_fich = string.Format("{0}-{1}", pValue.Carpeta, sNombreSinPrefijo);
                 // The folder-and-file name field is exactly 80 wide; longer names are cut at 80.

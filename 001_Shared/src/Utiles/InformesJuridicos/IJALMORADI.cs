@@ -3015,7 +3015,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posicionFinal = 0;
                     if (pText.IndexOf("€", posicion) != -1)
                         posicionFinal = pText.IndexOf("€", posicion) + 1;
-                    else if(posicionFinal == -1)
+                    else if(pText.IndexOf("euros", posicion) != -1)
                     {
                         posicionFinal = pText.IndexOf("euros", posicion);
                         posicionFinal += "euros".Length;

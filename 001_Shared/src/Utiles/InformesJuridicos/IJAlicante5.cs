@@ -3456,7 +3456,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (pText.IndexOf("€", posicion) != -1)
                         posicionFinal = pText.IndexOf("€", posicion) + 1;
 
-                    else if (posicionFinal == -1)
+                    else if (pText.IndexOf("euros", posicion) != -1)
                     {
                         posicionFinal = pText.IndexOf("euros", posicion);
                         posicionFinal = posicionFinal + "euros".Length;

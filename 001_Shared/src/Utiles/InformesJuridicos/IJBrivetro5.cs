@@ -3478,11 +3478,11 @@ namespace Shared.Utiles.InformesJuridicos
                     pos = pText.IndexOf("de costas por");
                     pos = "de costas por".Length + pos;
                     pos2 = 0;
-                    // "€" ends the amount when present. Otherwise pos2 stays 0, and the following
-                    // Substring gives a negative length, which leads to the catch.
+                    // "€" ends the amount when present, else "euros". With neither, pos2 stays 0,
+                    // and the following Substring gives a negative length, which leads to the catch.
                     if (pText.IndexOf("€", pos) != -1)
                         pos2 = pText.IndexOf("€", pos) + 1;
-                    else if (pos2 == -1)
+                    else if (pText.IndexOf("euros", pos) != -1)
                     {
                         pos2 = pText.IndexOf("euros", pos);
                         pos2 += "euros".Length;

@@ -3138,10 +3138,10 @@ namespace Shared.Utiles.InformesJuridicos
                     inicio = pText.IndexOf("de costas por");
                     inicio = "de costas por".Length + inicio;
                     fin = 0;
-                    // fin starts at 0, so the "euros" branch is never taken. Without "€" the slice
+                    // "€" ends the amount, else "euros". With neither, fin stays 0, the slice
                     // length is negative and the error text is returned.
                     if (pText.IndexOf("€", inicio) != -1) fin = pText.IndexOf("€", inicio) + 1;
-                    else if (fin == -1)
+                    else if (pText.IndexOf("euros", inicio) != -1)
                     {
                         fin = pText.IndexOf("euros", inicio);
                         fin += "euros".Length;

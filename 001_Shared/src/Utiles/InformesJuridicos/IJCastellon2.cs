@@ -3528,7 +3528,7 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = 0;
                     if (pText.IndexOf("€", selectEnd) != -1)
                         selectIni = pText.IndexOf("€", selectEnd) + 1;
-                    else if (selectIni == -1)
+                    else if (pText.IndexOf("euros", selectEnd) != -1)
                     {
                         selectIni = pText.IndexOf("euros", selectEnd);
                         selectIni = selectIni + "euros".Length;

@@ -3335,7 +3335,7 @@ namespace Shared.Utiles.InformesJuridicos
                     p1 = 0;
                     if (pText.IndexOf("€", p4) != -1)
                         p1 = pText.IndexOf("€", p4) + 1;
-                    else if (p1 == -1)
+                    else if (pText.IndexOf("euros", p4) != -1)
                     {
                         p1 = pText.IndexOf("euros", p4);
                         p1 = p1 + "euros".Length;

@@ -481,6 +481,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // one already listed is skipped.
                         if (!resultado.Contains(_coincidencia.Value.Trim())) resultado = resultado + _coincidencia.Value.Trim() + "; ";
                     }
+                    resultado = resultado.TrimEnd();
                 }
                 if (resultado.EndsWith(";"))
                     resultado = resultado.Substring(0, resultado.LastIndexOf(";"));

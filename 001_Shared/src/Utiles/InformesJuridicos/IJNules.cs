@@ -3421,11 +3421,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int i = pText.IndexOf("de costas por");
                     i = "de costas por".Length + i;
                     int y = 0;
-                    // y starts at 0, so the "euros" branch (y == -1) is never used. Without "€"
-                    // the length is negative and the catch returns the error text.
+                    // "€" ends the amount, else "euros". With neither, y stays 0, the length
+                    // is negative and the catch returns the error text.
                     if (pText.IndexOf("€", i) != -1)
                         y = pText.IndexOf("€", i) + 1;
-                    else if (y == -1) {
+                    else if (pText.IndexOf("euros", i) != -1) {
                         y = pText.IndexOf("euros", i);
                         y += "euros".Length;
                     }

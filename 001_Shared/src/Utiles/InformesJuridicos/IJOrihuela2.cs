@@ -2918,7 +2918,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posFin = 0;
                         if (pText.IndexOf("€", posInicio) != -1)
                             posFin = pText.IndexOf("€", posInicio) + 1;
-                        else if (posFin == -1)
+                        else if (pText.IndexOf("euros", posInicio) != -1)
                         {
                             posFin = pText.IndexOf("euros", posInicio);
                             posFin += "euros".Length;

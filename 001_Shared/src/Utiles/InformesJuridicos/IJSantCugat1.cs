@@ -190,10 +190,9 @@ namespace Shared.Utiles.InformesJuridicos
                     if (!fechas.Contains(matchFecha.Value.ToString() + ";"))
                         if (fecha != "")
                         {
-                            // When a match holds a phrase like "ellas el X y", the accumulator is
-                            // replaced rather than appended, so only that narrowed date survives
-                            // and earlier dates are lost.
-                            fechas = fecha + ";";
+                            // When a match holds a phrase like "ellas el X y", only that narrowed
+                            // date is appended.
+                            fechas += fecha + ";";
                         }
                         else
                         {

@@ -3739,7 +3739,7 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = 0;
                     if (pText.IndexOf("€", inicio) != -1)
                         fin = pText.IndexOf("€", inicio) + 1;
-                    else if (fin == -1)
+                    else if (pText.IndexOf("euros", inicio) != -1)
                     {
                         fin = pText.IndexOf("euros", inicio);
                         fin += "euros".Length;

@@ -4538,9 +4538,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (pText.IndexOf("ADVERTENCIA:", intPosicionBloque) != -1) strBloqueCargas = pText.Substring(intPosicionBloque, pText.IndexOf("ADVERTENCIA:", intPosicionBloque) - intPosicionBloque);
                         else if (pText.IndexOf("AVISO:", intPosicionBloque) != -1) strBloqueCargas = pText.Substring(intPosicionBloque, pText.IndexOf("AVISO:", intPosicionBloque) - intPosicionBloque);
                         if (strBloqueCargas.Trim().Length == 0) strBloqueCargas = SinAsientosPendientes;
-                        // The Replace result is not assigned, so strBloqueCargas keeps its
-                        // newlines.
-                        strBloqueCargas.Replace("\n", " ");
+                        strBloqueCargas = strBloqueCargas.Replace("\n", " ");
                     }
                     else
                     {

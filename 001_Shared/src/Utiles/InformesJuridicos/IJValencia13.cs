@@ -3733,10 +3733,10 @@ namespace Shared.Utiles.InformesJuridicos
                     var indexIni = pText.IndexOf("de costas por");
                     indexIni = "de costas por".Length + indexIni;
                     var indexFin = 0;
-                    // Here indexFin is 0, so the "euros" fallback is never reached. Without "€"
+                    // "€" ends the amount, else "euros". With neither, indexFin stays 0 and
                     // the Substring has a negative length and throws.
                     if (pText.IndexOf("€", indexIni) != -1) indexFin = pText.IndexOf("€", indexIni) + 1;
-                    else if (indexFin == -1)
+                    else if (pText.IndexOf("euros", indexIni) != -1)
                     {
                         indexFin = pText.IndexOf("euros", indexIni);
                         indexFin += "euros".Length;

@@ -4009,7 +4009,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                                             intTerm = "de costas por".Length + intTerm;
                                                                             intTerm2 = 0;
                                                                             if (pText.IndexOf("€", intTerm) != -1) intTerm2 = pText.IndexOf("€", intTerm) + 1;
-                                                                            else if (intTerm2 == -1)
+                                                                            else if (pText.IndexOf("euros", intTerm) != -1)
                                                                             {
                                                                                 intTerm2 = pText.IndexOf("euros", intTerm);
                                                                                 intTerm2 += "euros".Length;

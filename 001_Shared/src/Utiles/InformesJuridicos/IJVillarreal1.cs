@@ -3979,7 +3979,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                                     num2 = 0;
                                                                     if (pText.IndexOf("€", num) != -1)
                                                                         num2 = pText.IndexOf("€", num) + 1;
-                                                                    else if (num2 == -1)
+                                                                    else if (pText.IndexOf("euros", num) != -1)
                                                                     {
                                                                         num2 = pText.IndexOf("euros", num);
                                                                         num2 += "euros".Length;

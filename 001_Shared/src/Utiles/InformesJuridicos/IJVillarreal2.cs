@@ -3835,11 +3835,11 @@ namespace Shared.Utiles.InformesJuridicos
                     inicio = pText.IndexOf("de costas por");
                     inicio = "de costas por".Length + inicio;
                     fin = 0;
-                    // fin starts at 0, so the "euros" branch below is never taken. Without "€",
+                    // "€" ends the amount, else "euros". With neither, fin stays 0 and
                     // Substring gets a negative length and throws.
                     if (pText.IndexOf("€", inicio) != -1)
                         fin = pText.IndexOf("€", inicio) + 1;
-                    else if (fin == -1)
+                    else if (pText.IndexOf("euros", inicio) != -1)
                     {
                         fin = pText.IndexOf("euros", inicio);
                         fin += "euros".Length;

@@ -3654,7 +3654,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A euro sign ends the amount when present.
                     if (text1.IndexOf("€", p3) != -1)
                         p1 = text1.IndexOf("€", p3) + 1;
-                    else if (p1 == -1)
+                    else if (text1.IndexOf("euros", p3) != -1)
                     {
                         p1 = text1.IndexOf("euros", p3);
                         p1 = p1 + "euros".Length;
