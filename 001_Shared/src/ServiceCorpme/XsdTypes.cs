@@ -1,8 +1,9 @@
 #pragma warning disable 1591
 
 // XSD types of the CORPME messages that the classes of this folder use and that were missing.
-// Only what the callers use: the classes hold no members nobody reads, the enums hold the
-// schema's codes (XmlEnum gives the text written).
+// Only what the callers use: the empty classes hold no members nobody reads, FicheroTypeContenido
+// carries the file a FicheroType presents, the enums hold the schema's codes (XmlEnum gives the
+// text written).
 namespace ServiceCorpme {
 
     /// <summary>Message type of CORPME-eDoc (attribute Tipo_Mensaje).</summary>
@@ -80,7 +81,58 @@ namespace ServiceCorpme {
     public class DocumentoTypeFirma_Electronica {
     }
 
+    /// <summary>Content of a file entry: the file's bytes, or its hash, written as base64 text.</summary>
     public class FicheroTypeContenido {
+
+        private FicheroTypeContenidoTipo_Contenido tipo_ContenidoField;
+
+        private FicheroTypeContenidoAlgoritmo_Hash algoritmo_HashField;
+
+        private bool algoritmo_HashFieldSpecified;
+
+        private byte[] valueField;
+
+        /// <remarks>No Specified flag: always written, FICHERO_COMPLETO when never set.</remarks>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public FicheroTypeContenidoTipo_Contenido Tipo_Contenido {
+            get {
+                return this.tipo_ContenidoField;
+            }
+            set {
+                this.tipo_ContenidoField = value;
+            }
+        }
+
+        /// <remarks>Written only when Algoritmo_HashSpecified is true.</remarks>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public FicheroTypeContenidoAlgoritmo_Hash Algoritmo_Hash {
+            get {
+                return this.algoritmo_HashField;
+            }
+            set {
+                this.algoritmo_HashField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool Algoritmo_HashSpecified {
+            get {
+                return this.algoritmo_HashFieldSpecified;
+            }
+            set {
+                this.algoritmo_HashFieldSpecified = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlTextAttribute(DataType = "base64Binary")]
+        public byte[] Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
     }
 
     public class FicheroTypeFirma {

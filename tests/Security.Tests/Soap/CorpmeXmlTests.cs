@@ -55,7 +55,14 @@ namespace Security.Tests.Soap
                 Documentos = new CorpmeeDocDocumentos
                 {
                     Numero_Documentos = "1",
-                    Documento = new[] { new DocumentoType { Tipo_Documento = "ESC", Descripcion = "Escritura" } },
+                    Documento = new[] { new DocumentoType { Tipo_Documento = "ESC", Descripcion = "Escritura",
+                        Ficheros = new DocumentoTypeFicheros { Fichero = new[] { new DocumentoTypeFicherosFichero { Contenido = new FicheroTypeContenido
+                        {
+                            Tipo_Contenido = FicheroTypeContenidoTipo_Contenido.HASH_FICHERO,
+                            Algoritmo_Hash = FicheroTypeContenidoAlgoritmo_Hash.SHA512,
+                            Algoritmo_HashSpecified = true,
+                            Value = new byte[] { 1, 2, 250 },
+                        } } } } } },
                 },
             };
 
@@ -65,6 +72,10 @@ namespace Security.Tests.Soap
             Assert.Equal("M", (string)root.Attribute("Tipo_Registro"));
             Assert.Equal("2", (string)root.Attribute("Tipo_Mensaje"));
             Assert.Null(root.Element("Datos_PRIVADO"));
+            XElement contenido = root.Descendants("Contenido").Single();
+            Assert.Equal("HASH_FICHERO", (string)contenido.Attribute("Tipo_Contenido"));
+            Assert.Equal("SHA512", (string)contenido.Attribute("Algoritmo_Hash"));
+            Assert.Equal("AQL6", contenido.Value);
 
             CorpmeeDocRec back = Read<enviarRequest>(xml).eDoc;
             Assert.Equal("T-0001", back.Id_Tramite);
@@ -74,6 +85,11 @@ namespace Security.Tests.Soap
             Assert.Equal(Datos_REGISTROIdenDocumentoNotarialMotivo_Cierre_Tramite.Caducidad, back.Datos_REGISTRO.IdenDocumentoNotarial.Motivo_Cierre_Tramite);
             Assert.Equal("N12", back.Datos_REGISTRO.IdenDocumentoNotarial.Codigo_Notaria);
             Assert.Equal("Escritura", back.Documentos.Documento.Single().Descripcion);
+            FicheroTypeContenido contenidoBack = back.Documentos.Documento.Single().Ficheros.Fichero.Single().Contenido;
+            Assert.Equal(FicheroTypeContenidoTipo_Contenido.HASH_FICHERO, contenidoBack.Tipo_Contenido);
+            Assert.Equal(FicheroTypeContenidoAlgoritmo_Hash.SHA512, contenidoBack.Algoritmo_Hash);
+            Assert.True(contenidoBack.Algoritmo_HashSpecified);
+            Assert.Equal(new byte[] { 1, 2, 250 }, contenidoBack.Value);
 
             XDocument alone = XDocument.Parse(Write(message));
             Assert.Equal("CORPME-eDoc", alone.Root.Name.LocalName);
