@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-// GVA tax-file (xmlFICHEROMODELO) schema types that its classes use and that were missing;
+// GVA tax-file (xmlFICHEROMODELO) schema types that its classes use;
 // only what they use, in the pattern of the HECHO_IMPONIBLEType* files (RESULTADOType and
 // REGISTRO_SALIDAType stand in BusinessLogic/Soa/Impuestos/GVA/AbstractServicioImpuestoModels.cs).
 

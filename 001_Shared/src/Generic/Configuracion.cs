@@ -1,7 +1,7 @@
 namespace Generic
 {
     /// <summary>Settings the host sets at start-up and the models read.</summary>
-    public static partial class Configuracion
+    public static class Configuracion
     {
         /// <summary>Database environment the host runs against.</summary>
         public static Tipos.TipoEntornoBD EntornoBD { get; set; }
@@ -13,7 +13,7 @@ namespace Generic
 
     /// <summary>Marks a class compiled only when the named symbol is defined.</summary>
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true)]
-    public partial class ClaseAtributoCompilacionCondicional : System.Attribute
+    public class ClaseAtributoCompilacionCondicional : System.Attribute
     {
         public ClaseAtributoCompilacionCondicional(string simbolo)
         {

@@ -5,32 +5,32 @@ namespace Generic.ExceptionFault
     // WCF fault types named by the service contracts' [FaultContract(typeof(...))].
 
     [DataContract]
-    public partial class GenericFaultException
+    public class GenericFaultException
     {
     }
 
     [DataContract]
-    public partial class PermissionNotFoundException
+    public class PermissionNotFoundException
     {
     }
 
     [DataContract]
-    public partial class TimeOutException
+    public class TimeOutException
     {
     }
 
     [DataContract]
-    public partial class TooManyResultsException
+    public class TooManyResultsException
     {
     }
 
     [DataContract]
-    public partial class UndefinedDataFaultException
+    public class UndefinedDataFaultException
     {
     }
 
     [DataContract]
-    public partial class ServerUnavailableFaultException
+    public class ServerUnavailableFaultException
     {
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Serialization;
 
@@ -12,7 +13,7 @@ namespace Generic.ModeledBusiness
     /// </summary>
     [Serializable]
     [DataContract]
-    public partial class Field : IComparable
+    public class Field : IComparable
     {
         private object _Value;
         private string _DbFieldName;
@@ -22,6 +23,9 @@ namespace Generic.ModeledBusiness
         private bool _SelectInQuery = true;
         private AggregateFunctionType _AggregateFunction = AggregateFunctionType.NONE;
         private int _FilterOrder;
+        private List<object> _Values = new List<object>();
+        private object _ValueFrom;
+        private object _ValueTo;
 
         public Field()
         {
@@ -127,6 +131,30 @@ namespace Generic.ModeledBusiness
             set { _FilterOrder = value; }
         }
 
+        /// <summary>Values a filter field accepts (any of them), as the exports' filters add them.</summary>
+        [DataMember]
+        public List<object> Values
+        {
+            get { return _Values ?? (_Values = new List<object>()); }
+            set { _Values = value; }
+        }
+
+        /// <summary>Lower bound of a range filter (null when open).</summary>
+        [DataMember]
+        public object ValueFrom
+        {
+            get { return _ValueFrom; }
+            set { _ValueFrom = value; }
+        }
+
+        /// <summary>Upper bound of a range filter (null when open).</summary>
+        [DataMember]
+        public object ValueTo
+        {
+            get { return _ValueTo; }
+            set { _ValueTo = value; }
+        }
+
         /// <summary>Orders fields by their values (OrderBy over a Field key).</summary>
         public int CompareTo(object obj)
         {
@@ -146,5 +174,16 @@ namespace Generic.ModeledBusiness
     {
         NONE,
         MAX,
+    }
+
+    /// <summary>
+    /// Kind of change an audit row records (Comun.Auditoria's TipoAuditoria is typed with it); its
+    /// stored code is the member's position (Insert 0, Update 1, Delete 2).
+    /// </summary>
+    public enum AuditType
+    {
+        Insert,
+        Update,
+        Delete,
     }
 }

@@ -6,7 +6,7 @@ namespace Generic.ModeledBusiness
     /// <summary>A file attached to an entity (document services).</summary>
     [Serializable]
     [DataContract]
-    public partial class GenericFileModel : GenericModel
+    public class GenericFileModel : GenericModel
     {
         public GenericFileModel()
         {

@@ -15,7 +15,7 @@ namespace Generic.ModeledBusiness
     /// </summary>
     [Serializable]
     [DataContract]
-    public partial class GenericModel
+    public class GenericModel
     {
         private List<Relation> _RelationList = new List<Relation>();
         private bool _Auditar;

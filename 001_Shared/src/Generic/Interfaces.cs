@@ -4,19 +4,19 @@ using Generic.ModeledBusiness;
 namespace Generic.Interfaces
 {
     /// <summary>Marks the entities that carry documentation.</summary>
-    public partial interface IDocumentacion
+    public interface IDocumentacion
     {
     }
 
     /// <summary>A model valid between two dates.</summary>
-    public partial interface IVigenciaModel
+    public interface IVigenciaModel
     {
         DateTime FechaVigenciaDesde { get; }
         DateTime FechaVigenciaHasta { get; }
     }
 
     /// <summary>A request filtering by a validity range.</summary>
-    public partial interface IVigenciaRequest
+    public interface IVigenciaRequest
     {
         Field FechaVigenciaDesde { get; }
         Field FechaVigenciaHasta { get; }

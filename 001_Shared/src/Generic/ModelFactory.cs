@@ -6,7 +6,7 @@ namespace Generic.ModeledBusiness
     /// <summary>
     /// Hands out one shared instance per key, created from the given type on first request.
     /// </summary>
-    public static partial class ModelFactory
+    public static class ModelFactory
     {
         private static readonly ConcurrentDictionary<string, object> _Models = new ConcurrentDictionary<string, object>();
 

@@ -4,7 +4,7 @@ namespace Generic.ModeledBusiness
 {
     /// <summary>Column of a query's DataTable that fills the marked property.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-    public partial class DataTableColumnAssignationAttribute : Attribute
+    public class DataTableColumnAssignationAttribute : Attribute
     {
         private readonly string _ColumnName;
 
@@ -21,13 +21,13 @@ namespace Generic.ModeledBusiness
 
     /// <summary>Marks a property that holds a branch (child entity or list) of the model.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-    public partial class IsBranchPropertyAttribute : Attribute
+    public class IsBranchPropertyAttribute : Attribute
     {
     }
 
     /// <summary>Marks personal data to be anonymized.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-    public partial class AnonymizeAttribute : Attribute
+    public class AnonymizeAttribute : Attribute
     {
     }
 }

@@ -7,7 +7,7 @@ namespace Generic.ModeledBusiness
     /// <summary>One join condition: left column = right column.</summary>
     [Serializable]
     [DataContract]
-    public partial class Condition
+    public class Condition
     {
         private string _FieldLeft;
         private string _FieldRight;
@@ -36,7 +36,7 @@ namespace Generic.ModeledBusiness
     /// <summary>A join from one table (left) to another (right) on a list of conditions.</summary>
     [Serializable]
     [DataContract]
-    public partial class Relation
+    public class Relation
     {
         private string _TableLeft;
         private string _TableRight;

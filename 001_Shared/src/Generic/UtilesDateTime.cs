@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Generic.Utiles
 {
     /// <summary>Deadlines counted in calendar or working days.</summary>
-    public static partial class UtilesDateTime
+    public static class UtilesDateTime
     {
         /// <summary>
         /// Adds pPlazo days to pFecha. pTipoPlazo is a TipoPlazoGSP value: 0 natural days, 1 working

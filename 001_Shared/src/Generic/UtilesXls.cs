@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace Generic.Utiles
 {
     /// <summary>Excel export helpers: column letters, cell styles, export configuration.</summary>
-    public partial class UtilesXls
+    public class UtilesXls
     {
         /// <summary>Excel column names in order: A ... Z, AA ... ZZ.</summary>
         public static readonly string[] NombresDeColumna = CrearNombresDeColumna();
@@ -35,7 +35,7 @@ namespace Generic.Utiles
         /// <summary>Style of a column header.</summary>
         [Serializable]
         [DataContract]
-        public partial class XLSStyle
+        public class XLSStyle
         {
             /// <summary>Wrap the text inside the cell.</summary>
             [DataMember]
@@ -51,13 +51,13 @@ namespace Generic.Utiles
         /// <summary>Configuration of an export sent to the Excel service.</summary>
         [Serializable]
         [DataContract]
-        public partial class ConfigExport
+        public class ConfigExport
         {
         }
 
         /// <summary>Exports the marked property as a column with this header and format.</summary>
         [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-        public partial class ExportXLSAttribute : Attribute
+        public class ExportXLSAttribute : Attribute
         {
             public ExportXLSAttribute(string header, XLSStyleEnum style = XLSStyleEnum.normal)
             {

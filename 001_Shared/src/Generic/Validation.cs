@@ -9,14 +9,14 @@ namespace Generic.Validation
     /// (IniBlockValidator ... EndBlockValidator).
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class RequiredFieldValidatorAttribute : Attribute
+    public class RequiredFieldValidatorAttribute : Attribute
     {
         public RequiredFieldValidatorAttribute(int order = 0) { Order = order; }
         public int Order { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class StringLengthValidatorAttribute : Attribute
+    public class StringLengthValidatorAttribute : Attribute
     {
         public StringLengthValidatorAttribute(int maximumLength) : this(0, maximumLength) { }
         public StringLengthValidatorAttribute(int order, int maximumLength) { Order = order; MaximumLength = maximumLength; }
@@ -25,21 +25,21 @@ namespace Generic.Validation
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class IsNumericValidatorAttribute : Attribute
+    public class IsNumericValidatorAttribute : Attribute
     {
         public IsNumericValidatorAttribute(int order = 0) { Order = order; }
         public int Order { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class DateFormatValidatorAttribute : Attribute
+    public class DateFormatValidatorAttribute : Attribute
     {
         public DateFormatValidatorAttribute(int order = 0) { Order = order; }
         public int Order { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class RangeValidatorAttribute : Attribute
+    public class RangeValidatorAttribute : Attribute
     {
         public RangeValidatorAttribute(int minimum, int maximum) { Minimum = minimum; Maximum = maximum; }
         public int Minimum { get; private set; }
@@ -47,32 +47,32 @@ namespace Generic.Validation
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class EmailValidatorAttribute : Attribute
+    public class EmailValidatorAttribute : Attribute
     {
         public EmailValidatorAttribute(int order = 0) { Order = order; }
         public int Order { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class AccountValidatorAttribute : Attribute
+    public class AccountValidatorAttribute : Attribute
     {
         public AccountValidatorAttribute(int order = 0) { Order = order; }
         public int Order { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class NIFCIFValidatorAttribute : Attribute
+    public class NIFCIFValidatorAttribute : Attribute
     {
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class IBANValidatorAttribute : Attribute
+    public class IBANValidatorAttribute : Attribute
     {
     }
 
     /// <summary>Opens a block of validators composed by a ComposeValidator.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class IniBlockValidatorAttribute : Attribute
+    public class IniBlockValidatorAttribute : Attribute
     {
         public IniBlockValidatorAttribute(int order) { Order = order; }
         public int Order { get; private set; }
@@ -80,7 +80,7 @@ namespace Generic.Validation
 
     /// <summary>Closes a block opened by IniBlockValidator.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class EndBlockValidatorAttribute : Attribute
+    public class EndBlockValidatorAttribute : Attribute
     {
         public EndBlockValidatorAttribute(int order) { Order = order; }
         public int Order { get; private set; }
@@ -88,7 +88,7 @@ namespace Generic.Validation
 
     /// <summary>How the validators around it in a block combine.</summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public partial class ComposeValidatorAttribute : Attribute
+    public class ComposeValidatorAttribute : Attribute
     {
         public ComposeValidatorAttribute(int order, ValidationCompositionType compositionType = ValidationCompositionType.And)
         {
@@ -110,7 +110,7 @@ namespace Generic.Validation
     /// <summary>One validation error: its message and the member it comes from.</summary>
     [Serializable]
     [DataContract]
-    public partial class ValidationResult
+    public class ValidationResult
     {
         [DataMember]
         public string Message { get; set; }
@@ -121,7 +121,7 @@ namespace Generic.Validation
 
     /// <summary>WCF fault for validation errors.</summary>
     [DataContract]
-    public partial class ValidationFaultException
+    public class ValidationFaultException
     {
     }
 }

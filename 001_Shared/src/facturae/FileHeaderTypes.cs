@@ -4,7 +4,7 @@ namespace facturae
     using System.CodeDom.Compiler;
     using System.Xml.Serialization;
 
-    // Facturae 3.2.2 schema types that FileHeaderType uses and that were missing; only what it uses.
+    // Facturae 3.2.2 schema types that FileHeaderType uses; only what it uses.
 
     /// <summary>
     /// The schema version written in FileHeader/SchemaVersion; FileHeaderType starts at Item322.

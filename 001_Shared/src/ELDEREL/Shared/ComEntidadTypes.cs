@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 // CommEntityWS schema types (http://CommEntityWS/types) that the CommEntityWSPort contract and the
-// ComEntidad*ContainerRequestType files use and that were missing. Only what they use: the
+// ComEntidad*ContainerRequestType files use. Only what they use: the
 // request headers carry the operation id and message type (MessageType), the response header
 // adds the return code (ReturnCodeType) and incident (TipoIncidenciaType) the contract file
 // declares; the other member types hold nothing their callers read.

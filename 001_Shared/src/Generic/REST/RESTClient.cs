@@ -14,7 +14,7 @@ namespace Generic.REST
     /// Client of one service of a REST API: the service path (with its query) is resolved against
     /// the base address. Objects travel as JSON; answers are read as a JSON array of T or a single T.
     /// </summary>
-    public partial class RESTClient<T>
+    public class RESTClient<T>
     {
         private readonly Uri mServiceUri;
 

@@ -2,7 +2,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace Generic.Utiles
 {
-    public static partial class UtilesCertificado
+    public static class UtilesCertificado
     {
         /// <summary>
         /// Certificates of the store that match the value; with validOnly only those whose chain is

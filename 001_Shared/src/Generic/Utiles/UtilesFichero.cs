@@ -2,7 +2,7 @@ using System.IO;
 
 namespace Generic.Utiles
 {
-    public static partial class UtilesFichero
+    public static class UtilesFichero
     {
         /// <summary>Whole content of the file, opened with the given access.</summary>
         public static byte[] FileToByte(string path, FileAccess access)

@@ -4,7 +4,7 @@ namespace Generic.Utiles
     /// Connection settings of a WinSCP session (FTP, FTPS or SFTP). The site presets in
     /// Shared.Utiles.FTP only configure it; nothing in the repository opens a session.
     /// </summary>
-    public partial class WinSCPClient
+    public class WinSCPClient
     {
         private readonly string mUser;
         private readonly string mPassword;

@@ -13,7 +13,7 @@ namespace Generic.WCF
     /// factory carries the client certificate, the service certificate and the user name and password,
     /// and the binding's security decides which of them travel.
     /// </summary>
-    public partial class ChannelProxy<T>
+    public class ChannelProxy<T>
     {
         private ChannelFactory<T> mFactory;
         private T mChannel;

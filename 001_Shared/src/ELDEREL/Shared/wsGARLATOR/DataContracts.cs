@@ -1,6 +1,6 @@
 namespace ELDEREL.Shared.wsGARLATOR {
     
-    // Data contracts of the GARLATOR service that the In/Out classes use and that were missing.
+    // Data contracts of the GARLATOR service that the In/Out classes use.
     // Only what they use: the *DescSV types are code + description like NumericDescSV; the item
     // classes carry no member anything here reads (the service's extra data stays in
     // ExtensionData); the *Options enums hold the service's codes.

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 // XSD types of the CORPME-eDoc message (presentation at the registry) that the classes of this
-// folder name and nobody declared. The element types shared with the CORPME service (signature,
+// folder name. The element types shared with the CORPME service (signature,
 // document, property, movable property and company blocks) are ServiceCorpme's; these are the
 // ones of this message's own schema.
 namespace Shared.BusinessLogic.Nacional.Tramitaciones.PresentacionRegistro {

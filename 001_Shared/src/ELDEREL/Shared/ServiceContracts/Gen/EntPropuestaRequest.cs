@@ -4,9 +4,9 @@ using System.Runtime.Serialization;
 namespace ELDEREL.Shared.ServiceContracts.Gen
 {
     /// <summary>
-    /// Request (values and filter) of IServicePropuesta; the repository held its model
-    /// (Shared.BusinessLogic.Gen.EntPropuestaModel) but not this class. Nothing reads a field of it,
-    /// so it carries only what GenericModel gives every request.
+    /// Request (values and filter) of IServicePropuesta, whose model is
+    /// Shared.BusinessLogic.Gen.EntPropuestaModel. Nothing reads a field of it, so it carries
+    /// only what GenericModel gives every request.
     /// </summary>
     [DataContract]
     [Serializable]

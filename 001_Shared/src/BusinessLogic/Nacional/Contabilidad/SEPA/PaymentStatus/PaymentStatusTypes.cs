@@ -1,6 +1,6 @@
 // Classes of the ISO 20022 schema pain.002.001.05 (payment status report) that the types in
-// OriginalTransactionReference16.cs name and nobody declared, as xsd.exe writes them, with the
-// elements that identify the amount, parties, accounts and status.
+// OriginalTransactionReference16.cs name, as xsd.exe writes them, with the elements that
+// identify the amount, parties, accounts and status.
 using System.Xml.Serialization;
 
 namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.PaymentStatus

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-// Types the classes of this folder use and that were missing; only what the callers use.
+// Types the classes of this folder use; only what the callers use.
 namespace ELDEREL.Shared.BusinessLogic.Soa.ServicesCorpme {
 
     /// <summary>Sending-entity kind in DatosCabecera.Tipo_Entidad (XmlEnum gives the code written).</summary>
