@@ -8,7 +8,7 @@ namespace Shared.Utiles
 {
     public static class UtilesCRM
     {
-        // The "CRMBaseAddress" setting points the client at another CRM (a test's stand-in).
+        // A non-empty "CRMBaseAddress" setting replaces the default CRM address.
         private static string URL { get { string vUrl = Configuracion.GetItemValue("CRMBaseAddress"); return vUrl.Length > 0 ? vUrl : "http://crm.example"; } }
 
         private const string ServiceSendSMS = "index.php?entryPoint=restapi&action=createSms";

@@ -9,7 +9,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// <summary>
         /// Returns the variable income of this service group for one property case. Tariffs are
         /// filtered by date, days and client, then matched through steps that go from all property
-        /// fields down to TipoFinca alone and finally to tariffs with no TipoFinca.
+        /// fields down to CodigoTipoFinca alone and finally to tariffs with no CodigoTipoFinca.
         /// IngresoDiferencial may then be subtracted. Apart from fechaVigencia and numeroDias,
         /// which act as upper bounds, every argument is compared by exact equality.
         /// </summary>
@@ -121,7 +121,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                     {
                                         // IncentivoDesde, CodigoSituacionPosesoria, EntregaLlaveJuzgado
                                         // and SitOcupacionalVacia are dropped. A tariff matches here on
-                                        // TipoFinca, CapitalProvincia and Promocion only.
+                                        // CodigoTipoFinca, CapitalProvincia and Promocion only.
                                         temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca
                                                                     && it.CapitalProvincia == capitalProvincia
                                                                     && it.Promocion == promocion
@@ -130,7 +130,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                             result = temp.Ingreso;
                                         else
                                         {
-                                            // Promocion is dropped as well, so only TipoFinca and
+                                            // Promocion is dropped as well, so only CodigoTipoFinca and
                                             // CapitalProvincia must agree.
                                             temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca
                                                                         && it.CapitalProvincia == capitalProvincia
@@ -146,7 +146,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                                     result = temp.Ingreso;
                                                 else
                                                 {
-                                                    // Only TipoFinca must agree. Any CapitalProvincia,
+                                                    // Only CodigoTipoFinca must agree. Any CapitalProvincia,
                                                     // Promocion and occupancy values on the tariff are
                                                     // accepted.
                                                     temp = listaTarifas.Where((it) => (it.CodigoTipoFinca == tipoFinca
@@ -821,7 +821,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                                                                                                                                                                                                                                                                                                                                                                                                                                                     result = temp.Ingreso;
                                                                                                                                                                                                                                                                                                                                                                                                                                                 else
                                                                                                                                                                                                                                                                                                                                                                                                                                                 {
-                                                                                                                                                                                                                                                                                                                                                                                                                                                    // This is the last resort: tariffs with no TipoFinca
+                                                                                                                                                                                                                                                                                                                                                                                                                                                    // This is the last resort: tariffs with no CodigoTipoFinca
                                                                                                                                                                                                                                                                                                                                                                                                                                                     // at all, taken whatever tipoFinca was passed. No
                                                                                                                                                                                                                                                                                                                                                                                                                                                     // other field is checked. If nothing matches here,
                                                                                                                                                                                                                                                                                                                                                                                                                                                     // result stays 0 and the differential below can

@@ -57,7 +57,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 
                         if (calendarioFestivo != null && calendarioFestivo.Any())
                         {
-                            // Only calendar entries with CodigoTipoDia 1 count as holidays. They
+                            // Every calendar entry that carries a date counts as a holiday. They
                             // are keyed by month and day with no year, so a holiday on 6 Jan
                             // matches 6 Jan of every year.
                             listaCalendariosFestivos = calendarioFestivo.Where(cal => cal.EsFestivo(cal.Fecha))

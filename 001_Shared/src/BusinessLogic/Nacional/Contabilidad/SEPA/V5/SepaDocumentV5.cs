@@ -101,7 +101,6 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V5
                             // This assigns into the existing InitgPty, so it relies on the
                             // generated GroupHeader48 already creating that object; the other
                             // branch creates it explicitly.
-                            this.mDocumentoSepa.CstmrCdtTrfInitn.GrpHdr.InitgPty = new PartyIdentification43();
                             this.mDocumentoSepa.CstmrCdtTrfInitn.GrpHdr.InitgPty.Id = new Party11Choice();
                             this.mDocumentoSepa.CstmrCdtTrfInitn.GrpHdr.InitgPty.Id.Item = identificadorOrdenanteParteIniciadora;
                             break;
@@ -193,7 +192,6 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V5
                     // Assigns into PstlAdr without creating it, so this relies on
                     // PartyIdentification43 initialising it. The country is always fixed to ES,
                     // whatever the payer data says.
-                    this.mDocumentoSepa.CstmrCdtTrfInitn.PmtInf[informacionPagoIndex].Dbtr.PstlAdr = new PostalAddress6();
                     this.mDocumentoSepa.CstmrCdtTrfInitn.PmtInf[informacionPagoIndex].Dbtr.PstlAdr.Ctry = "ES";
 
                     //Ordenante - FIN

@@ -28,6 +28,11 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V5.PaymentInitiation
     [XmlType(Namespace = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.05")]
     public class GroupHeader48
     {
+        public GroupHeader48()
+        {
+            this.InitgPty = new PartyIdentification43();
+        }
+
         public string MsgId { get; set; }
 
         public System.DateTime CreDtTm { get; set; }
@@ -126,6 +131,11 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V5.PaymentInitiation
     [XmlType(Namespace = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.05")]
     public class PartyIdentification43
     {
+        public PartyIdentification43()
+        {
+            this.PstlAdr = new PostalAddress6();
+        }
+
         public string Nm { get; set; }
 
         public PostalAddress6 PstlAdr { get; set; }
