@@ -1,9 +1,8 @@
 #pragma warning disable 1591
 
-// XSD types of the CORPME messages that the classes of this folder use and that were missing.
-// Only what the callers use: the empty classes hold no members nobody reads, FicheroTypeContenido
-// carries the file a FicheroType presents, the enums hold the schema's codes (XmlEnum gives the
-// text written).
+// XSD types of the CORPME messages that the classes of this folder use, with only what the
+// callers use: FicheroTypeContenido carries the file a FicheroType presents, the other classes
+// hold no members, the enums hold the schema's codes (XmlEnum gives the text written).
 namespace ServiceCorpme {
 
     /// <summary>Message type of CORPME-eDoc (attribute Tipo_Mensaje).</summary>

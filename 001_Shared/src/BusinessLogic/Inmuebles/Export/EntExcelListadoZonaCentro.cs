@@ -6,8 +6,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export
 {
     /// <summary>
     /// Export of open repossession cases for the central-region provinces. It covers many client
-    /// origins and service groups, with one set of columns per case (gestión) attached to each
-    /// property row.
+    /// origins and service groups, with one row per case (gestión) that repeats the property's
+    /// columns.
     /// </summary>
     public class EntExcelListadoZonaCentro : Base.ExportacionInmueblesBase
     {
