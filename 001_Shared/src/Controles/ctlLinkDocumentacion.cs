@@ -62,7 +62,7 @@ namespace Shared.Controles
                 lbl.Visible = true;
 
                 // The last query value is always the constant 4.
-                textoLink = String.Format("www.docs-portal.example/esp/download_doc.asp?hdnFVIDELEGA={0}&hdnFVIEXPEID={1}&hdnFVICODINT={2}&hdnCARCODINT={3}",eDoc.Delegacion.Value.ToString(), _CodigoExpediente, eDoc.CodigoFichero.Value, 4);
+                textoLink = String.Format("www.docs-portal.example/esp/download_doc.asp?hdnFVIDELEGA={0}&hdnFVIEXPEID={1}&hdnFVICODINT={2}&hdnCARCODINT={3}",eDoc.Delegacion.Value.ToString(), _CodigoExpediente, eDoc.CodigoFichero, 4);
                 // The whole text is the link, and its LinkData holds the download URL.
                 lbl.Links.Add(0, lbl.Text.Length,   textoLink); 
                 lbl.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel_LinkClicked);                

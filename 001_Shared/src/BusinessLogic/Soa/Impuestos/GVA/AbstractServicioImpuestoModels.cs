@@ -384,8 +384,10 @@ public class xmlFICHEROIDENTIFICACIONID_COMUNICACION
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+[System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-public partial class RESULTADOType
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class RESULTADOType
 {
 
     private stringRETURNCODE rETURNCODEField;
@@ -449,8 +451,10 @@ public class RESULTADOTypeERRORES {
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+[System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
-public partial class REGISTRO_SALIDAType {
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class REGISTRO_SALIDAType {
     
     private string nUM_REG_SALIDAField;
     
