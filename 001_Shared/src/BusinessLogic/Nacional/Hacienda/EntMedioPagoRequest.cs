@@ -20,7 +20,7 @@ namespace Shared.BusinessLogic.Nacional.Hacienda
         /// lookups by code stop matching.
         /// </summary>
         private Field _Codigo = new Field("MPACODIGO", DbType.Int32, TipoTablaBD.DGTMEDPAG, "Código", true, true, true, true, false, false);
-        private Field _Descripcion = new Field("MPADESCRI", DbType.String, TipoTablaBD.DGTMEDPAG, "Descripción", isKey: true);
+        private Field _Descripcion = new Field("MPADESCRI", DbType.String, TipoTablaBD.DGTMEDPAG, "Descripción");
 
         #region "Constructors"
         public EntMedioPagoRequest()

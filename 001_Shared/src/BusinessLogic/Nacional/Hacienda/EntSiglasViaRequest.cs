@@ -25,10 +25,10 @@ namespace Shared.BusinessLogic.Nacional.Hacienda
 
         #region "Fields"
         private Field _Codigo = new Field("SIGCODIGO", DbType.Int32, TipoTablaBD.DGTSIGVIA, "Código", true, true, true, true, false, false);
-        private Field _CodigoComunidadAutonoma = new Field("SIGCODCAU", DbType.Int32, TipoTablaBD.DGTSIGVIA, "Código Comunidad Autónoma", isKey: true, tipoBusqueda: TipoBusqueda.ComunidadAutonoma);
-        private Field _Sigla = new Field("SIG_SIGLA", DbType.String, TipoTablaBD.DGTSIGVIA, "Sigla", isKey: true);
-        private Field _DescripcionSigla = new Field("SIGDESCRI", DbType.String, TipoTablaBD.DGTSIGVIA, "Descripción Sigla", isKey: true);
-        private Field _DescripcionComunidadAutonoma = new Field("CAUNOMBRE", DbType.String, TipoTablaBD.INTCOMAUT, "Comunidad Autónoma", isKey: false, isAutoincrement: false);
+        private Field _CodigoComunidadAutonoma = new Field("SIGCODCAU", DbType.Int32, TipoTablaBD.DGTSIGVIA, "Código Comunidad Autónoma", tipoBusqueda: TipoBusqueda.ComunidadAutonoma);
+        private Field _Sigla = new Field("SIG_SIGLA", DbType.String, TipoTablaBD.DGTSIGVIA, "Sigla");
+        private Field _DescripcionSigla = new Field("SIGDESCRI", DbType.String, TipoTablaBD.DGTSIGVIA, "Descripción Sigla");
+        private Field _DescripcionComunidadAutonoma = new Field("CAUNOMBRE", DbType.String, TipoTablaBD.INTCOMAUT, "Comunidad Autónoma");
         /// <summary>
         /// Points at INTPROVIN. It can only be read when that table is joined, which needs
         /// pJoinProvincia set to true.

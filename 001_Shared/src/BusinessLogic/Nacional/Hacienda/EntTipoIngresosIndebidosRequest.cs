@@ -16,7 +16,7 @@ namespace Shared.BusinessLogic.Nacional.Hacienda
     {
         #region Fields
         private Field _Codigo = new Field("TIICODIGO", DbType.Int32, TipoTablaBD.DGTTIPINI, "Código", true, true, true, true, false, false);
-        private Field _Descripcion = new Field("TIIDESCRI", DbType.String, TipoTablaBD.DGTTIPINI, "Descripción", isKey: true);
+        private Field _Descripcion = new Field("TIIDESCRI", DbType.String, TipoTablaBD.DGTTIPINI, "Descripción");
         #endregion
 
         #region "Constructors"

@@ -21,59 +21,59 @@ namespace Shared.BusinessLogic.Nacional.Intranet
     public class EntTareaRequest : GenericModel
     {
         // Fields
-        private Field _Codigo = new Field("TARCODIGO", DbType.Int32, TipoTablaBD.INTTAREAS, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field("TARCODIGO", DbType.Int32, TipoTablaBD.INTTAREAS, "Código", isKey: true, isReadOnly: false, isAutoincrement: true, isRequired: false);
         /// <summary>
         /// Nombre allows null at the column level, yet the Nombre property carries
         /// RequiredFieldValidator, so an empty name is rejected by validation rather than by the
         /// column flag.
         /// </summary>
-        private Field _Nombre = new Field("TARNOMBRE", DbType.String, TipoTablaBD.INTTAREAS, "Nombre", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: true);
+        private Field _Nombre = new Field("TARNOMBRE", DbType.String, TipoTablaBD.INTTAREAS, "Nombre", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: false);
         /// <summary>
         /// The remaining fields pass isAllowNull false and isUpdated false; only the key Codigo is
         /// declared with isUpdated true.
         /// </summary>
-        private Field _Descripcion = new Field("TARDESCRI", DbType.String, TipoTablaBD.INTTAREAS, "Descripción", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoUsuarioCreacion = new Field("TARUSUCRE", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Creación", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoUsuarioValidacion = new Field("TARUSUREA", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario A Validar", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoUsuarioAsignada = new Field("TARUSUASI", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Asignada", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoUsuarioRevision = new Field("TARUSUREV", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Revisión", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _Prioridad = new Field("TARPRIORI", DbType.Int32, TipoTablaBD.INTTAREAS, "Prioridad", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _HorasEstimadas = new Field("TARHOREST", DbType.Decimal, TipoTablaBD.INTTAREAS, "Horas Estimadas", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _FechaInicio = new Field("TARFECINI", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha de Inicio", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _FechaPrevista = new Field("TARFECPRE", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Prevista", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _FechaFin = new Field("TARFECFIN", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Fin", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _Validada = new Field("TARVALIDA", DbType.Int32, TipoTablaBD.INTTAREAS, "Validada", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodificadorEstado = new Field("TARCODEST", DbType.String, TipoTablaBD.INTTAREAS, "Codificador Estado", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
+        private Field _Descripcion = new Field("TARDESCRI", DbType.String, TipoTablaBD.INTTAREAS, "Descripción", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoUsuarioCreacion = new Field("TARUSUCRE", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Creación", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoUsuarioValidacion = new Field("TARUSUREA", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario A Validar", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoUsuarioAsignada = new Field("TARUSUASI", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Asignada", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoUsuarioRevision = new Field("TARUSUREV", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Usuario Revisión", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _Prioridad = new Field("TARPRIORI", DbType.Int32, TipoTablaBD.INTTAREAS, "Prioridad", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _HorasEstimadas = new Field("TARHOREST", DbType.Decimal, TipoTablaBD.INTTAREAS, "Horas Estimadas", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _FechaInicio = new Field("TARFECINI", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha de Inicio", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _FechaPrevista = new Field("TARFECPRE", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Prevista", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _FechaFin = new Field("TARFECFIN", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Fin", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _Validada = new Field("TARVALIDA", DbType.Int32, TipoTablaBD.INTTAREAS, "Validada", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodificadorEstado = new Field("TARCODEST", DbType.String, TipoTablaBD.INTTAREAS, "Codificador Estado", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
         /// <summary>
         /// CodigoProcedencia is declared nullable here while its property is marked required, the
         /// same pairing as Nombre.
         /// </summary>
-        private Field _CodigoProcedencia = new Field("TARCODPRO", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Procedencia", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: true);
-        private Field _NombreUsuario = new Field("TARUSUARIO", DbType.String, TipoTablaBD.INTTAREAS, "Nombre Usuario", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _AltaEnBD = new Field("TARALTABD", DbType.DateTime, TipoTablaBD.INTTAREAS, "Alta en BD", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _ModificadoEnBD = new Field("TARMODBD", DbType.DateTime, TipoTablaBD.INTTAREAS, "Modificado en BD", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoDepartamento = new Field("TARCODDEP", DbType.Int32, TipoTablaBD.INTTAREAS, "Código de Departamento", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodificadorTipo = new Field("TARCODTTA", DbType.String, TipoTablaBD.INTTAREAS, "Codificador Tipo", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoDelegacionEmpresa = new Field("TARCODDEL", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Delegación", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _Activa = new Field("TARACTIVA", DbType.Int32, TipoTablaBD.INTTAREAS, "Activa", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _IncluirEnXML = new Field("TARINCXML", DbType.Int32, TipoTablaBD.INTTAREAS, "Incluir en XML", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
+        private Field _CodigoProcedencia = new Field("TARCODPRO", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Procedencia", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: false);
+        private Field _NombreUsuario = new Field("TARUSUARIO", DbType.String, TipoTablaBD.INTTAREAS, "Nombre Usuario", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _AltaEnBD = new Field("TARALTABD", DbType.DateTime, TipoTablaBD.INTTAREAS, "Alta en BD", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _ModificadoEnBD = new Field("TARMODBD", DbType.DateTime, TipoTablaBD.INTTAREAS, "Modificado en BD", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoDepartamento = new Field("TARCODDEP", DbType.Int32, TipoTablaBD.INTTAREAS, "Código de Departamento", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodificadorTipo = new Field("TARCODTTA", DbType.String, TipoTablaBD.INTTAREAS, "Codificador Tipo", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoDelegacionEmpresa = new Field("TARCODDEL", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Delegación", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _Activa = new Field("TARACTIVA", DbType.Int32, TipoTablaBD.INTTAREAS, "Activa", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _IncluirEnXML = new Field("TARINCXML", DbType.Int32, TipoTablaBD.INTTAREAS, "Incluir en XML", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
         /// <summary>
         /// FechaCreacion's display label repeats "Fecha Prevista"; any message built from the label
         /// will read that text for this column.
         /// </summary>
-        private Field _FechaCreacion = new Field("TARFECCRE", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Prevista", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _DepartamentoSolicitante = new Field("TARDEPSOL", DbType.Int32, TipoTablaBD.INTTAREAS, "Departamento Solicitante", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
+        private Field _FechaCreacion = new Field("TARFECCRE", DbType.DateTime, TipoTablaBD.INTTAREAS, "Fecha Prevista", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _DepartamentoSolicitante = new Field("TARDEPSOL", DbType.Int32, TipoTablaBD.INTTAREAS, "Departamento Solicitante", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
         /// <summary>
         /// The display label for this field is the raw column name, so validation messages show
         /// "TARCODDES".
         /// </summary>
-        private Field _CodigoDespacho = new Field("TARCODDES", DbType.Int32, TipoTablaBD.INTTAREAS, "TARCODDES", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _Incidencia = new Field("TARINCIDE", DbType.Int32, TipoTablaBD.INTTAREAS, "Incidencia", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _Leida = new Field("TAR_LEIDA", DbType.Int32, TipoTablaBD.INTTAREAS, "Leída", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _MotivoAnulacion = new Field("TARMOTANU", DbType.String, TipoTablaBD.INTTAREAS, "Motivo Anulación", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _HorasPendientes = new Field("TARHORPEN", DbType.Decimal, TipoTablaBD.INTTAREAS, "Horas Pendientes", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _CodigoSprint = new Field("TARCODSPI", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Sprint", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
-        private Field _ComoProbar = new Field("TARCOMPRO", DbType.String, TipoTablaBD.INTTAREAS, "Cómo Probar", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
+        private Field _CodigoDespacho = new Field("TARCODDES", DbType.Int32, TipoTablaBD.INTTAREAS, "TARCODDES", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _Incidencia = new Field("TARINCIDE", DbType.Int32, TipoTablaBD.INTTAREAS, "Incidencia", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _Leida = new Field("TAR_LEIDA", DbType.Int32, TipoTablaBD.INTTAREAS, "Leída", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _MotivoAnulacion = new Field("TARMOTANU", DbType.String, TipoTablaBD.INTTAREAS, "Motivo Anulación", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _HorasPendientes = new Field("TARHORPEN", DbType.Decimal, TipoTablaBD.INTTAREAS, "Horas Pendientes", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _CodigoSprint = new Field("TARCODSPI", DbType.Int32, TipoTablaBD.INTTAREAS, "Código Sprint", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
+        private Field _ComoProbar = new Field("TARCOMPRO", DbType.String, TipoTablaBD.INTTAREAS, "Cómo Probar", isKey: false, isReadOnly: true, isAutoincrement: false, isRequired: true);
 
         // Properties
         [DataMember]
