@@ -13,7 +13,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// Named arguments mark the key as primary, identity, representative and visible, so
         /// inserts never supply a value for it and the database assigns it.
         /// </summary>
-        private Field _Codigo = new Field(string.Format("{0}.{1}", TipoTablaBD.DGTINMPPV, Campos.PPVCODIGO), System.Data.DbType.Int32, TipoTablaBD.DGTINMPPV, "Codigo", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(string.Format("{0}.{1}", TipoTablaBD.DGTINMPPV, Campos.PPVCODIGO), System.Data.DbType.Int32, TipoTablaBD.DGTINMPPV, "Codigo", isKey: true, isAutoincrement: true);
         private Field _Plazo = new Field(string.Format("{0}.{1}", TipoTablaBD.DGTINMPPV, Campos.PPVNPLAZO), System.Data.DbType.String, TipoTablaBD.DGTINMPPV, "Plazo", false, false, false, true, false, false);
         /// <summary>
         /// Column names in this class are qualified with the table name, unlike the sibling request

@@ -42,7 +42,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// Identity primary key, so its value comes from the database and is not validated as
         /// input.
         /// </summary>
-        private Field _Codigo = new Field(Campos.TCTCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTCT, "Codigo", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(Campos.TCTCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTCT, "Codigo", isKey: true, isAutoincrement: true);
         private Field _Nombre = new Field(Campos.TCTNOMBRE.ToString(), DbType.String, TipoTablaBD.DGTINMTCT, "Nombre", false, false, false, true);
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     [System.Serializable]
     public class EntTipoGastoRequest : GenericModel
     {
-        private Field _Codigo = new Field(Campos.TGPCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTGP, "Codigo", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(Campos.TGPCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTGP, "Codigo", isKey: true, isAutoincrement: true);
         /// <summary>
         /// Bound to the origin lookup search, and FilterOrder puts it first among the filters,
         /// ahead of Descripcion.

@@ -53,7 +53,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     [System.Serializable]
     public class EntTipoLlavesRequest : GenericModel
     {
-        private Field _Codigo = new Field(Campos.TLLCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTLL, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(Campos.TLLCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTLL, "Código", isKey: true, isAutoincrement: true);
         /// <summary>
         /// Bound to the origin lookup search; unlike the expense type request, it sets no
         /// FilterOrder.
@@ -64,7 +64,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// Aliased to the bare column name so the model mapping finds it, and marked neither
         /// representative nor visible so it stays out of display and identification.
         /// </summary>
-        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia", isKey: false, isAutoincrement: false);
+        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia");
         public EntTipoLlavesRequest()
         {
             //Relaciones de la entidad.

@@ -63,7 +63,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     [System.Serializable]
     public class EntTipoPedidoRequest : GenericModel
     {
-        private Field _Codigo = new Field(Campos.TPECODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTPE, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(Campos.TPECODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTPE, "Código", isKey: true, isAutoincrement: true);
         /// <summary>
         /// Bound to the origin lookup search used for property origins.
         /// </summary>
@@ -73,7 +73,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// The alias gives the bare column name that the model's Procedencia mapping reads; the
         /// field is hidden and not representative.
         /// </summary>
-        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia", isKey: false, isAutoincrement: false);
+        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia");
         public EntTipoPedidoRequest()
         {
             //Relaciones de la entidad.

@@ -73,7 +73,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
     [System.Serializable]
     public class EntTipoPenalizacionRequest : GenericModel
     {
-        private Field _Codigo = new Field(Campos.TPNCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTPN, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field(Campos.TPNCODIGO.ToString(), DbType.Int32, TipoTablaBD.DGTINMTPN, "Código", isKey: true, isAutoincrement: true);
         /// <summary>
         /// Bound to the origin lookup search used for property origins.
         /// </summary>
@@ -85,7 +85,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// The alias keeps the result column name equal to the model's mapping name; it is hidden
         /// and not representative.
         /// </summary>
-        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia", isKey: false, isAutoincrement: false);
+        private Field _Procedencia = new Field(string.Format("{0}.{1} AS {1}", TipoTablaBD.DGTPROCED, Campos.PRONOMBRE), DbType.String, TipoTablaBD.DGTPROCED, "Nombre Procedencia");
 
 
         public EntTipoPenalizacionRequest()
