@@ -20,18 +20,18 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// The empty table argument leaves the column unqualified, so it must be unique within
         /// whatever query uses it.
         /// </summary>
-        private Field _NumeroExpediente = new Field("NUMEXP", DbType.String, "", "Número Expediente", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _CodigoExpediente = new Field("CODEXP", DbType.Int32, "", "Código Expediente", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _ExpedienteBanco = new Field("EXPBANCO", DbType.String, "", "Expediente Banco", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _Delegacion = new Field("DELEGACION", DbType.String, "", "Delegación", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _CodigoProcedencia = new Field("PROCEDENCIA", DbType.Int32, "", "Código Procedencia", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _Oficina = new Field("OFICINA", DbType.Int32, "", "Oficina", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _NifCliente = new Field("NIFCLIE", DbType.String, "", "Nif Cliente", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _FechaFichDesde = new Field("FECHFICHDSD", DbType.DateTime, "", "Fecha Fichero Desde", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _NumeroExpediente = new Field("NUMEXP", DbType.String, "", "Número Expediente", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _CodigoExpediente = new Field("CODEXP", DbType.Int32, "", "Código Expediente", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _ExpedienteBanco = new Field("EXPBANCO", DbType.String, "", "Expediente Banco", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _Delegacion = new Field("DELEGACION", DbType.String, "", "Delegación", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _CodigoProcedencia = new Field("PROCEDENCIA", DbType.Int32, "", "Código Procedencia", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _Oficina = new Field("OFICINA", DbType.Int32, "", "Oficina", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _NifCliente = new Field("NIFCLIE", DbType.String, "", "Nif Cliente", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _FechaFichDesde = new Field("FECHFICHDSD", DbType.DateTime, "", "Fecha Fichero Desde", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
         /// <summary>
         /// Column is FECHFHASTA, matching the model; a change must be made in both entities.
         /// </summary>
-        private Field _FechaFichHasta = new Field("FECHFHASTA", DbType.DateTime, "", "Fecha Fichero Hasta", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _FechaFichHasta = new Field("FECHFHASTA", DbType.DateTime, "", "Fecha Fichero Hasta", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
         /// <summary>
         /// The selection flag and the lists are plain members, not Field entries, so they take no
         /// part in the column mapping.

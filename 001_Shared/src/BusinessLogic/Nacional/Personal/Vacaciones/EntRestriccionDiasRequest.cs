@@ -16,19 +16,19 @@ namespace Shared.BusinessLogic.Nacional.Personal.Vacaciones
     [DataContract]
     public class EntRestriccionDiasRequest : GenericModel
     {
-        private Field _Codigo = new Field("VRECODIGO", DbType.Int32, TipoTablaBD.DGTVACRDI, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
-        private Field _CodigoRestriccion = new Field("VRECODVCR", DbType.Int32, TipoTablaBD.DGTVACRDI, "Código Restricción", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: true);
-        private Field _Descripcion = new Field("VREDESCRI", DbType.String, TipoTablaBD.DGTVACRDI, "Descripción", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: true);
+        private Field _Codigo = new Field("VRECODIGO", DbType.Int32, TipoTablaBD.DGTVACRDI, "Código", isKey: true, isAutoincrement: true, isReadOnly: false);
+        private Field _CodigoRestriccion = new Field("VRECODVCR", DbType.Int32, TipoTablaBD.DGTVACRDI, "Código Restricción", isKey: false, isAutoincrement: false, isReadOnly: false);
+        private Field _Descripcion = new Field("VREDESCRI", DbType.String, TipoTablaBD.DGTVACRDI, "Descripción", isKey: false, isAutoincrement: false, isReadOnly: false);
         /// <summary>
         /// Required and checked as a date, but not updateable, so an edit to an existing row keeps
         /// its original date.
         /// </summary>
-        private Field _Fecha = new Field("VRE_FECHA", DbType.DateTime, TipoTablaBD.DGTVACRDI, "Fecha", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false);
+        private Field _Fecha = new Field("VRE_FECHA", DbType.DateTime, TipoTablaBD.DGTVACRDI, "Fecha", isKey: false, isAutoincrement: false, isReadOnly: true);
         /// <summary>
         /// Read from the joined table and not updateable, so saving this entity never writes a
         /// restriction name back.
         /// </summary>
-        private Field _Restriccion = new Field("VCRNOMBRE", DbType.String, TipoTablaBD.DGTVACRES, "Restricción", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false); //Columna de join con la tabla DGTVACRES, para obtener el nombre de la restricción dado un código de restricción.
+        private Field _Restriccion = new Field("VCRNOMBRE", DbType.String, TipoTablaBD.DGTVACRES, "Restricción", isKey: false, isAutoincrement: false, isReadOnly: true); //Columna de join con la tabla DGTVACRES, para obtener el nombre de la restricción dado un código de restricción.
 
         /// <summary>
         /// The inner join means a day whose VRECODVCR has no matching VCRCODIGO in DGTVACRES is

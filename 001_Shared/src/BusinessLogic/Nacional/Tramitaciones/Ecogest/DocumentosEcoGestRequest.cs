@@ -15,13 +15,13 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Ecogest
     [DataContract]
     public class DocumentosEcoGestRequest : GenericModel
     {
-        private Field _CodigoECO = new Field("Codigo", DbType.String, TipoTablaBD.DGTDOCECO, "Código", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _DocumentoECO = new Field("Documento", DbType.String, TipoTablaBD.DGTDOCECO, "Documento", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _CodigoECO = new Field("Codigo", DbType.String, TipoTablaBD.DGTDOCECO, "Código", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _DocumentoECO = new Field("Documento", DbType.String, TipoTablaBD.DGTDOCECO, "Documento", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
         /// <summary>
         /// Column CodigoEquivalencia is shown with the label "Código Documento ELDEREL"; the
         /// caption differs from the column name.
         /// </summary>
-        private Field _CodigoEquivalencia = new Field("CodigoEquivalencia", DbType.Int32, TipoTablaBD.DGTDOCECO, "Código Documento ELDEREL", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _CodigoEquivalencia = new Field("CodigoEquivalencia", DbType.Int32, TipoTablaBD.DGTDOCECO, "Código Documento ELDEREL", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
 
         public DocumentosEcoGestRequest()
         {

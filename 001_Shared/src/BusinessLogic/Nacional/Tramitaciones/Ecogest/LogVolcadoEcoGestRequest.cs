@@ -14,20 +14,20 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Ecogest
     [DataContract]
     public class LogVolcadoEcoGestRequest : GenericModel
     {
-        private Field _Codigo = new Field("Codigo", DbType.Int32, TipoTablaBD.DGTLOGECO, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true, removible: false, consultable: false);
+        private Field _Codigo = new Field("Codigo", DbType.Int32, TipoTablaBD.DGTLOGECO, "Código", isKey: true, isAutoincrement: true, isReadOnly: false, isRequired: false, removible: false, consultable: false);
         /// <summary>
         /// Declared with DbType.String although the model exposes it as DateTime, so values pass
         /// through as text at this layer.
         /// </summary>
-        private Field _FechaEjecucion = new Field("FechaEjecucion", DbType.String, TipoTablaBD.DGTLOGECO, "Fecha Ejecución", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _FechaEjecucion = new Field("FechaEjecucion", DbType.String, TipoTablaBD.DGTLOGECO, "Fecha Ejecución", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
         /// <summary>
         /// This identifier is text, while IdExpedienteEldeRel below is an Int32, so the two are
         /// not interchangeable.
         /// </summary>
-        private Field _IdExpediente = new Field("IdExpediente", DbType.String, TipoTablaBD.DGTLOGECO, "Id Expediente", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _IdExpedienteEldeRel = new Field("IdExpedienteEldeRel", DbType.Int32, TipoTablaBD.DGTLOGECO, "Id Expediente EldeRel", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _NumeroExpedienteEldeRel = new Field("NumeroExpedienteEldeRel", DbType.String, TipoTablaBD.DGTLOGECO, "Nº Expediente EldeRel", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
-        private Field _Descripcion = new Field("Descripcion", DbType.String, TipoTablaBD.DGTLOGECO, "Descripción", isKey: false, isAutoincrement: false, isReadOnly: false, isRequired: false, removible: false, consultable: false);
+        private Field _IdExpediente = new Field("IdExpediente", DbType.String, TipoTablaBD.DGTLOGECO, "Id Expediente", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _IdExpedienteEldeRel = new Field("IdExpedienteEldeRel", DbType.Int32, TipoTablaBD.DGTLOGECO, "Id Expediente EldeRel", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _NumeroExpedienteEldeRel = new Field("NumeroExpedienteEldeRel", DbType.String, TipoTablaBD.DGTLOGECO, "Nº Expediente EldeRel", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
+        private Field _Descripcion = new Field("Descripcion", DbType.String, TipoTablaBD.DGTLOGECO, "Descripción", isKey: false, isAutoincrement: false, isReadOnly: true, isRequired: false, removible: false, consultable: false);
 
         public LogVolcadoEcoGestRequest()
         {
