@@ -76,7 +76,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Entidad de la Procedencia
         /// </summary>
-        private Field _ProcedenciaEntidad = new Field("PROENTIDA", System.Data.DbType.String, TipoTablaBD.DGTPROCED, "Procedencia Entidad", isKey: false);
+        private Field _ProcedenciaEntidad = new Field("PROENTIDA", System.Data.DbType.String, TipoTablaBD.DGTPROCED, "Procedencia Entidad");
 
         /// <summary>
         /// Código Oficina 
@@ -507,7 +507,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Tipo de servicio del inmueble
         /// </summary>
-        private Field _TipoServicioInmueble = new Field("EXPINMTSE", System.Data.DbType.String, table: "DGTEXPEDI", label: "Tipo Servicio Inmueble", isKey: false);
+        private Field _TipoServicioInmueble = new Field("EXPINMTSE", System.Data.DbType.String, table: "DGTEXPEDI", label: "Tipo Servicio Inmueble");
 
         /// <summary>
         /// Código Gestoría Tramitación 
@@ -522,107 +522,107 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Número opcional de Filiales
         /// </summary>
-        private Field _NumeroOpcional = new Field("EXPNUMEXPOPT", System.Data.DbType.String, table: "DGTEXPEDI", label: "Número Opcional", isKey: false);
+        private Field _NumeroOpcional = new Field("EXPNUMEXPOPT", System.Data.DbType.String, table: "DGTEXPEDI", label: "Número Opcional");
 
         /// <summary>
         /// Numero de factura a la que pertenece el expediente dentro del grupo de Expedientes Agregados
         /// </summary>
-        private Field _NumeroFacturaAgrupada = new Field("EXPNFAAGR", System.Data.DbType.String, table: "DGTEXPEDI", label: "NúmeroFacturaAgrupada", isKey: false);
+        private Field _NumeroFacturaAgrupada = new Field("EXPNFAAGR", System.Data.DbType.String, table: "DGTEXPEDI", label: "NúmeroFacturaAgrupada");
         
         /// <summary>
         /// Teléfono del cliente
         /// </summary>
-        private Field _TelefonoCliente = new Field("EXPCLITLF", System.Data.DbType.String, table: "DGTEXPEDI", label: "TelefonoCliente", isKey: false);
+        private Field _TelefonoCliente = new Field("EXPCLITLF", System.Data.DbType.String, table: "DGTEXPEDI", label: "TelefonoCliente");
 
         /// <summary>
         /// Detalle de tipo de provision
         /// </summary>
-        private Field _DetalleProvisionTipo = new Field("EXPCODTCO", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Tipo", isKey: false);
+        private Field _DetalleProvisionTipo = new Field("EXPCODTCO", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Tipo");
         
         /// <summary>
         /// Detalle de una provision fecha
         /// </summary>
-        private Field _DetalleProvisionFecha = new Field("EXPDCOFEC", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Detalle Provisión Fecha", isKey: false);
+        private Field _DetalleProvisionFecha = new Field("EXPDCOFEC", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Detalle Provisión Fecha");
         
         /// <summary>
         /// Detalle de provision importe
         /// </summary>
-        private Field _DetalleProvisionImporte = new Field("EXPDCOIMP", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Detalle Provisión Importe", isKey: false);
+        private Field _DetalleProvisionImporte = new Field("EXPDCOIMP", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Detalle Provisión Importe");
         
         /// <summary>
         /// Detalle de provision observacion
         /// </summary>
-        private Field _DetalleProvisonObservacion = new Field("EXPDCOOBS", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Observación", isKey: false);
+        private Field _DetalleProvisonObservacion = new Field("EXPDCOOBS", System.Data.DbType.String, table: "DGTEXPEDI", label: "Detalle Provisión Observación");
         
         /// <summary>
         /// Detalle de provision modificada por usuario
         /// </summary>
-        private Field _DetalleProvisonModificadoPor = new Field("EXPUSUDCO", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Detalle Provisón Modificado Por", isKey: false);
+        private Field _DetalleProvisonModificadoPor = new Field("EXPUSUDCO", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Detalle Provisón Modificado Por");
         
         /// <summary>
         /// Marca para conocer si se trata de operación de riesgo
         /// </summary>
-        private Field _OperacionDeRiesgo = new Field("EXPOPERIE", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Operación de Riesgo", isKey: false);
+        private Field _OperacionDeRiesgo = new Field("EXPOPERIE", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Operación de Riesgo");
 
         /// <summary>
         /// Código de tipo de expediente
         /// </summary>
-        private Field _CodigoTipoExpediente = new Field("EXPBSTEXP", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Tipo Expediente", isKey: false);
+        private Field _CodigoTipoExpediente = new Field("EXPBSTEXP", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Tipo Expediente");
 
         /// <summary>
         /// Gastos de administración
         /// </summary>
-        private Field _GastosAdministracion = new Field("EXPGASADM", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Gastos Administracion", isKey: false);
+        private Field _GastosAdministracion = new Field("EXPGASADM", System.Data.DbType.Decimal, table: "DGTEXPEDI", label: "Gastos Administracion");
         
         /// <summary>
         /// Es apoderado verbal
         /// </summary>
-        private Field _EsApoderadoVerbal = new Field("EXPAPOVER", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es aporderado Verbal", isKey: false);
+        private Field _EsApoderadoVerbal = new Field("EXPAPOVER", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Es aporderado Verbal");
 
         /// <summary>
         /// El asistente a la firma es el apoderado o no
         /// </summary>
-        private Field _AsistenteAFirmasEsApoderado = new Field("EXPISAPOD", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "El asistente de la firma es el apoderado", isKey: false);
+        private Field _AsistenteAFirmasEsApoderado = new Field("EXPISAPOD", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "El asistente de la firma es el apoderado");
 
         /// <summary>
         /// Gastos Banco
         /// </summary>
-        private Field _GastosBanco = new Field("EXPGASBAN", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco", isKey: false);
+        private Field _GastosBanco = new Field("EXPGASBAN", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco");
 
         /// <summary>
         /// Gastos Cliente
         /// </summary>
-        private Field _GastosCliente = new Field("EXPGASCLI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco", isKey: false); 
+        private Field _GastosCliente = new Field("EXPGASCLI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Gastos Banco"); 
 
         /// <summary>
         /// Número Expediente Origen de Novación
         /// </summary>
-        private Field _NumeroOnC = new Field("EXPNUMONC", System.Data.DbType.String, table: "DGTEXPEDI", label: "Nº Expediente NOA", isKey: false);
+        private Field _NumeroOnC = new Field("EXPNUMONC", System.Data.DbType.String, table: "DGTEXPEDI", label: "Nº Expediente NOA");
 
         /// <summary>
         /// Código Notaria
         /// </summary>
-        private Field _CodigoNotaria = new Field("EXPNOTARA", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Notaria", isKey: false);
+        private Field _CodigoNotaria = new Field("EXPNOTARA", System.Data.DbType.Int32, table: "DGTEXPEDI", label: "Código Notaria");
 
         /// <summary>
         /// Fecha Envio CUR
         /// </summary>
-        private Field _FechaEnvioCUR = new Field("EXPFCUREN", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio CUR", isKey: false);
+        private Field _FechaEnvioCUR = new Field("EXPFCUREN", System.Data.DbType.DateTime, table: "DGTEXPEDI", label: "Fecha Envio CUR");
 
         /// <summary>
         /// Delegación de la Firma
         /// </summary>
-        private Field _DelegacionFirma = new Field("EXPDELFIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Delegación Firma", isKey: false);
+        private Field _DelegacionFirma = new Field("EXPDELFIR", System.Data.DbType.String, table: "DGTEXPEDI", label: "Delegación Firma");
 
         /// <summary>
         /// Sin Asistencia en la firma
         /// </summary>
-        private Field _SinAsistenciaFirma = new Field("EXPSINASI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Sin Asistencia Firma", isKey: false);
+        private Field _SinAsistenciaFirma = new Field("EXPSINASI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Sin Asistencia Firma");
 
         /// <summary>
         /// Cliente único honorarios y suplidos
         /// </summary>
-        private Field _ClienteUnico = new Field("EXPCLIUNI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Cliente único honorarios y suplidos", isKey: false);
+        private Field _ClienteUnico = new Field("EXPCLIUNI", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Cliente único honorarios y suplidos");
 
         /// <summary>
         /// Tiempos de los procesos
@@ -656,7 +656,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Expediente Originario de la Agenda ATACAS
         /// </summary>        
-        private Field _EsExpedienteAtacas = new Field("EXPATACAS", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Expediente Origen Atacas", isKey: false);
+        private Field _EsExpedienteAtacas = new Field("EXPATACAS", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Expediente Origen Atacas");
 
         /// <summary>
         /// The first-round SSCC receive date, paired with the first-round SSCC send.
@@ -670,7 +670,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones {
         /// <summary>
         /// Comunicación vía whastshspp
         /// </summary>        
-        private Field _ComunicacionWhatshap = new Field("EXPWHATSH", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Comunicación via Whatshap", isKey: false);
+        private Field _ComunicacionWhatshap = new Field("EXPWHATSH", System.Data.DbType.Int16, table: "DGTEXPEDI", label: "Comunicación via Whatshap");
         
         /// <summary>
         /// Fecha de entrada al archivo

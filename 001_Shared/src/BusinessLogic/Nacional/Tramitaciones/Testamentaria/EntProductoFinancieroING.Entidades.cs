@@ -116,7 +116,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         /// The key is autoincremented by the database, so it is left out of both INSERT and UPDATE
         /// and only used to locate the row.
         /// </summary>
-        private Field _Codigo = new Field("TPFCODIGO", DbType.Int32, TipoTablaBD.DGTINGTPF, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true, removible: false);
+        private Field _Codigo = new Field("TPFCODIGO", DbType.Int32, TipoTablaBD.DGTINGTPF, "Código", isKey: true, isReadOnly: true, isAutoincrement: true);
         private Field _Abreviatura = new Field("TPFABREVI", DbType.String, TipoTablaBD.DGTINGTPF, "Abreviatura", false, false, false, false, false, false);
         private Field _Descripcion = new Field("TPFDESCRI", DbType.String, TipoTablaBD.DGTINGTPF, "Descripción", false, false, false, true, false, true);
         private Field _Orden = new Field("TPF_ORDEN", DbType.Int32, TipoTablaBD.DGTINGTPF, "Orden", false, false, false, false, false, true);

@@ -92,7 +92,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         /// <summary>
         /// Autoincremented key, left out of insert and update.
         /// </summary>
-        private Field _Codigo = new Field("RECCODIGO", DbType.Int32, TipoTablaBD.TESREDUCC, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true, removible: false);
+        private Field _Codigo = new Field("RECCODIGO", DbType.Int32, TipoTablaBD.TESREDUCC, "Código", isKey: true, isReadOnly: true, isAutoincrement: true);
         private Field _Descripcion = new Field("RECDESCRI", DbType.String, TipoTablaBD.TESREDUCC, "Descripción", false, false, false, true);
         private Field _InsercionAutomatica = new Field("RECAUTOMA", DbType.Int16, TipoTablaBD.TESREDUCC, "InsercionAutomatica", false, false, false, true, false, false);
         private Field _TipoReduccion = new Field("RECTIPRED", DbType.Int32, TipoTablaBD.TESREDUCC, "Tipo Reducción", false, false, false, false, false, false);

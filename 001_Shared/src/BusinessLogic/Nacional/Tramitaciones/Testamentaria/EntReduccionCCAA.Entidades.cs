@@ -167,7 +167,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         /// <summary>
         /// Autoincremented key, skipped on insert and update.
         /// </summary>
-        private Field _Codigo = new Field("RCACODIGO", DbType.Int32, TipoTablaBD.TESREDCCA, "Código", isKey: true, isAutoincrement: true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field("RCACODIGO", DbType.Int32, TipoTablaBD.TESREDCCA, "Código", isKey: true, isReadOnly: true, isAutoincrement: true);
         private Field _CodigoReduccion = new Field("RCACODREC", DbType.Int32, TipoTablaBD.TESREDCCA, "Codigo Reducción", false, false, false, true);
         private Field _CodigoCCAA = new Field("RCACODCCA", DbType.Int32, TipoTablaBD.TESREDCCA, "Codigo Comunidad Autónoma", false, false, false, true);
         /// <summary>

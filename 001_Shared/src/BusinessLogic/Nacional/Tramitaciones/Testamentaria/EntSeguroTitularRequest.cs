@@ -21,7 +21,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         /// Codigo is the primary key; it carries no RequiredFieldValidator, so a new record may
         /// arrive without it.
         /// </summary>
-        private Field _Codigo = new Field("TSTCODIGO", DbType.Int32, "DGTTESSET", "Código", false, true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field("TSTCODIGO", DbType.Int32, "DGTTESSET", "Código", false, true);
         /// <summary>
         /// The four fields built with the extra flags are the case and policy keys; all four also
         /// carry RequiredFieldValidator.

@@ -20,22 +20,22 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         /// <summary>
         /// Codigo is the primary key of TESSEGVID.
         /// </summary>
-        private Field _Codigo = new Field("SEGCODIGO", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código", true, true, isReadOnly: true, isRequired: true);
+        private Field _Codigo = new Field("SEGCODIGO", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código", true, true);
         /// <summary>
         /// Fields with popUpSearch open the matching lookup search on the screen.
         /// </summary>
-        private Field _CodigoCCAA = new Field("SEGCODCAU", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código Comunidad Autonoma", isKey: true, tipoBusqueda: Tipos.TipoBusqueda.ComunidadAutonoma);
+        private Field _CodigoCCAA = new Field("SEGCODCAU", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código Comunidad Autonoma", tipoBusqueda: Tipos.TipoBusqueda.ComunidadAutonoma);
         private Field _ComunidadAutonoma = new Field("CAUNOMBRE", DbType.String, Tipos.TipoTablaBD.INTCOMAUT, "Comunidad Autonoma");
         private Field _CodigoProvincia = new Field("SEGCODPRV", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código Província", tipoBusqueda: Tipos.TipoBusqueda.Provincia);
         private Field _Provincia = new Field("PRONOMBRE", DbType.String, Tipos.TipoTablaBD.INTPROVIN, "Província");
-        private Field _CodigoGrupoParentescoCCAA = new Field("SEGCODGPR", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código Grupo Parentesco CCAA", isKey: true);
+        private Field _CodigoGrupoParentescoCCAA = new Field("SEGCODGPR", DbType.Int32, Tipos.TipoTablaBD.TESSEGVID, "Código Grupo Parentesco CCAA");
         private Field _GrupoParentesco = new Field("GRPDESCRI", DbType.String, Tipos.TipoTablaBD.TESGRUPAR, "Grupo Parentesco");
         /// <summary>
         /// VigenciaDesde is required and must parse as a date; VigenciaHasta may be left empty.
         /// </summary>
         private Field _VigenciaDesde = new Field("SEGVIGDES", DbType.DateTime, Tipos.TipoTablaBD.TESSEGVID, "Vigencia Desde", false, false, false, true);
         private Field _VigenciaHasta = new Field("SEGVIGHAS", DbType.DateTime, Tipos.TipoTablaBD.TESSEGVID, "Vigencia Hasta");
-        private Field _ImporteReduccion = new Field("SEGIMPRED", DbType.Decimal, Tipos.TipoTablaBD.TESSEGVID, "Importe Reducción", isKey: true);
+        private Field _ImporteReduccion = new Field("SEGIMPRED", DbType.Decimal, Tipos.TipoTablaBD.TESSEGVID, "Importe Reducción");
         private Field _CodigoGrupoParentesco = new Field("GRPCODIGO", DbType.Int32, Tipos.TipoTablaBD.TESGRUPAR, "Código Grupo Parentesco",tipoBusqueda: Tipos.TipoBusqueda.GrupoParentesco);
 
         /// <summary>
