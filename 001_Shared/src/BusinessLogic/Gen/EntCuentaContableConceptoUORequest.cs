@@ -145,8 +145,8 @@ namespace Shared.BusinessLogic.Gen
 
             // Cuenta Cotable
             List<Condition> conditionsCuentaContable = new List<Condition>();
-            // Every relation below is an inner join. A row whose foreign key has no match in any
-            // joined table, such as a null branch, payment method or client account, drops out of
+            // Most relations below are inner joins. A row whose foreign key has no match in an
+            // inner-joined table, such as a null payment method or subtype, drops out of
             // the results entirely.
             conditionsCuentaContable.Add(new Condition(string.Join(".", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContable), string.Join(".", TipoTablaBD.CuentaContable, ConstanteBd.Id)));
             Relation relationCuentaContable = new Relation(TipoTablaBD.CuentaContableConceptoUO, TipoTablaBD.CuentaContable, RelationType.Inner, conditionsCuentaContable);
@@ -161,7 +161,7 @@ namespace Shared.BusinessLogic.Gen
             // Delegación
             List<Condition> conditionsDelegacion = new List<Condition>();
             conditionsDelegacion.Add(new Condition(string.Join(".", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdDelegacion), string.Join(".", TipoTablaBD.Delegacion, ConstanteBd.Id)));
-            Relation relationDelegacion = new Relation(TipoTablaBD.CuentaContableConceptoUO, TipoTablaBD.Delegacion, RelationType.Inner, conditionsDelegacion);
+            Relation relationDelegacion = new Relation(TipoTablaBD.CuentaContableConceptoUO, TipoTablaBD.Delegacion, RelationType.Left, conditionsDelegacion);
             RelationList.Add(relationDelegacion);
 
             // Tipo de movimiento
@@ -189,7 +189,7 @@ namespace Shared.BusinessLogic.Gen
             conditionsCCC.Add(new Condition(string.Join(".", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContableCliente), string.Join(".", "CCCliente", ConstanteBd.Id)));
             // Joined table given as "CuentaContable CCCliente", which yields the SQL form "table
             // alias".
-            Relation relationCCC = new Relation(TipoTablaBD.CuentaContableConceptoUO, string.Join(" ",  TipoTablaBD.CuentaContable, "CCCliente"), RelationType.Inner, conditionsCCC);
+            Relation relationCCC = new Relation(TipoTablaBD.CuentaContableConceptoUO, string.Join(" ",  TipoTablaBD.CuentaContable, "CCCliente"), RelationType.Left, conditionsCCC);
             RelationList.Add(relationCCC);
 
             // Cuenta contable cobro
@@ -197,7 +197,7 @@ namespace Shared.BusinessLogic.Gen
             conditionsCColeccion.Add(new Condition(string.Join(".", TipoTablaBD.CuentaContableConceptoUO, Table.CuentaContableConceptoUO.IdCuentaContableCobro), string.Join(".", "CCCobro", ConstanteBd.Id)));
             // Same aliasing pattern as CCCliente, with "CCCobro" for the collection account. The
             // two aliases must differ, or the second join becomes ambiguous.
-            Relation relationCColeccion = new Relation(TipoTablaBD.CuentaContableConceptoUO, string.Join(" ", TipoTablaBD.CuentaContable, "CCCobro"), RelationType.Inner, conditionsCColeccion);
+            Relation relationCColeccion = new Relation(TipoTablaBD.CuentaContableConceptoUO, string.Join(" ", TipoTablaBD.CuentaContable, "CCCobro"), RelationType.Left, conditionsCColeccion);
             RelationList.Add(relationCColeccion);
         }
         #endregion
