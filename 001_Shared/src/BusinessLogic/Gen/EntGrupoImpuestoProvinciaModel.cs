@@ -21,9 +21,8 @@ namespace Shared.BusinessLogic.Gen
         private DateTime _FechaBaja = DateTime.MinValue;
 
         /// <summary>
-        /// GrupoImpuestoProvincia is mapped from a column of that name, while the request selects
-        /// the group name under the alias GrupoImpuesto, so a row from that request leaves this
-        /// property empty.
+        /// GrupoImpuestoProvincia is mapped from the column GrupoImpuesto, the alias under which
+        /// the request selects the group name.
         /// </summary>
         public string _GrupoImpuestoProvincia = "";
         public string _Provincia = "";
@@ -47,7 +46,7 @@ namespace Shared.BusinessLogic.Gen
             set { _Provincia = value; }
         }
         [DataMember]
-        [Generic.ModeledBusiness.DataTableColumnAssignation("GrupoImpuestoProvincia")]
+        [Generic.ModeledBusiness.DataTableColumnAssignation("GrupoImpuesto")]
         public string GrupoImpuestoProvincia
         {
             get { return _GrupoImpuestoProvincia; }
