@@ -27,8 +27,8 @@ namespace Shared.BusinessLogic.Gen
             List<Condition> condition = null;
             Relation relation = null;
 
-            // Joins are added in this order: Vertical, UnidadOperativa, Delegacion, Acto. All are
-            // inner joins, so a row whose foreign id has no match in any of these tables drops out
+            // Joins are added in this order: Vertical, UnidadOperativa, Delegacion, Acto. The first
+            // three are inner joins, so a row whose foreign id has no match in those tables drops out
             // of the result.
             condition = new List<Condition>();
             condition.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.VariacionHonorarios, "IdVertical"), string.Format("{0}.{1}", TipoTablaBD.Vertical, "Id")));
@@ -45,11 +45,11 @@ namespace Shared.BusinessLogic.Gen
             relation = new Relation(TipoTablaBD.VariacionHonorarios, TipoTablaBD.Delegacion, RelationType.InnerJoin, condition);
             RelationList.Add(relation);
 
-            // IdActo is optional, yet this join is an inner join, so rows without an act are
-            // excluded from queries that use this relation list.
+            // IdActo is optional, so this join is a left join and rows without an act are
+            // kept in queries that use this relation list.
             condition = new List<Condition>();
             condition.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.VariacionHonorarios, "IdActo"), string.Format("{0}.{1}", TipoTablaBD.Acto, "Id")));
-            relation = new Relation(TipoTablaBD.VariacionHonorarios, TipoTablaBD.Acto, RelationType.InnerJoin, condition);
+            relation = new Relation(TipoTablaBD.VariacionHonorarios, TipoTablaBD.Acto, RelationType.LeftJoin, condition);
             RelationList.Add(relation);
         }
 
