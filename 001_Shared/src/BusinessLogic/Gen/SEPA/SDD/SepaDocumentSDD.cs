@@ -232,12 +232,11 @@ namespace Shared.BusinessLogic.Gen.SEPA.SDD
 					// check digits of the space-stripped creditor account. An account shorter than
 					// 8 characters throws ArgumentOutOfRangeException here, after the BIC check
 					// has already passed. The per-collection CtrlSum is written only for this one
-					// entity code, and it takes the header total rather than the sum of this
-					// collection's movements.
+					// entity code, and it takes the sum of this collection's movements.
 					string sEntidad = cuentaAcreedor.Substring (4, 4);
 					if (sEntidad == "0081") {
 						if (Encabezado.ImporteTotal != 0) {
-							mDocumentoSepa.CstmrDrctDbtInitn.PmtInf [i].CtrlSum = Encabezado.ImporteTotal;
+							mDocumentoSepa.CstmrDrctDbtInitn.PmtInf [i].CtrlSum = InformacionCobros [i].Movimientos.Sum (m => m.Importe);
 							mDocumentoSepa.CstmrDrctDbtInitn.PmtInf [i].CtrlSumSpecified = true;
 						}
 					}
