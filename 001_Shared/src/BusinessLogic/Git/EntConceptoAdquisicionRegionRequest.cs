@@ -135,9 +135,9 @@ namespace Shared.BusinessLogic.Git
             #region Provincia
             List<Condition> condicionesProvincia = new List<Condition>();
             condicionesProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ConceptoAdquisicionRegion, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            // The province join is also inner. Rows with no province match, including rows left
-            // without a province, are excluded from joined queries.
-            Relation relacionProvincia = new Relation(TipoTablaBD.ConceptoAdquisicionRegion, TipoTablaBD.Provincia, RelationType.Inner, condicionesProvincia);
+            // The province join is a left join. Rows left without a province stay in joined
+            // queries, with an empty province name.
+            Relation relacionProvincia = new Relation(TipoTablaBD.ConceptoAdquisicionRegion, TipoTablaBD.Provincia, RelationType.Left, condicionesProvincia);
             RelationList.Add(relacionProvincia);
             #endregion
             #region Concepto Adquisicion
