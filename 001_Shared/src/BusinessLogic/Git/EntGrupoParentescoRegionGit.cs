@@ -158,7 +158,7 @@ namespace Shared.BusinessLogic.Git
         private Field _IdComunidadAutonoma = new Field(TipoTablaBD.GrupoParentescoRegion + ".IdComunidadAutonoma", DbType.Int32, TipoTablaBD.GrupoParentescoRegion, "Código Comunidad Autonoma", false, false, false, true, null, TipoBusqueda.SkyNetComunidadAutonoma);
         /// <summary>
         /// Unlike region and kinship group, the province id carries no required-field validator,
-        /// yet the province join below is INNER.
+        /// so the province join below is LEFT.
         /// </summary>
         private Field _IdProvincia = new Field(TipoTablaBD.GrupoParentescoRegion + ".IdProvincia", DbType.Int32, TipoTablaBD.GrupoParentescoRegion, "Código Provincia", false, false, false, true, null, TipoBusqueda.SkyNetProvincia);
         private Field _ReferenciaExterna = new Field(TipoTablaBD.GrupoParentescoRegion + ".ReferenciaExterna", DbType.String, TipoTablaBD.GrupoParentescoRegion, "Referencia Externa", false, false, false, true);
@@ -193,18 +193,18 @@ namespace Shared.BusinessLogic.Git
 
             //Estableceos las relaciones
             List<Condition> ConditionsEntGrupoParentescoRegionComunidadAutonoma = new List<Condition>();
-            // Each relation joins the main table to a lookup table on its id; all three are INNER,
-            // so a row whose region, province or kinship group is missing from the lookup table
-            // drops out of query results entirely.
+            // Each relation joins the main table to a lookup table on its id; region and kinship
+            // group are INNER, so a row whose region or kinship group is missing from the lookup
+            // table drops out of query results entirely.
             ConditionsEntGrupoParentescoRegionComunidadAutonoma.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.GrupoParentescoRegion, "IdComunidadAutonoma"), string.Format("{0}.{1}", TipoTablaBD.ComunidadAutonoma, "Id")));
             Relation EntGrupoParentescoRegionComunidadAutonomaRelation = new Relation(TipoTablaBD.GrupoParentescoRegion, TipoTablaBD.ComunidadAutonoma, RelationType.INNER, ConditionsEntGrupoParentescoRegionComunidadAutonoma);
             RelationList.Add(EntGrupoParentescoRegionComunidadAutonomaRelation);
 
             List<Condition> ConditionsEntGrupoParentescoRegionProvincia = new List<Condition>();
-            // A province id of zero, the model default, matches no province row under this INNER
-            // join, so such rows are not returned.
+            // A province id of zero, the model default, matches no province row under this LEFT
+            // join, so such rows are still returned with an empty province name.
             ConditionsEntGrupoParentescoRegionProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.GrupoParentescoRegion, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            Relation EntGrupoParentescoRegionProvinciaRelation = new Relation(TipoTablaBD.GrupoParentescoRegion, TipoTablaBD.Provincia, RelationType.INNER, ConditionsEntGrupoParentescoRegionProvincia);
+            Relation EntGrupoParentescoRegionProvinciaRelation = new Relation(TipoTablaBD.GrupoParentescoRegion, TipoTablaBD.Provincia, RelationType.LEFT, ConditionsEntGrupoParentescoRegionProvincia);
             RelationList.Add(EntGrupoParentescoRegionProvinciaRelation);
 
             List<Condition> ConditionsEntGrupoParentescoRegionGrupoParentesco = new List<Condition>();
