@@ -56,10 +56,10 @@ namespace Shared.BusinessLogic.Git
 
             // RELACION tGrupoTipoBienRegion con tProvincia
             List<Condition> conditionsProvincia = new List<Condition>();
-            // IdProvincia has no required validator, yet this join is INNER, so a row with no
-            // province would drop out of any query that uses this relation.
+            // IdProvincia has no required validator, so this join is LEFT and a row with no
+            // province stays in any query that uses this relation.
             conditionsProvincia.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.GrupoTipoBienRegion, "IdProvincia"), String.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            Relation ProvinciaRelation = new Relation(TipoTablaBD.GrupoTipoBienRegion, TipoTablaBD.Provincia, RelationType.INNER, conditionsProvincia);
+            Relation ProvinciaRelation = new Relation(TipoTablaBD.GrupoTipoBienRegion, TipoTablaBD.Provincia, RelationType.LEFT, conditionsProvincia);
             RelationList.Add(ProvinciaRelation);
 
 
