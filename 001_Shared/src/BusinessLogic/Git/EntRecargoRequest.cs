@@ -56,9 +56,9 @@ namespace Shared.BusinessLogic.Git
 			RelationList.Add(relationComunidadAutonoma);
 			List<Condition> conditionsProvincia = new List<Condition>();
 			conditionsProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Recargo, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-			// This is also an inner join, yet IdProvincia is nullable. Rows with no province find
-			// no match and drop out of any query that uses this relation.
-			Relation relationProvincia = new Relation(TipoTablaBD.Recargo, TipoTablaBD.Provincia, RelationType.Inner, conditionsProvincia);
+			// A left join, because IdProvincia is nullable. Rows with no province are kept and
+			// their Provincia name comes back empty.
+			Relation relationProvincia = new Relation(TipoTablaBD.Recargo, TipoTablaBD.Provincia, RelationType.Left, conditionsProvincia);
 			RelationList.Add(relationProvincia);
 		}
 		#endregion
