@@ -75,9 +75,9 @@ namespace Shared.BusinessLogic.Git
 
 			List<Condition> conditionsProvincia = new List<Condition>();
 			conditionsProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ReduccionParentesco, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-			// An inner join on the nullable IdProvincia. Reductions without a province find no
-			// match and drop out of queries that use this relation.
-			Relation relationProvincia = new Relation(TipoTablaBD.ReduccionParentesco, TipoTablaBD.Provincia, RelationType.Inner, conditionsProvincia);
+			// A left join on the nullable IdProvincia. Reductions without a province stay in
+			// queries that use this relation, with an empty Provincia.
+			Relation relationProvincia = new Relation(TipoTablaBD.ReduccionParentesco, TipoTablaBD.Provincia, RelationType.Left, conditionsProvincia);
 			RelationList.Add(relationProvincia);
 
 
