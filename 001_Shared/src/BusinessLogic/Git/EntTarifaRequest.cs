@@ -295,7 +295,7 @@ namespace Shared.BusinessLogic.Git
         private Field _CodigoGrupoParentesco = new Field(
             "GrupoParentesco.Codigo AS CodigoGrupoParentesco",
             System.Data.DbType.String,
-            TipoTablaBD.Parentesco,
+            TipoTablaBD.GrupoParentesco,
             "Nombre Parentesco",
             false,
             false,
