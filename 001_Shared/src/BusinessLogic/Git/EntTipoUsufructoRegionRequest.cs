@@ -128,9 +128,8 @@ namespace Shared.BusinessLogic.Git
             #region Provincia
             List<Condition> condicionesProvincia = new List<Condition>();
             condicionesProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TipoUsufructoRegion, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            // Inner join on province: rows without a matching province are excluded from joined
-            // queries.
-            Relation relacionProvincia = new Relation(TipoTablaBD.TipoUsufructoRegion, TipoTablaBD.Provincia, RelationType.Inner, condicionesProvincia);
+            // Left join on province: rows without a province are kept in joined queries.
+            Relation relacionProvincia = new Relation(TipoTablaBD.TipoUsufructoRegion, TipoTablaBD.Provincia, RelationType.Left, condicionesProvincia);
             RelationList.Add(relacionProvincia);
             #endregion
             #region Tipo Usufructo
