@@ -45,9 +45,9 @@ namespace Shared.BusinessLogic.Git
             if (pJoinProvincia)
             {
                 ConditionList = new List<Condition>();
-                // This join goes from the community table to Provincia by IdComunidadAutonoma on
-                // both sides, so one bracket row can appear once per province of its community.
-                ConditionList.Add(new Condition(TipoTablaBD.ComunidadAutonoma + ".IdComunidadAutonoma", TipoTablaBD.Provincia + ".IdComunidadAutonoma"));
+                // This join goes from the community table to Provincia by ComunidadAutonoma.Id and
+                // Provincia.IdComunidadAutonoma, so one bracket row can appear once per province of its community.
+                ConditionList.Add(new Condition(TipoTablaBD.ComunidadAutonoma + ".Id", TipoTablaBD.Provincia + ".IdComunidadAutonoma"));
                 // The relation is added after the community join because it starts from the
                 // community table, which must already be joined.
                 r = new Relation(TipoTablaBD.ComunidadAutonoma, TipoTablaBD.Provincia, RelationType.JOIN, ConditionList);
