@@ -23,14 +23,18 @@ namespace Shared.BusinessLogic.Informes
         private string _NIF;
 
         /// <summary>
-        /// This is the only member marked DataMember. Under DataContractSerializer, unmarked
+        /// Each member is marked DataMember. Under DataContractSerializer, unmarked
         /// properties do not cross the service boundary.
         /// </summary>
         [DataMember]
         public int? CodigoPersona { get{return _CodigoPersona;} set{_CodigoPersona = value;} }
+        [DataMember]
         public int? CodigoExpediente { get{return _CodigoExpediente;} set{_CodigoExpediente = value;} }
+        [DataMember]
         public int? CodigoProtocolo { get{return _CodigoProtocolo;} set{_CodigoProtocolo = value;} }
+        [DataMember]
         public string TipoPersona { get{return _TipoPersona;} set{_TipoPersona = value;} }
+        [DataMember]
         public string NIF { get{return _NIF;} set{_NIF = value;} }
         #endregion
     }
