@@ -178,7 +178,7 @@ namespace Shared.BusinessLogic.Inmuebles.BrivetroRecuperacion
             }
         }
 
-        [DataMember, DataTableColumnAssignation("Deudor")]
+        [DataMember, DataTableColumnAssignation("TipoHabitante")]
         public string TipoHabitante
         {
             get
