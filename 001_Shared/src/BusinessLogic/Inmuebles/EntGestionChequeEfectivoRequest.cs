@@ -121,10 +121,10 @@ namespace Shared.BusinessLogic.Inmuebles
 		private Field _FicheroAutorizacionCliente = new Field("FicheroAutorizacionCliente", DbType.Int16, "", "Fichero Autorizacion Cliente", false, false, false, false, typeof(TipoSiNo)) { FilterOrder = 21 };
 
 		/// <summary>
-		/// Every relation is an inner join, so a request is listed only when each joined row
-		/// exists. That includes the collection manager, approver, requester, both attorneys,
-		/// office, delegation and client. For example, a request whose GCECOUAPR has no matching
-		/// user is dropped from the results.
+		/// Most relations are inner joins, so a request is listed only when each such joined row
+		/// exists. That includes the collection manager, requester, first attorney, office,
+		/// delegation and client. For example, a request whose GCECODRES has no matching user is
+		/// dropped from the results. The approver and second attorney are left joins.
 		/// </summary>
 		public EntGestionChequeEfectivoRequest()
 		{
@@ -163,13 +163,13 @@ namespace Shared.BusinessLogic.Inmuebles
 			// USUAPROBACION and EMPAPROBACION follow the same pattern as the collection manager.
 			// EMPAPROBACION feeds the UsuarioAprobacion expression.
 			conditions2.Add(new Condition(TipoTablaBD.DGTINMGCE + "." + "GCECOUAPR", "USUAPROBACION" + "." + "USUID"));
-			Relation relation2 = new Relation(TipoTablaBD.DGTINMGCE, TipoTablaBD.ADMUSUARIO + " USUAPROBACION", RelationType.INNER, conditions2);
+			Relation relation2 = new Relation(TipoTablaBD.DGTINMGCE, TipoTablaBD.ADMUSUARIO + " USUAPROBACION", RelationType.LEFT, conditions2);
 			this.RelationList.Add(relation2);
 
 			//RELACIÓN USU2-EMP: Join del usuario aprobador con INTEMPLEA para recuperar sus datos de empleado
 			List<Condition> conditions4 = new List<Condition>();
 			conditions4.Add(new Condition("USUAPROBACION.UsuId", "EMPAPROBACION.EmlCodUsu"));
-			Relation relation4 = new Relation(TipoTablaBD.ADMUSUARIO + " USUAPROBACION", TipoTablaBD.INTEMPLEA + " EMPAPROBACION", RelationType.INNER, conditions4);
+			Relation relation4 = new Relation(TipoTablaBD.ADMUSUARIO + " USUAPROBACION", TipoTablaBD.INTEMPLEA + " EMPAPROBACION", RelationType.LEFT, conditions4);
 			this.RelationList.Add(relation4);
 
 			//RELACIÓN GCE-USU3: Join de DGTINMCHE con ADMUSUARIO por GCECOUSOL=USUID, para recuperar datos del solicitante
@@ -257,13 +257,13 @@ namespace Shared.BusinessLogic.Inmuebles
 			// The alias here is APODERADONDOS, while the employee alias is EMPAPODERADODOS.
 			// Conditions and column expressions must use each name exactly as written.
 			conditions16.Add(new Condition(TipoTablaBD.DGTINMGCE + "." + "GCECODAPD", "APODERADONDOS" + "." + "USUID"));
-			Relation relation16 = new Relation(TipoTablaBD.DGTINMGCE, TipoTablaBD.ADMUSUARIO + " APODERADONDOS", RelationType.INNER, conditions16);
+			Relation relation16 = new Relation(TipoTablaBD.DGTINMGCE, TipoTablaBD.ADMUSUARIO + " APODERADONDOS", RelationType.LEFT, conditions16);
 			this.RelationList.Add(relation16);
 
 			//RELACIÓN APOD2-USU8: Join del usuario APODERADONDOS con INTEMPLEA por UsuId=EmlCodUsu para rescatar sus datos de empleado
 			List<Condition> conditions17 = new List<Condition>();
 			conditions17.Add(new Condition("APODERADONDOS.UsuId", "EMPAPODERADODOS.EmlCodUsu"));
-			Relation relation17 = new Relation(TipoTablaBD.ADMUSUARIO + " APODERADONDOS", TipoTablaBD.INTEMPLEA + " EMPAPODERADODOS", RelationType.INNER, conditions17);
+			Relation relation17 = new Relation(TipoTablaBD.ADMUSUARIO + " APODERADONDOS", TipoTablaBD.INTEMPLEA + " EMPAPODERADODOS", RelationType.LEFT, conditions17);
 			this.RelationList.Add(relation17);
 
 			//RELACIÓN DGTINMGES-DELEGACION: Join de la tabla de gestiones con delegaciones
@@ -529,8 +529,8 @@ namespace Shared.BusinessLogic.Inmuebles
 		}
 
 		/// <summary>
-		/// Optional in validation, but the inner join on GCECODAPD still requires a matching user
-		/// and employee for the row to be listed.
+		/// Optional in validation, and the left join on GCECODAPD keeps the row listed when no
+		/// matching user or employee exists.
 		/// </summary>
 		[DataMember]
 		[Generic.Validation.IsNumericValidator()]
