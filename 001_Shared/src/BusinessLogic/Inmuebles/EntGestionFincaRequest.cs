@@ -35,10 +35,10 @@ namespace Shared.BusinessLogic.Inmuebles
         private Field _CondicionesInseguridad = new Field("FININSEGU", System.Data.DbType.Int32, TipoTablaBD.DGTINMFIN, "Condiciones Inseguridad", false, false, false, true, false, false);        
         private Field _CondicionesInsalubridad = new Field("FININSALU", System.Data.DbType.Int32, TipoTablaBD.DGTINMFIN, "Condiciones Insalubridad", false, false, false, true, false, false);   
         /// <summary>
-        /// Belongs to the table reached through the second join, so its values depend on that
+        /// Belongs to the table reached through the third join, so its values depend on that
         /// relation being present.
         /// </summary>
-        private Field _Tipologia            = new Field("RTFDESCRI", System.Data.DbType.String, TipoTablaBD.DGTPRORTF, "Tipologia", false, false, false, false, false, false);
+        private Field _Tipologia            = new Field("RTFDESCRI", System.Data.DbType.String, TipoTablaBD.DGTRECTIF, "Tipologia", false, false, false, false, false, false);
         /// <summary>
         /// Belongs to the table joined on FINCODGIN = INGCODIGO; dropping that relation leaves this
         /// column without a source.
