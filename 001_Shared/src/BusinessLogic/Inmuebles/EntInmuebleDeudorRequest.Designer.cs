@@ -82,7 +82,7 @@ namespace Shared.BusinessLogic.Inmuebles
 
             List<Condition> CondicionesINTMUNICI = new List<Condition>();
             CondicionesINTMUNICI.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMDEU, "DEUCODMUN"), string.Format("{0}.{1}", TipoTablaBD.INTMUNICI, "MUNCODIGO")));
-            Relation INTMUNICI = new Relation(TipoTablaBD.DGTINMDEU, TipoTablaBD.INTMUNICI, RelationType.inner, CondicionesINTMUNICI);
+            Relation INTMUNICI = new Relation(TipoTablaBD.DGTINMDEU, TipoTablaBD.INTMUNICI, RelationType.left, CondicionesINTMUNICI);
             this.RelationList.Add(INTMUNICI);
 
             List<Condition> CondicionesINTPROVIN = new List<Condition>();
