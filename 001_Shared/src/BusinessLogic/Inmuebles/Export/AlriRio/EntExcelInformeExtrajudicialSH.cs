@@ -45,6 +45,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.AlriRio
                 },
                 Gestion_Parametro_Referencias = new List<string>()
                 {
+                    "PromocionConjunta",
                     "DireccionNotaRegistro",
                     "DireccionCatastro",
                     "DireccionTasacionInicial",
