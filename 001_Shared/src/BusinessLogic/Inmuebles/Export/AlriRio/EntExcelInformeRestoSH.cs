@@ -82,7 +82,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.AlriRio
                     "ComentariosActa",
                     "Telefono",
                     "TipoOcupante",
-                    "NumFinca"
+                    "NumFinca",
+                    "PromocionConjunta"
                 },
                 LoadAuditoriaEstado = false,
                 LoadSeguimientoGestion = false,
