@@ -94,9 +94,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
             /// <param name="Row">Exportación por inmueble</param>
             public override void ExportRow(EntExportacionInmuebleRowModel Row)
             {
-                // Split assumes Descripcion is not null; a null description would throw before any
-                // row is written.
-                string[] Observaciones = Row.Inmueble.Descripcion.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                // A null description is treated as empty before splitting.
+                string[] Observaciones = (Row.Inmueble.Descripcion ?? string.Empty).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 List<EntGestionModel> gestionAcompañamientoRealojos = new List<EntGestionModel>();
                 gestionAcompañamientoRealojos = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_AcompañamientoRealojos).OrderBy(c => c.Codigo).ToList();
 
