@@ -12,7 +12,7 @@ namespace Shared.BusinessLogic.Mapping.OnCustomer
 		public static int ToInt32(dynamic value)
 		{
 			int result = 0;
-			if (string.IsNullOrEmpty(value.ToString()) == true)
+			if ((object)value == null || string.IsNullOrEmpty(value.ToString()) == true)
 				return 0;
 			// Decimal text such as "3.5" or values outside the int range fail to parse and give 0.
 			if (int.TryParse(value.ToString(), out result) == true)
@@ -29,7 +29,7 @@ namespace Shared.BusinessLogic.Mapping.OnCustomer
 		public static DateTime ToDateTime(dynamic value)
 		{
 			DateTime result = DateTime.MinValue;
-			if (string.IsNullOrEmpty(value.ToString()) == true)
+			if ((object)value == null || string.IsNullOrEmpty(value.ToString()) == true)
 				return DateTime.MinValue;
 			// DateTime.TryParse uses the current culture, so "03/04/2020" gives a different date
 			// depending on the machine's culture.
