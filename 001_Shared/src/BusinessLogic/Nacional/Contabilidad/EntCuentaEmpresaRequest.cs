@@ -52,9 +52,9 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
                 {
                     new Condition(TipoTablaBD.DGTCUEEMP + ".CEMCODCUE", TipoTablaBD.DGTCUENTA + ".CUECODIGO")
                 };
-                // A right join toward DGTCUENTA keeps ledger accounts that have no company bank
-                // account, with the DGTCUEEMP columns empty.
-                Relation RelCuentaProcedeDesde = new Relation(TipoTablaBD.DGTCUEEMP, TipoTablaBD.DGTCUENTA, RelationType.RightJoin, CondiciondesVista);
+                // A left join keeps the account row when the ledger account has no match in
+                // DGTCUENTA; the DGTCUENTA columns then come back empty.
+                Relation RelCuentaProcedeDesde = new Relation(TipoTablaBD.DGTCUEEMP, TipoTablaBD.DGTCUENTA, RelationType.LeftJoin, CondiciondesVista);
                 base.RelationList.Add(RelCuentaProcedeDesde);
             }
 
