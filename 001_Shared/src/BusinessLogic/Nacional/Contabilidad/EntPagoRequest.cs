@@ -19,7 +19,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
 
         private Generic.ModeledBusiness.Field _CodigoFamiliaDestinatario = new Generic.ModeledBusiness.Field("PAGFAMDES", System.Data.DbType.String, "DGTPAGOS", "Código Familia Destinatario", false, false, false, false);
 
-        private Generic.ModeledBusiness.Field _CodigoFamiliaFormaPago = new Generic.ModeledBusiness.Field("PAGFAMTIP", System.Data.DbType.Int32, "DGTPAGOS", "Código Familia Forma Pago", false, false, false, false);
+        private Generic.ModeledBusiness.Field _CodigoFamiliaFormaPago = new Generic.ModeledBusiness.Field("PAGFAMTIP", System.Data.DbType.String, "DGTPAGOS", "Código Familia Forma Pago", false, false, false, false);
 
         private Generic.ModeledBusiness.Field _CodigoTipoDestinatario = new Generic.ModeledBusiness.Field("PAGCODDES", System.Data.DbType.String, "DGTPAGOS", "Código Tipo Destinatario", false, false, false, false);
 
