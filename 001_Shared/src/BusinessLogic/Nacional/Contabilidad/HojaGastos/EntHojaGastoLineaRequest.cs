@@ -261,6 +261,17 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.HojaGastos
         // Declaración de la propiedad TotalKilometros y relleno de todos los datos del campo
         private Field _TotalKilometros = new Field("HLITOTKIL", DbType.Decimal, TipoTablaBD.INTHOJLIN, "Total Kilómetros", false, false, false, false);
 
+        /// <summary>
+        /// Obtiene o establece el TotalKilometros.
+        /// </summary>
+        [DataMember]
+        [IsNumericValidator()]
+        public Field TotalKilometros
+        {
+            get { return _TotalKilometros; }
+            set { _TotalKilometros = value; }
+        }
+
         // Declaración de la propiedad Total y relleno de todos los datos del campo
         private Field _Total = new Field("HLITOTAL", DbType.Decimal, TipoTablaBD.INTHOJLIN, "Total", false, false, false, false);
 
