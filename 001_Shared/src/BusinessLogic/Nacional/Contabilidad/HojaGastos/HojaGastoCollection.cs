@@ -415,7 +415,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.HojaGastos
         }
 
         [DataMember()]
-        [DataTableColumnAssignation("HSAALTADB")]
+        [DataTableColumnAssignation("HSAALTABD")]
         public DateTime AltaBD
         {
             get { return _AltaBD; }
@@ -423,7 +423,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.HojaGastos
         }
 
         [DataMember()]
-        [DataTableColumnAssignation("HSAMODDB")]
+        [DataTableColumnAssignation("HSAMODBD")]
         public DateTime ModificacionBD
         {
             get { return _ModificacionBD; }
