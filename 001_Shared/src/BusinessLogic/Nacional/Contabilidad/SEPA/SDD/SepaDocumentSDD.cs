@@ -176,10 +176,11 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.SDD
                 if (codigoBanco == "0182" || codigoBanco == "3005")
                 {
                     // Bloque Informacion pago
-                    mDocumentoSepa.CstmrDrctDbtInitn.PmtInf = new PaymentInstructionInformation4[InformacionCobros[0].Movimientos.Count()];
+                    List<PaymentInstructionInformation4> lBloques = new List<PaymentInstructionInformation4>();
 
                     for (int i = 0; i < InformacionCobros.Count(); i++)
                     {
+                        mDocumentoSepa.CstmrDrctDbtInitn.PmtInf = new PaymentInstructionInformation4[InformacionCobros[i].Movimientos.Count()];
                         for (int j = 0; j < InformacionCobros[i].Movimientos.Count; j++)
                         {
                             mDocumentoSepa.CstmrDrctDbtInitn.PmtInf[j] = new PaymentInstructionInformation4();
@@ -361,7 +362,9 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.SDD
                                 throw new Exception("No está implementada la generación de ficheros cuando el Tipo de Parte Implicada del deudor es 'Otro', seleccione 'Persona Jurídica'.");
                             }
                         }
+                        lBloques.AddRange(mDocumentoSepa.CstmrDrctDbtInitn.PmtInf);
                     }
+                    mDocumentoSepa.CstmrDrctDbtInitn.PmtInf = lBloques.ToArray();
                 }
                 else
                 {
@@ -402,14 +405,14 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.SDD
 
                         mDocumentoSepa.CstmrDrctDbtInitn.PmtInf[i].ReqdColltnDt = InformacionCobros[i].FechaEjecucionSolicitada;
 
-                        // Only this entity code also gets the header total repeated as the control
+                        // Only this entity code also gets the sum of the batch's amounts as the control
                         // sum of each payment information block. When ImporteTotal is zero,
                         // nothing is written at block level.
                         if (codigoBanco == "0081")
                         {
                             if (Encabezado.ImporteTotal != 0)
                             {
-                                mDocumentoSepa.CstmrDrctDbtInitn.PmtInf[i].CtrlSum = Encabezado.ImporteTotal;
+                                mDocumentoSepa.CstmrDrctDbtInitn.PmtInf[i].CtrlSum = InformacionCobros[i].Movimientos.Sum(m => m.Importe);
                                 mDocumentoSepa.CstmrDrctDbtInitn.PmtInf[i].CtrlSumSpecified = true;
                             }
                         }
