@@ -238,7 +238,7 @@ namespace Security.Tests.Nacional
             Assert.Equal(2, pmts.Count);
             Assert.Equal("ES", (string)pmts[0].Element(ns + "Dbtr").Element(ns + "PstlAdr").Element(ns + "Ctry"));
             Assert.Equal("CAIXESBBXXX", (string)pmts[0].Element(ns + "DbtrAgt").Descendants(ns + "BICFI").Single());
-            Assert.Equal(new[] { "75.5", "20" }, pmts.Select(p => (string)p.Descendants(ns + "EqvtAmt").Single().Element(ns + "Amt")));
+            Assert.Equal(new[] { "75.5", "20" }, pmts.Select(p => (string)p.Descendants(ns + "InstdAmt").Single()));
             Assert.Equal(new[] { "ES7921000813610123456789", "ES6000491500051234567892" },
                 pmts.Select(p => (string)p.Element(ns + "CdtTrfTxInf").Element(ns + "CdtrAcct").Descendants(ns + "IBAN").Single()));
         }

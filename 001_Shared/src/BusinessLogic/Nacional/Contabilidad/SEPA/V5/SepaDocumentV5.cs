@@ -231,7 +231,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.SEPA.V5
                             Ccy = "EUR"
                         };
 
-                        this.mDocumentoSepa.CstmrCdtTrfInitn.PmtInf[informacionPagoIndex].CdtTrfTxInf[movimientoIndex].Amt.Item = instdAmount;
+                        this.mDocumentoSepa.CstmrCdtTrfInitn.PmtInf[informacionPagoIndex].CdtTrfTxInf[movimientoIndex].Amt.Item = instdAmount.Amt;
 
                         //Beneficiario - INICIO
                         //Razón social del Beneficiario - Opcional en SEPA
