@@ -842,7 +842,7 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.XRT
             // This is a second join to the same employee table, under the alias EMPGENFIC, matched
             // on N34USUGFI. Without a distinct alias, the two employee joins would share one name,
             // and their columns could not be told apart.
-            RelationList.Add(new Relation(TipoTablaBD.DGTXRTN34, TipoTablaBD.INTEMPLEA + " EMPGENFIC", RelationType.One_OneMust, new List<Condition>
+            RelationList.Add(new Relation(TipoTablaBD.DGTXRTN34, TipoTablaBD.INTEMPLEA + " EMPGENFIC", RelationType.One_SharedOne, new List<Condition>
             {
 
                 new Condition(TipoTablaBD.DGTXRTN34 + "." + TablasBD.DGTXRTN34.N34USUGFI, "EMPGENFIC" + "." + TablasBD.INTEMPLEA.EMLCODUSU)
