@@ -39,9 +39,9 @@ namespace Shared.BusinessLogic.Nacional.Finanzas
             // expression refers to this alias, so renaming it here breaks that column.
             List<Condition> conditionsSolicitante = new List<Condition>();
             conditionsSolicitante.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.DGTSOLPAG, "SOPUSUSOL"), string.Format("{0}.{1}", "EMLSOL", "EmlCodUsu")));
-            // Every relation in this constructor is an inner join. A request with no matching row
-            // in any joined table drops out of the results entirely, rather than coming back with
-            // empty names.
+            // Every relation in this constructor except the optional authorizer and validator ones
+            // is an inner join. A request with no matching row in an inner-joined table drops out
+            // of the results entirely, rather than coming back with empty names.
             Relation relationSolicitante = new Relation(Shared.Tipos.TipoTablaBD.DGTSOLPAG, string.Format("{0} EMLSOL", Shared.Tipos.TipoTablaBD.INTEMPLEA), RelationType.Inner, conditionsSolicitante);
             this.RelationList.Add(relationSolicitante);
 
@@ -49,15 +49,15 @@ namespace Shared.BusinessLogic.Nacional.Finanzas
             // needed because the same table appears several times in one query. UsuarioAutorizante
             // reads from this alias.
             List<Condition> conditionsAutorizante = new List<Condition>();
-            conditionsAutorizante.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.DGTSOLPAG, "SOPUSUSOL"), string.Format("{0}.{1}", "EMLAUT", "EmlCodUsu")));
-            Relation relationAutorizante = new Relation(Shared.Tipos.TipoTablaBD.DGTSOLPAG, string.Format("{0} EMLAUT", Shared.Tipos.TipoTablaBD.INTEMPLEA), RelationType.Inner, conditionsAutorizante);
+            conditionsAutorizante.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.DGTSOLPAG, "SOPUSUAUT"), string.Format("{0}.{1}", "EMLAUT", "EmlCodUsu")));
+            Relation relationAutorizante = new Relation(Shared.Tipos.TipoTablaBD.DGTSOLPAG, string.Format("{0} EMLAUT", Shared.Tipos.TipoTablaBD.INTEMPLEA), RelationType.Left, conditionsAutorizante);
             this.RelationList.Add(relationAutorizante);
 
             // Third join of the employee table, under the alias EMLVAL, which UsuarioValidador
             // reads from.
             List<Condition> conditionsValidador = new List<Condition>();
-            conditionsValidador.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.DGTSOLPAG, "SOPUSUSOL"), string.Format("{0}.{1}", "EMLVAL", "EmlCodUsu")));
-            Relation relationValidador = new Relation(Shared.Tipos.TipoTablaBD.DGTSOLPAG, string.Format("{0} EMLVAL", Shared.Tipos.TipoTablaBD.INTEMPLEA), RelationType.Inner, conditionsValidador);
+            conditionsValidador.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.DGTSOLPAG, "SOPUSUVAL"), string.Format("{0}.{1}", "EMLVAL", "EmlCodUsu")));
+            Relation relationValidador = new Relation(Shared.Tipos.TipoTablaBD.DGTSOLPAG, string.Format("{0} EMLVAL", Shared.Tipos.TipoTablaBD.INTEMPLEA), RelationType.Left, conditionsValidador);
             this.RelationList.Add(relationValidador);
 
             // Supplies PRONOMBRE for the Procedencia field. DGTPROCED is joined without an alias,
