@@ -294,9 +294,9 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles.Belrelix
 		}
 
 		/// <summary>
-		/// This is the only property without [DataMember]. Under DataContract serialization it is
-		/// not sent, so the receiving side always sees false.
+		/// Sent as a data member, so the value set on the server reaches the client.
 		/// </summary>
+		[DataMember]
 		public bool EsSociedadTitulizada
 		{
 			get { return _EsSociedadTitulizada; }
