@@ -92,7 +92,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             /// <summary>
             /// Campo _Comunidad.
             /// </summary>
-            private Field _Comunidad = new Field("INCDIRECC", System.Data.DbType.String, "", "Comunidad", false, false, false, false, false, false);
+            private Field _Comunidad = new Field("INCDESCRI", System.Data.DbType.String, "", "Comunidad", false, false, false, false, false, false);
 			/// <summary>
             /// Campo _Concepto.
             /// </summary>
@@ -307,8 +307,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 			[DataMember]
 			public Field Comunidad
 			{
-				// Comunidad here maps to INCDIRECC, an address column, not the INCDESCRI
-				// description used by the other records.
+				// Comunidad here maps to INCDESCRI, the community description used by the
+				// other records.
 				get { return _Comunidad; }
 				set { _Comunidad = value; }
 			}
