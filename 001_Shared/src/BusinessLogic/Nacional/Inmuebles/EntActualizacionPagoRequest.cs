@@ -29,10 +29,10 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
 		private Field _Comunidad = new Field("INCDESCRI", DbType.String, "", "Comunidad", false, false, false, false);
 		private Field _CodigoPromocion = new Field("INMCODIPR", DbType.Int32, "", "Código Promoción", false, false, false, false);
 		/// <summary>
-		/// Promocion is typed Int32 while the matching names Provincia, Municipio and Comunidad are
-		/// strings, so any code reading it must treat it as a number.
+		/// Promocion is typed String like the matching names Provincia, Municipio and Comunidad,
+		/// so any code reading it must treat it as text.
 		/// </summary>
-		private Field _Promocion = new Field("PROMOCION", DbType.Int32, "", "Promoción", false, false, false, false);
+		private Field _Promocion = new Field("PROMOCION", DbType.String, "", "Promoción", false, false, false, false);
 		private Field _CodigoGrupoServicioProcedencia = new Field("INGCODGSP", DbType.Int32, "", "Código Grupo Servicio Procedencia", false, false, false, false);
 		private Field _Servicio = new Field("SERDESCRI", DbType.String, "", "Servicio", false, false, false, false);
 		private Field _CodigoPedido = new Field("IPECODIGO", DbType.Int32, "", "Código Pedido", false, false, false, false);
