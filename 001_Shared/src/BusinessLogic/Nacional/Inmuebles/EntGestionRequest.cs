@@ -175,7 +175,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         Field _CodigoGrupoServicio = new Field("GSPCODGRU", DbType.Int32, TipoTablaBD.DGTINMGSP, "Código Grupo Servicio", false, false, false, false, false);
         Field _NumeroFacturaInmueble = new Field("FACNUMERO", DbType.String, TipoTablaBD.DGTINMFAC, "Número Factura", false, false, false, false, false);
         Field _ActivoFueraCircuito = new Field("INMFUECIR", DbType.Int32, TipoTablaBD.DGTINMUEB, "Activo Fuera Circuito", false, false, false, false, false);
-        Field _LineaFacturaComunidad = new Field("INCLINFAC", DbType.String, TipoTablaBD.DGTINMUEB, "Linea Factura Comunidad", false, false, false, false, false);
+        Field _LineaFacturaComunidad = new Field("INCLINFAC", DbType.String, TipoTablaBD.DGTINMCOM, "Linea Factura Comunidad", false, false, false, false, false);
 
         Field _CodigoPropietarioInmueble = new Field("INMCODPRP", DbType.Int32, TipoTablaBD.DGTINMUEB, "Codigo Propietario Inmueble", false, false, false, false, null, TipoBusqueda.Persona) { FilterOrder = 17 };
         Field _CodigoMunicipioInmueble = new Field("INMCODMUN", DbType.Int32, TipoTablaBD.DGTINMUEB, "Codigo Municipio Inmueble", false, false, false, false, null, TipoBusqueda.Municipio, true) { FilterOrder = 16 };
@@ -191,7 +191,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         Field _PropietarioInmueble = new Field(String.Format("DGTPERSON.PERNOMBRE"), DbType.String, TipoTablaBD.DGTPERSON, "Propietario inmueble", false, false, false, false, false);
 
         Field _Procedencia = new Field("DGTPROCED.PRONOMBRE", DbType.String, TipoTablaBD.DGTPROCED, "Procedencia", false, false, false, false, false);
-        Field _EstadoExterno = new Field("IEGDESCRI", DbType.String, TipoTablaBD.DGTINMESG, "Estado Externo", false, false, false, false, false);
+        Field _EstadoExterno = new Field("IEGDESCRI", DbType.String, TipoTablaBD.DGTINMEGE, "Estado Externo", false, false, false, false, false);
 
         /// <summary>
         /// DGTPERSON3 is a separate alias of the person table, joined on the task's INGCODCLI. This
