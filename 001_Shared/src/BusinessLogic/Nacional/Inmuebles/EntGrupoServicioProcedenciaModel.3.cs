@@ -101,9 +101,9 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
                         }
                         else if (VincularFechaLanzamiento == (int)TipoSiNo.Si)
                         {
-                            // Nothing is set when there is no launch date or recalculation is
-                            // disabled, so the result stays null.
-                            if (pFechaLanzamiento != null && (NoRecalcularFechaLimite == (int)TipoSiNo.No))
+                            // Nothing is set when there is no launch date, no matched row or
+                            // recalculation is disabled, so the result stays null.
+                            if (pFechaLanzamiento != null && grupoServicioProcedenciaProveedor != null && (NoRecalcularFechaLimite == (int)TipoSiNo.No))
                             {
                                 DateTime auxFechaLanzamientoPlazo = pFechaLanzamiento.Value.AddDays(grupoServicioProcedenciaProveedor.PlazoServicio, TipoPlazo, listaCalendariosFestivos);
 
