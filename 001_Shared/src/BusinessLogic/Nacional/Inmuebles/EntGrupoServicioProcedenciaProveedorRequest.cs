@@ -78,18 +78,18 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         public EntGrupoServicioProcedenciaProveedorRequest()
             : base()
         {
-            // All joins are INNER JOIN. A DGTINMSPP row without a matching province, supplier,
-            // group-origin, service, branch or group is dropped from results, not returned with
-            // blank names.
+            // All joins except supplier and branch are INNER JOIN. A DGTINMSPP row without a
+            // matching province, group-origin, service or group is dropped from results, not
+            // returned with blank names.
             this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.INTPROVIN, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODPRO", TipoTablaBD.INTPROVIN + "." + "PROCODIGO") }));
-            this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.INTPROVEE, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODPRV", TipoTablaBD.INTPROVEE + "." + "PRVCODIGO") }));
+            this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.INTPROVEE, RelationType.LEFT_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODPRV", TipoTablaBD.INTPROVEE + "." + "PRVCODIGO") }));
             // DGTINMSPP reaches DGTINMSER and DGTINMGSE only through DGTINMGSP. The next joins
             // start from DGTINMGSP, so this one must come first.
             this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.DGTINMGSP, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODGSP", TipoTablaBD.DGTINMGSP + "." + "GSPCODIGO") }));
             this.RelationList.Add(new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTINMSER, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMGSP + "." + "GSPCODSER", TipoTablaBD.DGTINMSER + "." + "SERCODIGO") }));
-            // The branch join is also inner, so a row with SPPCODDEL = 0 and no branch with code 0
-            // drops out, even when the handler is a supplier.
-            this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.INTDELEGA, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODDEL", TipoTablaBD.INTDELEGA + "." + "DELCODIGO") }));
+            // The branch join is a left join, so a row with no matching branch is kept with a
+            // blank branch name.
+            this.RelationList.Add(new Relation(TipoTablaBD.DGTINMSPP, TipoTablaBD.INTDELEGA, RelationType.LEFT_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMSPP + "." + "SPPCODDEL", TipoTablaBD.INTDELEGA + "." + "DELCODIGO") }));
             this.RelationList.Add(new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTINMGSE, RelationType.INNER_JOIN, new List<Condition> { new Condition(TipoTablaBD.DGTINMGSP + "." + "GSPCODGRU", TipoTablaBD.DGTINMGSE + "." + "GSECODIGO") }));
         }
         #endregion
