@@ -36,10 +36,10 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         private Field _CodigoGestion = new Field("LPRCODGES", DbType.Int32, TipoTablaBD.DGTINMLPR, "Código Gestión", false, false, false, true, false, false);
         
         /// <summary>
-        /// Read from the management table even though the column prefix differs from that table's
-        /// other columns, so the table argument decides where it is qualified.
+        /// Read from the service table, whose columns share this prefix; the table argument
+        /// decides where it is qualified.
         /// </summary>
-        private Field _Descripcion = new Field("SERDESCRI", DbType.String, TipoTablaBD.DGTINMGES, "Descripción", false, false, false, false, false, false);
+        private Field _Descripcion = new Field("SERDESCRI", DbType.String, TipoTablaBD.DGTINMSER, "Descripción", false, false, false, false, false, false);
         
         private Field _NumeroPedido = new Field("IPENUMERO", DbType.String, TipoTablaBD.DGTINMPED, "Nº Pedido", false, false, false, false, false, false);
         
