@@ -457,12 +457,11 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 
 
         /// <summary>
-        /// Marked required and validated as a date, so a save runs into this check whenever the
-        /// company has no leave date.
+        /// Optional and validated as a date, so an active company with no leave date can still be
+        /// saved.
         /// </summary>
-        private Field _FechaBaja = new Field("EMPFECBAJ", System.Data.DbType.DateTime, TipoTablaBD.INTEMPRES, "Fecha baja", false, false, false, true);
+        private Field _FechaBaja = new Field("EMPFECBAJ", System.Data.DbType.DateTime, TipoTablaBD.INTEMPRES, "Fecha baja", false, false, false, false);
         [DateFormatValidator]
-        [RequiredFieldValidator]
         [System.Runtime.Serialization.DataMember()]
         public Field FechaBaja
         {
