@@ -42,7 +42,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         private Field _CodigoINEProvincia = new Field("NOTINEPRO", DbType.String, TipoTablaBD.DGTNOTARI, "Código INE Provincia", false, false, false, false, null, TipoBusqueda.ProvinciaINE);
         /// <summary>
         /// The zone code is chosen through the notary-zone search and must exist in DGTZONNOT for
-        /// the row to join.
+        /// the zone name to show.
         /// </summary>
         private Field _CodigoZonaNotaria = new Field("NOTCODZON", DbType.Int32, TipoTablaBD.DGTNOTARI, "Código Zona Notaría", false, false, false, false, null, TipoBusqueda.ZonaNotaria);
         private Field _CodigoProveedorMensajeria = new Field("NOTCODPRV", DbType.Int32, TipoTablaBD.DGTNOTARI, "Código Proveedor Mensajería", false, false, false, false, false, false);
@@ -141,24 +141,24 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             this.RelationList.Add(RelationDGTNOTARI_INTPROVIN);
 
             List<Condition> Conditions5 = new List<Condition>();
-            // Zone, courier provider, tariff and payment method are all INNER joins. A notary
-            // missing any one of these codes, or pointing at a removed lookup row, drops out of
-            // the result instead of showing an empty name.
+            // Zone, courier provider and tariff are LEFT joins, so a notary missing one of these
+            // codes shows an empty name. Payment method is an INNER join, so a notary missing that
+            // code, or pointing at a removed lookup row, drops out of the result.
             Conditions5.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTNOTARI, "NOTCODZON"), string.Format("{0}.{1}", TipoTablaBD.DGTZONNOT, "ZONCODIGO")));
             Relation RelationDGTNOTARI_DGTZONNOT = new Relation
-                (TipoTablaBD.DGTNOTARI, TipoTablaBD.DGTZONNOT, RelationType.INNER, Conditions5);
+                (TipoTablaBD.DGTNOTARI, TipoTablaBD.DGTZONNOT, RelationType.LEFT, Conditions5);
             this.RelationList.Add(RelationDGTNOTARI_DGTZONNOT);
 
             List<Condition> Conditions6 = new List<Condition>();
             Conditions6.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTNOTARI, "NOTCODPRV"), string.Format("{0}.{1}", TipoTablaBD.INTPROVEE, "PRVCODIGO")));
             Relation RelationDGTNOTARI_INTPROVEE = new Relation
-                (TipoTablaBD.DGTNOTARI, TipoTablaBD.INTPROVEE, RelationType.INNER, Conditions6);
+                (TipoTablaBD.DGTNOTARI, TipoTablaBD.INTPROVEE, RelationType.LEFT, Conditions6);
             this.RelationList.Add(RelationDGTNOTARI_INTPROVEE);
 
             List<Condition> Conditions7 = new List<Condition>();
             Conditions7.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTNOTARI, "NOTCODPTA"), string.Format("{0}.{1}", TipoTablaBD.INTPRVTAR, "TARCODIGO")));
             Relation RelationDGTNOTARI_INTPRVTAR = new Relation
-                (TipoTablaBD.DGTNOTARI, TipoTablaBD.INTPRVTAR, RelationType.INNER, Conditions7);
+                (TipoTablaBD.DGTNOTARI, TipoTablaBD.INTPRVTAR, RelationType.LEFT, Conditions7);
             this.RelationList.Add(RelationDGTNOTARI_INTPRVTAR);
 
             List<Condition> Conditions8 = new List<Condition>();
@@ -173,17 +173,17 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             List<Condition> Conditions9 = new List<Condition>();
             // NOTCODSKY links to Contacto.Id, and the next relation continues from Contacto to
             // Persona. SkynetPersona is built from Persona columns, so it only resolves while both
-            // relations stay present. With INNER joins, a notary with no Skynet contact is left
-            // out of results.
+            // relations stay present. With LEFT joins, a notary with no Skynet contact shows an
+            // empty person name.
             Conditions9.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTNOTARI, "NOTCODSKY"), string.Format("{0}.{1}", TipoTablaBD.Contacto, "Id")));
-            Relation RelationDGTNOTARI_Contacto = new Relation(TipoTablaBD.DGTNOTARI, TipoTablaBD.Contacto, RelationType.INNER, Conditions9);
+            Relation RelationDGTNOTARI_Contacto = new Relation(TipoTablaBD.DGTNOTARI, TipoTablaBD.Contacto, RelationType.LEFT, Conditions9);
             this.RelationList.Add(RelationDGTNOTARI_Contacto);
 
             List<Condition> Conditions10 = new List<Condition>();
             // This relation starts from Contacto, not DGTNOTARI. It depends on the Contacto
             // relation above to bring that table into the query.
             Conditions10.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Contacto, "IdPersona"), string.Format("{0}.{1}", TipoTablaBD.Persona, "Id")));
-            Relation RelationDGTNOTARI_Persona = new Relation(TipoTablaBD.Contacto, TipoTablaBD.Persona, RelationType.INNER, Conditions10);
+            Relation RelationDGTNOTARI_Persona = new Relation(TipoTablaBD.Contacto, TipoTablaBD.Persona, RelationType.LEFT, Conditions10);
             this.RelationList.Add(RelationDGTNOTARI_Persona);
 
             // Marks the model as carrying attached files for the generic layer.
