@@ -65,8 +65,8 @@ namespace Shared.BusinessLogic.Nacional.Maestros
   private Field _Provincia = new Field("INTPROVIN.PRONOMBRE AS PRONOMBRE1", DbType.String, TipoTablaBD.INTPROVIN, "Provincia");
 
   /// <summary>
-  /// This registers the joins that supply the lookup name columns. Every join except the one to
-  /// DGTPROCED is an INNER JOIN, so an office only appears in results if each of those keys matches
+  /// This registers the joins that supply the lookup name columns. Only the joins to INTMUNICI and
+  /// INTPROVIN are INNER JOINs, so an office only appears in results if each of those keys matches
   /// a row.
   /// </summary>
   public EntOficinaRequest() 
@@ -93,31 +93,31 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 
    List<Condition> cond4 = new List<Condition>();
    cond4.Add(new Condition($"{TipoTablaBD.DGTOFICIN}.{"OFICOMAUT"}", $"{TipoTablaBD.INTCOMAUT}.{"CAUCODIGO"}"));
-   Relation rel4 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTCOMAUT, RelationType.INNERJOIN, cond4);
+   Relation rel4 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTCOMAUT, RelationType.LEFTJOIN, cond4);
    RelationList.Add(rel4);
 
    List<Condition> cond5 = new List<Condition>();
    cond5.Add(new Condition($"{TipoTablaBD.DGTOFICIN}.{"OFICODPRV"}", $"{TipoTablaBD.INTPROVEE}.{"PRVCODIGO"}"));
-   Relation rel5 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTPROVEE, RelationType.INNERJOIN, cond5);
+   Relation rel5 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTPROVEE, RelationType.LEFTJOIN, cond5);
    RelationList.Add(rel5);
 
    List<Condition> cond6 = new List<Condition>();
    cond6.Add(new Condition($"{TipoTablaBD.DGTOFICIN}.{"OFICODPTA"}", $"{TipoTablaBD.INTPRVTAR}.{"TARCODIGO"}"));
-   Relation rel6 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTPRVTAR, RelationType.INNERJOIN, cond6);
+   Relation rel6 = new Relation(TipoTablaBD.DGTOFICIN, TipoTablaBD.INTPRVTAR, RelationType.LEFTJOIN, cond6);
    RelationList.Add(rel6);
 
    // The user table is joined under the alias PREPARADOR. The next join and the _Preparador
    // expression refer to that alias, so it must keep this exact spelling.
    List<Condition> cond7 = new List<Condition>();
    cond7.Add(new Condition($"{TipoTablaBD.DGTOFICIN}.{"OFICODPRE"}", $"{"PREPARADOR"}" +$".{"USUID"}"));
-   Relation rel7 = new Relation(TipoTablaBD.DGTOFICIN, $"{TipoTablaBD.ADMUSUARIO} {"PREPARADOR"}", RelationType.INNERJOIN, cond7);
+   Relation rel7 = new Relation(TipoTablaBD.DGTOFICIN, $"{TipoTablaBD.ADMUSUARIO} {"PREPARADOR"}", RelationType.LEFTJOIN, cond7);
    RelationList.Add(rel7);
 
    // This join relies on the PREPARADOR alias introduced just above, so it must stay after it in
    // RelationList. The alias EMPPREPARADOR must match the name used in _Preparador.
    List<Condition> cond8 = new List<Condition>();
    cond8.Add(new Condition("PREPARADOR.UsuId", "EMPPREPARADOR.EmlCodUsu"));
-   Relation rel8 = new Relation($"{TipoTablaBD.ADMUSUARIO} {"PREPARADOR"}", $"{TipoTablaBD.INTEMPLEA} {"EMPPREPARADOR"}", RelationType.INNERJOIN, cond8);
+   Relation rel8 = new Relation($"{TipoTablaBD.ADMUSUARIO} {"PREPARADOR"}", $"{TipoTablaBD.INTEMPLEA} {"EMPPREPARADOR"}", RelationType.LEFTJOIN, cond8);
    RelationList.Add(rel8);
   } 
  
