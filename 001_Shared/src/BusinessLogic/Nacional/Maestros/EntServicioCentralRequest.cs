@@ -72,9 +72,9 @@ namespace Shared.BusinessLogic.Nacional.Maestros
 
 		#region Constructores
 		/// <summary>
-		/// Builds the joins that fill the description fields. All of them are inner joins, so an
-		/// office comes back only if it has a matching municipality, province, autonomous
-		/// community, supplier and tariff.
+		/// Builds the joins that fill the description fields. The location joins are inner joins,
+		/// so an office comes back only if it has a matching municipality, province and autonomous
+		/// community. Supplier and tariff are left joins, so their names may come back empty.
 		/// </summary>
 		public EntServicioCentralRequest() : base()
 		{
@@ -101,14 +101,14 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             conditions = new List<Condition>();
             // Joins to the supplier table on the supplier code.
             conditions.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTSERCEN, "SCCCODPRV"), string.Format("{0}.{1}", TipoTablaBD.INTPROVEE, "PRVCODIGO")));
-            relation = new Relation(TipoTablaBD.DGTSERCEN, TipoTablaBD.INTPROVEE, RelationType.InnerJoin, conditions);
+            relation = new Relation(TipoTablaBD.DGTSERCEN, TipoTablaBD.INTPROVEE, RelationType.LeftJoin, conditions);
             this.RelationList.Add(relation);
 
             conditions = new List<Condition>();
             // Joins to the tariff table on the tariff code alone. It does not check the supplier
             // code.
             conditions.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTSERCEN, "SCCCODPTA"), string.Format("{0}.{1}", TipoTablaBD.INTPRVTAR, "TARCODIGO")));
-            relation = new Relation(TipoTablaBD.DGTSERCEN, TipoTablaBD.INTPRVTAR, RelationType.InnerJoin, conditions);
+            relation = new Relation(TipoTablaBD.DGTSERCEN, TipoTablaBD.INTPRVTAR, RelationType.LeftJoin, conditions);
             this.RelationList.Add(relation);
         }
 		#endregion
@@ -218,8 +218,8 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         }
 
         /// <summary>
-        /// These three numeric-validated codes are join keys. A value with no matching row drops
-        /// the office from joined queries.
+        /// These three numeric-validated codes are join keys. An autonomous community code with no
+        /// matching row drops the office from joined queries; unmatched supplier codes leave names empty.
         /// </summary>
         [DataMember()]
         [IsNumericValidator()]
