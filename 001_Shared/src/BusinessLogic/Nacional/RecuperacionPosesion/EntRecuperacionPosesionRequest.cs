@@ -152,8 +152,9 @@ namespace Shared.BusinessLogic.Nacional.RecuperacionPosesion
 
         /// <summary>
         /// Every lookup description is reached by a relation added to RelationList. Each relation
-        /// is declared as RelationType.InnerJoin, so if these become SQL inner joins, a case with
-        /// no matching row in any one of these tables is left out of the result.
+        /// except the court and court municipality ones is declared as RelationType.InnerJoin, so
+        /// if these become SQL inner joins, a case with no matching row in any one of those tables
+        /// is left out of the result.
         /// </summary>
         public EntRecuperacionPosesionRequest()
         {
@@ -213,7 +214,7 @@ namespace Shared.BusinessLogic.Nacional.RecuperacionPosesion
             // The court is matched on JUZNUMINT, not on a description. The Juzgado and
             // LocalidadJuzgado fields depend on this join.
             Conditions4.Add(new Condition(TipoTablaBD.DGTRECPOS + "." + _CodigoJuzgado.FieldName, TipoTablaBD.DGTJUZGAD + "." + "JUZNUMINT"));
-            Relation TAJuzgado = new Relation(TipoTablaBD.DGTRECPOS, TipoTablaBD.DGTJUZGAD, RelationType.InnerJoin, Conditions4);
+            Relation TAJuzgado = new Relation(TipoTablaBD.DGTRECPOS, TipoTablaBD.DGTJUZGAD, RelationType.LeftJoin, Conditions4);
             RelationList.Add(TAJuzgado);
 
             //Localidad del Juzgado
@@ -224,7 +225,7 @@ namespace Shared.BusinessLogic.Nacional.RecuperacionPosesion
             Conditions5.Add(new Condition(TipoTablaBD.DGTJUZGAD + "." + "JUZINEPRO", TipoTablaBD.INTMUNICI + "." + "MUNCODPRV"));
             // Despite its name, this relation links the court to its municipality. The
             // municipality name feeds LocalidadJuzgado.
-            Relation TASociedad = new Relation(TipoTablaBD.DGTJUZGAD, TipoTablaBD.INTMUNICI, RelationType.InnerJoin, Conditions5);
+            Relation TASociedad = new Relation(TipoTablaBD.DGTJUZGAD, TipoTablaBD.INTMUNICI, RelationType.LeftJoin, Conditions5);
             RelationList.Add(TASociedad);
 
             //Situación Negociación
