@@ -345,8 +345,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         public int EsFormalizadoCentro { get { return _EsFormalizadoCentro; } set { _EsFormalizadoCentro = value; } }
 
         /// <summary>
-        /// EsPUTJalmelio and EsPUFJalmelio both carry the EXPBAYPUT column name, so a mapping by
-        /// column name meets that name twice.
+        /// EsPUTJalmelio maps to EXPBAYPUT and EsPUFJalmelio maps to EXPBAYPUF, so each flag has
+        /// its own column.
         /// </summary>
         int _EsPUTJalmelio = 0;
 
@@ -357,7 +357,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         int _EsPUFJalmelio = 0;
 
         [DataMember]
-        [DataTableColumnAssignation("EXPBAYPUT")]
+        [DataTableColumnAssignation("EXPBAYPUF")]
         public int EsPUFJalmelio { get { return _EsPUFJalmelio; } set { _EsPUFJalmelio = value; } }
 
         int _EsApoderamientoJalmelio = 0;
