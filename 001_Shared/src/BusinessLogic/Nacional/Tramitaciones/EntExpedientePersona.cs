@@ -72,10 +72,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
             // another family could match and repeat person rows.
             RelationConditionList.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.DGTCODIFI, "CODCODFAM"), TipoFamiliaCodificador.TipoPersona));
 
-            // The join is a right join with the codifier as the right-hand table. Codifier rows in
-            // this family come back even when no person row matches, with the DGTEXPPER columns
-            // empty. Code reading the result must not assume every row has a person.
-            Relation relacionCodigo = new Relation("DGTEXPPER", TipoTablaBD.DGTCODIFI, RelationType.RightJoin, RelationConditionList);
+            // The join is a left join with the codifier as the right-hand table. Every person row
+            // comes back, with the DGTCODIFI columns empty when no codifier entry matches.
+            Relation relacionCodigo = new Relation("DGTEXPPER", TipoTablaBD.DGTCODIFI, RelationType.LeftJoin, RelationConditionList);
             this.RelationList.Add(relacionCodigo);
         }
         #region Indice1
