@@ -516,12 +516,14 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
     [DataContract]
     public class CategoriaAuxiliar
     {
+        [DataMember]
         public string Tipologia
         {
             get { return _Tipologia; }
             set { _Tipologia = value; }
         }
 
+        [DataMember]
         public string Nota
         {
             get { return _Nota; }
