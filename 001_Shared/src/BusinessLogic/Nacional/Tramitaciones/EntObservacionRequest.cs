@@ -19,7 +19,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         private Field _CodigoExpediente = new Field("OBSCODEXP", DbType.Int32, "DGTOBSERV", "Código Expediente", false, true, false, true);
         private Field _Delegacion = new Field("OBSDELEGA", DbType.String, "DGTOBSERV", "Delegación", false, true, false, true);
         private Field _Fecha = new Field("OBSFECHA", DbType.DateTime, "DGTOBSERV", "Fecha", false, false, false, false);
-        private Field _CodigoUsuario = new Field("OBSUSUARIO", DbType.Int32, "DGTOBSERV", "Código Usuario", false, false, false, false);
+        private Field _CodigoUsuario = new Field("OBSUSUARIO", DbType.String, "DGTOBSERV", "Código Usuario", false, false, false, false);
         private Field _Descripcion = new Field("OBSDESCRI", DbType.String, "DGTOBSERV", "Descripción", false, false, false, false);
         private Field _TipoObservacion = new Field("OBSTIPOBS", DbType.Int32, "DGTOBSERV", "Tipo de Observación", false, false, false, false);
         private Field _VisibleWeb = new Field("OBSMOSWEB", DbType.Int32, "DGTOBSERV", "Visible en Web", false, false, false, false);
