@@ -246,10 +246,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
             set { _MultiSeleccion = value; }
         }
         /// <summary>
-        /// FechaNacimiento has no DataTableColumnAssignation, so filling the model from a DataTable
-        /// leaves it at DateTime.MinValue even though the request maps it to PERFECNAC. Treat
+        /// FechaNacimiento is filled from PERFECNAC, the same column the request maps. Treat
         /// MinValue as "no date" when reading the model.
         /// </summary>
+        [DataTableColumnAssignation("PERFECNAC")]
         [DataMember]
         public DateTime FechaNacimiento
         {
@@ -345,8 +345,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
          Field _MenCodigoPostal = new Field("PERMEN_CP", DbType.String, TipoTablaBD.DGTPERSON, "Mensajeria Codigo Postal", false, false, false, false, false, false);
          Field _MenTelefono = new Field("PERMENTEL", DbType.String, TipoTablaBD.DGTPERSON, "Mensajeria Telefono", false, false, false, false, false, false);
          /// <summary>
-         /// The request maps PERFECNAC although the model does not, so a birth date entered here
-         /// can be saved but is not read back into EntPersonaModel.
+         /// The request maps PERFECNAC, the same column EntPersonaModel reads the birth date from,
+         /// so a birth date entered here is saved and read back.
          /// </summary>
          Field _FechaNacimiento = new Field("PERFECNAC", DbType.DateTime, TipoTablaBD.DGTPERSON, "Fecha Nacimiento", false, false, false, false, false, false);
          Field _ValidacionAEAT = new Field("PERAEATVA", DbType.Int32, TipoTablaBD.DGTPERSON, "Validacion AEAT", false, false, false, false, false, false);
