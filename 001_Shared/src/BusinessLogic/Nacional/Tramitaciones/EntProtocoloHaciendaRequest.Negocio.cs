@@ -68,9 +68,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
 			// The payment line is matched by this row's id, its payment number and the delegation.
 			cond8.Add(new Condition("DGTHACPRO.HACCODID", "DGTPAGLIN.PAGLINHACID"));
 			// HACNUMERO is a string column while PAGID is compared as a number, so the cast is
-			// done in SQL; a payment number that is not numeric makes the query fail instead of
-			// just leaving the join empty.
-			cond8.Add(new Condition(" CAST(DGTHACPRO.HACNUMERO AS INT)", "DGTPAGLIN.PAGID"));
+			// done in SQL; a payment number that is not numeric just leaves the join empty.
+			cond8.Add(new Condition(" TRY_CAST(DGTHACPRO.HACNUMERO AS INT)", "DGTPAGLIN.PAGID"));
 			cond8.Add(new Condition("DGTHACPRO.HACDELEGA", "DGTPAGLIN.PAGDELEGA"));
 			// EXISTE_O_NO keeps the payment even without a payment line, leaving ACargoELDEREL
 			// empty in that case.
