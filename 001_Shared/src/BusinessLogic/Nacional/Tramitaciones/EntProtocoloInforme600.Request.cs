@@ -201,7 +201,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
             System.Collections.Generic.List<Condition> Condit7 = new System.Collections.Generic.List<Condition>();
             // The second argument is not just a column: extra SQL is appended after it and goes
             // into the join clause as written, so it must stay valid SQL for the target database.
-            Condit7.Add(new Condition("DGTINFPRO.INFPROCOD", "DGTHACPRO.PROCODINT AND HACFECLIM = (SELECT MAX(HACFECLIM) FROM DGTHACPRO WHERE PROCODINT = DGTHACPRO.PROCODINT)"));
+            Condit7.Add(new Condition("DGTINFPRO.INFPROCOD", "DGTHACPRO.PROCODINT AND DGTHACPRO.HACFECLIM = (SELECT MAX(HMAX.HACFECLIM) FROM DGTHACPRO HMAX WHERE HMAX.PROCODINT = DGTHACPRO.PROCODINT)"));
 
             Relation rel7 = new Relation("DGTINFPRO", "DGTHACPRO", RelationType.Left, Condit7);
             this.RelationList.Add(rel7);
