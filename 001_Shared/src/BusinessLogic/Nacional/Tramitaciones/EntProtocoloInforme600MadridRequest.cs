@@ -339,7 +339,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
           set { _BaseImponible = value; }
         }
 
-        private Field _MotivoExoneracion = new Field("INF600EXO", DbType.Double, "DGTINF600M", "Motivo Exoneración", false, false, false, false);
+        private Field _MotivoExoneracion = new Field("INF600EXO", DbType.String, "DGTINF600M", "Motivo Exoneración", false, false, false, false);
         [StringLengthValidator(1000)]
         [DataMember()]
         public Field MotivoExoneracion
