@@ -58,7 +58,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         private Field _CodigoUsuario = new Field("INFCODUSU", System.Data.DbType.Int32, "DGTINF601M", "Código Usuario", false, false, false, false);
         private Field _CodigoINEMunicipio = new Field("INF601MINEMUN", DbType.String, "DGTINF601M", "Código INE Municipio", false, false, false, false);
         private Field _CodigoINEProvincia = new Field("INF601MINEPRV", DbType.String, "DGTINF601M", "Código INE Provincia", false, false, false, false);
-        private Field _DocumentoPublico = new Field("INF601MPUB", DbType.String, "DGTINF600M", "Documento Público", false, false, false, false);
+        private Field _DocumentoPublico = new Field("INF601MPUB", DbType.String, "DGTINF601M", "Documento Público", false, false, false, false);
         private Field _DocumentoJudicial = new Field("INF601MJUD", DbType.String, "DGTINF601M", "Documento Judicial", false, false, false, false);
         private Field _DocumentoAdministrativo = new Field("INF601MADM", DbType.String, "DGTINF601M", "Documento Administrativo", false, false, false, false);
         private Field _OficinaLiquidacion = new Field("INFOFILIQ", DbType.String, "DGTINF601M", "Oficina Liquidación", false, false, false, false);
