@@ -187,9 +187,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.NS
             // again returns it unchanged, because the surnames are now contained, so a round trip
             // through a service does not repeat them. The test is a case-sensitive substring
             // match, not a word match: with name "Ana" and surnames "An" it returns just "Ana".
-            // Empty surnames are always contained, so the name comes back alone. A null name or
-            // null surnames makes this getter throw.
-            get { return _NombreUsuario.Contains(_ApellidosUsuario) ? _NombreUsuario : String.Format("{0} {1}", _NombreUsuario, _ApellidosUsuario); }
+            // Empty surnames are always contained, so the name comes back alone. A null name comes
+            // back as null, and null surnames leave the name alone.
+            get { return _NombreUsuario == null || _ApellidosUsuario == null || _NombreUsuario.Contains(_ApellidosUsuario) ? _NombreUsuario : String.Format("{0} {1}", _NombreUsuario, _ApellidosUsuario); }
             // Only the raw name is stored here. The surnames are added at read time from
             // ApellidosUsuario, so set both before reading this property.
             set { _NombreUsuario = value; }
