@@ -140,10 +140,11 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.NS
         #endregion
 
         /// <summary>
-        /// The constructor registers six relations from DGTPNSSOL, all of type Inner. With inner
-        /// joins, a request with no matching row in any one of these tables would be left out of a
-        /// joined result. That applies to the provider, origin and population unit tables too, so
-        /// those codes need a matching row for the request to appear.
+        /// The constructor registers six relations from DGTPNSSOL. The provider and population unit
+        /// relations are of type Left; the others are of type Inner. With inner joins, a request
+        /// with no matching row in any one of those tables would be left out of a joined result.
+        /// That applies to the origin table too, so that code needs a matching row for the request
+        /// to appear.
         /// </summary>
         public EntPeticionNotaSimpleRequest()
         {
@@ -174,10 +175,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.NS
 
             List<Condition> cond4 = new List<Condition>();
             // This relation provides DescripcionProveedor. CodigoProveedor is not marked required,
-            // yet the relation is inner, so a request without a provider code would not match
-            // here.
+            // so the relation is left, and a request without a provider code still appears.
             cond4.Add(new Condition(TipoTablaBD.DGTPNSSOL + ".PNSCODPRV", TipoTablaBD.INTPROVEE + ".PRVCODIGO"));
-            Relation relPeticionProvee = new Relation(TipoTablaBD.DGTPNSSOL, TipoTablaBD.INTPROVEE, RelationType.Inner, cond4);
+            Relation relPeticionProvee = new Relation(TipoTablaBD.DGTPNSSOL, TipoTablaBD.INTPROVEE, RelationType.Left, cond4);
 
             RelationList.Add(relPeticionProvee);
 
@@ -191,9 +191,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.NS
 
             List<Condition> cond6 = new List<Condition>();
             // PNSUNIPOB joins to UNICODIGO to provide UnidadPoblacional. Like the provider code,
-            // CodigoUnidadPoblacional is not marked required, even though the join is inner.
+            // CodigoUnidadPoblacional is not marked required, so the join is left.
             cond6.Add(new Condition(TipoTablaBD.DGTPNSSOL + ".PNSUNIPOB", TipoTablaBD.DGTUNIPOB + ".UNICODIGO"));
-            Relation relPeticionUnidades = new Relation(TipoTablaBD.DGTPNSSOL, TipoTablaBD.DGTUNIPOB, RelationType.Inner, cond6);
+            Relation relPeticionUnidades = new Relation(TipoTablaBD.DGTPNSSOL, TipoTablaBD.DGTUNIPOB, RelationType.Left, cond6);
 
             RelationList.Add(relPeticionUnidades);
         }
