@@ -850,7 +850,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         #region Relaciones
         /// <summary>
         /// Registers the joins used to load this asset together with its lookup descriptions. Every
-        /// relation is an inner join, and the chain order matters: a join to a lookup table through
+        /// relation except the register one is an inner join, and the chain order matters: a join to a lookup table through
         /// an intermediate table is added after the join that brings in the intermediate table.
         /// </summary>
         public EntBienRequest()
@@ -897,7 +897,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             // not to its register number. The register number is loaded separately into
             // NumeroRegistro.
             condicionesRegistro.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.TESBIENES, CampoTablaBD.TESBIENES.BIECODREG), String.Format("{0}.{1}", TipoTablaBD.DGTREGIST, CampoTablaBD.DGTREGIST.REGNUMINT)));
-            RelationList.Add(new Relation(TipoTablaBD.TESBIENES, TipoTablaBD.DGTREGIST, RelationType.InnerJoin, condicionesRegistro));
+            RelationList.Add(new Relation(TipoTablaBD.TESBIENES, TipoTablaBD.DGTREGIST, RelationType.LeftJoin, condicionesRegistro));
 
             List<Condition> condicionesTipoVia = new List<Condition>();
             // Loads the street type description for the address street type code.
