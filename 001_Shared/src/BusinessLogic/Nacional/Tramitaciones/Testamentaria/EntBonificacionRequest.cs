@@ -167,10 +167,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             //Primera condición
             relationConditionList.Add(new Condition(TipoTablaBD.TESBONIFI + ".BONCODCAU", TipoTablaBD.INTCOMAUT + ".CAUCODIGO"));
 
-            // A right join keeps every autonomous community even when it has no relief. The
-            // TESBONIFI columns then come back null for those rows.
+            // A left join keeps every relief. Autonomous communities with no relief are not
+            // returned.
             Relation relationDatFinCatDet = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.INTCOMAUT
-                                                                , RelationType.RightJoin, relationConditionList);
+                                                                , RelationType.LeftJoin, relationConditionList);
             this.RelationList.Add(relationDatFinCatDet);
 
             List<Condition> relationConditionList2 = new List<Condition>();
