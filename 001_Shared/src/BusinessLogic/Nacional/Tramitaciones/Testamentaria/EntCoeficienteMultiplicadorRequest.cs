@@ -51,7 +51,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         #region *** Constructor ***
 
         /// <summary>
-        /// Builds four INNER joins. The last two form a chain: TESCOEMUL joins TESGRUCAU, and
+        /// Builds four joins, all INNER but the province one. The last two form a chain: TESCOEMUL joins TESGRUCAU, and
         /// TESGRUCAU joins TESGRUPAR. The TESGRUCAU relation therefore has to be in the list for
         /// the TESGRUPAR condition to refer to a table in the query.
         /// </summary>
@@ -64,10 +64,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             RelationList.Add(intcomaut);
 
             List<Condition> intproviniConditions = new List<Condition>();
-            // The province join pairs TESCODPRV with PROCODIGO. Because it is INNER, a coefficient
-            // row whose province code has no match in INTPROVIN is left out of the results.
+            // The province join pairs TESCODPRV with PROCODIGO. Because it is LEFT, a coefficient
+            // row whose province code has no match in INTPROVIN is kept in the results.
             intproviniConditions.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TESCOEMUL, TablaBaseDatosColumna.TESCOEMULColumna.TESCODPRV.ToString()), string.Format("{0}.{1}", TipoTablaBD.INTPROVIN, TablaBaseDatosColumna.INTPROVINColumna.PROCODIGO.ToString())));
-            Relation intprovini = new Relation(TipoTablaBD.TESCOEMUL, TipoTablaBD.INTPROVIN, Generic.ModeledBusiness.RelationType.INNER, intproviniConditions);
+            Relation intprovini = new Relation(TipoTablaBD.TESCOEMUL, TipoTablaBD.INTPROVIN, Generic.ModeledBusiness.RelationType.LEFT, intproviniConditions);
             RelationList.Add(intprovini);
 
             List<Condition> tesgrucauConditions = new List<Condition>();
