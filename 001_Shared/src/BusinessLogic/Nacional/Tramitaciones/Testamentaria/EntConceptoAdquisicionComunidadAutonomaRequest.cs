@@ -44,9 +44,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         #region *** Constructor ***
 
         /// <summary>
-        /// Builds three INNER joins from TESCADCOM: to the acquisition concept, to the region and
-        /// to the province. A row missing a match in any of these tables is left out of the
-        /// results.
+        /// Builds joins from TESCADCOM: INNER to the acquisition concept and to the region, and
+        /// LEFT to the province. A row missing a match in the concept or region table is left out
+        /// of the results.
         /// </summary>
         public EntConceptoAdquisicionComunidadAutonomaRequest()
         {
@@ -64,11 +64,11 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             base.RelationList.Add(intcomaut);
 
             List<Condition> intproviniConditions = new List<Condition>();
-            // The province join is INNER even though CodigoProvincia is not marked as required. A
-            // row whose province code has no match in INTPROVIN is therefore left out of the
+            // The province join is LEFT because CodigoProvincia is not marked as required. A
+            // row whose province code has no match in INTPROVIN is therefore kept in the
             // results.
             intproviniConditions.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TESCADCOM, TablaBaseDatosColumna.TESCADCOMColumna.CDCCODPRV.ToString()), string.Format("{0}.{1}", TipoTablaBD.INTPROVIN, TablaBaseDatosColumna.INTPROVINColumna.PROCODIGO.ToString())));
-            Relation intprovini = new Relation(TipoTablaBD.TESCADCOM, TipoTablaBD.INTPROVIN, RelationType.INNER, intproviniConditions);
+            Relation intprovini = new Relation(TipoTablaBD.TESCADCOM, TipoTablaBD.INTPROVIN, RelationType.LEFT, intproviniConditions);
             base.RelationList.Add(intprovini);
         }
         #endregion
