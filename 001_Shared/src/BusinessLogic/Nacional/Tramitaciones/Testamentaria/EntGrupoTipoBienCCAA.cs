@@ -50,8 +50,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         }
 
         /// <summary>
-        /// Province is optional in the request, yet the join below is INNER, so rows with no
-        /// matching province are left out of query results.
+        /// Province is optional in the request; the join below is LEFT, so rows with no
+        /// matching province are still returned, with an empty province name.
         /// </summary>
         private long _CodigoProvincia = 0;
         [DataTableColumnAssignation("GPCCODPRV")]
@@ -150,8 +150,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         }
 
         /// <summary>
-        /// No RequiredFieldValidator, so an empty province passes validation even though the join
-        /// needs a matching province code.
+        /// No RequiredFieldValidator, so an empty province passes validation; the join to the
+        /// province table is optional.
         /// </summary>
         private Field _CodigoProvincia = new Field("GPCCODPRV", DbType.Int32, TipoTablaBD.TESGRBCAU, "Codigo Provincia", false, false, false, false, null, TipoBusqueda.Provincia);
         [DataMember()]
@@ -218,8 +218,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
 
         /// <summary>
-        /// Every join is INNER and keyed from TESGRBCAU, so a mapping row appears only when its
-        /// asset group, region and province all exist.
+        /// Every join is keyed from TESGRBCAU; the asset group and region joins are INNER, so a
+        /// mapping row appears only when both exist, while the province join is LEFT.
         /// </summary>
         public EntGrupoTipoBienCCAARequest()
             : base()
@@ -237,10 +237,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             RelationList.Add(r1);
 
             List<Condition> c2 = new List<Condition>();
-            // Province code joins to INTPROVIN.PROCODIGO; an empty or unmatched province drops the
-            // row from the result.
+            // Province code joins to INTPROVIN.PROCODIGO; an empty or unmatched province keeps the
+            // row in the result.
             c2.Add(new Condition(TipoTablaBD.TESGRBCAU + ".GPCCODPRV", TipoTablaBD.INTPROVIN + ".PROCODIGO"));
-            Relation r2 = new Relation(TipoTablaBD.TESGRBCAU, TipoTablaBD.INTPROVIN, RelationType.INNER, c2);
+            Relation r2 = new Relation(TipoTablaBD.TESGRBCAU, TipoTablaBD.INTPROVIN, RelationType.LEFT, c2);
             RelationList.Add(r2);
         }
     }
