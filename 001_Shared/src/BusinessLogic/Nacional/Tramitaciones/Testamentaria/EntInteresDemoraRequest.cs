@@ -39,9 +39,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
         #region constructores
         /// <summary>
-        /// The two joins work differently: the community join is left, so a rate row is kept even
-        /// when its community code matches nothing; the province join is inner, so a rate row with
-        /// no matching province drops out of the result.
+        /// Both joins are left, so a rate row is kept even when its community code or its
+        /// province code matches nothing.
         /// </summary>
         public EntInteresDemoraRequest()
         {
@@ -52,9 +51,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             List<Condition> lstCondiciones2 = new List<Condition>();
             lstCondiciones2.Add(new Condition(TipoTablaBD.TESINTDEM + ".INTCODPRV", TipoTablaBD.INTPROVIN + ".PROCODIGO"));
-            // Because of the inner join, a rate row whose province code is empty or unmatched does
-            // not appear at all, even though CodigoProvincia is not required.
-            Relation relacion2 = new Relation(TipoTablaBD.TESINTDEM, TipoTablaBD.INTPROVIN, RelationType.inner, lstCondiciones2);
+            // The left join keeps a rate row whose province code is empty or unmatched, since
+            // CodigoProvincia is not required.
+            Relation relacion2 = new Relation(TipoTablaBD.TESINTDEM, TipoTablaBD.INTPROVIN, RelationType.left, lstCondiciones2);
             this.RelationList.Add(relacion2);
         }
         #endregion
