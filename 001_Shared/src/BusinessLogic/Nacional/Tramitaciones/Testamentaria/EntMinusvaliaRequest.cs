@@ -62,10 +62,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             List<Condition> lstConditionsProvincia = new List<Condition>();
             lstConditionsProvincia.Add(new Condition(TipoTablaBD.TESMINUSV + ".MINCODPRV", TipoTablaBD.INTPROVIN + ".PROCODIGO"));
-            // This join is INNER, so a row whose province code is empty or unmatched is left out
-            // of joined reads even though CodigoProvincia itself is not required.
+            // OUTER_SUP keeps rows whose province code is empty or unmatched, leaving Provincia
+            // empty, since CodigoProvincia itself is not required.
             Relation relationProvincia = new Relation(TipoTablaBD.TESMINUSV, TipoTablaBD.INTPROVIN,
-                RelationType.INNER, lstConditionsProvincia);
+                RelationType.OUTER_SUP, lstConditionsProvincia);
             this.RelationList.Add(relationProvincia);
         }
 
