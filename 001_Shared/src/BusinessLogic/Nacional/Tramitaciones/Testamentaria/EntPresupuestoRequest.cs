@@ -732,9 +732,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             List<Condition> lstConditionCodigoProcedencia = new List<Condition>();
             lstConditionCodigoProcedencia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TESPRESUP, "PRECODPRO"), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, "PROCODIGO")));
-            // This is the only LEFT join, so a budget whose PRECODPRO has no row in DGTPROCED
-            // still loads, with Procedencia empty. Every other relation here is INNER, and a
-            // missing match in any of them drops the whole budget row from the result.
+            // This is a LEFT join, so a budget whose PRECODPRO has no row in DGTPROCED
+            // still loads, with Procedencia empty. A missing match in any of the INNER
+            // relations here drops the whole budget row from the result.
             Relation rCodigoProcedencia = new Relation(TipoTablaBD.TESPRESUP, TipoTablaBD.DGTPROCED, RelationType.LEFT, lstConditionCodigoProcedencia);
             this.RelationList.Add(rCodigoProcedencia);
 
@@ -749,9 +749,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             List<Condition> lstConditionJuzgado = new List<Condition>();
             // PRECODJUZ is compared with the court's JUZNUMINT column.
             lstConditionJuzgado.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TESPRESUP, "PRECODJUZ"), string.Format("{0}.{1}", TipoTablaBD.DGTJUZGAD, "JUZNUMINT")));
-            // The court is matched on JUZNUMINT, not on a JUZCODIGO-style key. As an INNER join, a
-            // budget without a court match is left out of the result.
-            Relation rJuzgado = new Relation(TipoTablaBD.TESPRESUP, TipoTablaBD.DGTJUZGAD, RelationType.INNER, lstConditionJuzgado);
+            // The court is matched on JUZNUMINT, not on a JUZCODIGO-style key. As a LEFT join, a
+            // budget without a court match still loads, with Juzgado empty.
+            Relation rJuzgado = new Relation(TipoTablaBD.TESPRESUP, TipoTablaBD.DGTJUZGAD, RelationType.LEFT, lstConditionJuzgado);
             this.RelationList.Add(rJuzgado);
 
             List<Condition> lstConditionCodigoPresupuestoOriginal = new List<Condition>();
@@ -761,7 +761,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             // The table is joined to itself under the alias TESPRESUP_ORIGINAL. The alias must
             // stay identical to the one in the NumeroPresupuestoOriginal field and in the
             // condition above, or the column and join reference an undefined name.
-            Relation rCodigoPresupuestoOriginal = new Relation(TipoTablaBD.TESPRESUP, TipoTablaBD.TESPRESUP + " TESPRESUP_ORIGINAL", RelationType.INNER, lstConditionCodigoPresupuestoOriginal);
+            Relation rCodigoPresupuestoOriginal = new Relation(TipoTablaBD.TESPRESUP, TipoTablaBD.TESPRESUP + " TESPRESUP_ORIGINAL", RelationType.LEFT, lstConditionCodigoPresupuestoOriginal);
             this.RelationList.Add(rCodigoPresupuestoOriginal);
 
             List<Condition> lstConditionCodigoTutor = new List<Condition>();
