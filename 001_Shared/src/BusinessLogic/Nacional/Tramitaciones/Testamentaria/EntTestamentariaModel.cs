@@ -409,10 +409,10 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         }
 
         /// <summary>
-        /// NotasExpediente has no DataMember, so DataContract serialization leaves it out; on the
-        /// receiving side it keeps whatever value the deserialized instance starts with rather than
-        /// the sender's notes.
+        /// NotasExpediente is a DataMember, so DataContract serialization carries the sender's
+        /// notes to the receiving side.
         /// </summary>
+        [DataMember]
         public List<EntObservacionModel> NotasExpediente
         {
             get { return _NotasExpediente; }
