@@ -95,11 +95,11 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
                 //Relaciones
                 List<Condition> RelationConditionsPRV = new List<Condition>();
                 // TBCCODPRV is matched to PROCODIGO. CodigoProvincia has no
-                // RequiredFieldValidator, yet this join is INNER.
+                // RequiredFieldValidator, so this join is LEFT.
                 RelationConditionsPRV.Add(new Condition($"{TipoTablaBD.TESTBICAU}.{"TBCCODPRV"}", $"{TipoTablaBD.INTPROVIN}.{"PROCODIGO"}"));
-                // With an INNER join, a row whose province code finds no match in INTPROVIN is
-                // left out of any query built from this request.
-                Relation RelationPRV = new Relation(TipoTablaBD.TESTBICAU, TipoTablaBD.INTPROVIN, RelationType.INNER, RelationConditionsPRV);
+                // With a LEFT join, a row whose province code finds no match in INTPROVIN is
+                // still returned, with an empty Provincia.
+                Relation RelationPRV = new Relation(TipoTablaBD.TESTBICAU, TipoTablaBD.INTPROVIN, RelationType.LEFT, RelationConditionsPRV);
                 this.RelationList.Add(RelationPRV);
             }
 
