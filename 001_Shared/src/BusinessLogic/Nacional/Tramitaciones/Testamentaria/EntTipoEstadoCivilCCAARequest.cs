@@ -80,12 +80,12 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             //Relaciones
             List<Condition> RelationConditionsPRV = new List<Condition>();
-            // ECICODPRV is matched to PROCODIGO. CodigoProvincia is not marked required, but this
-            // join is INNER.
+            // ECICODPRV is matched to PROCODIGO. CodigoProvincia is not marked required, so this
+            // join is LEFT.
             RelationConditionsPRV.Add(new Condition($"{TipoTablaBD.TESECICAU}.{"ECICODPRV"}", $"{TipoTablaBD.INTPROVIN}.{"PROCODIGO"}"));
-            // A row whose province code has no match in INTPROVIN is left out of the results
-            // because of this INNER join.
-            Relation RelationPRV = new Relation(TipoTablaBD.TESECICAU, TipoTablaBD.INTPROVIN, RelationType.INNER, RelationConditionsPRV);
+            // A row whose province code has no match in INTPROVIN is kept in the results
+            // with an empty Provincia because of this LEFT join.
+            Relation RelationPRV = new Relation(TipoTablaBD.TESECICAU, TipoTablaBD.INTPROVIN, RelationType.LEFT, RelationConditionsPRV);
             this.RelationList.Add(RelationPRV);
         }
         /// <summary>
