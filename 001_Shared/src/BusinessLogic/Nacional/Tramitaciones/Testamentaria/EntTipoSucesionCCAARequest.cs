@@ -69,9 +69,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             List<Condition> cd3 = new List<Condition>();
             cd3.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.TESSUCCCA, "SUACODPRV"), string.Format("{0}.{1}", TipoTablaBD.INTPROVIN, "PROCODIGO")));
-            // An inner join on province hides rows with an empty or unmatched province code, even
-            // though that code is optional on input.
-            Relation Rel3 = new Relation(TipoTablaBD.TESSUCCCA, TipoTablaBD.INTPROVIN, RelationType.Inner, cd3);
+            // A left join on province keeps rows with an empty or unmatched province code, since
+            // that code is optional on input.
+            Relation Rel3 = new Relation(TipoTablaBD.TESSUCCCA, TipoTablaBD.INTPROVIN, RelationType.Left, cd3);
             RelationList.Add(Rel3);
         }
 
