@@ -110,9 +110,9 @@ namespace Shared.BusinessLogic.Portugal.Maestros
             // Unlike the origin join, these conditions name table and column explicitly, so
             // renaming the zone column field will not update this join.
             cons1.Add(new Condition("PDGOFICIN.OFICODZONA", "PDGZONAS.ZONID"));            
-            // The zone join is a right join, so zones with no office are also returned, with every
-            // office column empty; changing it to left drops those zones.
-            Relation r1 = new Relation("PDGOFICIN", "PDGZONAS", RelationType.right, cons1);
+            // The zone join is a left join, so only offices are returned, and an office with no
+            // matching zone keeps an empty zone column.
+            Relation r1 = new Relation("PDGOFICIN", "PDGZONAS", RelationType.left, cons1);
             this.RelationList.Add(r1);
     
     
