@@ -100,10 +100,10 @@ namespace Shared.BusinessLogic.Portugal.Tramitaciones
 			// case-to-protocol relation is added.
 			lstConditionsRelExpProtocolIncidency.Add(new Condition("PDGPROTOC.PROCODIGO", "PDGINCPRE.INECODPRO"));
 			// Ties each case to its latest withdrawal only: INEDATDES must equal the highest
-			// INEDATDES for the same protocol code. The subquery filters on INECODPRO alone, not
-			// on delegation. Because the join is INNER, a case whose protocol has no incidence row
+			// INEDATDES for the same protocol code. The subquery filters on INECODPRO and on the
+			// protocol's delegation. Because the join is INNER, a case whose protocol has no incidence row
 			// is dropped from the results.
-			lstConditionsRelExpProtocolIncidency.Add(new Condition("PDGINCPRE.INEDATDES", "(SELECT MAX(PDGINCPRE.INEDATDES) FROM PDGINCPRE WHERE PDGINCPRE.INECODPRO = PDGPROTOC.PROCODIGO)"));
+			lstConditionsRelExpProtocolIncidency.Add(new Condition("PDGINCPRE.INEDATDES", "(SELECT MAX(PDGINCPRE.INEDATDES) FROM PDGINCPRE WHERE PDGINCPRE.INECODPRO = PDGPROTOC.PROCODIGO AND PDGINCPRE.INECODDEL = PDGPROTOC.PRODELEGA)"));
 			Relation objRelationDgtexpediPdgincpre = new Relation("DGTEXPEDI", "PDGINCPRE", RelationType.INNER, lstConditionsRelExpProtocolIncidency);
 			this.RelationList.Add(objRelationDgtexpediPdgincpre);
 
