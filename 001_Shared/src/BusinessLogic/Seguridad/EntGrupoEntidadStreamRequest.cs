@@ -40,11 +40,13 @@ namespace Shared.BusinessLogic.Seguridad
 
         #region Propiedades
 
+        [DataMember]
         public String Username
         {
             set { this._Username = value; }
             get { return this._Username; }
         }
+        [DataMember]
         public String Password
         {
             set { this._Password = value; }
@@ -52,7 +54,7 @@ namespace Shared.BusinessLogic.Seguridad
         }
 
         /// <summary>
-        /// Only this list carries the DataMember attribute in this class.
+        /// This list carries the DataMember attribute, as the credentials do.
         /// </summary>
         [DataMember]
         public List<EntGrupoEntidadRequest> Values
