@@ -71,10 +71,10 @@ namespace Shared.BusinessLogic.Skynet.Empresa
 
             //SubTipoPagoTercero
             var listSubTipoPagoTercero = new System.Collections.Generic.List<Condition>();
-            // Optional subtype joined with INNER JOIN, so rows with no matching subtype are left
-            // out of the results.
+            // Optional subtype joined with LEFT JOIN, so rows with no matching subtype are kept
+            // in the results.
             listSubTipoPagoTercero.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ActoTipoPagoTercero, "IdSubTipoPagoTercero"), string.Format("{0}.{1}", TipoTablaBD.SubtipoPagoTercero, "Id")));
-            Relation relationSubTipoPagoTercero = new Relation(TipoTablaBD.ActoTipoPagoTercero, TipoTablaBD.SubtipoPagoTercero, RelationType.INNER_JOIN, listSubTipoPagoTercero);
+            Relation relationSubTipoPagoTercero = new Relation(TipoTablaBD.ActoTipoPagoTercero, TipoTablaBD.SubtipoPagoTercero, RelationType.LEFT_JOIN, listSubTipoPagoTercero);
             base.RelationList.Add(relationSubTipoPagoTercero);
         }
         #endregion
