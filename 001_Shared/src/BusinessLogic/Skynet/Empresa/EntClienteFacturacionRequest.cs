@@ -98,11 +98,11 @@ namespace Shared.BusinessLogic.Skynet.Empresa
             Relation RelationDireccionTipoVia = new Relation(Shared.Tipos.TipoTablaBD.Direccion, Shared.Tipos.TipoTablaBD.TipoVia, RelationType.Inner, ConditionListDireccionTipoVia);
             RelationList.Add(RelationDireccionTipoVia);
 
-            // This join is Inner while IdTipoGravamen may be null, so rows with no tax type are
-            // left out of results that use this definition.
+            // This join is Left because IdTipoGravamen may be null, so rows with no tax type are
+            // kept in results that use this definition.
             List<Condition> ConditionListTipoGravamen = new List<Condition>();
             ConditionListTipoGravamen.Add(new Condition(string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.ClienteFacturacion, "IdTipoGravamen"), string.Format("{0}.{1}", Shared.Tipos.TipoTablaBD.TipoGravamen, "Id")));
-            Relation RelationTipoGravamen = new Relation(Shared.Tipos.TipoTablaBD.ClienteFacturacion, Shared.Tipos.TipoTablaBD.TipoGravamen, RelationType.Inner, ConditionListTipoGravamen);
+            Relation RelationTipoGravamen = new Relation(Shared.Tipos.TipoTablaBD.ClienteFacturacion, Shared.Tipos.TipoTablaBD.TipoGravamen, RelationType.Left, ConditionListTipoGravamen);
             RelationList.Add(RelationTipoGravamen);
 
 
