@@ -62,18 +62,18 @@ namespace Shared.BusinessLogic.Skynet.Empresa
             List<Condition> _grupoTrabajoMemberJoin = new List<Condition>();
             _grupoTrabajoMemberJoin.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Empleado, "IdGrupoTrabajo"),
                                                   string.Format("{0}.{1}", TipoTablaBD.GrupoTrabajo, "Id")));
-            // This is also an inner join, so rows are kept only where IdGrupoTrabajo matches a
+            // This is a left join, so rows are kept even where IdGrupoTrabajo matches no
             // GrupoTrabajo.Id.
-            Relation _grupoTrabajoRelation = new Relation(TipoTablaBD.Empleado, TipoTablaBD.GrupoTrabajo, RelationType.InnerJoin, _grupoTrabajoMemberJoin);
+            Relation _grupoTrabajoRelation = new Relation(TipoTablaBD.Empleado, TipoTablaBD.GrupoTrabajo, RelationType.LeftJoin, _grupoTrabajoMemberJoin);
             this.RelationList.Add(_grupoTrabajoRelation);
 
             // MemberJoin CENTRO TRABAJO
             List<Condition> _centroTrabajoMemberJoin = new List<Condition>();
             _centroTrabajoMemberJoin.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Empleado, "IdCentroTrabajo"),
                                                   string.Format("{0}.{1}", TipoTablaBD.CentroTrabajo, "Id")));
-            // This is an inner join on IdCentroTrabajo. The CentroTrabajo name field depends on
+            // This is a left join on IdCentroTrabajo. The CentroTrabajo name field depends on
             // it.
-            Relation _centroTrabajoRelation = new Relation(TipoTablaBD.Empleado, TipoTablaBD.CentroTrabajo, RelationType.InnerJoin, _centroTrabajoMemberJoin);
+            Relation _centroTrabajoRelation = new Relation(TipoTablaBD.Empleado, TipoTablaBD.CentroTrabajo, RelationType.LeftJoin, _centroTrabajoMemberJoin);
             this.RelationList.Add(_centroTrabajoRelation);
         }
         #region PROPIEDADES
