@@ -61,21 +61,21 @@ namespace Shared.BusinessLogic.Skynet.Empresa
             // The joins chain Empresa to Direccion, then Direccion to TipoVia and Municipio. The
             // later two depend on Direccion already being joined.
             ConditionDireccionFiscal.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Empresa, "IdDomicilioFiscal"), string.Format("{0}.{1}", TipoTablaBD.Direccion, "Id")));
-            // This is an inner join, so a company with a null IdDomicilioFiscal is left out of the
-            // query results entirely.
-            Relation RelationDireccionFiscal = new Relation(TipoTablaBD.Empresa, TipoTablaBD.Direccion, RelationType.Inner, ConditionDireccionFiscal);
+            // This is a left join, so a company with a null IdDomicilioFiscal is still included in
+            // the query results, with empty address columns.
+            Relation RelationDireccionFiscal = new Relation(TipoTablaBD.Empresa, TipoTablaBD.Direccion, RelationType.Left, ConditionDireccionFiscal);
             this.RelationList.Add(RelationDireccionFiscal);
 
             List<Condition> ConditionTipoVia = new List<Condition>();
-            // This is also an inner join, so an address with no street type drops the company row
+            // This is also a left join, so an address with no street type keeps the company row
             // as well.
             ConditionTipoVia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Direccion, "IdTipoViaGeneral"), string.Format("{0}.{1}", TipoTablaBD.TipoVia, "Id")));
-            Relation RelationTipoVia = new Relation(TipoTablaBD.Direccion, TipoTablaBD.TipoVia, RelationType.Inner, ConditionTipoVia);
+            Relation RelationTipoVia = new Relation(TipoTablaBD.Direccion, TipoTablaBD.TipoVia, RelationType.Left, ConditionTipoVia);
             this.RelationList.Add(RelationTipoVia);
 
             List<Condition> ConditionTipoMunicipio = new List<Condition>();
             ConditionTipoMunicipio.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Direccion, "IdMunicipio"), string.Format("{0}.{1}", TipoTablaBD.Municipio, "Id")));
-            Relation RelationTipoMunicipio = new Relation(TipoTablaBD.Direccion, TipoTablaBD.Municipio, RelationType.Inner, ConditionTipoMunicipio);
+            Relation RelationTipoMunicipio = new Relation(TipoTablaBD.Direccion, TipoTablaBD.Municipio, RelationType.Left, ConditionTipoMunicipio);
             this.RelationList.Add(RelationTipoMunicipio);
 
         }
