@@ -466,10 +466,10 @@ namespace Shared.BusinessLogic.Skynet.Empresa
         }
 
         /// <summary>
-        /// This maps the same IdUnidadOperativa column as CodigoUnidadOperativa, even though this
-        /// property is a string.
+        /// This maps the unaliased UnidadOperativa.Nombre column selected in the request, which
+        /// arrives under the bare name Nombre.
         /// </summary>
-        [DataTableColumnAssignation("IdUnidadOperativa")]
+        [DataTableColumnAssignation("Nombre")]
         [DataMember]
         public string NombreUnidadOperativa
         {
