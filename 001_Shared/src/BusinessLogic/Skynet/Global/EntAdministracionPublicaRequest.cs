@@ -30,9 +30,9 @@ namespace Shared.BusinessLogic.Skynet.Global
             FechaBaja.Auditar = true;
             IdDireccion.Auditar = true;
 
-            // All joins are Inner, so a body with no matching Direccion, Persona, TipoVia,
-            // Municipio, Provincia, type or parent row drops out of any query that uses these
-            // relations.
+            // All joins except the parent self-join are Inner, so a body with no matching
+            // Direccion, Persona, TipoVia, Municipio, Provincia or type row drops out of any
+            // query that uses these relations.
             List<Condition> Direccion_On = new List<Condition>();
             Direccion_On.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.AdministracionPublica, "IdDireccion"),
                                             String.Format("{0}.{1}", TipoTablaBD.Direccion, "Id")));
@@ -75,7 +75,7 @@ namespace Shared.BusinessLogic.Skynet.Global
                                             String.Format("{0}.{1}", "AdministracionPublicaDelegacionTerritorial", "Id")));
             // The joined table is given as "<table> AdministracionPublicaDelegacionTerritorial",
             // so the alias must match the one used in the condition above and in _OrganoSuperior.
-            Relation Relation_AdministracionPublicaDelegacionTerritorial = new Relation(Shared.Tipos.TipoTablaBD.AdministracionPublica, string.Format("{0} AdministracionPublicaDelegacionTerritorial", TipoTablaBD.AdministracionPublica), RelationType.Inner, AdministracionPublicaDelegacionTerritorial_On);
+            Relation Relation_AdministracionPublicaDelegacionTerritorial = new Relation(Shared.Tipos.TipoTablaBD.AdministracionPublica, string.Format("{0} AdministracionPublicaDelegacionTerritorial", TipoTablaBD.AdministracionPublica), RelationType.Left, AdministracionPublicaDelegacionTerritorial_On);
             RelationList.Add(Relation_AdministracionPublicaDelegacionTerritorial);
 
             // Provincia is joined through Municipio.IdProvincia, so a province is found only for
