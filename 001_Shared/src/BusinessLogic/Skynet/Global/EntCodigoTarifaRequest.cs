@@ -78,7 +78,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         public Field IdComunidadAutonoma { get { return this._IdComunidadAutonoma; } set { this._IdComunidadAutonoma = value; } }
 
         /// <summary>
-        /// Province is optional but still joined with INNER in the constructor, so its declared
+        /// Province is optional and joined with LEFT in the constructor, so its declared
         /// optionality and the join type must be kept in mind together when changing either.
         /// </summary>
         private Field _IdProvincia = new Field("CodigoTarifa.IdProvincia", DbType.Int32, TipoTablaBD.CodigoTarifa, "Código Provincia", false, false, false, false, null, Shared.Tipos.TipoBusqueda.SkyNetProvincia);
@@ -263,9 +263,9 @@ namespace Shared.BusinessLogic.Skynet.Global
             List<Condition> SubtipoPagoTerceros_Condiciones = new List<Condition>();
             SubtipoPagoTerceros_Condiciones.Add(new Condition(string.Concat(TipoTablaBD.CodigoTarifa, ".", "IdSubtipoPagoTercero"),
                                  string.Concat(TipoTablaBD.SubtipoPagoTercero, ".", "Id")));
-            // Subtype is optional on the model but joined INNER, so a code with no subtype set is
-            // excluded from results of this query.
-            Relation SubtipoPagoTerceros_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.SubtipoPagoTercero, RelationType.INNER, SubtipoPagoTerceros_Condiciones);
+            // Subtype is optional on the model and joined LEFT, so a code with no subtype set is
+            // still included in results of this query.
+            Relation SubtipoPagoTerceros_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.SubtipoPagoTercero, RelationType.LEFT, SubtipoPagoTerceros_Condiciones);
             this.RelationList.Add(SubtipoPagoTerceros_Relacion);
 
             List<Condition> TipoFiscalidad_Condiciones = new List<Condition>();
@@ -275,11 +275,11 @@ namespace Shared.BusinessLogic.Skynet.Global
             this.RelationList.Add(TipoFiscalidad_Relacion);
 
 
-            // Same case as the payment subtype: optional column, INNER join.
+            // Same case as the payment subtype: optional column, LEFT join.
             List<Condition> SubtipoFiscalidad_Condiciones = new List<Condition>();
             SubtipoFiscalidad_Condiciones.Add(new Condition(string.Concat(TipoTablaBD.CodigoTarifa, ".", "IdSubtipoFiscalidad"),
                                  string.Concat(TipoTablaBD.SubtipoFiscalidad, ".", "Id")));
-            Relation SubtipoFiscalidad_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.SubtipoFiscalidad, RelationType.INNER, SubtipoFiscalidad_Condiciones);
+            Relation SubtipoFiscalidad_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.SubtipoFiscalidad, RelationType.LEFT, SubtipoFiscalidad_Condiciones);
             this.RelationList.Add(SubtipoFiscalidad_Relacion);
 
 
@@ -290,19 +290,19 @@ namespace Shared.BusinessLogic.Skynet.Global
             this.RelationList.Add(Pais_Relacion);
 
 
-            // Region and province are optional columns joined INNER, so codes scoped only to a
-            // country do not come back through these joins.
+            // Region and province are optional columns joined LEFT, so codes scoped only to a
+            // country still come back through these joins.
             List<Condition> ComunidadAutonoma_Condiciones = new List<Condition>();
             ComunidadAutonoma_Condiciones.Add(new Condition(string.Concat(TipoTablaBD.CodigoTarifa, ".", "IdComunidadAutonoma"),
                                  string.Concat(TipoTablaBD.ComunidadAutonoma, ".", "Id")));
-            Relation ComunidadAutonoma_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.ComunidadAutonoma, RelationType.INNER, ComunidadAutonoma_Condiciones);
+            Relation ComunidadAutonoma_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.ComunidadAutonoma, RelationType.LEFT, ComunidadAutonoma_Condiciones);
             this.RelationList.Add(ComunidadAutonoma_Relacion);
 
 
             List<Condition> Provincia_Condiciones = new List<Condition>();
             Provincia_Condiciones.Add(new Condition(string.Concat(TipoTablaBD.CodigoTarifa, ".", "IdProvincia"),
                                  string.Concat(TipoTablaBD.Provincia, ".", "Id")));
-            Relation Provincia_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.Provincia, RelationType.INNER, Provincia_Condiciones);
+            Relation Provincia_Relacion = new Relation(TipoTablaBD.CodigoTarifa, TipoTablaBD.Provincia, RelationType.LEFT, Provincia_Condiciones);
             this.RelationList.Add(Provincia_Relacion);
         }
 
