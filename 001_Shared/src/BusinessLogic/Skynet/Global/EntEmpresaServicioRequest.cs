@@ -183,11 +183,10 @@ namespace Shared.BusinessLogic.Skynet.Global
 		#endregion
 		#region MunicipioDireccion
 		/// <summary>
-		/// Has no AS alias, so the result column is Nombre or Municipio depending on the database;
-		/// the model reads Municipio.
+		/// Aliased Municipio so the result column matches the one the model reads.
 		/// </summary>
 		private Field _MunicipioDireccion =
-			new Field(string.Concat(TipoTablaBD.Municipio, ".Nombre"), DbType.String,
+			new Field(string.Concat(TipoTablaBD.Municipio, ".Nombre AS Municipio"), DbType.String,
 				TipoTablaBD.Municipio, "Municipio Direccion",
 				false, false, false, false, false, false);
 		#endregion
