@@ -40,7 +40,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         /// </summary>
         private Field _IdTipoJuzgado = new Field("Juzgado.IdTipoJuzgado", DbType.Int32, TipoTablaBD.Juzgado, "Tipo Juzgado", false, false, false, true, null, TipoBusqueda.SkynetTipoJuzgado, true) { FilterOrder = 1};
         private Field _Numero = new Field("Juzgado.Numero", DbType.Int32, TipoTablaBD.Juzgado, "Numero", false, false, false, false) { FilterOrder = 3};
-        private Field _IdPersona = new Field("Juzgado.IdPersona", DbType.Int32, TipoTablaBD.Persona, "Persona", false, false, false, true);
+        private Field _IdPersona = new Field("Juzgado.IdPersona", DbType.Int32, TipoTablaBD.Juzgado, "Persona", false, false, false, true);
         private Field _Telefono = new Field("Juzgado.Telefono", DbType.String, TipoTablaBD.Juzgado, "Teléfono", false, false, false, false) { FilterOrder = 5};
         private Field _Fax = new Field("Juzgado.Fax", DbType.String, TipoTablaBD.Juzgado, "Fax", false, false, false, false) { FilterOrder = 6};
         private Field _Email = new Field("Juzgado.Email", DbType.String, TipoTablaBD.Juzgado, "Email", false, false, false, false) { FilterOrder = 7};
