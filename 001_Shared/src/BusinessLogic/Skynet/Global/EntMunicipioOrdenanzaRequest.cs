@@ -88,14 +88,14 @@ namespace Shared.BusinessLogic.Skynet.Global
 
             RelationList.Add(relTipoPago);
 
-            // IdSubtipoPago is optional, yet this is also an inner join, so rows with no subtype
-            // match are not returned by this query.
+            // IdSubtipoPago is optional, so this is a left join and rows with no subtype
+            // match are still returned by this query.
             List<Condition> conditionSubTipoPago = new List<Condition>();
             conditionSubTipoPago.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.MunicipioOrdenanza, "IdSubtipoPago"), string.Format("{0}.{1}", TipoTablaBD.SubtipoPagoTercero, "Id")));
 
             Relation relSubtipoPago = new Relation(TipoTablaBD.MunicipioOrdenanza,
                 TipoTablaBD.SubtipoPagoTercero,
-                RelationType.InnerJoin,
+                RelationType.LeftJoin,
                 conditionSubTipoPago
                 );
 
