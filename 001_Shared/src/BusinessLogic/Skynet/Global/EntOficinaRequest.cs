@@ -76,18 +76,18 @@ namespace Shared.BusinessLogic.Skynet.Global
             this.RelationList.Add(ClienteOperativo);
             //Zona 
             List<Condition> relationZona = new List<Condition>();
-            // Also an inner join, although IdZona carries no required validator, so an office
-            // without a zone is excluded from queries built on this relation list.
+            // Left join, since IdZona carries no required validator, so an office
+            // without a zone is still returned by queries built on this relation list.
             relationZona.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Oficina, "IdZona"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Zona, "Id")));
-            Generic.ModeledBusiness.Relation Zona = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Oficina, Tipos.TipoTablaBD.Zona, RelationType.InnerJoin, relationZona);
+            Generic.ModeledBusiness.Relation Zona = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Oficina, Tipos.TipoTablaBD.Zona, RelationType.LeftJoin, relationZona);
             this.RelationList.Add(Zona);
 
             //Direccion
             List<Condition> relationDireccion = new List<Condition>();
-            // Inner join on the address: offices without a matching Direccion row are excluded,
-            // even though IdDireccion has no required validator.
+            // Left join on the address: offices without a matching Direccion row are still returned,
+            // since IdDireccion has no required validator.
             relationDireccion.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Oficina, "IdDireccion"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "Id")));
-            Generic.ModeledBusiness.Relation HolderDireccion = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Oficina, Tipos.TipoTablaBD.Direccion, RelationType.InnerJoin, relationDireccion);
+            Generic.ModeledBusiness.Relation HolderDireccion = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Oficina, Tipos.TipoTablaBD.Direccion, RelationType.LeftJoin, relationDireccion);
 
 
             // The Direccion relation must be added before the TipoVia and Municipio ones, because
@@ -99,7 +99,7 @@ namespace Shared.BusinessLogic.Skynet.Global
             // Chained from Direccion, not Oficina; DireccionCompleta needs this join to resolve
             // its street-type part.
             relationTipoViaGeneralDireccion.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "IdTipoViaGeneral"), string.Format("{0}.{1}", Tipos.TipoTablaBD.TipoVia, "Id")));
-            Generic.ModeledBusiness.Relation TipoViaGeneral = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.TipoVia, RelationType.InnerJoin, relationTipoViaGeneralDireccion);
+            Generic.ModeledBusiness.Relation TipoViaGeneral = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.TipoVia, RelationType.LeftJoin, relationTipoViaGeneralDireccion);
 
 
             this.RelationList.Add(TipoViaGeneral);
@@ -109,7 +109,7 @@ namespace Shared.BusinessLogic.Skynet.Global
             List<Condition> relationMunicipio = new List<Condition>();
             // Chained from Direccion; supplies the municipality part of DireccionCompleta.
             relationMunicipio.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "IdMunicipio"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Municipio, "Id")));
-            Generic.ModeledBusiness.Relation HolderMunicipio = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.Municipio, RelationType.InnerJoin, relationMunicipio);
+            Generic.ModeledBusiness.Relation HolderMunicipio = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.Municipio, RelationType.LeftJoin, relationMunicipio);
 
 
             this.RelationList.Add(HolderMunicipio);
