@@ -82,10 +82,10 @@ namespace Shared.BusinessLogic.Skynet.Global
 
             //Direccion
             List<Condition> relationDireccion = new List<Condition>();
-            // Inner join on the address: a supplier with IdDireccion null never matches, so it is
-            // left out of queries using these relations, although the model allows null.
+            // Left join on the address: a supplier with IdDireccion null is still included in
+            // queries using these relations, as the model allows null.
             relationDireccion.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Proveedor, "IdDireccion"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "Id")));
-            Generic.ModeledBusiness.Relation HolderDireccion = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Proveedor, Tipos.TipoTablaBD.Direccion, RelationType.InnerJoin, relationDireccion);
+            Generic.ModeledBusiness.Relation HolderDireccion = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Proveedor, Tipos.TipoTablaBD.Direccion, RelationType.LeftJoin, relationDireccion);
 
 
             // Must precede the TipoVia and Municipio relations, which join from Direccion.
@@ -95,7 +95,7 @@ namespace Shared.BusinessLogic.Skynet.Global
             List<Condition> relationTipoViaGeneralDireccion = new List<Condition>();
             // Needed by the computed Direccion column for the street type.
             relationTipoViaGeneralDireccion.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "IdTipoViaGeneral"), string.Format("{0}.{1}", Tipos.TipoTablaBD.TipoVia, "Id")));
-            Generic.ModeledBusiness.Relation TipoViaGeneral = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.TipoVia, RelationType.InnerJoin, relationTipoViaGeneralDireccion);
+            Generic.ModeledBusiness.Relation TipoViaGeneral = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.TipoVia, RelationType.LeftJoin, relationTipoViaGeneralDireccion);
 
 
             this.RelationList.Add(TipoViaGeneral);
@@ -105,7 +105,7 @@ namespace Shared.BusinessLogic.Skynet.Global
             List<Condition> relationMunicipio = new List<Condition>();
             // Needed by the computed Direccion column for the municipality name.
             relationMunicipio.Add(new Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.Direccion, "IdMunicipio"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Municipio, "Id")));
-            Generic.ModeledBusiness.Relation HolderMunicipio = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.Municipio, RelationType.InnerJoin, relationMunicipio);
+            Generic.ModeledBusiness.Relation HolderMunicipio = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.Direccion, Tipos.TipoTablaBD.Municipio, RelationType.LeftJoin, relationMunicipio);
 
 
             this.RelationList.Add(HolderMunicipio);
