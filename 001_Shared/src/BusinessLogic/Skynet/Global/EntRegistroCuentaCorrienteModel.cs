@@ -80,11 +80,11 @@ namespace Shared.BusinessLogic.Skynet.Global
         }
 
         /// <summary>
-        /// The column name here carries a trailing space, unlike the "Registro" alias the request
+        /// The column name here matches the "Registro" alias the request
         /// selects.
         /// </summary>
         [DataMember()]
-        [DataTableColumnAssignation("Registro ")]
+        [DataTableColumnAssignation("Registro")]
         public string Registro
         {
             get { return _Registro; }
