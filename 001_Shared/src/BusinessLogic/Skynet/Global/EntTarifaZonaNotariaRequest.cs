@@ -78,9 +78,9 @@ namespace Shared.BusinessLogic.Skynet.Global
             this.RelationList.Add(ImpuestoAplicable);
             List<Condition> Conditions4 = new List<Condition>();
             Conditions4.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.TarifaZonaNotaria, "IdUnidadOperativa"), String.Format("{0}.{1}", TipoTablaBD.UnidadOperativa, "Id")));
-            // This is an inner join even though IdUnidadOperativa is not required. A tariff with
-            // no operating unit is therefore dropped from any query built from this relation list.
-            Relation UnidadOperativa = new Relation(TipoTablaBD.TarifaZonaNotaria, TipoTablaBD.UnidadOperativa, RelationType.Inner, Conditions4);
+            // This is a left join because IdUnidadOperativa is not required. A tariff with
+            // no operating unit is therefore kept in any query built from this relation list.
+            Relation UnidadOperativa = new Relation(TipoTablaBD.TarifaZonaNotaria, TipoTablaBD.UnidadOperativa, RelationType.Left, Conditions4);
             this.RelationList.Add(UnidadOperativa);
         }
         #region propiedades
