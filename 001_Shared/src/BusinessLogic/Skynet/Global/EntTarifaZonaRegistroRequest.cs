@@ -67,11 +67,11 @@ namespace Shared.BusinessLogic.Skynet.Global
             Conditions3.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.TarifaZonaRegistro, "IdImpuestoAplicable"), String.Format("{0}.{1}", TipoTablaBD.ImpuestoAplicable, "Id")));
             Relation ImpuestoAplicable = new Relation(TipoTablaBD.TarifaZonaRegistro, TipoTablaBD.ImpuestoAplicable, RelationType.Inner, Conditions3);
             this.RelationList.Add(ImpuestoAplicable);
-            // The operating-unit join is inner, so tariffs with no unit are left out of the
-            // results even though the field is optional.
+            // The operating-unit join is a left join, so tariffs with no unit still appear in
+            // the results, since the field is optional.
             List<Condition> Conditions4 = new List<Condition>();
             Conditions4.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.TarifaZonaRegistro, "IdUnidadOperativa"), String.Format("{0}.{1}", TipoTablaBD.UnidadOperativa, "Id")));
-            Relation UnidadOperativa = new Relation(TipoTablaBD.TarifaZonaRegistro, TipoTablaBD.UnidadOperativa, RelationType.Inner, Conditions4);
+            Relation UnidadOperativa = new Relation(TipoTablaBD.TarifaZonaRegistro, TipoTablaBD.UnidadOperativa, RelationType.Left, Conditions4);
             this.RelationList.Add(UnidadOperativa);
         }
         #region propiedades
