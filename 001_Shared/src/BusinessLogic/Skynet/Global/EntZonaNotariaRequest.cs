@@ -20,7 +20,7 @@ namespace Shared.BusinessLogic.Skynet.Global
         private Generic.ModeledBusiness.Field _IdProvincia = new Generic.ModeledBusiness.Field("ZonaNotaria.IdProvincia", System.Data.DbType.Int32, Tipos.TipoTablaBD.ZonaNotaria, "Id Provincia", false, false, false, true, null, Tipos.TipoBusqueda.SkyNetProvincia); 
         /// <summary>
         /// Unlike IdProvincia, this field is not marked required and carries no
-        /// RequiredFieldValidator, yet the constructor joins Municipio with an Inner relation on
+        /// RequiredFieldValidator, so the constructor joins Municipio with a Left relation on
         /// it.
         /// </summary>
         private Generic.ModeledBusiness.Field _IdMunicipio = new Generic.ModeledBusiness.Field("ZonaNotaria.IdMunicipio", System.Data.DbType.Int32, Tipos.TipoTablaBD.ZonaNotaria, "Id Municipio", false, false, false, false, null, Tipos.TipoBusqueda.SkyNetMunicipio); 
@@ -53,7 +53,7 @@ namespace Shared.BusinessLogic.Skynet.Global
             RelationList.Add(relation1);
             conditionList = new List<Generic.ModeledBusiness.Condition>();
             conditionList.Add(new Generic.ModeledBusiness.Condition(string.Format("{0}.{1}", Tipos.TipoTablaBD.ZonaNotaria, "IdMunicipio"), string.Format("{0}.{1}", Tipos.TipoTablaBD.Municipio, "Id")));
-            Generic.ModeledBusiness.Relation relation2 = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.ZonaNotaria, Tipos.TipoTablaBD.Municipio, Generic.ModeledBusiness.RelationType.Inner, conditionList);
+            Generic.ModeledBusiness.Relation relation2 = new Generic.ModeledBusiness.Relation(Tipos.TipoTablaBD.ZonaNotaria, Tipos.TipoTablaBD.Municipio, Generic.ModeledBusiness.RelationType.Left, conditionList);
             RelationList.Add(relation2);
         }
 
