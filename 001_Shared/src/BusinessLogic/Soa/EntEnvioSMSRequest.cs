@@ -93,9 +93,9 @@ namespace Shared.BusinessLogic.Soa
     {
       #region Relaciones
       List<ModeledBusiness.Condition> _ConditionListDelegacion = new List<ModeledBusiness.Condition>();
-      // IdDelegacion is nullable and not required, yet it is joined as an InnerJoin.
+      // IdDelegacion is nullable and not required, so it is joined as a LeftJoin.
       _ConditionListDelegacion.Add(new ModeledBusiness.Condition(string.Format("{0}.{1}", TipoTablaBD.EnvioSMS, "IdDelegacion"), string.Format("{0}.{1}", TipoTablaBD.Delegacion, "Id")));
-      ModeledBusiness.Relation _RelationDelegacion = new ModeledBusiness.Relation(TipoTablaBD.EnvioSMS, TipoTablaBD.Delegacion, ModeledBusiness.RelationType.InnerJoin, _ConditionListDelegacion);
+      ModeledBusiness.Relation _RelationDelegacion = new ModeledBusiness.Relation(TipoTablaBD.EnvioSMS, TipoTablaBD.Delegacion, ModeledBusiness.RelationType.LeftJoin, _ConditionListDelegacion);
       RelationList.Add(_RelationDelegacion);
 
       List<ModeledBusiness.Condition> _ConditionListVertical = new List<ModeledBusiness.Condition>();
@@ -104,9 +104,9 @@ namespace Shared.BusinessLogic.Soa
       RelationList.Add(_RelationVertical);
 
       List<ModeledBusiness.Condition> _ConditionListUsuario = new List<ModeledBusiness.Condition>();
-      // IdUsuario is nullable and not required, yet it is joined as an InnerJoin.
+      // IdUsuario is nullable and not required, so it is joined as a LeftJoin.
       _ConditionListUsuario.Add(new ModeledBusiness.Condition(string.Format("{0}.{1}", TipoTablaBD.EnvioSMS, "IdUsuario"), string.Format("{0}.{1}", TipoTablaBD.Usuario, "Id")));
-      ModeledBusiness.Relation _RelationUsuario = new ModeledBusiness.Relation(TipoTablaBD.EnvioSMS, TipoTablaBD.Usuario, ModeledBusiness.RelationType.InnerJoin, _ConditionListUsuario);
+      ModeledBusiness.Relation _RelationUsuario = new ModeledBusiness.Relation(TipoTablaBD.EnvioSMS, TipoTablaBD.Usuario, ModeledBusiness.RelationType.LeftJoin, _ConditionListUsuario);
       RelationList.Add(_RelationUsuario);
 
       List<ModeledBusiness.Condition> _ConditionListUnidadOperativa = new List<ModeledBusiness.Condition>();
