@@ -295,9 +295,9 @@ namespace Shared.BusinessLogic.Soa
 			List<Condition> ConditionList2 = new List<Condition>();
 			ConditionList2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ImpuestoInterviniente, "IdTipoVia"), string.Format("{0}.{1}", TipoTablaBD.TipoVia, "Id")));
 			
-			// Inner join on IdTipoVia against TipoVia.Id, the table behind the TipoVia display
+			// Left join on IdTipoVia against TipoVia.Id, the table behind the TipoVia display
 			// field.
-			Relation Relation2 = new Relation(TipoTablaBD.ImpuestoInterviniente, TipoTablaBD.TipoVia, RelationType.InnerJoin, ConditionList2);
+			Relation Relation2 = new Relation(TipoTablaBD.ImpuestoInterviniente, TipoTablaBD.TipoVia, RelationType.LeftJoin, ConditionList2);
 			this.RelationList.Add(Relation2);
 
 
@@ -305,9 +305,9 @@ namespace Shared.BusinessLogic.Soa
 			List<Condition> ConditionList3 = new List<Condition>();
 			ConditionList3.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ImpuestoInterviniente, "IdMunicipio"), string.Format("{0}.{1}", TipoTablaBD.Municipio, "Id")));
 			
-			// Inner join on IdMunicipio against Municipio.Id, the table behind the Municipio
+			// Left join on IdMunicipio against Municipio.Id, the table behind the Municipio
 			// display field.
-			Relation Relation3 = new Relation(TipoTablaBD.ImpuestoInterviniente, TipoTablaBD.Municipio, RelationType.InnerJoin, ConditionList3);
+			Relation Relation3 = new Relation(TipoTablaBD.ImpuestoInterviniente, TipoTablaBD.Municipio, RelationType.LeftJoin, ConditionList3);
 			this.RelationList.Add(Relation3);
 
             
