@@ -73,7 +73,7 @@ namespace Shared.BusinessLogic.Soa
         /// </summary>
         private Field _EstadoTramite = new Field(TipoTablaBD.TramiteCorpme + ".EstadoTramite", DbType.Int32, TipoTablaBD.TramiteCorpme, "EstadoTramite", false, false, false, false, typeof(TipoEstadoCorpme), null) { FilterOrder = 4 };
 
-        private Field _MotivoCierre = new Field(TipoTablaBD.TramiteCorpme + ".MotivoCierre", DbType.String, TipoTablaBD.TramiteCorpme, "MotivoCierre", false, false, false, false, typeof(TipoEstadoCorpme), null) { FilterOrder = 4 };
+        private Field _MotivoCierre = new Field(TipoTablaBD.TramiteCorpme + ".MotivoCierre", DbType.String, TipoTablaBD.TramiteCorpme, "MotivoCierre", false, false, false, false) { FilterOrder = 4 };
 
         private Field _FechaDocumento = new Field(TipoTablaBD.TramiteCorpme + ".FechaDocumento", DbType.DateTime, TipoTablaBD.TramiteCorpme, "FechaDocumento", false, false, false, false, false, false);
 
