@@ -31,11 +31,12 @@ namespace Shared.ServiceContracts.Nacional.Clientes.DormeLor
         [FaultContract(typeof(PermissionNotFoundException))]
         void MarcarComoFacturados(List<EntExpedientesAFacturarDormeLorModel> pExpedientes, bool Marcar);
         /// <summary>
-        /// These Begin/End methods carry no OperationContract attribute, so WCF does not expose
-        /// them as operations.
+        /// These Begin/End methods are the asynchronous pattern of the operations above.
         /// </summary>
+        [OperationContract(AsyncPattern = true)]
         System.IAsyncResult BeginGetBusqueda(Field pDelegaciones, Field pProcedencia, Field pFRevisado, Field pExpediente, Field pIncluidosEnFactura, Field pCodigoDocumento, System.AsyncCallback callback, object state);
         List<EntExpedientesAFacturarDormeLorModel> EndGetBusqueda(System.IAsyncResult asyncResult);
+        [OperationContract(AsyncPattern = true)]
         System.IAsyncResult BeginMarcarComoFacturados(List<EntExpedientesAFacturarDormeLorModel> pExpedientes, bool Marcar, System.AsyncCallback callback, object state);
         void EndMarcarComoFacturados(System.IAsyncResult asyncResult);
     }
