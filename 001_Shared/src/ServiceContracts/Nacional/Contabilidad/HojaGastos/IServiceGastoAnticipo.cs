@@ -81,8 +81,9 @@ namespace Shared.ServiceContracts.Nacional.Contabilidad.HojaGastos
 
 
         /// <summary>
-        /// Unlike the other Begin methods, this one carries no OperationContract attribute.
+        /// Like the other Begin methods, this one carries an OperationContract attribute.
         /// </summary>
+        [OperationContract(AsyncPattern = true)]
         IAsyncResult BeginProcesoPago(int pCodigoEmpresa, bool pRegistrarDynamics, List<EntResumenProcesoPagoModel> pLineas, string pImporteTotal, AsyncCallback callback, object state);
 
         void EndProcesoPago(IAsyncResult asyncResult);
