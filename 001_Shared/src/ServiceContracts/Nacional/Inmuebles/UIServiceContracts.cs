@@ -123,6 +123,7 @@ namespace Shared.ServiceContracts.Nacional.Inmuebles
         /// Like the other Begin methods, this one must keep the synchronous parameter list followed
         /// by the callback and state, so that it pairs with EndEnviarMailReclamacionDocumentacion.
         /// </summary>
+        [OperationContract(AsyncPattern = true)]
         IAsyncResult BeginEnviarMailReclamacionDocumentacion(List<string> listaRemitentes, StreamedServiceUserToken userToken, AsyncCallback callback, Object state);
         void EndEnviarMailReclamacionDocumentacion(IAsyncResult asyncResult);
 
