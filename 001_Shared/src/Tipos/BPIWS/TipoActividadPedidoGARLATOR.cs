@@ -25,6 +25,6 @@ namespace Shared.Tipos.BPIWS
     public const string ProcessoConcluido = "Processo Concluído";
     public const string PrestadorConfirmaPedido = "Pedido Confirmado";
     public const string ConfirmarAgendamentoEscritura = "Confirmar Agendamento Escritura (W35B)";
-    public const string ConfirmarRealizacionEscritura = "Confirmar Realizacion Escritura (W36)";
+    public const string ConfirmarRealizacionEscritura = "Confirmar Realização Escritura (W36)";
   }
 }
