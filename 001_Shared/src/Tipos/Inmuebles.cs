@@ -2,7 +2,7 @@ namespace Shared.Tipos {
     /// <summary>
     /// Holds enum types for property management; it has no members of its own.
     /// </summary>
-    public class Inmuebles {
+    namespace Inmuebles {
         public enum VersionGestion {
             v1,
             v2
