@@ -1,10 +1,10 @@
 namespace Shared.Tipos.Listados
 {
     /// <summary>
-    /// The generic argument is TipoListadoPedidos, not this class, so whatever the base keys on
+    /// The generic argument is this class, so whatever the base keys on
     /// this type follows that argument.
     /// </summary>
-    public class TipoListadoDraveTroLotes : TipoBaseString<TipoListadoPedidos>
+    public class TipoListadoDraveTroLotes : TipoBaseString<TipoListadoDraveTroLotes>
     {
         /// <para>Informe Resumido Lotes</para>
         public const string ListadoInformeResumidoLotes = "Informe Resumido Lotes";
