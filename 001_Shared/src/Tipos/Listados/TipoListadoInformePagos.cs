@@ -1,10 +1,10 @@
 namespace Shared.Tipos.Listados
 {
     /// <summary>
-    /// The generic argument is TipoListadoPedidos rather than this class, as in
-    /// TipoListadoDraveTroLotes.
+    /// The generic argument is this class, so the base lists and validates
+    /// the constants declared here.
     /// </summary>
-    public class TipoListadoInformePagos : TipoBaseString<TipoListadoPedidos>
+    public class TipoListadoInformePagos : TipoBaseString<TipoListadoInformePagos>
     {
         /// <para>Listado Informe Pagos</para>
         public const string ListInformePagos = "Listado Informe Pagos";
