@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace Shared.Utiles
@@ -185,7 +186,7 @@ namespace Shared.Utiles
             {
                 string c, d, e;
                 string w = "";
-                c = value.ToString("#0.00");
+                c = value.ToString("#0.00", CultureInfo.InvariantCulture).Replace('.', ',');
                 d = c.Split(',').First();
                 e = c.Split(',').Last();
                 w = string.Format("{0}{1}", d, e);
@@ -488,7 +489,7 @@ namespace Shared.Utiles
             {
                 string c, d, e;
                 string w = "";
-                c = value.ToString("#0.00");
+                c = value.ToString("#0.00", CultureInfo.InvariantCulture).Replace('.', ',');
                 d = c.Split(',').First();
                 e = c.Split(',').Last();
                 w = string.Format("{0}{1}", d, e);
