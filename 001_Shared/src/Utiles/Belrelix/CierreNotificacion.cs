@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -59,9 +60,9 @@ namespace Shared.Utiles.Belrelix
         public long NumeroDeProvisionDeFondos
         {
             // N0 puts in group separators, which are then stripped and the result zero-padded. For
-            // example 12345 gives "12.345" or "12,345", then "000012345". A value over 9 digits is
+            // example 12345 gives "12,345", then "000012345". A value over 9 digits is
             // not truncated by this code.
-            set { _Notificacion.Campos[0].Valor = this.FormatearCantidadNumerica(value.ToString("N0"), 9); }
+            set { _Notificacion.Campos[0].Valor = this.FormatearCantidadNumerica(value.ToString("N0", CultureInfo.InvariantCulture), 9); }
         }
 
         public string FechaCierreProvision
