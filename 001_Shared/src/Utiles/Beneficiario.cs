@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 namespace Shared.Utiles
 {
@@ -159,7 +160,7 @@ namespace Shared.Utiles
             }
             /// <summary>
             /// Writes the amount as whole cents with no separator, left-padded with zeros to 12
-            /// digits. Example: 1234.5 formats as "1234,50", joins to "123450" and is stored as
+            /// digits. Example: 1234.5 formats as "1234.50", joins to "123450" and is stored as
             /// "000000123450".
             /// </summary>
             public decimal Beneficiario_1_Importe 
@@ -167,13 +168,12 @@ namespace Shared.Utiles
                 set
                 {                    
                     // "#0.00" always gives two decimals and at least one whole digit. So 0 becomes
-                    // "0,00" and then "000000000000".
-                    string strImporte = value.ToString("#0.00");
-                    // The split removes the separator only when the current culture writes a comma
-                    // as the decimal mark. With a point, First and Last both return the whole
-                    // string and the digits are doubled.
-                    string sEntera = strImporte.Split(new Char[] { ',' }).First();
-                    string sDecimal = strImporte.Split(new Char[] { ',' }).Last();
+                    // "0.00" and then "000000000000".
+                    string strImporte = value.ToString("#0.00", CultureInfo.InvariantCulture);
+                    // The invariant culture always writes a point as the decimal mark, so the
+                    // split removes the separator whatever the current culture is.
+                    string sEntera = strImporte.Split(new Char[] { '.' }).First();
+                    string sDecimal = strImporte.Split(new Char[] { '.' }).Last();
 
                     // No group separators appear, because the "#0.00" format has none.
                     string nuevoImporte = sEntera + sDecimal;
