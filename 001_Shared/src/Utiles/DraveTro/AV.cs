@@ -621,6 +621,7 @@ namespace Shared.Utiles.DraveTro
         /// </summary>
         public List<AB> GetAB(string rutaFichero)
         {
+            System.IO.StreamReader fichero = null;
             try
             {
                 List<AB> LR = new List<AB>();
@@ -629,7 +630,7 @@ namespace Shared.Utiles.DraveTro
                 string linea;
                 // The check below this line never throws, because a constructor does not return
                 // null. A missing file already makes the constructor throw.
-                System.IO.StreamReader fichero = new System.IO.StreamReader(rutaFichero);
+                fichero = new System.IO.StreamReader(rutaFichero);
                 if (fichero == null)
                 {
                     throw new Exception("No se encuentra el archivo especificado");
@@ -677,8 +678,15 @@ namespace Shared.Utiles.DraveTro
             catch (Exception e)
             {
                 // Rethrowing with "throw e" resets the stack trace. If an exception occurs, the
-                // reader is not closed.
+                // reader is closed in the finally block.
                 throw e;
+            }
+            finally
+            {
+                if (fichero != null)
+                {
+                    fichero.Close();
+                }
             }
         }
     }
