@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 namespace Shared.Utiles
 {
@@ -64,7 +65,7 @@ namespace Shared.Utiles
             set
             {
                 string entero, decimales, importe = "";
-                importe = value.ToString("#0.00");
+                importe = value.ToString("#0.00", new NumberFormatInfo { NumberDecimalSeparator = "," });
                 entero = importe.Split(',').First();
                 decimales = importe.Split(',').Last();
                 importe = string.Format("{0}{1}",entero,decimales);
