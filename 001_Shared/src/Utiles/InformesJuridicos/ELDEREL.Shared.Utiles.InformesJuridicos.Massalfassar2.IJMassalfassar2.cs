@@ -82,6 +82,7 @@ namespace Shared.Utiles.InformesJuridicos
                     int index = pText.IndexOf("\n------------------------------------------ ------------ ------ ----- ----- ----\n");
                     if (index != -1)
                         index += "\n------------------------------------------ ------------ ------ ----- ----- ----\n".Length;
+                    pText = pText.Substring(index);
 
                     string[] separator = new string[] { "\n" };
                     string[] lineas = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
@@ -343,9 +344,8 @@ namespace Shared.Utiles.InformesJuridicos
                     foreach (Match m in mc)
                     {
                         int index = -1;
-                        // "D." is tried before "DÑA.", so a "DÑA." match that is followed later by
-                        // "D." anywhere takes the wrong start.
-                        if (pText.IndexOf("D.", m.Index) != -1)
+                        // "D." is tried first unless the match itself starts with "DÑA.".
+                        if (!m.Value.StartsWith("DÑA.") && pText.IndexOf("D.", m.Index) != -1)
                         {
                             index = pText.IndexOf("D.", m.Index);
                             index += "D.".Length;
@@ -609,9 +609,8 @@ namespace Shared.Utiles.InformesJuridicos
                                         indiceFinPunto = pText.IndexOf(",", indiceFinPunto + 1);
                                     }
                                 }
-                                // Slices pText.Trim() using offsets measured on the untrimmed
-                                // text. These match only when the text has no leading whitespace.
-                                fecha = fecha + pText.Trim().Substring(indexInicio, indiceFinPunto - indexInicio).Replace("\n", "\r\n") + " , ";
+                                // Slices pText using offsets measured on the same text.
+                                fecha = fecha + pText.Substring(indexInicio, indiceFinPunto - indexInicio).Replace("\n", "\r\n") + " , ";
                             }
                         }
                         else if (indexFin != -1)
@@ -619,7 +618,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (pText.IndexOf("\n-", indexInicio) != -1 && pText.IndexOf("\n-", indexInicio) < indexFin)
                                 indexFin = pText.IndexOf("\n-", indexInicio);
                             if (!fecha.Contains(pText.Substring(indexInicio, indexFin - indexInicio)))
-                                fecha = fecha + pText.Trim().Substring(indexInicio, indexFin - indexInicio).Replace("\n", "\r\n") + " , ";
+                                fecha = fecha + pText.Substring(indexInicio, indexFin - indexInicio).Replace("\n", "\r\n") + " , ";
                         }
                     }
                 }
