@@ -627,11 +627,11 @@ namespace Shared.Utiles.InformesJuridicos
                 MatchCollection l_coincidencias = Regex.Matches(pText, "(?<=((Autorizada|Constitu[ií]da|otorgada)" +
                     "\\s+en\\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \\-\\']{0,90}" +
                     "(\\,|)\\s+(por|ante)\\s+((su|el|la|el\\/la)\\s+(notari[oa]|notario\\/a)\\s+|(?!" +
-                    "(su|el|la|el\\/la)\\s+(notari[oa]|notario\\/a)\\s+))(Don/ña|Don|Doña|D\\.|(?>!" +
+                    "(su|el|la|el\\/la)\\s+(notari[oa]|notario\\/a)\\s+))(Don/ña|Don|Doña|D\\.|(?!" +
                     "Don/ña|Don|Doña|D\\.))|(Autorizada|Constitu[ií]da|otorgada)(\\,|)\\s+(por|ante)\\s+" +
                     "((su|el|la|el\\/la)\\s+(notari[oa]|notario\\/a)\\s+|(?!(su|el|la|el\\/la)" +
                     "\\s+(notari[oa]|notario\\/a)\\s+))" +
-                    "(Don/ña|Don|Doña|D\\.|(?>!Don/ña|Don|Doña|D\\.)))).*?(?=\\,|\\;|\\-" +
+                    "(Don/ña|Don|Doña|D\\.|(?!Don/ña|Don|Doña|D\\.)))).*?(?=\\,|\\;|\\-" +
                     "(\\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\\s+el\\s+d[ií]a|sustituto" +
                     "|\\s+el\\s+\\d+|(\\,|(?!\\,))\\s+con\\s+)", RegexOptions.IgnoreCase | 
                     RegexOptions.Singleline);
