@@ -571,9 +571,9 @@ namespace Shared.Utiles.InformesJuridicos
                     // which is how this text states the title. Each one becomes an entry, and " y
                     // " inside an entry is turned into " ; ", so "COMPRAVENTA Y DONACION" becomes
                     // two titles.
-                    if (Regex.IsMatch(pText, "(?<=\\n)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \\-\\']{1,}(?=(\\s+en\\s+escritura))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                    if (Regex.IsMatch(pText, "(?<=\\n)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \\-\\']{1,}(?=(\\s+en\\s+escritura))", RegexOptions.Compiled | RegexOptions.Singleline))
                     {
-                        var coincidences = Regex.Matches(pText, "(?<=\\n)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \\-\\']{1,}(?=(\\s+en\\s+escritura))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                        var coincidences = Regex.Matches(pText, "(?<=\\n)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \\-\\']{1,}(?=(\\s+en\\s+escritura))", RegexOptions.Compiled | RegexOptions.Singleline);
                         foreach (Match i in coincidences)
                         {
                             String pTitulo = i.Value.Replace("\n", " ").Trim();
@@ -948,8 +948,8 @@ namespace Shared.Utiles.InformesJuridicos
                     // the charge. A margin note that cites an earlier inscription therefore gives
                     // way to the later one. The number may also be a single letter, as used for
                     // annotations.
-                    if (Regex.IsMatch(pText, @"(?<=(inscripci[óo]n\s+|anotaci[óo]n\s+(letra\s+|(?!letra\s+))|inscripci[óo]n\/anotaci[óo]n\s+|insc\/anot(\:|\s+)))([0-9]{1,5}|[A-Z])(?=(ª|\s+|\.|\,|\;|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft))
-                        txtNumInscripcion = Regex.Match(pText, @"(?<=(inscripci[óo]n\s+|anotaci[óo]n\s+(letra\s+|(?!letra\s+))|inscripci[óo]n\/anotaci[óo]n\s+|insc\/anot(\:|\s+)))([0-9]{1,5}|[A-Z])(?=(ª|\s+|\.|\,|\;|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
+                    if (Regex.IsMatch(pText, @"(?<=(inscripci[óo]n\s+|anotaci[óo]n\s+(letra\s+|(?!letra\s+))|inscripci[óo]n\/anotaci[óo]n\s+|insc\/anot(\:|\s+)))([0-9]{1,5}|(?-i:[A-Z]))(?=(ª|\s+|\.|\,|\;|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft))
+                        txtNumInscripcion = Regex.Match(pText, @"(?<=(inscripci[óo]n\s+|anotaci[óo]n\s+(letra\s+|(?!letra\s+))|inscripci[óo]n\/anotaci[óo]n\s+|insc\/anot(\:|\s+)))([0-9]{1,5}|(?-i:[A-Z]))(?=(ª|\s+|\.|\,|\;|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
 
                     else if (Regex.IsMatch(pText, @"(?<=al\s+margen\s+de\s+la\s+)([0-9]{1,5})(?=ª)", RegexOptions.IgnoreCase)) txtNumInscripcion = Regex.Match(pText, @"(?<=al\s+margen\s+de\s+la\s+)([0-9]{1,5})(?=ª)", RegexOptions.IgnoreCase).Value;
 
