@@ -689,9 +689,9 @@ namespace Shared.Utiles.InformesJuridicos
                 // Don/Doña/Dª. It ends at the first following word from the list (el, con, que,
                 // protocolo, según, nº, Inscripción). A name containing one of those words as a
                 // separate word is cut short.
-                if (Regex.IsMatch(pText, @"(?<=(ante|por)\s+(el|la)(\s+notari[oa]\s+)(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=(\s+|\,\s+)(el|con|que|protocolo|seg[uú]n|nº|Inscripci[oó]n))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                if (Regex.IsMatch(pText, @"(?<=(ante|por)\s+(el|la)(\s+notari[oa]\s+)(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=(\s+|\,\s+)((el|con|que)\b|protocolo|seg[uú]n|nº|Inscripci[oó]n))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
-                    MatchCollection mHallazgos = Regex.Matches(pText, @"(?<=(ante|por)\s+(el|la)(\s+notari[oa]\s+)(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=(\s+|\,\s+)(el|con|que|protocolo|seg[uú]n|nº|Inscripci[oó]n))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                    MatchCollection mHallazgos = Regex.Matches(pText, @"(?<=(ante|por)\s+(el|la)(\s+notari[oa]\s+)(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=(\s+|\,\s+)((el|con|que)\b|protocolo|seg[uú]n|nº|Inscripci[oó]n))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                     foreach (Match Hallazgo in mHallazgos)
                     {
                         if (!mResultado.Contains(Hallazgo.Value.Trim()))
