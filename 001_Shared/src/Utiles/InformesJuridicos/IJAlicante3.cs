@@ -269,7 +269,7 @@ namespace Shared.Utiles.InformesJuridicos
                 Regex rx;
                 // Case-sensitive on purpose. The address follows "Alicante." or "Alicante. nº
                 // propiedad horizontal:N." and ends at the line that starts with "Superficie".
-                rx = new Regex(@"(?<=Alicante\. (nº propiedad horizontal:([0-9]{1,3}\.)|\.)).*?(?=\nSuperficie)", RegexOptions.Compiled | RegexOptions.Singleline);
+                rx = new Regex(@"(?<=Alicante\.( nº propiedad horizontal:([0-9]{1,3}\.)|(?! nº propiedad horizontal:))).*?(?=\nSuperficie)", RegexOptions.Compiled | RegexOptions.Singleline);
                 direccion = rx.Match(pDatosFinca).ToString();
 
                 return direccion.Replace('\n', ' ').Trim();
@@ -408,11 +408,10 @@ namespace Shared.Utiles.InformesJuridicos
                     cargacompleta = "";
 
                     // A match counts as a "Fecha de Alta" charge when it begins with a caducity
-                    // line or its first ten characters parse as a date. Substring(0, 10) throws on
-                    // a match shorter than ten characters, and the catch below rethrows, so one
-                    // short match fails the whole list.
+                    // line or its first ten characters parse as a date. A match shorter than ten
+                    // characters is not read as a date.
                     if (item.ToString().StartsWith("\nFecha de Caducidad") ||
-                        DateTime.TryParse(item.ToString().Substring(0, 10), out _fecha))
+                        (item.ToString().Length >= 10 && DateTime.TryParse(item.ToString().Substring(0, 10), out _fecha)))
                     {
                         cargacompleta = string.Format("Fecha de Alta:{0}", item.ToString());
 
@@ -422,7 +421,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // charge's heading.
                         if (!item.ToString().EndsWith("."))
                         {
-                            rx2 = new Regex(@"(?<=\.\n).*", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                            rx2 = new Regex(@"(?<=\.\n)((?!\.\n).)*$", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                             descripcion = rx2.Match(item.ToString()).ToString();
                             // The extra 1 also removes the "\n" before the carried text, so
                             // cargacompleta ends with the period.
