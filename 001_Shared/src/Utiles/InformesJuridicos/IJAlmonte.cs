@@ -253,7 +253,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else
                     {
-                        bloqueTitularidades = Regex.Matches(pText, @"(?<=(superf[ií]cie(s|)\:terreno(\s+|)\:))(.*?(cuadrados|dec[ií]?(metros)|m2|m²|[aá]rea(s|)))(?=\,|\;|\.|\-|\n|(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ]{1,}(\s+|)\:|(\s+|)Estado)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        bloqueTitularidades = Regex.Matches(pText, @"(?<=(superf[ií]cie(s|)\:.*?terreno(\s+|)\:))(.*?(cuadrados|dec[ií]?(metros)|m2|m²|[aá]rea(s|)))(?=\,|\;|\.|\-|\n|(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ]{1,}(\s+|)\:|(\s+|)Estado)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         if (bloqueTitularidades != null && bloqueTitularidades.Count > 0)
                         {
                             if (bloqueTitularidades.Count == 1)
