@@ -619,7 +619,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //REGEX PRINCIPAL
-                Match match = Regex.Match(pText, @"(?<=\n(\s+|)(TITULARIDADES|TITULARES|TITULO(\s+|)(\:|))\n).*?(?=\n(\s+|)(CARGAS(\s+|)(\:|))(\s+|)\n)", RegexOptions.Singleline);
+                Match match = Regex.Match(pText, @"(?<=\n(\s+|)(TITULARIDADES|TITULARES|TITULO(\s+|)(\:|))[ \t\r]*\n).*?(?=\n(\s+|)(CARGAS(\s+|)(\:|))(\s+|)\n)", RegexOptions.Singleline);
                 if (match != null && match.Value.Length > 0) lEncontrado = match.Value;
 
                 return lEncontrado.TrimEnd().TrimStart();
