@@ -126,8 +126,8 @@ namespace Shared.Utiles.InformesJuridicos
 
         /// <summary>
         /// If the extract says nothing is pending, a fixed message is returned. Otherwise the
-        /// pending entries are taken between "ASIENTOS PENDIENTES:" and a closing phrase that
-        /// contains a literal place and date. Any extract without that exact phrase yields an empty
+        /// pending entries are taken between "ASIENTOS PENDIENTES:" and a closing phrase of the
+        /// form "place a day de month de year". Any extract without such a phrase yields an empty
         /// string.
         /// </summary>
         private string ExtraerAsientosPendientesDiario(string pNota)
@@ -141,7 +141,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    Regex mExpresion = new Regex(@"(?<=ASIENTOS PENDIENTES:).*?(?=Barcelona a 30 de Abril de 2013)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    Regex mExpresion = new Regex(@"(?<=ASIENTOS PENDIENTES:).*?(?=\p{L}+,?\s+a\s+\d{1,2}\s+de\s+\p{L}+\s+de\s+\d{4})", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     // Newlines become spaces so the captured text reads as one line. Singleline
                     // already lets the dot cross them.
                     mAsientos = mExpresion.Match(pNota.Replace('\n', ' ')).ToString();
@@ -314,15 +314,15 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 Regex mExpresion;
                 // The label form "AUTORIZANTE:" is preferred. Otherwise the name is taken from
-                // prose that runs from "escritura ... ante" to the next "el". With IgnoreCase,
-                // that "el" also matches inside words.
+                // prose that runs from "escritura ... ante" to the next whole word "el", in any
+                // case.
                 if (pTexto.Contains("AUTORIZANTE"))
                 {
                     mExpresion = new Regex(@"(?<=AUTORIZANTE:).*?(?=,)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 }
                 else
                 {
-                    mExpresion = new Regex(@"(?<=escritura.*ante).*?(?=el)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    mExpresion = new Regex(@"(?<=escritura.*ante).*?(?=\bel\b)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 }
 
                 string mNotarios = "";
