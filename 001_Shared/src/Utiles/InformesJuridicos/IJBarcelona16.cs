@@ -996,7 +996,7 @@ namespace Shared.Utiles.InformesJuridicos
                     MatchCollection cargasEncontradas = Regex.Matches(pText, @"(?<=(^|(\n(|\s+))))" +
                                          @"(([0-9]{1,4}([ºª]|)\.\-\·\·\·)" +
                                             @"|(\s+|)\-" +
-                                            @"(\s+|[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ]{4,})))" +
+                                            @"(\s+|[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ]{4,}))" +
                                                 @".*?(?=" +
                                                 @"((\n(|\s+))([0-9]{1,4}([ºª]|)\.\-\···))|" +
                                                     @"\n" +
@@ -1161,8 +1161,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // Capital patterns go from specific to generic, and the first that matches wins.
-                // The "responder de:" branch then matches from the first ":" in the whole text,
-                // which may sit before that phrase.
+                // The "responder de:" branch takes the text right after that phrase.
                 if (Regex.IsMatch(pText, @"(?<=manera\:).*?(?=(por|de)\s+(capital|principal))",
                                   RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
@@ -1210,7 +1209,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (Regex.IsMatch(pText, @"(?<=responder\s+de\:).*?(?=por|de\s+(capital|principal)|\,\s+de|\;)",
                                   RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
-                    capital = Regex.Match(pText, @"(?<=\:).*?(?=por|de\s+(capital|principal)|\,\s+de|\;)",
+                    capital = Regex.Match(pText, @"(?<=responder\s+de\:).*?(?=por|de\s+(capital|principal)|\,\s+de|\;)",
                                   RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=capital\s+de\s+importe).*(?>(céntimos|euros|€))",
