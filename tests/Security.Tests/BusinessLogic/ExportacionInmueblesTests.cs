@@ -258,6 +258,19 @@ namespace Security.Tests.BusinessLogic
         }
 
         [Fact]
+        public void AcompañamientoRealojosExportsAPropertyWithoutDescription()
+        {
+            var export = new EntExcelInformeAcompañamientoRealojos();
+            var data = DatosExportacion(export.GSP_AcompañamientoRealojos);
+            data.Inmuebles[0].Descripcion = null;
+
+            List<Dictionary<string, object>> filas = Exportar(export, data);
+
+            Assert.Equal(3, filas.Count);
+            Assert.All(filas, f => Assert.Equal(export.Configuracion.CabeceraEstilo.Count, f.Count));
+        }
+
+        [Fact]
         public void RowsGatherOnlyTheRecordsOfTheirPropertyAndTasks()
         {
             var export = new EntExceListadoControlAcuerdoPago();
