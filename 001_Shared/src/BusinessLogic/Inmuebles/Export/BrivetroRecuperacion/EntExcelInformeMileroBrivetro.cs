@@ -200,7 +200,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
          * */
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
-            string[] arrDescrip = Row.Inmueble.Descripcion.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            string[] arrDescrip = (Row.Inmueble.Descripcion ?? string.Empty).Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             string valor;
 
             /**
