@@ -127,7 +127,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
 
             // Description lines are split on the platform newline with empty lines dropped;
             // ExtraeDescripcion then looks for labelled lines such as "Situación: " inside them.
-            string[] arDescripcion = Row.Inmueble.Descripcion.Split(new string[] { System.Environment.NewLine, }, System.StringSplitOptions.RemoveEmptyEntries);
+            string[] arDescripcion = (Row.Inmueble.Descripcion ?? string.Empty).Split(new string[] { System.Environment.NewLine, }, System.StringSplitOptions.RemoveEmptyEntries);
 
             // With several managements of this group, only the one with the latest FechaInicio is
             // reported.
