@@ -100,7 +100,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
         {
             // Each description line is a "Label: value" pair read by ExtraeDescripcion; empty
             // lines are dropped so blank lines never count as entries.
-            String[] Descripcion = Row.Inmueble.Descripcion.Split(new string[1] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            String[] Descripcion = (Row.Inmueble.Descripcion ?? string.Empty).Split(new string[1] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             // Newest occupancy report first, so a property with several reports lists them in
             // descending start date.
             List<EntGestionModel> gestionesInformeOcupacional = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_InformeOcupacional)
