@@ -22,6 +22,8 @@ namespace Shared.BusinessLogic.Mapping.OnCustomer
 
 		public static int? ToInt32Nullable(dynamic value)
 		{
+			if ((object)value == null)
+				return null;
 			var succeeded = int.TryParse(value.ToString(), out int result);
 			return succeeded ? result : (int?)null;
 		}
@@ -40,6 +42,8 @@ namespace Shared.BusinessLogic.Mapping.OnCustomer
 
 		public static DateTime? ToDateTimeNullable(dynamic value)
 		{
+			if ((object)value == null)
+				return null;
 			var succeeded = DateTime.TryParse(value.ToString(), out DateTime result);
 			return succeeded ? result : (DateTime?)null;
 		}
