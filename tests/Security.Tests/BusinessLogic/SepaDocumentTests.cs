@@ -230,5 +230,39 @@ namespace Security.Tests.BusinessLogic
             Assert.Null(txs[1].Element(Pain008 + "RmtInf"));
             Assert.Equal("ES7600490001000000000002", txs[0].Element(Pain008 + "DbtrAcct").Element(Pain008 + "Id").Element(Pain008 + "IBAN").Value);
         }
+
+        [Fact]
+        public void DirectDebitCollectionsTotalTheirOwnMovements()
+        {
+            // Two collections of 30 and 50 on entity 0081: each block's CtrlSum is its own sum.
+            var acreedor = new Sdd.Acreedor
+            {
+                Identificacion = new Sdd.IdentificacionParteImplicada { Nombre = "ELDEREL GESTION SL", CIF_NIF = "B12345678", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica },
+                IdentificacionAcreedor = "ES12000B12345678", CuentaAcreedor = "ES91 0081 0001 0000 0000 0001", BICEntidad = "BSABESBBXXX"
+            };
+            Func<string, decimal, Sdd.InformacionCobro> cobro = (id, importe) => new Sdd.InformacionCobro
+            {
+                Acreedor = acreedor, IdentificadorInformacionPago = id, MetodoPago = TipoMetodoPago.DD, FechaEjecucionSolicitada = new DateTime(2026, 12, 10),
+                Movimientos = new List<Sdd.Movimiento>
+                {
+                    new Sdd.Movimiento
+                    {
+                        IdentificadorMovimiento = "REC-" + id, Importe = importe, Concepto = new string[0],
+                        Deudor = new Sdd.Deudor { CuentaDeudor = "ES1200750001000000000003", EntidadDeudor = "POPUESMMXXX",
+                            Identificacion = new Sdd.IdentificacionParteImplicada { Nombre = "OBRAS SA", CIF_NIF = "A11111111", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica } }
+                    }
+                }
+            };
+            var doc = new Sdd.SepaDocumentSDD
+            {
+                Encabezado = new Sdd.Cabecera { IdentificadorMensaje = "SDD-0002", Fecha = new DateTime(2026, 12, 1), NumeroOperaciones = "2", ImporteTotal = 80m },
+                InformacionCobros = new List<Sdd.InformacionCobro> { cobro("COB-1", 30m), cobro("COB-2", 50m) }
+            };
+
+            doc.Generar(_path);
+
+            XElement init = XDocument.Load(_path).Root.Element(Pain008 + "CstmrDrctDbtInitn");
+            Assert.Equal(new[] { "30", "50" }, init.Elements(Pain008 + "PmtInf").Select(p => p.Element(Pain008 + "CtrlSum").Value));
+        }
     }
 }

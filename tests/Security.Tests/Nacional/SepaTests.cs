@@ -256,5 +256,47 @@ namespace Security.Tests.Nacional
             Assert.Contains("al menos un movimiento", ex.Message);
             Assert.False(File.Exists(_ruta));
         }
+
+        private static Sdd.SepaDocumentSDD SddCobros(string cuentaAcreedor, params int[] movimientosPorCobro)
+        {
+            var juridica = new Sdd.IdentificacionParteImplicada { Nombre = "ACREEDOR SA", TipoParteImplicadada = TipoParteImplicada.PersonaJuridica };
+            var acreedor = new Sdd.Acreedor { Identificacion = juridica, IdentificacionAcreedor = "ES00ZZZA00000000", CuentaAcreedor = cuentaAcreedor, BICEntidad = "CAIXESBBXXX" };
+            return new Sdd.SepaDocumentSDD
+            {
+                Encabezado = new Sdd.Cabecera { IdentificadorMensaje = "MSG-SDD-3", NumeroOperaciones = 3, ImporteTotal = 40m },
+                InformacionCobros = movimientosPorCobro.Select((n, c) => new Sdd.InformacionCobro
+                {
+                    IdentificadorInformacionPago = "COBRO" + (c + 1),
+                    FechaEjecucionSolicitada = new DateTime(2024, 5, 10),
+                    Acreedor = acreedor,
+                    Movimientos = Enumerable.Range(1, n).Select(m => new Sdd.Movimiento
+                    {
+                        IdentificadorMovimiento = c + "-" + m, Importe = 10m * m, Concepto = new string[0],
+                        Deudor = new Sdd.Deudor { CuentaDeudor = "ES7921000813610123456789", EntidadDeudor = "CAIXESBBXXX", Identificacion = juridica }
+                    }).ToList()
+                }).ToList()
+            };
+        }
+
+        [Fact]
+        public void SddEntidad0081CadaBloqueSumaSusPropiosCobros()
+        {
+            // Batches of 10 and 10 + 20: block sums 10 and 30, not the header's 40 each.
+            SddCobros("ES91 0081 0001 0000 0000 0001", 1, 2).Generar(_ruta);
+
+            XNamespace ns;
+            XDocument doc = Leer("pain.008.001.02", out ns);
+            Assert.Equal(new[] { "10", "30" }, doc.Root.Descendants(ns + "PmtInf").Select(p => (string)p.Element(ns + "CtrlSum")));
+        }
+
+        [Fact]
+        public void SddEntidad0182UnBloquePorMovimientoDeCadaCobro()
+        {
+            SddCobros("ES9101820001000000000001", 1, 2).Generar(_ruta);
+
+            XNamespace ns;
+            XDocument doc = Leer("pain.008.001.02", out ns);
+            Assert.Equal(new[] { "COBRO1_0", "COBRO2_0", "COBRO2_1" }, doc.Root.Descendants(ns + "PmtInf").Select(p => (string)p.Element(ns + "PmtInfId")));
+        }
     }
 }
