@@ -225,5 +225,24 @@ namespace Security.Tests.BusinessLogic
 
             Assert.Equal(esError, result.EsError());
         }
+
+        [Fact]
+        public void OnCustomerRecordWithoutLeaveDateMapsToMinValue()
+        {
+            using (new EsCulture())
+            {
+                dynamic record = new ExpandoObject();
+                record.Tree_name = "Compraventa";
+                record.Prod_reference = "CV";
+                record.Tree_migration_code = "17";
+                record.Prod_code = "230";
+                record.FechaBaja = null;
+
+                Shared.BusinessLogic.Skynet.Empresa.EntProductoActoModel model = ProductoActoMapping.From(record);
+
+                Assert.Equal(17, model.IdActo);
+                Assert.Equal(DateTime.MinValue, model.FechaBaja);
+            }
+        }
     }
 }
