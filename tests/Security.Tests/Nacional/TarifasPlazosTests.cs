@@ -188,5 +188,19 @@ namespace Security.Tests.Nacional
             Assert.Equal(new DateTime(2024, 3, 21), grupo.GetFechaLimiteGestor(inicio, TipoGestor.Proveedor, 40, null));
             Assert.Null(grupo.GetFechaLimiteGestor(inicio, TipoGestor.Proveedor, 41, null));
         }
+
+        [Fact]
+        public void FechaLimiteGestorLigadaAlLanzamientoSinFilaDelGestorQuedaSinFecha()
+        {
+            var grupo = GrupoConPlazo(99, TipoPlazoGSP.Laborables);
+            grupo.VincularFechaLanzamiento.Value = (int)TipoSiNo.Si;
+            var fila = new EntGrupoServicioProcedenciaProveedorRequest();
+            fila.CodigoDelegacion.Value = 0;
+            fila.CodigoProveedor.Value = 40;
+            fila.PlazoServicio.Value = 4;
+            grupo.GrupoServicioProcedenciaProveedor.Add(fila);
+
+            Assert.Null(grupo.GetFechaLimiteGestor(new DateTime(2024, 3, 15), TipoGestor.Proveedor, 41, null, new DateTime(2024, 4, 30)));
+        }
     }
 }
