@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
+using Shared.BusinessLogic.Nacional.Tramitaciones;
+using Shared.BusinessLogic.Nacional.Tramitaciones.NS;
+using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
 using Shared.BusinessLogic.Portugal.Solicitadoria;
 using Xunit;
 
@@ -41,6 +44,37 @@ namespace Security.Tests.Generic
             // Column mapping comes from the request's own field initializers.
             Assert.Equal("PEDCODIGO", copy.Codigo.DbFieldName);
             Assert.Equal("PDGBPIPED", copy.Codigo.DbTableName);
+        }
+
+        [Fact]
+        public void File_model_keeps_its_categories_through_a_formatter()
+        {
+            EntFicheroModel model = new EntFicheroModel();
+            model.Categorias.Add(new CategoriaAuxiliar { Tipologia = "Escritura", Nota = "Copia simple" });
+
+            EntFicheroModel copy = RoundTrip(model);
+
+            Assert.Equal("Escritura", copy.Categorias[0].Tipologia);
+            Assert.Equal("Copia simple", copy.Categorias[0].Nota);
+        }
+
+        [Fact]
+        public void Simple_note_request_without_user_surnames_goes_through_a_formatter()
+        {
+            EntPeticionNotaSimpleModel model = new EntPeticionNotaSimpleModel { NombreUsuario = "Ana", ApellidosUsuario = null };
+
+            Assert.Equal("Ana", RoundTrip(model).NombreUsuario);
+        }
+
+        [Fact]
+        public void Testamentary_model_keeps_its_case_notes_through_a_formatter()
+        {
+            EntTestamentariaModel model = new EntTestamentariaModel();
+            model.NotasExpediente.Add(new EntObservacionModel { Descripcion = "Llamar al notario" });
+
+            EntTestamentariaModel copy = RoundTrip(model);
+
+            Assert.Equal("Llamar al notario", Assert.Single(copy.NotasExpediente).Descripcion);
         }
     }
 }
