@@ -5,7 +5,9 @@ using Generic.ModeledBusiness;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.BusinessLogic.Nacional.Tramitaciones.NS;
 using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
+using Shared.BusinessLogic.Portugal.BPIWS;
 using Shared.BusinessLogic.Portugal.Solicitadoria;
+using Shared.BusinessLogic.Seguridad;
 using Xunit;
 
 namespace Security.Tests.Generic
@@ -75,6 +77,25 @@ namespace Security.Tests.Generic
             EntTestamentariaModel copy = RoundTrip(model);
 
             Assert.Equal("Llamar al notario", Assert.Single(copy.NotasExpediente).Descripcion);
+        }
+
+        [Fact]
+        public void Search_request_keeps_its_filters_through_a_formatter()
+        {
+            PedidoBusqueda copy = RoundTrip(new PedidoBusqueda { CodigoColaborador = 7, PedidoId = 1234, NUC = "N-1" });
+
+            Assert.Equal(7, copy.CodigoColaborador);
+            Assert.Equal(1234, copy.PedidoId);
+            Assert.Equal("N-1", copy.NUC);
+        }
+
+        [Fact]
+        public void Group_entity_batch_keeps_its_credentials_through_a_formatter()
+        {
+            EntGrupoEntidadStreamRequest copy = RoundTrip(new EntGrupoEntidadStreamRequest { Username = "ana", Password = "clave" });
+
+            Assert.Equal("ana", copy.Username);
+            Assert.Equal("clave", copy.Password);
         }
     }
 }
