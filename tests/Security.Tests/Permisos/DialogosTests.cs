@@ -143,6 +143,46 @@ namespace Security.Tests.Permisos
             Assert.Null(dialogo.BinaryFile);
         }
 
+        [Fact]
+        public void DlgSelectFile_ReadsAFileThatAnotherProgramHoldsOpenForReading()
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), "perm-abierto-" + Guid.NewGuid().ToString("N") + ".pdf");
+            byte[] contenido = Enumerable.Range(0, 500).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(ruta, contenido);
+            dlgSelectFile dialogo = null;
+            try
+            {
+                using (new FileStream(ruta, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    EnVentana(() => dialogo = new dlgSelectFile(), form =>
+                    {
+                        // Picks the file in the file dialog; closes any error message that follows.
+                        var rellenar = new System.Windows.Forms.Timer { Interval = 300 };
+                        rellenar.Tick += (s, e) =>
+                        {
+                            Form otra = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                            ComboBox nombre = otra == null ? null : Todos(otra).OfType<ComboBox>().FirstOrDefault(c => c.Visible && !c.DropDownStyle.Equals(ComboBoxStyle.DropDownList));
+                            if (nombre != null)
+                            {
+                                nombre.Text = ruta;
+                                Todos(otra).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                            }
+                            else if (otra != null)
+                                otra.Close();
+                        };
+                        rellenar.Start();
+                        Control<Button>(form, "cmdPathFichero").PerformClick();
+                        rellenar.Stop();
+                        return 0;
+                    }, "dlgSelectFile-abierto");
+
+                Assert.Equal(contenido, dialogo.BinaryFile);
+            }
+            finally
+            {
+                File.Delete(ruta);
+            }
+        }
+
         public static IEnumerable<object[]> Contenidos()
         {
             yield return new object[] { "validacion", new[] { "Message", "Source" }, new[] { "El NIF no es válido", "El importe es obligatorio" } };
