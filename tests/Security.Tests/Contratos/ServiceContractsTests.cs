@@ -77,6 +77,16 @@ namespace Security.Tests.Contratos
             Assert.True(operations > 0 && dataTypes > 0 && faults > 0);
         }
 
+        [Theory]
+        [InlineData(typeof(Shared.ServiceContracts.Nacional.Clientes.DormeLor.IServiceFacturacionDormeLor), "GetBusqueda")]
+        [InlineData(typeof(Shared.ServiceContracts.Nacional.Clientes.DormeLor.IServiceFacturacionDormeLor), "MarcarComoFacturados")]
+        [InlineData(typeof(Shared.ServiceContracts.Nacional.Contabilidad.HojaGastos.IServiceGastoAnticipo), "ProcesoPago")]
+        [InlineData(typeof(Shared.ServiceContracts.Nacional.Inmuebles.IServiceComunidad), "EnviarMailReclamacionDocumentacion")]
+        public void Begin_form_of_an_operation_belongs_to_the_contract(Type contract, string operation)
+        {
+            Assert.NotNull(ContractDescription.GetContract(contract).Operations.Find(operation).BeginMethod);
+        }
+
         private static void Export(XsdDataContractExporter exporter, Type type, Type contract,
             OperationDescription operation, List<string> failures)
         {
