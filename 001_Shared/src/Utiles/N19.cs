@@ -234,7 +234,7 @@ namespace Shared.Utiles
         {
             set 
             {
-                string strImporte = value.ToString("#0.00");
+                string strImporte = value.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ',');
                 string sEntera = strImporte.Split(new Char[] { ',' }).First();
                 string sDecimal = strImporte.Split(new Char[] { ',' }).Last();
 
