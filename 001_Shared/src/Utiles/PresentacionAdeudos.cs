@@ -124,7 +124,7 @@ namespace Shared.Utiles
             set
             {
                 string entero, decimales, importe = "";
-                importe = value.ToString("#0.00");
+                importe = value.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ',');
                 entero = importe.Split(',').First();
                 decimales = importe.Split(',').Last();
                 importe = string.Format("{0}{1}", entero, decimales);
@@ -150,7 +150,7 @@ namespace Shared.Utiles
             set
             {
                 string entero, decimales, importe = "";
-                importe = value.ToString("#0.00");
+                importe = value.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ',');
                 entero = importe.Split(',').First();
                 decimales = importe.Split(',').Last();
                 importe = string.Format("{0}{1}", entero, decimales);
@@ -174,7 +174,7 @@ namespace Shared.Utiles
             set
             {
                 string entero, decimales, importe = "";
-                importe = value.ToString("#0.00");
+                importe = value.ToString("#0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ',');
                 entero = importe.Split(',').First();
                 decimales = importe.Split(',').Last();
                 importe = string.Format("{0}{1}", entero, decimales);
