@@ -354,11 +354,9 @@ namespace Shared.Utiles
             set 
             { 
                 string s = ""; 
-                // The "#0.00" format always yields two decimals, with the separator taken from the
-                // current culture. Splitting on ',' relies on a comma separator; with a point
-                // separator First() and Last() both return the whole string, so the decimals are
-                // written twice.
-                string importeS = string.Format("{0:#0.00}", value);
+                // The "#0.00" format always yields two decimals. The invariant culture's point is
+                // turned into the comma that the split below relies on, whatever the culture.
+                string importeS = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:#0.00}", value).Replace('.', ',');
                 string import_E = importeS.Split(',').First();
                 string import_C = importeS.Split(',').Last();
 
