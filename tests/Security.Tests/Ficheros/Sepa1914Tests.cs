@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Shared.Utiles;
 using Xunit;
 
@@ -133,6 +135,24 @@ namespace Security.Tests.Ficheros
             Assert.Equal(2, p.getNumeroLineasIndividualAdeudos("03"));
             Assert.Equal(0, p.getNumeroLineasIndividualAdeudos("02"));
             Assert.Equal(2, p.getNumeroLineasIndividualAdeudos(null));
+        }
+
+        [Fact]
+        public void Generar_UnderDotDecimalCulture_WritesTheSameFileAsUnderEsEs()
+        {
+            using (var carpeta = new Carpeta())
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+                    Presentacion().Generar(carpeta.Fichero("es.txt"));
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                    Presentacion().Generar(carpeta.Fichero("en.txt"));
+                }
+                finally { Thread.CurrentThread.CurrentCulture = cultura; }
+                Assert.Equal(Carpeta.Lineas(carpeta.Fichero("es.txt")), Carpeta.Lineas(carpeta.Fichero("en.txt")));
+            }
         }
     }
 }
