@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Shared.Utiles;
 using Xunit;
 
@@ -149,6 +151,24 @@ namespace Security.Tests.Ficheros
                 Assert.Equal(162, cabecera.Length);
                 Assert.Equal("0049", cabecera.Substring(88, 4));
                 Assert.Equal("1500", cabecera.Substring(92, 4));
+            }
+        }
+
+        [Fact]
+        public void Generar_UnderDotDecimalCulture_WritesTheSameFileAsUnderEsEs()
+        {
+            using (var carpeta = new Carpeta())
+            {
+                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+                    Remesa().Generar(carpeta.Fichero("es.txt"));
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                    Remesa().Generar(carpeta.Fichero("en.txt"));
+                }
+                finally { Thread.CurrentThread.CurrentCulture = cultura; }
+                Assert.Equal(Carpeta.Lineas(carpeta.Fichero("es.txt")), Carpeta.Lineas(carpeta.Fichero("en.txt")));
             }
         }
     }
