@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Shared.Utiles;
 using Xunit;
 
@@ -94,6 +96,18 @@ namespace Security.Tests.Ficheros
                 Assert.Equal("00000002", lineas[6].Substring(41, 8));
                 Assert.Equal("0000000007", lineas[6].Substring(49, 10));
             }
+        }
+
+        [Fact]
+        public void Importe_UnderDotDecimalCulture_IsWrittenInCents()
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal("000000004590", Transferencia("PROV2", "REGISTRO PROPIEDAD 3", 45.9m).RegistrosBeneficiario[0].Campos[5].Valor);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = cultura; }
         }
     }
 }
