@@ -182,5 +182,14 @@ namespace Security.Tests.Notas
                 "RESUMEN DE CARGAS\n");
             Assert.Equal("12/03/2010; 5/06/2015", santCugat.Titularidad.Fecha.Trim());
         }
+
+        [Fact]
+        public void Barcelona16_SeparaLasCargasDelBloque()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 16\nFinca 1234\n" +
+                "CARGAS\n1.-··· HIPOTECA a favor de BANCO EJEMPLO, S.A.\nASIENTOS VIGENTES\n");
+            Assert.StartsWith("1.-", Assert.Single(nota.Cargas).Descripcion);
+        }
     }
 }
