@@ -154,20 +154,14 @@ namespace Security.Tests.Ficheros
             }
         }
 
-        [Fact]
+        [Fact, EsEs]
         public void Generar_UnderDotDecimalCulture_WritesTheSameFileAsUnderEsEs()
         {
             using (var carpeta = new Carpeta())
             {
-                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
-                try
-                {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
-                    Remesa().Generar(carpeta.Fichero("es.txt"));
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-                    Remesa().Generar(carpeta.Fichero("en.txt"));
-                }
-                finally { Thread.CurrentThread.CurrentCulture = cultura; }
+                Remesa().Generar(carpeta.Fichero("es.txt"));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Remesa().Generar(carpeta.Fichero("en.txt"));
                 Assert.Equal(Carpeta.Lineas(carpeta.Fichero("es.txt")), Carpeta.Lineas(carpeta.Fichero("en.txt")));
             }
         }

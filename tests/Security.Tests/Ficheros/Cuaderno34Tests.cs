@@ -98,16 +98,11 @@ namespace Security.Tests.Ficheros
             }
         }
 
-        [Fact]
+        [Fact, EsEs]
         public void Importe_UnderDotDecimalCulture_IsWrittenInCents()
         {
-            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            try
-            {
-                Assert.Equal("000000004590", Transferencia("PROV2", "REGISTRO PROPIEDAD 3", 45.9m).RegistrosBeneficiario[0].Campos[5].Valor);
-            }
-            finally { Thread.CurrentThread.CurrentCulture = cultura; }
+            Assert.Equal("000000004590", Transferencia("PROV2", "REGISTRO PROPIEDAD 3", 45.9m).RegistrosBeneficiario[0].Campos[5].Valor);
         }
     }
 }

@@ -137,20 +137,14 @@ namespace Security.Tests.Ficheros
             Assert.Equal(2, p.getNumeroLineasIndividualAdeudos(null));
         }
 
-        [Fact]
+        [Fact, EsEs]
         public void Generar_UnderDotDecimalCulture_WritesTheSameFileAsUnderEsEs()
         {
             using (var carpeta = new Carpeta())
             {
-                CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
-                try
-                {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
-                    Presentacion().Generar(carpeta.Fichero("es.txt"));
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-                    Presentacion().Generar(carpeta.Fichero("en.txt"));
-                }
-                finally { Thread.CurrentThread.CurrentCulture = cultura; }
+                Presentacion().Generar(carpeta.Fichero("es.txt"));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Presentacion().Generar(carpeta.Fichero("en.txt"));
                 Assert.Equal(Carpeta.Lineas(carpeta.Fichero("es.txt")), Carpeta.Lineas(carpeta.Fichero("en.txt")));
             }
         }
