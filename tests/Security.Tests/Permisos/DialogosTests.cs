@@ -92,6 +92,30 @@ namespace Security.Tests.Permisos
             return (T)Todos(padre).Single(c => c.Name == nombre);
         }
 
+        /// <summary>
+        /// The user presses "..." and picks the file in the file dialog that opens; any error
+        /// message that follows is closed.
+        /// </summary>
+        private static void ElegirFichero(Form form, string ruta)
+        {
+            var rellenar = new System.Windows.Forms.Timer { Interval = 300 };
+            rellenar.Tick += (s, e) =>
+            {
+                Form otra = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                ComboBox nombre = otra == null ? null : Todos(otra).OfType<ComboBox>().FirstOrDefault(c => c.Visible && !c.DropDownStyle.Equals(ComboBoxStyle.DropDownList));
+                if (nombre != null)
+                {
+                    nombre.Text = ruta;
+                    Todos(otra).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                }
+                else if (otra != null)
+                    otra.Close();
+            };
+            rellenar.Start();
+            Control<Button>(form, "cmdPathFichero").PerformClick();
+            rellenar.Stop();
+        }
+
         [Fact]
         public void DlgSelectFile_PicksAFileAndHandsItsBytesBackOnAceptar()
         {
@@ -103,19 +127,7 @@ namespace Security.Tests.Permisos
             {
                 EnVentana(() => dialogo = new dlgSelectFile(), form =>
                 {
-                    // The user presses "..." and picks the file in the file dialog that opens.
-                    var rellenar = new System.Windows.Forms.Timer { Interval = 300 };
-                    rellenar.Tick += (s, e) =>
-                    {
-                        Form selector = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
-                        if (selector == null)
-                            return;
-                        rellenar.Stop();
-                        Todos(selector).OfType<ComboBox>().First(c => c.Visible && !c.DropDownStyle.Equals(ComboBoxStyle.DropDownList)).Text = ruta;
-                        Todos(selector).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-                    };
-                    rellenar.Start();
-                    Control<Button>(form, "cmdPathFichero").PerformClick();
+                    ElegirFichero(form, ruta);
                     Capturar(form, "dlgSelectFile");
                     Control<Button>(form, "cmdAceptar").PerformClick();
                     return 0;
@@ -153,27 +165,7 @@ namespace Security.Tests.Permisos
             try
             {
                 using (new FileStream(ruta, FileMode.Open, FileAccess.Read, FileShare.Read))
-                    EnVentana(() => dialogo = new dlgSelectFile(), form =>
-                    {
-                        // Picks the file in the file dialog; closes any error message that follows.
-                        var rellenar = new System.Windows.Forms.Timer { Interval = 300 };
-                        rellenar.Tick += (s, e) =>
-                        {
-                            Form otra = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
-                            ComboBox nombre = otra == null ? null : Todos(otra).OfType<ComboBox>().FirstOrDefault(c => c.Visible && !c.DropDownStyle.Equals(ComboBoxStyle.DropDownList));
-                            if (nombre != null)
-                            {
-                                nombre.Text = ruta;
-                                Todos(otra).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-                            }
-                            else if (otra != null)
-                                otra.Close();
-                        };
-                        rellenar.Start();
-                        Control<Button>(form, "cmdPathFichero").PerformClick();
-                        rellenar.Stop();
-                        return 0;
-                    }, "dlgSelectFile-abierto");
+                    EnVentana(() => dialogo = new dlgSelectFile(), form => { ElegirFichero(form, ruta); return 0; }, "dlgSelectFile-abierto");
 
                 Assert.Equal(contenido, dialogo.BinaryFile);
             }
