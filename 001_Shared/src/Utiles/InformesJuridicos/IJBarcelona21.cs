@@ -200,7 +200,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (Regex.IsMatch(pText, "(?<=señalad[oa] con el )n[uú]mero.*?(?=\\.|\\;|\\, de superf)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                     lDireccion = Regex.Match(pText, "(?<=señalad[oa] con el )n[uú]mero.*?(?=\\.|\\;|\\, de superf)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, "(pis|planta|situa(t|da)).*?n[uú]mero.*?(?=\\,|\\;|\\.)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    lDireccion = Regex.Match(pText, "(piso|planta|situa(t|da)).*?n[uú]mero.*?(?=\\,|\\;|\\.)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                    lDireccion = Regex.Match(pText, "(piso|pis|planta|situa(t|da)).*?n[uú]mero.*?(?=\\,|\\;|\\.)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, "(?<=sit(uad|)(a|o) (en (el|la|))).*?(?= y|compuest[oa])", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                     lDireccion = Regex.Match(pText, "(?<=sit(uad|)(a|o) (en (el|la|))).*?(?= y|compuest[oa])", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, "(piso|planta|situa(t|da)).*?(?=\\, amb)", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
@@ -431,9 +431,9 @@ namespace Shared.Utiles.InformesJuridicos
                     foreach (Match lMatch in lCollection)
                     {
                         lTextoAnyadir = lMatch.Value.Replace("\n", " ").Trim();
-                        // The honorifics are removed wherever they appear in the value, ignoring
+                        // The honorifics are removed as whole words from the value, ignoring
                         // case.
-                        lTextoAnyadir = Regex.Replace(lTextoAnyadir, "(Don|Doña)", "", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                        lTextoAnyadir = Regex.Replace(lTextoAnyadir, "\\b(Don|Doña)\\b", "", RegexOptions.Multiline | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                         lTextoAnyadir = lTextoAnyadir.Trim();
                         if (lTextoAnyadir.EndsWith(","))
                         {
@@ -664,9 +664,9 @@ namespace Shared.Utiles.InformesJuridicos
                         // A piece opens a new charge only if its capital heading contains one of
                         // the DefinicionTitulos entries. Other pieces are glued onto the previous
                         // charge, and a non-title piece that comes before any charge is dropped.
-                        if (Regex.IsMatch(lCargasAgrupadasTmp, "(?<=^)(\\b([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ ]){4,})\\b(?=(DE FECHA|AL PAGO|SALDO|POR|\\n|\\.\\n|\\:\\n|(!(DE FECHA|AL PAGO|SALDO|POR))))", RegexOptions.Compiled | RegexOptions.Singleline))
+                        if (Regex.IsMatch(lCargasAgrupadasTmp, "(?<=^)(\\b([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ ]){4,})\\b(?=(DE FECHA|AL PAGO|SALDO|POR|\\n|\\.\\n|\\:\\n|(?!(DE FECHA|AL PAGO|SALDO|POR))))", RegexOptions.Compiled | RegexOptions.Singleline))
                         {
-                            string lTitulo = Regex.Match(lCargasAgrupadasTmp, "(?<=^)(\\b([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ ]){4,})\\b(?=(DE FECHA|AL PAGO|SALDO|POR|\\n|\\.\\n|\\:\\n|(!(DE FECHA|AL PAGO|SALDO|POR))))", RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                            string lTitulo = Regex.Match(lCargasAgrupadasTmp, "(?<=^)(\\b([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ ]){4,})\\b(?=(DE FECHA|AL PAGO|SALDO|POR|\\n|\\.\\n|\\:\\n|(?!(DE FECHA|AL PAGO|SALDO|POR))))", RegexOptions.Compiled | RegexOptions.Singleline).Value;
                             lEstaEncabezado = false;
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
