@@ -992,9 +992,9 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // Line breaks are flattened so a name split across lines still matches as one run.
                 pText = pText.Replace("\n", " ");
-                if (Regex.IsMatch(pText, @"(?<=a favor (de la entidad|de la compañ[ií]a mercantil|de (?!(la entidad|la compañ[ií]a mercantil))))([A-Z (S\.A\.\"")]+){2,9}(?=\,|\.|para)", RegexOptions.Compiled | RegexOptions.Singleline))
+                if (Regex.IsMatch(pText, @"(?<=a favor (de la entidad|de la compañ[ií]a mercantil|de (?!(la entidad|la compañ[ií]a mercantil))))[A-Z (S\.A\.\"")]{2,}(?=\,|\.|para)", RegexOptions.Compiled | RegexOptions.Singleline))
                 {
-                    datos = Regex.Match(pText, @"(?<=a favor (de la entidad|de la compañ[ií]a mercantil|de (?!(la entidad|la compañ[ií]a mercantil))))([A-Z (S\.A\.\"")]+){2,9}(?=\,|\.|para)", RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                    datos = Regex.Match(pText, @"(?<=a favor (de la entidad|de la compañ[ií]a mercantil|de (?!(la entidad|la compañ[ií]a mercantil))))[A-Z (S\.A\.\"")]{2,}(?=\,|\.|para)", RegexOptions.Compiled | RegexOptions.Singleline).Value;
                     datos = datos.Replace("\"", "");
                 }
 
