@@ -696,10 +696,9 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pNota.ToUpper().Contains("NO HAY DOCUMENTOS PENDIENTES")) asientos = "NO hay documentos pendientes de despacho.";
                 else
                 {
-                    System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"(?<=ASIENTO/S PRESENTACI[OÓ]N PENDIENTE/S).*?", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
-                    // The lookahead-free lazy pattern after the heading matches zero characters,
-                    // so only the fixed message from the branch above can give a non-empty result
-                    // here.
+                    System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"(?<=ASIENTO/S PRESENTACI[OÓ]N PENDIENTE/S).*", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
+                    // The pattern takes everything after the heading up to the end of the text,
+                    // which is searched with its line breaks turned into spaces.
                     asientos = regex.Match(pNota.Replace('\n', ' ')).ToString().Trim(new Char[] { '-', ' ' });
                 }
                 return asientos.Trim();
