@@ -272,7 +272,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // example, two owners A and B become "A; B".
                 MatchCollection lMatches =
                     Regex.Matches(pTitularidad.Replace('\n', ' '),
-                    @"(?<=Nombre(\.)* :).*?(?=DNI)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                    @"(?<=Nombre(\.)*( )?:).*?(?=DNI)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 foreach (Match lMatch in lMatches)
                 {
