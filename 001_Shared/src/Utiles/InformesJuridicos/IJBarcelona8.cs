@@ -731,9 +731,9 @@ namespace Shared.Utiles.InformesJuridicos
                 List<Cargas> listadoCargas = new List<Cargas>();
                 Cargas carga;
                 // Each charge runs from one charge heading to the next heading. The final charge
-                // in a block needs a following heading or "Se halla gravada"; otherwise the last
-                // one is not captured.
-                string ExpReg = @"(HIPOTECA a favor|HIPOTECA en garantia|SUBROGADOS|MODIFICADA la hipoteca|SERVIDUMBRE pública|\nSERVIDUMBRE perpetua|EMBARGO sobre|EMBARGO a favor de|En el tomo|HIPOTECA UNILATERAL constituida).*?(?=HIPOTECA a favor|SUBROGADOS|MODIFICADA la hipoteca|Se halla gravada|SERVIDUMBRE pública|\nSERVIDUMBRE perpetua|EMBARGO sobre|EMBARGO a favor de|HIPOTECA UNILATERAL constituida)";
+                // in a block runs to the next heading, "Se halla gravada" or the end of the
+                // text.
+                string ExpReg = @"(HIPOTECA a favor|HIPOTECA en garantia|SUBROGADOS|MODIFICADA la hipoteca|SERVIDUMBRE pública|\nSERVIDUMBRE perpetua|EMBARGO sobre|EMBARGO a favor de|En el tomo|HIPOTECA UNILATERAL constituida).*?(?=HIPOTECA a favor|SUBROGADOS|MODIFICADA la hipoteca|Se halla gravada|SERVIDUMBRE pública|\nSERVIDUMBRE perpetua|EMBARGO sobre|EMBARGO a favor de|HIPOTECA UNILATERAL constituida|$)";
 
                 Regex coincidenciaExp = new Regex(ExpReg, RegexOptions.Singleline | RegexOptions.Compiled |
                     RegexOptions.IgnoreCase);
