@@ -519,10 +519,9 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     carga.Capital = ObtenerCapital(carga.Descripcion);
                     carga.Costas = ObtenerCostas(carga.Descripcion);
-                    // This relies on every piece after the first starting at its heading's
-                    // newline. The first piece never has that newline, so it is never flagged as a
-                    // mortgage.
-                    carga.Hipoteca = carga.Descripcion.ToUpper().StartsWith("\n- HIPOTECA");
+                    // Pieces after the first start at their heading's newline. The first piece may
+                    // start at its heading without that newline, so leading newlines are skipped.
+                    carga.Hipoteca = carga.Descripcion.ToUpper().TrimStart('\n').StartsWith("- HIPOTECA");
                     carga.Entidad = ObtenerBancoCarga(carga.Descripcion);
                     carga.Notario = ObtenerNotarioCarga(carga.Descripcion);
                     carga.NumeroInscripcion = ObtenerNumeroInscripcion(carga.Descripcion);
