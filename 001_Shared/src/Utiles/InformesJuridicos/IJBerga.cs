@@ -230,11 +230,10 @@ namespace Shared.Utiles.InformesJuridicos
             string DatoObtenido = "";
             try
             {
-                // T is the text with newlines turned into spaces, but the first test runs on
-                // pText; when a line break falls inside the total-built-area phrase, the test can
-                // fail while a match on T would have succeeded.
+                // T is the text with newlines turned into spaces, and every test runs on T, so a
+                // line break inside the total-built-area phrase does not stop the match.
                 string T = pText.Replace("\n", " ");
-                if (Regex.IsMatch(pText, @"(?<=superf[ií]cie total constru[iíï]da de\:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                if (Regex.IsMatch(T, @"(?<=superf[ií]cie total constru[iíï]da de\:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
                     // When more than one area matches, DatoMultiple is returned in place of
                     // choosing one of them.
@@ -406,10 +405,9 @@ namespace Shared.Utiles.InformesJuridicos
                     foreach (Match match in listResultMatch)
                     {
                         strTitular = match.Value.Replace("\n", " ").Trim();
-                        // This removes the substring "Don" or "Doña" anywhere in the name,
-                        // including inside longer words, because the pattern has no word
-                        // boundaries.
-                        strTitular = Regex.Replace(strTitular, @"(Don|Doña)", "", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Trim();
+                        // This removes the words "Don" or "Doña" from the name; word boundaries
+                        // keep the letters inside longer words untouched.
+                        strTitular = Regex.Replace(strTitular, @"\b(Don|Doña)\b", "", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Trim();
                         if (strTitular.EndsWith(","))
                         {
                             strTitular = strTitular.Substring(0, strTitular.LastIndexOf(","));
@@ -719,8 +717,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 if (Regex.IsMatch(pText, @"(?<=Principal(\s+|)(\.){5,18}((\s+|)\:(\s+|))).*?(?=\n|Costas|Gastos)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                     DatoObtenido = Regex.Match(pText, @"(?<=Principal(\s+|)(\.){5,18}((\s+|)\:(\s+|))).*?(?=\n|Costas|Gastos)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
-                else if (Regex.IsMatch(pText, @"(?<=\:).*?(?=de principal)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    DatoObtenido = Regex.Match(pText, @"(?<=\:).*?(?=de principal)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                else if (Regex.IsMatch(pText, @"(?<=\:)[^:]*?(?=de principal)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                    DatoObtenido = Regex.Match(pText, @"(?<=\:)[^:]*?(?=de principal)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, @"(?<=responde de\:).*?(?=de (principal|capital))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                     DatoObtenido = Regex.Match(pText, @"(?<=responde de\:).*?(?=de (principal|capital))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 return DatoObtenido.Trim();
