@@ -1205,7 +1205,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// Returns the charges block, the text after the CARGAS banner up to the next run of 42
         /// underscores, with all underscores removed. If there is no banner it returns
-        /// FincaLibreCargas when "Libre de cargas" ends a line, or an empty string otherwise.
+        /// FincaLibreCargas when "Libre de cargas" ends a line, or DatoNoHallado otherwise.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
@@ -1229,13 +1229,15 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         vBloque = FincaLibreCargas;
                     }
+                    else
+                        vBloque = DatoNoHallado;
                    
                 }
                 return vBloque.TrimEnd(null).TrimStart(null);
             }
             catch (Exception)
             {
-                return String.Empty;
+                return DatoNoHallado;
             }
             
         }
@@ -1354,7 +1356,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // de vencimiento final" or "Formalizada mediante escritura" continue
                             // the previous charge and are appended to it. If one comes first,
                             // vResult is empty and the index -1 throws, so the whole split returns
-                            // an empty list.
+                            // the block as a single piece.
                             if (vCargasSeparacionPuntos.StartsWith("Constituida en", StringComparison.CurrentCultureIgnoreCase))
                             {
                                 vResult[vResult.Count - 1] = vResult[vResult.Count - 1] + String.Format(". {0}", vCargasSeparacionPuntos);
@@ -1637,7 +1639,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return new List<string>();
+                return new List<string>() { pText.Trim() };
             }
 
         }
@@ -2309,7 +2311,7 @@ namespace Shared.Utiles.InformesJuridicos
                     vCostas = pText1.Substring(vInicio, vFin - vInicio);
                     
                 }
-                vCostas = vCostas.Replace("a", "");
+                vCostas = Regex.Replace(vCostas, "\\ba\\b", "");
                 return vCostas.Trim();
             }
             catch (Exception)
