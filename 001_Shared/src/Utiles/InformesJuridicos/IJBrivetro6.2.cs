@@ -43,7 +43,7 @@ namespace Shared.Utiles.InformesJuridicos
                     startInd = startInd + "Superficie Construida:".Length;
 
                     endInd = aux.IndexOf(" metros cuadrados");
-                    if (endInd > startInd)
+                    if (aux.IndexOf("Superficie Construida:") != -1 && endInd > startInd)
                         resultado = aux.Substring(startInd, endInd - startInd);
                 }
                 else if (pText.IndexOf("superficie construida de", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -122,11 +122,11 @@ namespace Shared.Utiles.InformesJuridicos
                     if (endInd > startInd)
                         resultado = pText.Substring(startInd, endInd - startInd);
                 }
-                else if (Regex.IsMatch(pText, "(?<=superf(i|í)cie constru(i|í)da(.*?comunes.*?|) de) ?.* (cuadrados)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                else if (Regex.IsMatch(pText, "(?<=superf(i|í)cie constru(i|í)da(.*?comunes.*?|) de) ?.*? (cuadrados)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
                     // The lookbehind allows an optional "...comunes..." clause between the label
-                    // and "de", and the greedy ".*" runs to the last " cuadrados" in the text.
-                    resultado = Regex.Match(pText, "(?<=superf(i|í)cie constru(i|í)da(.*?comunes.*?|) de) ?.* (cuadrados)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;               
+                    // and "de", and the lazy ".*?" stops at the first " cuadrados" after it.
+                    resultado = Regex.Match(pText, "(?<=superf(i|í)cie constru(i|í)da(.*?comunes.*?|) de) ?.*? (cuadrados)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;               
                 }
                 else if (pText.IndexOf("construida") != -1)
                 {
@@ -313,7 +313,7 @@ namespace Shared.Utiles.InformesJuridicos
                     startInd = pText.IndexOf("Cuota de participación:");
                     startInd = startInd + "Cuota de participación:".Length;
                     endInd = pText.IndexOf("Orden", startInd);
-                    if (endInd > startInd)
+                    if (pText.IndexOf("Cuota de participación:") != -1 && endInd > startInd)
                         resultado = pText.Substring(startInd, endInd - startInd);
                 }
                 else if (pText.IndexOf("Total cuota de participación", StringComparison.CurrentCultureIgnoreCase) != -1)
