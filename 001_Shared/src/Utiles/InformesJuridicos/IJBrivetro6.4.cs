@@ -434,16 +434,18 @@ namespace Shared.Utiles.InformesJuridicos
                         valorPosInicio = pText.LastIndexOf(valInicio);
                         valorPosInicio += valInicio.Length;
                         valorPosFin = pText.IndexOf(" ", valorPosInicio);
-                        // If the next space is more than five characters away, a comma is tried as
-                        // the end, and then a dot.
-                        if (valorPosFin > valorPosInicio + 5)
+                        // If the next space is missing or more than five characters away, a comma
+                        // is tried as the end, and then a dot. With no end at all, the text end is used.
+                        if (valorPosFin > valorPosInicio + 5 || valorPosFin == -1)
                         {
                             valorPosFin = pText.IndexOf(",", valorPosInicio);
-                            if (valorPosFin > valorPosInicio + 5)
+                            if (valorPosFin > valorPosInicio + 5 || valorPosFin == -1)
                             {
                                 valorPosFin = pText.IndexOf(".", valorPosInicio);
                             }
                         }
+                        if (valorPosFin == -1)
+                            valorPosFin = pText.Length;
                         if (valorPosFin <= valorPosInicio + 5)
                             tomo = pText.Substring(valorPosInicio, valorPosFin - valorPosInicio);
                         tomo = tomo.Replace(",", string.Empty);
@@ -452,7 +454,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Capitalised "Tomo" with no space after it can be followed directly by a
                         // space or by a value. Both cases are handled below.
-                        if (pText.LastIndexOf("Tomo") != -1)
+                        if (pText.LastIndexOf("Tomo") != -1 && pText.IndexOf("Tomo : ") == -1)
                         {
                             int valorPosInicio;
                             int valorPosFin;
