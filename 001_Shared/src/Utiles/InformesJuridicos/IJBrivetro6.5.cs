@@ -202,10 +202,9 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf("SIN ASIENTOS", inicio);
 
                     // Whichever of the two markers comes first ends the block. When "SIN ASIENTOS"
-                    // is absent, fin is -1 and never compares greater, so the block stays
-                    // unresolved and the result is empty even if the other marker exists.
+                    // is absent, the fiscal-conditions marker ends the block if it exists.
                     if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", inicio) != -1)
-                        if (fin > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", inicio))
+                        if (fin == -1 || fin > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", inicio))
                             fin = pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", inicio);
 
                     BloqueHipotecaria = pText.Substring(inicio, fin - inicio);
