@@ -46,13 +46,16 @@ namespace Shared.Utiles.InformesJuridicos
 
                     string cargasPorProcedencia = string.Empty;
                     // Each pass cuts from the marker to the end of the line holding "Fecha de
-                    // Documento". The loop stops only once no marker is left, so every marker
-                    // needs that date line after it.
+                    // Documento". The loop stops only once no marker is left. Without that date
+                    // line, the cut ends at the first line break after the marker.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA")) // esto es un expediente que siempre da error
                     {
                         int inicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         int final = pText.IndexOf("Fecha de Documento", inicio);
-                        final = pText.IndexOf("\n", final);
+                        if (final != -1)
+                            final = pText.IndexOf("\n", final);
+                        else
+                            final = pText.IndexOf("\n", inicio);
                         // Replace removes every copy of the cut span, not only the first, so an
                         // identical span elsewhere goes as well.
                         pText = pText.Replace(pText.Substring(inicio, final - inicio), String.Empty);
@@ -84,8 +87,7 @@ namespace Shared.Utiles.InformesJuridicos
                         cargasPropias = cargasPropias.Replace("=",""); // Este if no tendria que ir aqui dentro, pero solo entrara aqui para cogerlo
                     }
 
-                    // The same offset carries on through every title search and into the
-                    // own-charges section, so later searches start where earlier ones stopped.
+                    // The offset restarts at zero for each title search, in both sections.
                     posicion = 0;
                     if (!cargasPorProcedencia.Contains("NO hay cargas registradas"))
                     {
@@ -95,6 +97,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // rather than in text order.
                         for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                         {
+                            posicion = 0;
                             bool continuarBusqueda = true;
 
                             while(continuarBusqueda)
@@ -150,6 +153,7 @@ namespace Shared.Utiles.InformesJuridicos
                             indexes = new List<int>();
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
+                                posicion = 0;
                                 bool continuarBusqueda = true;
 
                                 while (continuarBusqueda)
@@ -766,10 +770,9 @@ namespace Shared.Utiles.InformesJuridicos
                                     
                                     foreach (var carga in listaBloquesCargasTmp)
                                     {
-                                        // Only a sentence that equals a title, ignoring case,
-                                        // takes this branch. A sentence is seldom just a title
-                                        // once its full stop is split away.
-                                        titulosExisten = DefinicionTitulos.Cast<string>().ToList().Where(titulo => titulo.ToUpper() == carga.ToUpper()).Select(titulo => titulo.ToUpper()).ToList().Count() > 0;
+                                        // Only a sentence that contains a title, ignoring case,
+                                        // takes this branch.
+                                        titulosExisten = DefinicionTitulos.Cast<string>().ToList().Where(titulo => carga.ToUpper().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).ToList().Count() > 0;
                                         // A full stop is put back on each sentence, because the
                                         // split removed it.
                                         var cargaTemp = carga.Replace("- Carga de procedencia por .","").Trim() + ".";
