@@ -307,7 +307,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (notario.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        pos = notario.IndexOf("el Notario ");
+                        pos = notario.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase);
                         pos += "el Notario ".Length;
                         // When " de " is absent, the end stays at 0, which is less than the start.
                         // Substring then throws, and the method returns the error text.
@@ -480,7 +480,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The search runs on the flattened text, but replacing "\n" with " " keeps
                     // every index the same, so pos stays valid in pText.
-                    pos = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    pos = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     pos += "préstamo de ".Length;
                     posFin = pText.IndexOf("EUROS", pos, StringComparison.CurrentCultureIgnoreCase);
                     if (posFin != -1)
