@@ -315,9 +315,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     strTexto = strTexto.Replace("por\ncostas judiciales", "por costas judiciales");
                     iCosta = strTexto.IndexOf("por costas judiciales");
-                    // The end point is the first "euros" anywhere in the text, not necessarily one
-                    // after the phrase.
-                    iFincosta = strTexto.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    // The end point is the first "euros" after the phrase.
+                    iFincosta = strTexto.IndexOf("euros", iCosta, StringComparison.CurrentCultureIgnoreCase);
                     // When a semicolon comes straight after "por costas judiciales", the amount
                     // came before the phrase. It is then read from the previous semicolon up to
                     // the phrase.
@@ -549,8 +548,8 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         int iFinFecha = pText.IndexOf(".", iFechaEscritura);
                         // A comma before the full stop ends the date. When no comma follows, the
-                        // comparison is with -1 and the full stop is kept.
-                        if (iFinFecha > pText.IndexOf(",", iFechaEscritura)) iFinFecha = pText.IndexOf(",", iFechaEscritura);
+                        // full stop is kept.
+                        if (iFinFecha > pText.IndexOf(",", iFechaEscritura) && pText.IndexOf(",", iFechaEscritura) != -1) iFinFecha = pText.IndexOf(",", iFechaEscritura);
 
 
                         string strTextoParaImpar = pText.Substring(iFechaEscritura, iFinFecha - iFechaEscritura);
@@ -569,7 +568,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (strDevolver.IndexOf("de ") != -1 && strDevolver.IndexOf("de ") < 2) strDevolver = strDevolver.Substring(2);
                         if (strDevolver.IndexOf("- CONSTITUIDA") != -1) strDevolver = strDevolver.Substring(0, strDevolver.IndexOf("- CONSTITUIDA"));
                     }
-                    else if (pText.IndexOf("-FORMALIZADA en escritura") != -1)
+                    else if (pText.IndexOf("-FORMALIZADA en escritura") != -1 && pText.IndexOf("el día", pText.IndexOf("-FORMALIZADA en escritura")) != -1)
                     {
                         iFechaEscritura = pText.IndexOf("el día", pText.IndexOf("-FORMALIZADA en escritura"));
                         iFechaEscritura = iFechaEscritura + "el día".Length;
