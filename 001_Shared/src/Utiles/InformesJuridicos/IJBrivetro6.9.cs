@@ -48,10 +48,9 @@ namespace Shared.Utiles.InformesJuridicos
                     // This repeats the check of the enclosing branch, so it is always true here.
                     if (pText.IndexOf("\nInscripción") != -1)
                     {
-                        // "de fecha" is searched from the start of the text, but its position is
-                        // taken from after the line break. When it only appears earlier, this
-                        // search returns -1, and start becomes -1 + 8 = 7.
-                        if (pText.IndexOf("de fecha") != -1)
+                        // "de fecha" is searched after the line break. When it does not appear
+                        // there, "de" is used instead.
+                        if (pText.IndexOf("de fecha", start) != -1)
                             start = pText.IndexOf("de fecha", start) + "de fecha".Length;
                         else
                             start = pText.IndexOf("de", start) + "de".Length;
@@ -61,7 +60,7 @@ namespace Shared.Utiles.InformesJuridicos
                     end = pText.IndexOf("\n", start);
                     // A period before the line break ends the date sooner. With no line break, the
                     // period is used.
-                    if (end == -1 || (end != -1 && (pText.IndexOf(".", start) < end)))
+                    if (end == -1 || (pText.IndexOf(".", start) != -1 && (pText.IndexOf(".", start) < end)))
                         end = pText.IndexOf(".", start);
 
                     // arreglarFecha extends the cut past a period that splits a year such as
@@ -494,9 +493,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase) != -1 && start == pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase))
                         start = pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase) + " Hasta el".Length;
                     end = pText.IndexOf(".", start);
-                    // When " el " is missing, IndexOf returns -1, which is below end, so start
-                    // becomes 3 and the cut runs from near the start of the text.
-                    if (pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) < end)
+                    // A " el " that comes before the period moves the start past it.
+                    if (pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) < end)
                         start = pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) + " el ".Length;
 
                     ret = arreglarFecha(pText, start, end);
@@ -509,8 +507,11 @@ namespace Shared.Utiles.InformesJuridicos
                     start += "plazo de amortización".Length;
                     end = pText.IndexOf(",", start);
 
-                    // Searching for "hasta el día" is limited to the text before the next comma. A
-                    // missing comma makes the count negative, which throws.
+                    if (end == -1)
+                        end = pText.IndexOf(".", start);
+
+                    // Searching for "hasta el día" is limited to the text before the next comma,
+                    // or before the period when there is no comma.
                     if (pText.IndexOf("hasta el día", start, end - start) != -1)
                         start = pText.IndexOf("hasta el día", start, end - start) + "hasta el día".Length;
                     ret = pText.Substring(start, end - start).Trim();
@@ -548,14 +549,15 @@ namespace Shared.Utiles.InformesJuridicos
                         end = pText.IndexOf(".", start);
                         int j = pText.IndexOf(",", start);
 
-                        // This computed value is overwritten below by arreglarFecha, which always
-                        // uses the period.
+                        // When a period exists, this computed value is overwritten below by
+                        // arreglarFecha, which uses the period.
                         if (end != -1 && (end < j || j == -1))
                             ret = pText.Substring(start, end - start).Trim();
                         else
                             ret = pText.Substring(start, j - start).Trim();
 
-                        ret = arreglarFecha(pText, start, end);
+                        if (end != -1)
+                            ret = arreglarFecha(pText, start, end);
                     }
                     else if (pText.IndexOf("finaliza el día") != -1)
                     {
