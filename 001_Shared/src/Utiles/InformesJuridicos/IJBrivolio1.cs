@@ -765,7 +765,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (tmpPosFin != -1) tmpPosFin = pText.IndexOf("\n", tmpPosFin);
                     else tmpPosFin = pText.IndexOf("\n", tmpPosIni);
                     if (tmpPosFin == pText.IndexOf("\ny", tmpPosIni))
-                        tmpPosFin = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        tmpPosFin = pText.IndexOf("\n", pText.IndexOf("\ny", tmpPosIni) + "\ny".Length);
                     pText = pText.Replace(pText.Substring(tmpPosIni, tmpPosFin - tmpPosIni), string.Empty);
                 }
 
@@ -1011,7 +1011,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 listaCargas.Add(tmpCarga);
                                                 tmpCarga = strTmp;
                                             }
-                                            else if (tmpCarga.StartsWith("-CONSTITUIDA") || tmpCarga.StartsWith("Constituida"))
+                                            else if (listaCargas.Count > 0 && (tmpCarga.StartsWith("-CONSTITUIDA") || tmpCarga.StartsWith("Constituida")))
                                             {
                                                 int posGuardarContraTmp = listaCargas.Count - 1;
                                                 listaCargas[posGuardarContraTmp] = listaCargas[posGuardarContraTmp] + " " + tmpCarga;
@@ -1041,7 +1041,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             if (tmpCarga.Substring(posStart, posEnd - posStart).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1)
                                                 if (tmpCarga.Substring(posStart, posEnd - posStart).IndexOf("ASIENTO:") == -1)
                                                     if (tmpCarga.Substring(posStart, posEnd - posStart).IndexOf("TOMO:") == -1)
-                                                        if (tmpCarga.Substring(posStart, posEnd - posStart).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                        if (listaCargas.Count > 0 && tmpCarga.Substring(posStart, posEnd - posStart).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                             listaCargas[listaCargas.Count - 1] = listaCargas[listaCargas.Count - 1] + " " + tmpCarga.Substring(posStart, posEnd - posStart);
                                                         else if (tmpCarga.Substring(posStart, posEnd - posStart).TrimStart().IndexOf("La prestataria solicita", StringComparison.CurrentCultureIgnoreCase) == 0)
                                                             listaCargas[listaCargas.Count - 1] = listaCargas[listaCargas.Count - 1] + " " + tmpCarga.Substring(posStart, posEnd - posStart);
@@ -1106,7 +1106,7 @@ namespace Shared.Utiles.InformesJuridicos
                         carga = listaCargas[i].Substring(0, listaCargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
                     else if (carga.EndsWith(")"))
                         carga = listaCargas[i].Substring(0, listaCargas[i].LastIndexOf("."));
-                    else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
+                    else if (listaCargasTmpCopia.Count > 0 && (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo")))
                     {
                         int posGuardarContraTmp = listaCargasTmpCopia.Count - 1;
                         listaCargasTmpCopia[posGuardarContraTmp] = listaCargasTmpCopia[posGuardarContraTmp] + carga;
