@@ -227,12 +227,14 @@ namespace Shared.Utiles.InformesJuridicos
                 }
 				else
 				{
-					// The check looks for "Finca:" but the position is taken for "Finca: " with a
-					// space. A note with no space after the colon makes lPos1 come from -1.
+					// The position is taken after "Finca:", skipping one space when the colon
+					// is followed by one.
 					if(pText.IndexOf("Finca:") != -1)
 					{
-                        lPos1 = pText.IndexOf("Finca: ");
-                        lPos1 += "Finca: ".Length;
+                        lPos1 = pText.IndexOf("Finca:");
+                        lPos1 += "Finca:".Length;
+                        if (lPos1 < pText.Length && pText[lPos1] == ' ')
+                            lPos1++;
 						lPos2 = pText.IndexOf(" ", lPos1);
 						long lValor;
 						// A number that parses keeps the value up to the first space. Otherwise
@@ -1030,9 +1032,9 @@ namespace Shared.Utiles.InformesJuridicos
                         lMatch = lMatchCollection; if (!lValorFinal.Contains(lMatch.Value)) lValorFinal += lMatch.Value + " , ";
                     }
                 }
-                else if (Regex.IsMatch(pText, @"(?<=autorizada en .*? por don|doña).*?(?=\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                else if (Regex.IsMatch(pText, @"(?<=autorizada en .*? por (don|doña)).*?(?=\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline))
 				{
-                    lMatches = Regex.Matches(pText, @"(?<=autorizada en .*? por don|doña).*?(?=\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    lMatches = Regex.Matches(pText, @"(?<=autorizada en .*? por (don|doña)).*?(?=\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
 					foreach (Match lMatchCollection in lMatches)
 					{
 						lMatch = lMatchCollection; if (!lValorFinal.Contains(lMatch.Value)) lValorFinal += lMatch.Value + " , ";
@@ -1162,7 +1164,7 @@ namespace Shared.Utiles.InformesJuridicos
 
         /// <summary>
         /// The charges block runs from "CARGAS ___" up to a rule of 40 to 90 underscores. The block
-        /// is empty when either rule is missing.
+        /// is DatoNoHallado when either rule is missing.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
@@ -1174,6 +1176,8 @@ namespace Shared.Utiles.InformesJuridicos
                     lValorFinal = Regex.Match(pText, @"(?<=CARGAS _{1,50}).*?(?=_{40,90})", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Value;
                     lValorFinal = lValorFinal.Replace("_", "");
                 }
+                else
+                    lValorFinal = DatoNoHallado;
 
                 return lValorFinal.TrimEnd().TrimStart();
             }
