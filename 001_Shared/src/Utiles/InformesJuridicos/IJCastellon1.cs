@@ -546,12 +546,12 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    // The value is only used when a full stop or comma follows. With no comma, the
+                    // The value is only used when a full stop or comma follows. With neither, the
                     // start-to--1 length makes Substring throw and the error text is returned.
                     inicio = pText.IndexOf("Carretera", StringComparison.CurrentCultureIgnoreCase);
                     fin = pText.IndexOf(".", inicio);
                     int ind2 = pText.IndexOf(",", inicio);
-                    if (fin != -1 && fin < ind2)
+                    if (fin != -1 && (fin < ind2 || ind2 == -1))
                         resultado = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");              // Por alguna razón a veces sobran espacios tras los saltos de línea en esta nota.
                     else
                         resultado = pText.Substring(inicio, ind2 - inicio).Replace("\r\n", " ");             // Por alguna razón a veces sobran espacios tras los saltos de línea en esta nota.
@@ -656,7 +656,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     inicio = pText.IndexOf("SUPERFICIE CONSTRUIDA:", StringComparison.CurrentCultureIgnoreCase);
                     inicio = inicio + ("SUPERFICIE CONSTRUIDA:").Length;
-                    fin = pText.IndexOf("m²");
+                    fin = pText.IndexOf("m²", inicio);
                     if (fin == -1 && pText.IndexOf("cuadrados", inicio) != -1) fin = pText.IndexOf("cuadrados", inicio);
                     if (fin > inicio)
                         resultado = pText.Substring(inicio, fin - inicio);
@@ -1012,7 +1012,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // Runs from "TITULARIDAD\n" to the charges heading. The start skips the heading
-                // only when the end is found through "CARGAS VIGENTES". With no end, the catch
+                // whichever end is found. With no end, the catch
                 // returns an empty string.
                 if (pText.IndexOf("TITULARIDAD\n") != -1)
                 {
@@ -1022,6 +1022,8 @@ namespace Shared.Utiles.InformesJuridicos
                     // The end is searched on an upper-cased copy; the indices are still valid
                     // because the string length is unchanged.
                     fin_bloque_titularidad = pText.ToUpperInvariant().IndexOf("CARGAS DE LA FINCA\n", inicio_bloque_titularidad);
+                    if (fin_bloque_titularidad != -1)
+                        inicio_bloque_titularidad = inicio_bloque_titularidad + ("TITULARIDAD\n").Length;
                     if (fin_bloque_titularidad == -1 && pText.IndexOf("CARGAS VIGENTES\n", inicio_bloque_titularidad) != -1)
                     {
                         fin_bloque_titularidad = pText.IndexOf("CARGAS VIGENTES\n", inicio_bloque_titularidad);
@@ -1744,8 +1746,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // The charges block runs from "CARGAS VIGENTES" to "SIN MAS CARGAS", else to the
-                // pending entries, observations or pending documents heading. With no end, the
-                // catch returns an empty string.
+                // pending entries, observations or pending documents heading. With no block or no
+                // end, DatoNoHallado is returned.
                 if (pText.IndexOf("\nCARGAS VIGENTES") != -1 || pText.IndexOf("\n CARGAS VIGENTES") != -1)
                 {
                     int inicio_bloque_cargas;
@@ -1771,11 +1773,13 @@ namespace Shared.Utiles.InformesJuridicos
 
                     resultado = pText.Substring(inicio_bloque_cargas, fin_bloque_cargas - inicio_bloque_cargas);
                 }
+                else
+                    resultado = DatoNoHallado;
                 return resultado.TrimEnd().TrimStart();
             }
             catch (Exception)
             {
-                return String.Empty;
+                return DatoNoHallado;
             }
         }
 
@@ -1806,13 +1810,17 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     string Cargas = string.Empty;
                     // Removes each "POR PROCEDENCIA DE LA FINCA" reference up to the end of its
-                    // "Fecha de Documento" line. This keeps those lines from being read as
+                    // "Fecha de Documento" line, or of its own line when that label is missing.
+                    // This keeps those lines from being read as
                     // charges. Each pass removes at least one occurrence, so the loop ends.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         int posInicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         int posFin = pText.IndexOf("Fecha de Documento", posInicio);
-                        posFin = pText.IndexOf("\n", posFin);
+                        if (posFin != -1)
+                            posFin = pText.IndexOf("\n", posFin);
+                        else
+                            posFin = pText.IndexOf("\n", posInicio);
                         pText = pText.Replace(pText.Substring(posInicio, posFin - posInicio), string.Empty);
                     }
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
@@ -1837,7 +1845,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // `inicio` is shared by every title search below and never reset between
                     // titles. Each title is looked up only after the last match of the previous
-                    // one. The own-charges loop further down starts where this one stopped.
+                    // one. The own-charges loop further down starts again from the beginning.
                     inicio = 0;
                     if (!Cargas.Contains("NO hay cargas registradas"))
                     {
@@ -1896,6 +1904,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         if (CargasPropias.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
+                            inicio = 0;
                             List<int> ListaIndicesOrdenados = new List<int>();
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
@@ -2006,12 +2015,11 @@ namespace Shared.Utiles.InformesJuridicos
                                                 {
                                                     // The loan breakdown ("de la siguiente manera:")
                                                     // follows the charge on separate lines. The charge
-                                                    // is rebuilt from the full text, from the line
-                                                    // holding "manera:" up to the next heading. This
-                                                    // reads `matchecsDeCargas[m + 1]`, so the breakdown
-                                                    // must not be the last heading.
-                                                    fin = pText.LastIndexOf("\n", pText.IndexOf("manera:", matchecsDeCargas[m].Index - 1));          // Pillamos todo el registro, comenzando al inicio del \n hasta que encuentra el siguiente título. Usado en notas automáticas donde la construcción del capital es anexa a la carga y no una línea consecutiva como las autorizadas por Notario.
-                                                    string tmp = pText.Substring(fin, pText.IndexOf(matchecsDeCargas[m + 1].Value, fin) - fin);
+                                                    // is rebuilt from the section text, from the line
+                                                    // holding "manera:" up to the next heading, or to
+                                                    // the end of the section for the last heading.
+                                                    fin = C.LastIndexOf("\n", C.IndexOf("manera:", matchecsDeCargas[m].Index - 1));          // Pillamos todo el registro, comenzando al inicio del \n hasta que encuentra el siguiente título. Usado en notas automáticas donde la construcción del capital es anexa a la carga y no una línea consecutiva como las autorizadas por Notario.
+                                                    string tmp = C.Substring(fin, (m + 1 < matchecsDeCargas.Count ? C.IndexOf(matchecsDeCargas[m + 1].Value, fin) : C.Length) - fin);
                                                     resultado.Add(tmp);
                                                     CargaTmp = "";
                                                 }
@@ -2073,7 +2081,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                             posFin = pText.IndexOf("\n", posInicio);
                         if (posFin == pText.IndexOf("\ny", posInicio))
-                            posFin = pText.IndexOf("\n", pText.IndexOf("\ny") + ("\ny").Length);
+                            posFin = pText.IndexOf("\n", posFin + ("\ny").Length);
                         pText = pText.Replace(pText.Substring(posInicio, posFin - posInicio), string.Empty);
                     }
 
@@ -2296,7 +2304,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 if(tmp.IndexOf("\n" + titulo.ToUpper(), inicioTitulo) != -1 && (tmp.IndexOf("DE LA\n", inicioTitulo) == -1 || (tmp.IndexOf("DE LA\n", inicioTitulo) != -1 && tmp.IndexOf("DE LA\n", inicioTitulo)+("DE LA").Length != tmp.IndexOf("\n"+titulo.ToUpper(), inicioTitulo))))       //Hay casos de IDs como el 10952 donde el título se separa y no se debe tener en cuenta: " tiene carácter DE LA\n SERVIDUMBRE"
                                                 {
                                                     inicioTitulo = tmp.IndexOf("\n" + titulo.ToUpper(), inicioTitulo);
-                                                    listaBloquesCargas.Add(inicioTitulo);
+                                                    listaBloquesCargas.Add(PosicionEnCargaOriginal(CargaActual, inicioTitulo));
                                                     inicioTitulo++;
                                                 }
                                                 else
@@ -2570,6 +2578,30 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 return new List<string>();
             }
+        }
+
+        /// <summary>
+        /// Convierte una posición del texto sin dos puntos ni "Una " en la posición equivalente del texto original.
+        /// </summary>
+        private static int PosicionEnCargaOriginal(string pCarga, int pPosicion)
+        {
+            string conEspacios = pCarga.Replace(":", " ");
+            string sinArticulo = conEspacios.Replace("Una ", "");
+            int restantes = pPosicion + (sinArticulo.Length - sinArticulo.TrimStart().Length);
+            int i = 0;
+            while (i < conEspacios.Length)
+            {
+                if (i + 4 <= conEspacios.Length && conEspacios.Substring(i, 4) == "Una ")
+                {
+                    i += 4;
+                    continue;
+                }
+                if (restantes == 0)
+                    return i;
+                restantes--;
+                i++;
+            }
+            return i;
         }
 
         /// <summary>
@@ -2907,7 +2939,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The start comes from a line-break-free copy while the end is searched in the
                     // original. The indices only match when the text before the start has no line
                     // breaks.
-                    inicio = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    inicio = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     inicio = inicio + ("préstamo de ").Length;
                     fin = pText.IndexOf("EUROS", inicio, StringComparison.CurrentCultureIgnoreCase);
                     if (fin != -1)
@@ -3872,9 +3904,8 @@ namespace Shared.Utiles.InformesJuridicos
                         int coma = pText.IndexOf(",", inicio);
                         if (fin != -1 && (fin < coma || coma == -1)) resultado = pText.Substring(inicio, fin - inicio).Trim();
                         else resultado = pText.Substring(inicio, coma - inicio).Trim();
-                        // This overwrites the value chosen just above with a range that always
-                        // ends at the full stop.
-                        resultado = arreglarFecha(pText, inicio, fin);
+                        // This recomputes the value over the same range chosen just above.
+                        resultado = arreglarFecha(pText, inicio, (fin != -1 && (fin < coma || coma == -1)) ? fin : coma);
                     }
                     else if (pText.IndexOf("finaliza el día") != -1)
                     {
