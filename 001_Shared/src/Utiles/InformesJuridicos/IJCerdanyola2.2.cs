@@ -47,9 +47,9 @@ namespace Shared.Utiles.InformesJuridicos
                     ini += "Superficie Construida:".Length;
                     ifin = pTextPartition.IndexOf(" metros cuadrados");
                     // A missing "Superficie Construida:" gives -1 plus the marker length, so ini
-                    // is never below 21; the ifin > ini test is what stops a wrong slice in that
+                    // is never below 21; the label check below is what stops a wrong slice in that
                     // case.
-                    if (ifin > ini) result = pTextPartition.Substring(ini, ifin - ini);
+                    if (pTextPartition.IndexOf("Superficie Construida:") != -1 && ifin > ini) result = pTextPartition.Substring(ini, ifin - ini);
                 }
                 else if (pText.IndexOf("superficie construida de", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
