@@ -301,7 +301,7 @@ namespace Shared.Utiles.InformesJuridicos
                             lRes = pText.Substring(lIni, lFin - lIni);
                         lRes = lRes.Replace(",", "");
                     }
-                    else if (pText.LastIndexOf("Tomo") != -1)
+                    else if (pText.LastIndexOf("Tomo") != -1 && pText.IndexOf("Tomo : ") == -1)
                     {
                         lIni = pText.LastIndexOf("Tomo");
                         lIni += "Tomo".Length;
@@ -462,11 +462,10 @@ namespace Shared.Utiles.InformesJuridicos
                             if (lFin > lIni + 5)
                                 lFin = pText.IndexOf(".", lIni);
                         }
-                        else
+                        else if (lFin == -1)
                         {
-                            // A space close to the label is overridden by the next period. The
-                            // value therefore ends at a period, and at most 5 characters may come
-                            // before it.
+                            // With no space after the label, the value ends at the next period,
+                            // and at most 5 characters may come before it.
                             lFin = pText.IndexOf(".", lIni);
                             if (lFin > lIni + 5)
                                 lFin = pText.IndexOf(".", lIni);
