@@ -221,10 +221,10 @@ namespace Shared.Utiles.InformesJuridicos
 
                             // A line that starts or ends with a title followed by a newline opens
                             // a new charge. The split on '\n' strips newlines from lines, so this
-                            // match needs the title text itself to contain one.
+                            // match looks for a line that is a title or ends with one.
                             var bHayTmp = DefinicionTitulos.Cast<string>().ToList()
-                                .Where(titulo => tituloTmp.StartsWith(titulo + "\n", StringComparison.CurrentCultureIgnoreCase) ||
-                                    tituloTmp.EndsWith(titulo + "\n", StringComparison.CurrentCultureIgnoreCase))
+                                .Where(titulo => tituloTmp.Equals(titulo, StringComparison.CurrentCultureIgnoreCase) ||
+                                    tituloTmp.EndsWith(titulo, StringComparison.CurrentCultureIgnoreCase))
                                 .Select(titulo => titulo.ToUpper())
                                 .ToList();
 
@@ -396,7 +396,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 (cargaTMP2.IndexOf("DE LA\n", posAsiento) != -1 && (cargaTMP2.IndexOf("DE LA\n", posAsiento) + "DE LA".Length != cargaTMP2.IndexOf("\n" + strTitulo.ToUpper(), posAsiento)))))
                                             {
                                                 posAsiento = cargaTMP2.IndexOf("\n" + strTitulo.ToUpper(), posAsiento);
-                                                indices2.Add(posAsiento);
+                                                indices2.Add(PosicionEnOriginal(cargaTMP, posAsiento));
                                                 posAsiento = posAsiento + 1;
                                             }
                                             else
@@ -753,6 +753,31 @@ namespace Shared.Utiles.InformesJuridicos
             }
         }
 
+
+        /// <summary>
+        /// Devuelve la posición en el texto original que corresponde a una posición de la copia
+        /// sin dos puntos, sin "Una " y recortada.
+        /// </summary>
+        private static int PosicionEnOriginal(string original, int posCopia)
+        {
+            string conEspacios = original.Replace(":", " ");
+            var origen = new List<int>();
+            int i = 0;
+            while (i < conEspacios.Length)
+            {
+                if (string.CompareOrdinal(conEspacios, i, "Una ", 0, 4) == 0)
+                {
+                    i += 4;
+                    continue;
+                }
+                origen.Add(i);
+                i++;
+            }
+            int inicio = 0;
+            while (inicio < origen.Count && char.IsWhiteSpace(conEspacios[origen[inicio]]))
+                inicio++;
+            return origen[inicio + posCopia];
+        }
 
         /// <summary>
         /// Indica si la carga es o no de tipo hipoteca.
