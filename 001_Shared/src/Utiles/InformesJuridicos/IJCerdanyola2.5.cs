@@ -127,8 +127,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (vPosicionFin == -1) vPosicionFin = pText.IndexOf(".", vPosicionInicio);
                     // A " de " before the comma cuts the name where the place begins. Example:
                     // "Notario don Juan Pérez de Brivetro, ..." gives "Juan Pérez". A missing " de
-                    // " gives -1, which is never below the end, so the end is left as it was.
-                    if (pText.IndexOf(" de ", vPosicionInicio) < vPosicionFin) vPosicionFin = pText.IndexOf(" de ", vPosicionInicio);
+                    // " gives -1, which is skipped, so the end is left as it was.
+                    if (pText.IndexOf(" de ", vPosicionInicio) != -1 && pText.IndexOf(" de ", vPosicionInicio) < vPosicionFin) vPosicionFin = pText.IndexOf(" de ", vPosicionInicio);
                     vNotario = pText.Substring(vPosicionInicio, vPosicionFin - vPosicionInicio);
                 }
                 else if (Regex.IsMatch(pText, @"(?<=autorizada en .*? por (Don |Doña )).*?(?=\,|\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
@@ -437,8 +437,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // This index is found in the flattened text but used on pText. Both have the
                     // same length because only single characters are replaced, so the positions
-                    // stay in line. This search is case-sensitive while the branch test was not.
-                    vPosicionInicio = pText.Replace("\n", " ").IndexOf("préstamo de "); ;
+                    // stay in line. This search ignores case, like the branch test.
+                    vPosicionInicio = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase); ;
                     vPosicionInicio = vPosicionInicio + "préstamo de ".Length;
 
                     vPosicionFin = pText.IndexOf("EUROS", vPosicionInicio, StringComparison.CurrentCultureIgnoreCase);
