@@ -98,7 +98,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (distribucion.IndexOf(",") != -1)
                                 distribucion = distribucion.Substring(distribucion.IndexOf(",") + 1);
                         }
-                        else if (pText.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) != -1)
+                        else if (distribucion.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
                             distribucion = distribucion.Substring(distribucion.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) + ", de".Length).Trim();
                         }
@@ -342,10 +342,10 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     text = text.Replace("por\ncostas judiciales", "por costas judiciales");
                     indexInicio = text.IndexOf("por costas judiciales");
-                    indexFin = text.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    indexFin = text.IndexOf("euros", indexInicio, StringComparison.CurrentCultureIgnoreCase);
                     // When ";" directly follows the phrase, the amount lies before the phrase,
                     // between the previous ";" and the phrase. Without that ";", the slice runs
-                    // from the phrase to the first "euros" in the text.
+                    // from the phrase to the first "euros" after it.
                     if (text.IndexOf(";", indexInicio) != -1 && indexInicio + "por costas judiciales".Length == text.IndexOf(";", indexInicio))
                     {
                         indexFin = text.IndexOf("por costas judiciales", indexInicio);
@@ -554,9 +554,9 @@ namespace Shared.Utiles.InformesJuridicos
                             indexInicio += "con la fecha ".Length;
                         }
                         indexFin = pText.IndexOf(".", indexInicio);
-                        // If the comma is missing, IndexOf gives -1, which is smaller than
-                        // indexFin, so the period is kept.
-                        if (indexFin > pText.IndexOf(",", indexInicio)) indexFin = pText.IndexOf(",", indexInicio);
+                        // If the comma is missing, IndexOf gives -1, which is skipped, so the
+                        // period is kept.
+                        if (indexFin > pText.IndexOf(",", indexInicio) && pText.IndexOf(",", indexInicio) != -1) indexFin = pText.IndexOf(",", indexInicio);
                         fecha = pText.Substring(indexInicio, indexFin - indexInicio);
                         if (fecha.LastIndexOf(" ") != -1 && fecha.Substring(fecha.LastIndexOf(" ")).Trim().Length < 2)
                         {
