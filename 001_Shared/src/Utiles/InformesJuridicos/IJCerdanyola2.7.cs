@@ -53,7 +53,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Prefers "de fecha" to a bare "de", because "de" also occurs inside dates
                         // such as "3 de mayo de 2010".
-                        if (pText.IndexOf("de fecha") != -1)
+                        if (pText.IndexOf("de fecha", inicio) != -1)
                             inicio = (pText.IndexOf("de fecha", inicio)) + ("de fecha".Length);
                         else
                             inicio = (pText.IndexOf("de", inicio)) + ("de".Length);
@@ -98,7 +98,7 @@ namespace Shared.Utiles.InformesJuridicos
                     res = pText.Substring(inicio, fin - inicio).Trim();
                     // Drops a leading "de " left over when the phrase is followed by "de", for
                     // example "de 3 de mayo" becomes "3 de mayo".
-                    if (res.IndexOf("de ") != -1 && res.IndexOf("de ") < 3)
+                    if (res.IndexOf("de ") == 0)
                         res = res.Substring(3);
 
                 }
@@ -257,7 +257,7 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                             else if (pText.IndexOf("día", inicio, StringComparison.CurrentCultureIgnoreCase) != -1 && (pText.IndexOf("día de hoy", inicio) == -1 || pText.IndexOf("día de hoy", inicio) != pText.IndexOf("día", inicio, StringComparison.CurrentCultureIgnoreCase))) //Tarragona -2304
                             {
-                                inicio = pText.IndexOf("día", inicio);
+                                inicio = pText.IndexOf("día", inicio, StringComparison.CurrentCultureIgnoreCase);
                                 // "dia " has the same length as "día ", so this skips the word and
                                 // the following space.
                                 inicio += "dia ".Length;
@@ -516,9 +516,10 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                             res = pText.Substring(inicio, aux - inicio).Trim();
 
-                        // The returned value is recomputed from start to the period through
-                        // arreglarFecha.
-                        res = arreglarFecha(pText, inicio, fin);
+                        // When the period comes first, the returned value is recomputed from start
+                        // to the period through arreglarFecha.
+                        if (fin != -1 && (fin < aux || aux == -1))
+                            res = arreglarFecha(pText, inicio, fin);
                     }
                     else if (pText.IndexOf("finaliza el día") != -1) //Tarragona ESP-T31
                     {
@@ -562,7 +563,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     inicio = pText.IndexOf("vencimiento", StringComparison.CurrentCultureIgnoreCase);
                     int aux = pText.IndexOf("día", inicio);
-                    int aux1 = pText.IndexOf(",", inicio);
+                    int aux1 = pText.IndexOf(",", Math.Max(aux, inicio));
                     int aux2 = pText.IndexOf(".", inicio);
                     // "día" only counts when it lies within 100 characters of "vencimiento", so a
                     // distant unrelated day is not taken.
