@@ -403,7 +403,7 @@ namespace Shared.Utiles.InformesJuridicos
                         d += "Localización:".Length;
                         m = pText.IndexOf("Ref.Catastral:", d);
                         // Stops at "NºOrden:" when it comes before the cadastral reference.
-                        if ((pText.IndexOf("NºOrden:") != -1) && (m > pText.IndexOf("NºOrden:", d)))
+                        if ((pText.IndexOf("NºOrden:", d) != -1) && (m > pText.IndexOf("NºOrden:", d)))
                             m = pText.IndexOf("NºOrden:", d);
                         lDireccionBien = pText.Substring(d, m - d);
 
