@@ -202,7 +202,7 @@ namespace Shared.Utiles.InformesJuridicos
                 string matcheo = "";
                 string fecha = "";
 
-                foreach (Match match in Regex.Matches(pTexto, rFecha.ToString(), RegexOptions.IgnoreCase))
+                foreach (Match match in rFecha.Matches(pTexto.Replace("\n", " ")))
                 {
                     matcheo = matcheo + match.ToString() + ";";
                 }
@@ -744,9 +744,9 @@ namespace Shared.Utiles.InformesJuridicos
 
                 matcheo = rCarga.Match(pText.Replace('\n', ' ')).ToString();
 
-                // Every "la" is removed, including the same letters inside words, to drop the
+                // Every "la" standing as a whole word is removed, to drop the
                 // article before the entity's name.
-                matcheo = matcheo.Replace("la", "").ToString();
+                matcheo = Regex.Replace(matcheo, @"\bla\b", "").ToString();
 
                 return matcheo.Trim();
             }
