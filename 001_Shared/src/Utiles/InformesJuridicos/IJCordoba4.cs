@@ -755,7 +755,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //Estructura sacada de http://www.registradores.org ejemplo 1
-                MatchCollection regex = Regex.Matches(pText, @"(?<=((Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\'\(\)]{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?>!Don/ña|Don|Doña|D\.))|(Autorizada|Constitu[ií]da|otorgada)(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?>!Don/ña|Don|Doña|D\.)))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                MatchCollection regex = Regex.Matches(pText, @"(?<=((Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\'\(\)]{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.))|(Autorizada|Constitu[ií]da|otorgada)(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.)))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 foreach (Match item in regex)
                 {
                     if (!notYear.ToUpper().Contains(item.Value.ToUpper().Trim()))
@@ -1171,7 +1171,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Don, Doña or Dª are skipped. A comma followed by " S.A." and a full stop
                     // followed by "A." or "U." do not end the name, so company suffixes stay in
                     // it.
-                    regex = Regex.Match(pText, @"(?<=a\s+favor\s+(del|de(?!\s+la|l)|de\s+la(\s+entidad|sociedad(?!\s+entidad|\s+sociedad)))(\s+\\""|\s+(?!\\"")))(?!Don|Doña|Dª).*?(?=(\\""|\""|)(\,(?!\s+S\.A\.)|\.(?![AU]\.)|\;|\s+por\s+|\s+en\s+(cuanto|los)|\s+SE\s+|(\s+|(?!\s+))en\s+|\:|PROCEDENTE|que\s+consta))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    regex = Regex.Match(pText, @"(?<=a\s+favor\s+(del|de(?!\s+la|l)|de\s+la(\s+entidad|\s+sociedad(?!\s+entidad|\s+sociedad)|(?!\s+entidad|\s+sociedad)))(\s+\\""|\s+(?!\\"")))(?!Don|Doña|Dª).*?(?=(\\""|\""|)(\,(?!\s+S\.A\.)|\.(?![AU]\.)|\;|\s+por\s+|\s+en\s+(cuanto|los)|\s+SE\s+|(\s+|(?!\s+))en\s+|\:|PROCEDENTE|que\s+consta))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     if (regex != null && regex.Value.Length > 0)
                         banco = regex.Value;
                 }
@@ -1204,7 +1204,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
                     // "escritura de/con fecha X", up to ", " or the end of the text.
-                    regex = Regex.Match(pText, @"(?<=(escritura\s+(de|con)\s+fecha)).*?(?=(otorgada|autorizada)\s+en\s+\.(?!\d+)|\,\s+|\;|en\s+cuanto|\s+al\s+pago|Formaliz|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    regex = Regex.Match(pText, @"(?<=(escritura\s+(de|con)\s+fecha)).*?(?=(otorgada|autorizada)\s+en\s+|\.(?!\d+)|\,\s+|\;|en\s+cuanto|\s+al\s+pago|Formaliz|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     if (regex != null && regex.Value.Length > 0)
                         fechaEscritura = regex.Value;
                     else
