@@ -280,9 +280,9 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(pText, "(?<=(CUOTAS|COEFICIENTE):).*?(por ciento|%)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft))
                 {
-                    MatchCollection _Matches = Regex.Matches(pText, ".*?(por ciento|%)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                    MatchCollection _Matches = Regex.Matches(pText, "(?<=(CUOTAS|COEFICIENTE):).*?(por ciento|%)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft);
                     if (_Matches.Count == 1)
-                        _resultado = Regex.Match(pText, ".*?(por ciento|%)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                        _resultado = Regex.Match(pText, "(?<=(CUOTAS|COEFICIENTE):).*?(por ciento|%)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.RightToLeft).Value;
                     else
                         _resultado = DatoMultiple;
                 }
