@@ -1221,12 +1221,6 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("Una servidumbre ", "SERVIDUMBRE ");
                 pText = pText.Replace("- Constituida en la inscripción 1ª:\n", "\n");
 
-                // Removes every hyphen after the replacements above that search for phrases
-                // containing "-". Those replacements must run first, or their search text would no
-                // longer match. After this line the while loop on "- Por razón de la matriz " can
-                // never find a match, and the separator "-\n" no longer occurs in pText.
-                pText = pText.Replace("-", "");
-
                 while (pText.IndexOf("- Por razón de la matriz ") != -1)
                 {
                     int inicio_nMatriz = pText.IndexOf("- Por razón de la matriz ")+ ("- Por razón de la matriz ").Length;
@@ -1368,7 +1362,7 @@ namespace Shared.Utiles.InformesJuridicos
                             string tituloTmp = cargaTmp.Replace(": Transmisiones autoliquidada", "").Replace(": Transmisiones exenta", "");
 
                             if (tituloTmp.EndsWith("."))
-                                tituloTmp = tituloTmp.Substring(0, (cargaTmp.Length - 1));
+                                tituloTmp = tituloTmp.Substring(0, (tituloTmp.Length - 1));
 
                             var listaTitulos = DefinicionTitulos.ToList().Cast<string>().Where(titulo => titulo.ToUpper() == tituloTmp.ToUpper()).Select(titulo => titulo.ToUpper()).ToList();
                             // A line that is not a title is appended to the charge being built. A
