@@ -118,10 +118,9 @@ namespace Shared.Utiles.InformesJuridicos
                     carga.Capital = this.ObtenerCapitalCarga(text);
                     carga.Costas = this.ObtenerCostasCarga(text);
                     carga.Entidad = this.ObtenerBancoCarga(text); 
-                    // The mortgage flag is tested on the cleaned description, not on the raw text.
-                    // Line breaks have already become spaces, so the "HIPOTECA\n" test inside
-                    // CargaEsHipoteca cannot fire here.
-                    carga.Hipoteca = this.CargaEsHipoteca(carga.Descripcion);
+                    // The mortgage flag is tested on the cleaned description and on the raw text,
+                    // so a "TITLE:" heading cut from the description still counts.
+                    carga.Hipoteca = this.CargaEsHipoteca(carga.Descripcion) || this.CargaEsHipoteca(text);
                     // The owner's notary is passed in, but ObtenerNotarioCarga only ever returns
                     // what it finds in the charge text itself.
                     carga.Notario = this.ObtenerNotarioCarga(text, pNotarioTitular);
@@ -606,7 +605,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 var notario = Regex.Matches(pText,
-                        @"(?<=((Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\'\(\)]{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?>!Don/ña|Don|Doña|D\.))|(Autorizada|Constitu[ií]da|otorgada)(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?>!Don/ña|Don|Doña|D\.)))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)",
+                        @"(?<=((Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\'\(\)]{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.))|(Autorizada|Constitu[ií]da|otorgada)(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.)))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)",
                         RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 foreach (Match m in notario)
                 {
