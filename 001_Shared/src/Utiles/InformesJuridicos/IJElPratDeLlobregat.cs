@@ -195,7 +195,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // con N.I.F.", ", con NUM. IDENTIF" or ", con N.I.E."). The start anchor is the
                 // block start, a date, the previous identifier or "con carácter privativo.".
                 // Newlines become spaces first so that a name split across lines stays whole.
-                MatchCollection matchesTitulares = new Regex(@"(?<=^|FECHA \d\d/\d\d/\d\d|, con N\.I\.F\. (\d\d\.\d\d\d\.\d\d\d-[A-Z]|[0-9]{7,9}[A-Z])|, con NUM\. IDENTIF [0-9]{7,9]|, con N\.I\.E\. [A-Z][0-9]{7}[A-Z]| con car[áa]cter privativo\.).*?(?=, con N\.I\.F\.|, con NUM\. IDENTIF|, con N\.I\.E\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Matches(pTitularidad.Replace('\n', ' '));
+                MatchCollection matchesTitulares = new Regex(@"(?<=^|FECHA \d\d/\d\d/\d\d|, con N\.I\.F\. (\d\d\.\d\d\d\.\d\d\d-[A-Z]|[0-9]{7,9}[A-Z])|, con NUM\. IDENTIF [0-9]{7,9}(?![0-9])|, con N\.I\.E\. [A-Z][0-9]{7}[A-Z]| con car[áa]cter privativo\.).*?(?=, con N\.I\.F\.|, con NUM\. IDENTIF|, con N\.I\.E\.)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline).Matches(pTitularidad.Replace('\n', ' '));
                 string titular;
                 foreach (Match mtc in matchesTitulares)
                 {
@@ -229,7 +229,7 @@ namespace Shared.Utiles.InformesJuridicos
                 Regex regTitular = new Regex(@"(?<=(^|FECHA \d\d/\d\d/\d\d|, con N\.I\.F\. (\d\d\.\d\d\d\.\d\d\d-[A-Z]|[0-9]{7,9}[A-Z])|, con NUM\. IDENTIF [0-9]{7,9]|, con N\.I\.E\. [A-Z][0-9]{7}[A-Z]|privativo\.)).*?($)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 string res = regTitular.Match(pBloque).Value;
 
-                Regex reg2 = new Regex(@"(?<=(FECHA \d\d/\d\d/\d\d|, con N\.I\.F\. (\d\d\.\d\d\d\.\d\d\d-[A-Z]|[0-9]{7,9}[A-Z])|, con NUM\. IDENTIF [0-9]{7,9]|, con N\.I\.E\. [A-Z][0-9]{7}[A-Z]|privativo\.)).*?($)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                Regex reg2 = new Regex(@"(?<=(FECHA \d\d/\d\d/\d\d|, con N\.I\.F\. (\d\d\.\d\d\d\.\d\d\d-[A-Z]|[0-9]{7,9}[A-Z])|, con NUM\. IDENTIF [0-9]{7,9}(?![0-9])|, con N\.I\.E\. [A-Z][0-9]{7}[A-Z]|privativo\.)).*?($)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 string res2 = reg2.Match(res).Value;
                 if (res2.Length == 0)
                     return res;
