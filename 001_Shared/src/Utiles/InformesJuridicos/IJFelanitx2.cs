@@ -110,7 +110,7 @@ namespace Shared.Utiles.InformesJuridicos {
 				// dashes, to the next line made of dashes alone. That closing line may have one
 				// leading space. The banner is part of the match, which the lookbehinds in
 				// ExtraerTitulares rely on.
-				var Patron = new Regex(@"(\n-* TITULAR -*\n).*?(?=\n-*\n|\n -*\n)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+				var Patron = new Regex(@"(\n-* TITULAR -*\n).*?(?=\n-+\n|\n -+\n)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
 				resultado = Patron.Match(pTexto).ToString();
 
 				return resultado;
@@ -127,7 +127,7 @@ namespace Shared.Utiles.InformesJuridicos {
                 // Each name runs up to ", N.I.F.". With Singleline set in the pattern, only the
                 // first match directly after the banner can satisfy the lookbehind. Duplicates are
                 // skipped by checking for "value;" in the joined string.
-                foreach (Match match in Regex.Matches(pTitularidad, regex2.ToString(), RegexOptions.IgnoreCase)) {
+                foreach (Match match in regex2.Matches(pTitularidad)) {
                     if (!titularidades.Contains(match.Value.ToString() + ";")) titularidades = titularidades + match + ";";
 
                 }
@@ -462,9 +462,8 @@ namespace Shared.Utiles.InformesJuridicos {
 				var regex = new Regex(@"(?<=\ba favor de\b|\ba favor del\b).*?(?=, en garantía|, que constan)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
 				banco = regex.Match(pText.Replace('\n', ' ')).ToString();
-				// Every "la" is removed, including the one inside words. Example: "Caja Laboral"
-				// keeps its "La", but "Balear" would become "Bear".
-				banco = banco.Replace("la", "");
+				// Every standalone lowercase word "la" is removed; letters inside words are kept.
+				banco = Regex.Replace(banco, @"\bla\b", "");
 
 				return banco.Trim();
 			} catch (Exception) { return "Error al obtener la Entidad"; }
