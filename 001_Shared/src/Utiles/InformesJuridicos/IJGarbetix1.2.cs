@@ -94,12 +94,10 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     intPosIni = pText.IndexOf("SUPERFICIE CONSTRUIDA:", System.StringComparison.CurrentCultureIgnoreCase);
                     intPosIni = intPosIni + "SUPERFICIE CONSTRUIDA:".Length;
-                    // "m²" is searched from the start of the text, not from the label. An "m²"
-                    // that comes earlier makes the end fall before the start, and the value stays
-                    // empty.
-                    intPosFin = pText.IndexOf("m²");
-                    // "cuadrados" is the fallback end only when no "m²" appears anywhere in the
-                    // text.
+                    // "m²" is searched from the label onward, so an "m²" that comes earlier in
+                    // the text does not set the end.
+                    intPosFin = pText.IndexOf("m²", intPosIni);
+                    // "cuadrados" is the fallback end only when no "m²" appears after the label.
                     if (intPosFin == -1 && pText.IndexOf("cuadrados", intPosIni) != -1) intPosFin = pText.IndexOf("cuadrados", intPosIni);
                     if (intPosFin > intPosIni) strSuperficieConstruida = pText.Substring(intPosIni, intPosFin - intPosIni);
                 }
@@ -150,7 +148,7 @@ namespace Shared.Utiles.InformesJuridicos
                             intPosFin = pText.ToUpper().IndexOf("CUADRADOS", intPosIni);
                             // A period found before CUADRADOS ends the value at that period, so a
                             // sentence that closes before the unit is not carried into the result.
-                            if (pText.IndexOf(".", intPosIni) < intPosFin) intPosFin = pText.IndexOf(".", intPosIni);
+                            if (pText.IndexOf(".", intPosIni) != -1 && pText.IndexOf(".", intPosIni) < intPosFin) intPosFin = pText.IndexOf(".", intPosIni);
                             // A "de " that comes before the end position is skipped together with
                             // its space, so "superficie de 85 metros cuadrados" gives "85 metros".
                             if (pText.IndexOf("de ", intPosIni) != -1 && pText.IndexOf("de ", intPosIni) < intPosFin) intPosIni = pText.IndexOf("de ", intPosIni) + "de ".Length;
@@ -218,10 +216,9 @@ namespace Shared.Utiles.InformesJuridicos
                     intPosFin = pText.IndexOf(separadorA, intPosIni);
                     strDescripcionFinca = pText.Substring(intPosIni, intPosFin - intPosIni).Replace("\n", "\r\n");
                 }
-                // This is a separate if, not an else-if. When both heading variants are present,
-                // this one overwrites the previous result, and the else-if chain below runs only
-                // when this variant is absent.
-                if (pText.IndexOf("-------------------------------------------------------------------------------\nDESCRIPCIÓN DE LA FINCA\n -------------------------------------------------------------------------------") != -1)
+                // This is an else-if, so once the first heading variant matches, neither this
+                // variant nor the chain below runs.
+                else if (pText.IndexOf("-------------------------------------------------------------------------------\nDESCRIPCIÓN DE LA FINCA\n -------------------------------------------------------------------------------") != -1)
                 {
                     intPosIni = pText.IndexOf("-------------------------------------------------------------------------------\nDESCRIPCIÓN DE LA FINCA\n -------------------------------------------------------------------------------");
                     intPosIni = intPosIni + "-------------------------------------------------------------------------------\nDESCRIPCIÓN DE LA FINCA\n -------------------------------------------------------------------------------".Length;
