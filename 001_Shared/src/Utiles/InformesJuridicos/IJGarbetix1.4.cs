@@ -60,10 +60,10 @@ namespace Shared.Utiles.InformesJuridicos
                                     else if ((pText.Length >= (lPosicionFin + 1))
                                         && (pText.IndexOf(" ", lPosicionFin + 1) != -1))
                                         lPosicionFin = pText.IndexOf(" ", lPosicionFin + 1);
-                                    // If the end moved beyond the first full stop, it is pulled
-                                    // back to the first comma after that stop so the date does not
-                                    // swallow the following clause.
-                                    if (lPosicionFin >= pText.IndexOf(".", lPosicionInicio)
+                                    // If the first comma after the first full stop lies before the
+                                    // moved end, the end is pulled back to that comma so the date
+                                    // does not swallow the following clause.
+                                    if (lPosicionFin > pText.IndexOf(",", pText.IndexOf(".", lPosicionInicio))
                                         && pText.IndexOf(",", pText.IndexOf(".", lPosicionInicio)) != -1)
                                         lPosicionFin = pText.IndexOf(",", pText.IndexOf(".", lPosicionInicio));
                                 }
@@ -93,6 +93,7 @@ namespace Shared.Utiles.InformesJuridicos
                         lPosicionInicio += "Fecha ".Length;
                         // Only the first "Fecha " is read, ending at the next comma.
                         lPosicionFin = pText.IndexOf(",", lPosicionInicio);
+                        if (lPosicionFin == -1) lPosicionFin = pText.Length;
                         lFecha = pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio);
                     }
                     else
@@ -166,10 +167,9 @@ namespace Shared.Utiles.InformesJuridicos
                                                     }
 
                                                 }
-                                                // Indices come from the untrimmed text but are
-                                                // applied to pText.Trim(); leading whitespace in
-                                                // pText shifts the cut by that many characters.
-                                                lFecha += pText.Trim().Substring(lPosicionInicio, lPosicionPunto - lPosicionInicio).Replace("\n", "\r\n") + " , ";
+                                                // Indices come from pText and are applied to the
+                                                // same untrimmed text.
+                                                lFecha += pText.Substring(lPosicionInicio, lPosicionPunto - lPosicionInicio).Replace("\n", "\r\n") + " , ";
                                             }
                                         }
                                         else if (lPosicionFin != -1)
@@ -180,7 +180,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 && pText.IndexOf("\n-", lPosicionInicio) < lPosicionFin)
                                                 lPosicionFin = pText.IndexOf("\n-", lPosicionInicio);
                                             if (!lFecha.Contains(pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio)))
-                                                lFecha += pText.Trim().Substring(lPosicionInicio, lPosicionFin - lPosicionInicio).Replace("\n", "\r\n") + " , ";
+                                                lFecha += pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio).Replace("\n", "\r\n") + " , ";
                                         }
                                     }
                                 }
@@ -265,8 +265,8 @@ namespace Shared.Utiles.InformesJuridicos
                     lPosicionFin = 0;
                     if (pText.IndexOf(" al folio", lPosicionInicio) != -1)
                         lPosicionFin = pText.IndexOf(" al folio", lPosicionInicio);
-                    if (!lFecha.Contains(pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio))) //Evitar que aparezcan duplicados
-                        lFecha += pText.Trim().Substring(lPosicionInicio, lPosicionFin - lPosicionInicio).Replace("\n", "\r\n") + " , ";
+                    if (lPosicionFin != 0 && !lFecha.Contains(pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio))) //Evitar que aparezcan duplicados
+                        lFecha += pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio).Replace("\n", "\r\n") + " , ";
                 }
             }
 
@@ -532,11 +532,11 @@ namespace Shared.Utiles.InformesJuridicos
                                         if (pText.IndexOf(" en ", lPosicionInicio) != -1
                                                     && pText.IndexOf(" en ", lPosicionInicio) < lPosicionFin)
                                             lPosicionFin = pText.IndexOf(" en ", lPosicionInicio);
-                                        // "con número" is searched from the start of the text, so
-                                        // its position may lie before lPosicionInicio.
-                                        if (pText.IndexOf("con número") != -1 && (lPosicionFin == -1 || lPosicionFin != -1
-                                            && pText.IndexOf("con número") < lPosicionFin))
-                                            lPosicionFin = pText.IndexOf("con número");
+                                        // "con número" is searched from lPosicionInicio, so its
+                                        // position never lies before the current name.
+                                        if (pText.IndexOf("con número", lPosicionInicio) != -1 && (lPosicionFin == -1 || lPosicionFin != -1
+                                            && pText.IndexOf("con número", lPosicionInicio) < lPosicionFin))
+                                            lPosicionFin = pText.IndexOf("con número", lPosicionInicio);
 
 
                                         if (!lNotario.Contains(pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio)))
@@ -573,7 +573,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         // to " en ".
                                         if (lNotario.IndexOf("el/la notario/a", StringComparison.CurrentCultureIgnoreCase) != -1)
                                         {
-                                            lPosicionInicio = lNotario.IndexOf("el/la notario/a") + "el/la notario/a".Length;
+                                            lPosicionInicio = lNotario.IndexOf("el/la notario/a", StringComparison.CurrentCultureIgnoreCase) + "el/la notario/a".Length;
                                             lPosicionFin = lNotario.IndexOf(" en ", lPosicionInicio);
                                             lNotario = lNotario.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio);
                                         }
@@ -772,6 +772,8 @@ namespace Shared.Utiles.InformesJuridicos
                                 lPosicionFin = 0;
                                 if (pText.IndexOf("\n", lPosicionInicio) != -1)
                                     lPosicionFin = pText.IndexOf("\n", lPosicionInicio);
+                                else
+                                    lPosicionFin = pText.Length;
                                 // Only the first "Título:" is read, and the method returns at once
                                 // without the shared clean-up below.
                                 return pText.Substring(lPosicionInicio, lPosicionFin - lPosicionInicio);
