@@ -312,14 +312,14 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (num1 > indexOf1 + 5)
                                 {
                                     num1 = pText.IndexOf(",", indexOf1);
-                                    if (num1 > indexOf1 + 5)
+                                    if (num1 > indexOf1 + 5 || num1 == -1)
                                         num1 = pText.IndexOf(".", indexOf1);
                                 }
-                                if (num1 <= indexOf1 + 5)
+                                if (num1 != -1 && num1 <= indexOf1 + 5)
                                     sReturn = pText.Substring(indexOf1, num1 - indexOf1);
                                 sReturn = sReturn.Replace(",", "");
                             }
-                            else if (pText.LastIndexOf("Tomo") != -1)
+                            else if (pText.LastIndexOf("Tomo") != -1 && pText.LastIndexOf("Tomo") != pText.LastIndexOf("Tomo : "))
                             {
                                 indexOf1 = pText.LastIndexOf("Tomo");
                                 indexOf1 += "Tomo".Length;
