@@ -87,21 +87,24 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Replace("De PROCEDENCIA por DIVISIÓN HORIZONTAL", "");
 
                     // Each pass cuts from the marker to the end of its line. If the marker sits on
-                    // the last line with no newline after it, IndexOf returns -1, Substring
-                    // throws, and the whole method returns an empty list.
+                    // the last line with no newline after it, the cut runs to the end of the text.
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)//Eliminación de cargas no localizables
                     {
                         int lUltimaPosicion = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        String lComentarioTmp = pText.Substring(lUltimaPosicion, pText.IndexOf("\n", lUltimaPosicion) - lUltimaPosicion);
+                        int lFinLinea = pText.IndexOf("\n", lUltimaPosicion);
+                        String lComentarioTmp = pText.Substring(lUltimaPosicion, (lFinLinea != -1 ? lFinLinea : pText.Length) - lUltimaPosicion);
                         pText = pText.Replace("- Por razón de la matriz " + lComentarioTmp, "");
                     }
 
                     // Cuts from the marker up to and including the next colon. A marker with no
-                    // colon after it throws, and the whole method then returns an empty list.
+                    // colon after it is cut to the end of its line, or of the text.
                     while (pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") != -1)//Eliminación de cargas no localizables
                     {
                         int lUltimaPosicion = pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") + "COMO PROCEDENTE DE LA REGISTRAL".Length;
-                        String lComentarioTmp = pText.Substring(lUltimaPosicion, pText.IndexOf(":", lUltimaPosicion) + ":".Length - lUltimaPosicion);                        
+                        int lFinCorte = pText.IndexOf(":", lUltimaPosicion) != -1 ? pText.IndexOf(":", lUltimaPosicion) + ":".Length : pText.IndexOf("\n", lUltimaPosicion);
+                        if (lFinCorte == -1)
+                            lFinCorte = pText.Length;
+                        String lComentarioTmp = pText.Substring(lUltimaPosicion, lFinCorte - lUltimaPosicion);                        
                         pText = pText.Replace("COMO PROCEDENTE DE LA REGISTRAL" + lComentarioTmp, "");
                     }
 
@@ -120,10 +123,12 @@ namespace Shared.Utiles.InformesJuridicos
                             lSaltoDeLinea = pText.IndexOf("\n", lUltimaPosicion);
 
                         // When that line break is the one just before a line starting with "y",
-                        // the cut is pushed to the end of the "y" line. Note that the second
-                        // IndexOf("\ny") searches from the start of the text, not from the marker.
-                        if (lSaltoDeLinea == pText.IndexOf("\ny", lUltimaPosicion))
-                            lSaltoDeLinea = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        // the cut is pushed to the end of the "y" line. With no line break left, the
+                        // cut runs to the end of the text.
+                        if (lSaltoDeLinea != -1 && lSaltoDeLinea == pText.IndexOf("\ny", lUltimaPosicion))
+                            lSaltoDeLinea = pText.IndexOf("\n", pText.IndexOf("\ny", lUltimaPosicion) + "\ny".Length);
+                        if (lSaltoDeLinea == -1)
+                            lSaltoDeLinea = pText.Length;
 
                         // Replace removes every copy of the cut text, not just this one. Each pass
                         // must remove at least the marker, or the loop would never end.
@@ -419,13 +424,12 @@ namespace Shared.Utiles.InformesJuridicos
                                                     cargasTmp = TmpCargasActual;
                                                 }
                                                     else
-                                                        if (cargasTmp.StartsWith("-CONSTITUIDA") || cargasTmp.StartsWith("Constituida"))
+                                                        if (lResult.Count > 0 && (cargasTmp.StartsWith("-CONSTITUIDA") || cargasTmp.StartsWith("Constituida")))
                                                         {
                                                             int indice = lResult.Count() - 1;
                                                             // A "Constituida" line continues the previous
-                                                            // charge. This assumes lResult is not empty; if it
-                                                            // is, indexing -1 throws and the method returns an
-                                                            // empty list.
+                                                            // charge. When lResult is empty it is kept as a
+                                                            // charge of its own.
                                                             lResult[indice] = lResult[indice] + " " + cargasTmp;
                                                             cargasTmp = String.Empty;
                                                         }
@@ -511,25 +515,27 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         int j = "Por razón de su procedencia, la siguiente carga:".Length;
                         carga = carga.Substring(j);
-                        // Substring(2) removes two characters even though "\n" is one, so the
-                        // first character of the next line is lost too.
+                        // Substring(1) removes the leading "\n".
                         if (carga.StartsWith("\n"))
-                            carga = carga.Substring(2).Trim();
+                            carga = carga.Substring(1).Trim();
                         if (carga.StartsWith(")"))
                             carga = carga.Substring(1).Trim();
                     }
                     else
                         if (carga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         carga = lResult[i].Substring(0, (lResult[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1));
-                    else if (carga.EndsWith(")"))
+                    else if (carga.EndsWith(")") && lResult[i].LastIndexOf(".") != -1)
                         carga = lResult[i].Substring(0, lResult[i].LastIndexOf("."));
                     else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
                     {
                         // These note openers continue the previous charge. With an empty
-                        // accumulator, index -1 throws.
-                        int indice = listaBloquesCargasTmp2.Count() - 1;
-                        listaBloquesCargasTmp2[indice] = listaBloquesCargasTmp2[indice] + carga;
-                        carga = String.Empty;
+                        // accumulator, the piece is kept as a charge of its own.
+                        if (listaBloquesCargasTmp2.Count > 0)
+                        {
+                            int indice = listaBloquesCargasTmp2.Count() - 1;
+                            listaBloquesCargasTmp2[indice] = listaBloquesCargasTmp2[indice] + carga;
+                            carga = String.Empty;
+                        }
                     }
                     else if (carga.StartsWith("La duración") || carga.StartsWith("La duracion"))//Duración de la hipoteca
                     {
@@ -610,7 +616,7 @@ namespace Shared.Utiles.InformesJuridicos
                             carga = carga.Replace("AFECCION:", "AFECCION").Trim();
                     }
                     else
-                                                                    if ((carga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE")) || (carga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE")))
+                                                                    if (listaBloquesCargasTmp2.Count > 0 && ((carga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE")) || (carga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))))
                                                                     {
                                                                         int indice = listaBloquesCargasTmp2.Count() - 1;
                                                                         listaBloquesCargasTmp2[indice] = listaBloquesCargasTmp2[indice] + carga;
