@@ -145,12 +145,12 @@ namespace Shared.Utiles.InformesJuridicos
                     if(endIndex == -1 && pText.Length > 35) endIndex = 35;
                     vRetorno = pText.Substring(start, endIndex - start);
                     // A long result is cut at its last " el ", which usually opens a date or other
-                    // clause. If " el " is absent, LastIndexOf returns -1 and the Substring call
-                    // throws.
+                    // clause. If " el " is absent, the result is kept whole.
                     if(vRetorno.Length > 35)
                     {
                         start = vRetorno.LastIndexOf(" el ");
-                        vRetorno = vRetorno.Substring(0, start);
+                        if (start != -1)
+                            vRetorno = vRetorno.Substring(0, start);
                     }
                     // In a note with no "notari" wording, a "don" who acts as "mandatario verbal"
                     // is an agent, not a notary. The result is therefore blanked.
@@ -249,7 +249,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (vRetorno.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        start = vRetorno.IndexOf("el Notario ");
+                        start = vRetorno.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase);
                         start += "el Notario ".Length;
                         int end = 0;
                         // If " de " is missing, end stays 0 and the Substring length becomes
@@ -404,7 +404,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The index comes from the flattened text but is used on the original one.
                     // This works because replacing "\n" with " " keeps every position unchanged.
-                    int start = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    int start = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     start += "préstamo de ".Length;
                     int end = pText.IndexOf("EUROS", start, StringComparison.CurrentCultureIgnoreCase);
                     if (end != -1)
