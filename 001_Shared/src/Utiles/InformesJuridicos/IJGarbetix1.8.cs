@@ -334,10 +334,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     mTextoFiltrado = mTextoFiltrado.Replace("por\ncostas judiciales", "por costas judiciales");
                     i = mTextoFiltrado.IndexOf("por costas judiciales");
-                    // The end is the first "euros" anywhere in the text, not the first after the
-                    // phrase. If it comes before i, the length is negative and the method returns
-                    // the error text.
-                    f = mTextoFiltrado.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    // The end is the first "euros" after the phrase.
+                    f = mTextoFiltrado.IndexOf("euros", i, StringComparison.CurrentCultureIgnoreCase);
 
                     // A ';' right after "por costas judiciales" means the amount comes before the
                     // phrase. The slice then runs from the previous ';' up to the phrase, and that
@@ -590,9 +588,8 @@ namespace Shared.Utiles.InformesJuridicos
                                 i += "con la fecha ".Length;
                             }
                             int f = pText.IndexOf(".", i);
-                            // If there is no comma, IndexOf gives -1, which is always less than f,
-                            // so the '.' end stays.
-                            if (f > pText.IndexOf(",", i)) f = pText.IndexOf(",", i);
+                            // If there is no comma, the '.' end stays.
+                            if (f > pText.IndexOf(",", i) && pText.IndexOf(",", i) != -1) f = pText.IndexOf(",", i);
                             string aux = pText.Substring(i, f - i);
                             if (aux.LastIndexOf(" ") != -1
                                 && aux.Substring(aux.LastIndexOf(" ")).Trim().Length < 2
