@@ -50,10 +50,10 @@ namespace Shared.Utiles.InformesJuridicos
                     // número/anotación y posterioremente se da la fecha por lo que hay que indexar el de fecha
                     if (pText.IndexOf("\nInscripción") != -1)
                     {
-                        // The presence test for "de fecha" scans the whole text, but the position
-                        // is then taken from the "\nInscripción" line. A "de fecha" found only
-                        // before that line yields -1 and a negative start.
-                        if (pText.IndexOf("de fecha") != -1)
+                        // The presence test for "de fecha" and its position are both taken from
+                        // the "\nInscripción" line. A "de fecha" found only
+                        // before that line is ignored.
+                        if (pText.IndexOf("de fecha", index) != -1)
                             index = pText.IndexOf("de fecha", index) + "de fecha".Length;
                         else
                             index = pText.IndexOf("de", index) + "de".Length;
@@ -205,9 +205,9 @@ namespace Shared.Utiles.InformesJuridicos
                         && (pText.IndexOf("día de hoy", index) == -1
                         || pText.IndexOf("día de hoy", index) != pText.IndexOf("día", index, StringComparison.CurrentCultureIgnoreCase)))
                     {
-                        // This second lookup is case-sensitive, unlike the guard above, so it can
-                        // land on a different "día" than the one the condition matched.
-                        index = pText.IndexOf("día", index);
+                        // This second lookup is case-insensitive, like the guard above, so it
+                        // lands on the same "día" that the condition matched.
+                        index = pText.IndexOf("día", index, StringComparison.CurrentCultureIgnoreCase);
                         index += "dia ".Length;
                         index2 = pText.IndexOf(".", index);
 
@@ -391,7 +391,7 @@ namespace Shared.Utiles.InformesJuridicos
                         index = pText.IndexOf(" Hasta el", index, StringComparison.CurrentCultureIgnoreCase) + " Hasta el".Length;
                     index2 = pText.IndexOf(".", index);
                     // 30/08/2016
-                    if (pText.IndexOf(" el ", index, StringComparison.CurrentCultureIgnoreCase) < index2)
+                    if (pText.IndexOf(" el ", index, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" el ", index, StringComparison.CurrentCultureIgnoreCase) < index2)
                         index = pText.IndexOf(" el ", index, StringComparison.CurrentCultureIgnoreCase) + " el ".Length;
                     textoExtraido = arreglarFecha(pText, index, index2);
                     // A term stated in months is a duration rather than a date, so it yields an
