@@ -201,9 +201,9 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     if (pText.IndexOf("Finca:") != -1)
                     {
-                        posInicio = pText.IndexOf("Finca: ");
-                        posInicio = posInicio + "Finca: ".Length;
-                        posFin = pText.IndexOf(" ", posInicio);
+                        posInicio = pText.IndexOf("Finca:");
+                        posInicio = posInicio + "Finca:".Length;
+                        posFin = pText.IndexOf(" ", posInicio + 1);
                         //Hay también casos que pone "Finca" en minusculas pero que no hacen referencia al numero de finca sino a que existe otra finca que se agrega
                         //En este caso comprobamos que el numero que existe a continuación sea un número 
                         long num;
@@ -238,7 +238,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posInicio = posInicio + "Datos Registrales Finca número".Length;
                         // The number is read up to the "Tomo" that follows it.
                         posFin = pText.IndexOf("Tomo", posInicio);
-                        if (posFin != 0) numeroFinca = pText.Substring(posInicio, posFin - posInicio);
+                        if (posFin != -1) numeroFinca = pText.Substring(posInicio, posFin - posInicio);
                     }
                 }
                 return numeroFinca.TrimEnd().TrimStart();
@@ -272,7 +272,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf("---------------------- DESCRIPCION DE LA FINCA: ----------------------");
                     // A "Superf..." heading that comes before the description banner ends the
                     // address there.
-                    if (pText.IndexOf("Superf", posInicio) < posFin) posFin = pText.IndexOf("Superf", posInicio);
+                    if (pText.IndexOf("Superf", posInicio) != -1 && pText.IndexOf("Superf", posInicio) < posFin) posFin = pText.IndexOf("Superf", posInicio);
                     if (posFin > posInicio) direccionFinca = pText.Substring(posInicio, posFin - posInicio);
                 }
                 else if (pText.IndexOf("ENTIDAD REGISTRAL N") != -1)
@@ -343,7 +343,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (posFin == -1 || (posFin != -1 && pText.IndexOf(" una superficie", posInicio) != -1 && posFin > pText.IndexOf(" una superficie", posInicio))) posFin = pText.IndexOf(" una superficie", posInicio);
                     // If "Avenida" follows, the address starts there, dropping the words before
                     // it.
-                    if (pText.IndexOf("Avenida", posInicio, StringComparison.CurrentCultureIgnoreCase) != -1) posInicio = pText.IndexOf("Avenida", posInicio, StringComparison.CurrentCultureIgnoreCase);
+                    if (pText.IndexOf("Avenida", posInicio, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf("Avenida", posInicio, StringComparison.CurrentCultureIgnoreCase) < posFin) posInicio = pText.IndexOf("Avenida", posInicio, StringComparison.CurrentCultureIgnoreCase);
                     direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
                     // Removes the joining words " y" and " con" that link street names in the
                     // sentence.
@@ -454,7 +454,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         // A period before the comma ends the address sooner. If neither is found
                         // the result is DatoNoHallado.
-                        if (posPunto < posFin && posPunto != -1) direccionFinca = pText.Substring(posInicio, posPunto - posInicio).Replace("\r\n", " ");
+                        if (posPunto != -1 && (posPunto < posFin || posFin == -1)) direccionFinca = pText.Substring(posInicio, posPunto - posInicio).Replace("\r\n", " ");
                         else if (posFin != -1) direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
                         else direccionFinca = DatoNoHallado;
                     }
@@ -541,7 +541,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posFin = pText.IndexOf(".", posInicio);
                         posPunto = pText.IndexOf(",", posInicio);
                         // Ends at whichever of period and comma comes first.
-                        if (posFin != -1 && posFin < posPunto) direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
+                        if (posFin != -1 && (posFin < posPunto || posPunto == -1)) direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
                         else direccionFinca = pText.Substring(posInicio, posPunto - posInicio).Replace("\r\n", " ");
                     }
                     else if (pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -549,7 +549,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posInicio = pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase);
                         posFin = pText.IndexOf(".", posInicio);
                         posPunto = pText.IndexOf(",", posInicio);
-                        if (posFin != -1 && posFin < posPunto) direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
+                        if (posFin != -1 && (posFin < posPunto || posPunto == -1)) direccionFinca = pText.Substring(posInicio, posFin - posInicio).Replace("\r\n", " ");
                         else direccionFinca = pText.Substring(posInicio, posPunto - posInicio).Replace("\r\n", " ");
                     }
                 }
