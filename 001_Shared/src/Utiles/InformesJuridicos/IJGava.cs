@@ -528,9 +528,9 @@ namespace Shared.Utiles.InformesJuridicos
 				string reservaAsignada = "";
 				Regex r = new Regex(@"(?<=de la suma|de la cantidad de|euros, y de|de demora; y|nominal anual, y de|prestaciones accesorias, y de).*?(?=para costas)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 				reservaAsignada = r.Match(pCarga.Replace('\n', ' ')).ToString();
-				// Commas and every "de" substring become spaces, so an amount written with comma
-				// decimals loses its separator.
-				reservaAsignada = reservaAsignada.Replace(",", " ");
+				// Commas not followed by a digit and every "de" substring become spaces, so the
+				// decimal comma of an amount is kept.
+				reservaAsignada = Regex.Replace(reservaAsignada, @",(?!\d)", " ");
 				reservaAsignada = reservaAsignada.Replace("de", " ");
 				reservaAsignada = reservaAsignada.Replace("como reserva presupuestada", " ");
 				return reservaAsignada.Trim();
@@ -548,9 +548,8 @@ namespace Shared.Utiles.InformesJuridicos
 				string nombreBanco = "";
 				Regex r = new Regex(@"(?<=parte acreedora la|\ba favor de\b|\ba favor del\b).*?(?=, en garantía|, ha sido objeto|, modificada|, según|, para responder|ampliada|, cuyos deudores|para garantizar)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 				nombreBanco = r.Match(pText.Replace('\n', ' ')).ToString();
-				// Every "la" substring is blanked, including one inside an entity name, to drop a
-				// leading article.
-				nombreBanco = nombreBanco.Replace("la", " ");
+				// Every standalone "la" word is blanked to drop a leading article.
+				nombreBanco = Regex.Replace(nombreBanco, @"\bla\b", " ");
 				return nombreBanco.Trim();
 			}
 			catch (Exception ex)
@@ -603,14 +602,14 @@ namespace Shared.Utiles.InformesJuridicos
 				// substitutions.
 				if (pText.Contains("AFECCIÓN -"))
 				{
-					fechaVencimiento = fechaVencimiento.Replace("Marzo de 2", "Marzo de 2012");
-					fechaVencimiento = fechaVencimiento.Replace("agosto de 2", "agosto de 2012");
+					fechaVencimiento = Regex.Replace(fechaVencimiento, @"Marzo de 2(?!\d)", "Marzo de 2012");
+					fechaVencimiento = Regex.Replace(fechaVencimiento, @"agosto de 2(?!\d)", "agosto de 2012");
 				}
 				else
 				{
-					fechaVencimiento = fechaVencimiento.Replace("Noviembre de 2", "Octubre de 2035");
-					fechaVencimiento = fechaVencimiento.Replace("31 de agosto de 2", "31 de agosto de 2016");
-					fechaVencimiento = fechaVencimiento.Replace("22 de mayo de 2", "22 de mayo de 2012");
+					fechaVencimiento = Regex.Replace(fechaVencimiento, @"Noviembre de 2(?!\d)", "Octubre de 2035");
+					fechaVencimiento = Regex.Replace(fechaVencimiento, @"31 de agosto de 2(?!\d)", "31 de agosto de 2016");
+					fechaVencimiento = Regex.Replace(fechaVencimiento, @"22 de mayo de 2(?!\d)", "22 de mayo de 2012");
 				}
 				return fechaVencimiento.Trim();
 			}
