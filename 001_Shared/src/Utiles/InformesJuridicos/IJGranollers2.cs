@@ -274,7 +274,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (sValorPatron.Length > 0)
                         sResultado = string.Format("{0}{1}, ", sResultado, sValorPatron.ToString());
                     else if (Regex.IsMatch(sT, @".* y .*(?=, casados)"))
-                        sResultado = Regex.Match(sT, @".* y .*(?=casados)").Value.Replace(" y ", " ; ");
+                        sResultado += Regex.Match(sT, @".* y .*(?=casados)").Value.Replace(" y ", " ; ");
                 }
 
                 // Removes the trailing ", " added after the last holder. A result of two
@@ -409,6 +409,9 @@ namespace Shared.Utiles.InformesJuridicos
                         iIndex = pText.IndexOf("calle", iIndex, StringComparison.CurrentCultureIgnoreCase);
                     else if (pText.IndexOf("Avenida", iIndex, StringComparison.CurrentCultureIgnoreCase) != -1)
                         iIndex = pText.IndexOf("Avenida", iIndex, StringComparison.CurrentCultureIgnoreCase);
+
+                    iIndexFin = pText.IndexOf(",", iIndex);
+                    iIndexPunto = pText.IndexOf(".", iIndex);
 
                     // For "números 3 y 5", the end moves past the " y " to the next comma, so both
                     // numbers stay in the address.
@@ -711,6 +714,8 @@ namespace Shared.Utiles.InformesJuridicos
                     iIndex = pText.IndexOf("Vía Pública:");
                     iIndex = iIndex + "Vía Pública:".Length;
                     iIndexFin = pText.IndexOf("\n", iIndex);
+                    if (iIndexFin == -1)
+                        iIndexFin = pText.IndexOf(".", iIndex) != -1 ? pText.IndexOf(".", iIndex) : pText.Length;
                     sResultado = pText.Substring(iIndex, iIndexFin - iIndex).Trim();
                 }
                 else if (pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase) != -1)
