@@ -205,7 +205,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
                     // segunda mirada
-                    MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)superf[ií]cie\\s+constru[ií]da\\s+(con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+|(?!con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+))de\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
+                    MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)superf[ií]cie\\s+constru[ií]da\\s+(con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+|(?!con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+))de\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?<!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
 
                     if ((MaSuperficieConstruida != null) && (MaSuperficieConstruida.Count > 0))
                     {
