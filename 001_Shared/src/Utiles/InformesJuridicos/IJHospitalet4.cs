@@ -104,9 +104,8 @@ namespace Shared.Utiles.InformesJuridicos
 
             pNota.Cargas = new List<Cargas>();
             // ObtenerBloqueCargas returns an empty string, not DatoNoHallado, when "CARGAS
-            // VIGENTES" is absent. Unless DatoNoHallado is itself empty, a missing block reaches
-            // the else branch and is split as text.
-            if (bloqueCargas == DatoNoHallado)
+            // VIGENTES" is absent, so an empty block is also treated as not found.
+            if (bloqueCargas == DatoNoHallado || bloqueCargas.Length == 0)
             {
                 pNota.Cargas.Add(new Cargas
                     {
@@ -951,7 +950,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (pText.IndexOf("coeficiente de ", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        int i = pText.IndexOf("coeficiente de ");
+                        int i = pText.IndexOf("coeficiente de ", StringComparison.CurrentCultureIgnoreCase);
                         i += ("coeficiente de ").Length;
 
                         if (pText.IndexOf("participación de", i) != -1)
@@ -1242,8 +1241,11 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(dniNifAux, auxDniNifInicio) != -1)
                                     {
                                         ent = pText.IndexOf("y ", auxDniNifInicio);
-                                        if (ent > pText.IndexOf(", ", auxDniNifInicio) || ent == -1)
-                                            ent = pText.IndexOf(", ", auxDniNifInicio) + ", ".Length;
+                                        int auxComa = pText.IndexOf(", ", auxDniNifInicio);
+                                        if (ent == -1 && auxComa == -1)
+                                            realizarBucle = false;
+                                        else if (auxComa != -1 && (ent > auxComa || ent == -1))
+                                            ent = auxComa + ", ".Length;
                                         else
                                             ent += "y ".Length;
                                     }
@@ -2263,7 +2265,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The start is found in a copy with line breaks flattened but used on the
                     // original text. This works because "\n" and " " are both one character, so
                     // positions match.
-                    int indiceInicio = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    int indiceInicio = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     indiceInicio += ("préstamo de ").Length;
                     int indiceFin = pText.IndexOf("EUROS", indiceInicio, StringComparison.CurrentCultureIgnoreCase);
 
@@ -2496,8 +2498,9 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (textoSinRetorno.IndexOf("cantidad de") != -1 && textoSinRetorno.IndexOf("cantidad de") < indiceFin)
                     {
-                        // The start stays 0 unless "equivalentes a" lies between it and "por
-                        // principal". In that case the euro amount that follows is taken.
+                        indiceInicio = textoSinRetorno.IndexOf("cantidad de") + ("cantidad de").Length;
+                        // The start is just after "cantidad de" unless "equivalentes a" lies between
+                        // it and "por principal". In that case the euro amount that follows is taken.
                         if (textoSinRetorno.IndexOf("equivalentes a") != -1 && textoSinRetorno.IndexOf("equivalentes a") > indiceInicio && textoSinRetorno.IndexOf("equivalentes a") < indiceFin)
                             indiceInicio = textoSinRetorno.IndexOf("equivalentes a") + ("equivalentes a").Length;
 
@@ -3632,7 +3635,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // When " el " comes before the end, the date starts after it. Example: "PLAZO:
                     // Hasta el 1 de enero de 2030." gives "1 de enero de 2030".
-                    if (pText.IndexOf(" el ", indiceInicio, StringComparison.CurrentCultureIgnoreCase) < indiceFin)
+                    if (pText.IndexOf(" el ", indiceInicio, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" el ", indiceInicio, StringComparison.CurrentCultureIgnoreCase) < indiceFin)
                         indiceInicio = pText.IndexOf(" el ", indiceInicio, StringComparison.CurrentCultureIgnoreCase) + (" el ").Length;
 
                     fecha = this.arreglarFecha(pText, indiceInicio, indiceFin);
@@ -3736,6 +3739,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (auxTry != -1 && auxTry - indiceInicio < 100)
                     {
                         indiceInicio = auxTry + ("día").Length;
+                        treintaYCinco = new[] { pText.IndexOf(",", indiceInicio), pText.IndexOf(".", indiceInicio), pText.IndexOf(";", indiceInicio) };
 
                         int indiceFin = (from sep in treintaYCinco where sep != -1 orderby sep select sep).FirstOrDefault();
                         fecha = pText.Substring(indiceInicio, indiceFin - indiceInicio).Trim();
