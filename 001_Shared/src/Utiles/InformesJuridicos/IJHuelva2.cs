@@ -177,7 +177,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    objMatch = Regex.Matches(pText, @"(?<=Superf[ií]cie(s|)(\s+|)\:.*?(\s+|)[UU]til(\s+|)\:).*?(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    objMatch = Regex.Matches(pText, @"(?<=Superf[ií]cie(s|)(\s+|)\:.*?(\s+|)[UÚ]til(\s+|)\:).*?(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     if (objMatch != null && objMatch.Count > 0)
                     {
                         if (objMatch.Count == 1)
