@@ -328,9 +328,9 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // No IgnoreCase is set, so only the lower-case phrase counts. Each match runs to
-                // the end of the description, so a count above one means the phrase appears more
-                // than once.
-                MatchCollection mc = Regex.Matches(pDatosFinca, @"(?<=cuota de participación).*?(?=$)", RegexOptions.Compiled | RegexOptions.Singleline);
+                // the next occurrence of the phrase or the end of the description, so a count
+                // above one means the phrase appears more than once.
+                MatchCollection mc = Regex.Matches(pDatosFinca, @"(?<=cuota de participación).*?(?=cuota de participación|$)", RegexOptions.Compiled | RegexOptions.Singleline);
                 if (mc.Count == 0)
                     return "";
 
