@@ -423,7 +423,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // The charges block starts at whichever of "CARGAS", "ESTATUTOS" or "AFECCIONES"
                 // comes first and runs to "ASIENTOS PENDIENTES". Without that closing heading, no
                 // block is found and the note gets no charges.
-                Regex r = new Regex(@"(?<=CARGAS|ESTATUTOS|AFECCIONES).*?(?=ASIENTOS PENDIENTES)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                Regex r = new Regex(@"(?<=CARGAS|ESTATUTOS|AFECCIONES).*?(?=(?i:ASIENTOS PENDIENTES))", RegexOptions.Compiled | RegexOptions.Singleline);
                 string pCargas = r.Match(pTexto).Value;
                 return pCargas;
             }
