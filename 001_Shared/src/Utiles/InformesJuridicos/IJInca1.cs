@@ -603,9 +603,9 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // The charges block runs from the first "Cargas" or "Libre de cargas" to "Sin
-                // asientos pendientes". When that closing phrase is missing, the block is empty
-                // and no charges are listed.
-                Regex patternCargas = new Regex(@"(Cargas|Libre de cargas).*?(?=Sin asientos pendientes)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                // asientos pendientes". When that closing phrase is missing, the block runs to the
+                // end of the text.
+                Regex patternCargas = new Regex(@"(Cargas|Libre de cargas).*?(?=Sin asientos pendientes|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 string BloqueCargas = patternCargas.Match(pTexto).ToString();
                 return BloqueCargas;
             }
