@@ -639,22 +639,28 @@ namespace Shared.Utiles.InformesJuridicos
                         // carried line "Hipoteca a favor de X en" plus the fragment "a la
                         // finca..." gives "Hipoteca a favor de X en cuanto a la finca...".
                         cadenaCompleta = System.String.Format("{0} cuanto {1}", cadenaCortada, match.ToString());
-                        // The carried line is used once only. Clearing it here stops it from being
-                        // attached to a later fragment.
-                        cadenaCortada = "";
+                        // The carried line is used once only. Replacing it here stops it from being
+                        // attached to a later fragment; a fragment ending in "en" passes on its own
+                        // last line instead.
+                        if (match.ToString().EndsWith(@"en") && match.ToString().IndexOf('\n') != -1)
+                        {
+                            cadenaCortada = match.ToString().Substring(match.ToString().LastIndexOf('\n') + 1);
+                            cadenaCompleta = cadenaCompleta.Remove(cadenaCompleta.Length - cadenaCortada.Length - 1);
+                        }
+                        else
+                            cadenaCortada = "";
                     }
                     else if (match.ToString().StartsWith(@"la inscripción "))
                     {
                         cadenaCompleta = System.String.Format("Al margen de {0}", match.ToString());
                         if (match.ToString().EndsWith(@"en"))
                         {
-                            subRe = new System.Text.RegularExpressions.Regex(@"(?<=\n).*",
+                            subRe = new System.Text.RegularExpressions.Regex(@"(?<=\n)[^\n]*$",
                                       System.Text.RegularExpressions.RegexOptions.IgnoreCase |
                                        System.Text.RegularExpressions.RegexOptions.Compiled |
                                         System.Text.RegularExpressions.RegexOptions.Singleline);
-                            // Unlike the "de la matriz" branch, this takes everything after the
-                            // first line break, so all following lines are moved to the next
-                            // fragment.
+                            // Like the "de la matriz" branch, this takes only the last line, so
+                            // only that line is moved to the next fragment.
                             cadenaCortada = subRe.Match(match.ToString()).ToString();
                             cadenaCompleta = cadenaCompleta.Remove(cadenaCompleta.Length - cadenaCortada.Length - 1);
                         }
