@@ -120,9 +120,9 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.BloqueCompletoCargas = bloqueCargas;
 
             pNota.Cargas = new List<Cargas>();
-            // ObtenerBloqueCargas returns an empty string on failure, never DatoNoHallado, so as
-            // shown this branch is only reached if the helper base text equals that constant.
-            if (bloqueCargas == UtilesProcesarNotas.DatoNoHallado)
+            // ObtenerBloqueCargas returns an empty string when the section is not found or on
+            // failure, so an empty block is treated like DatoNoHallado.
+            if (bloqueCargas == UtilesProcesarNotas.DatoNoHallado || bloqueCargas.Length == 0)
 			{
 				// A single placeholder charge is added so consumers always see one row marking
 				// that the charges could not be located.
@@ -1247,8 +1247,7 @@ namespace Shared.Utiles.InformesJuridicos
 			}
 			catch (Exception)
 			{
-				// Failure returns an empty string, which ExtraerCargas then splits, not the
-				// DatoNoHallado placeholder.
+				// Failure returns an empty string, which ExtraerCargas treats as not found.
 				return string.Empty;
 			}
 		}
@@ -1346,9 +1345,8 @@ namespace Shared.Utiles.InformesJuridicos
 						// Tax remarks that follow a title on the same line are removed so the line
 						// still equals the title exactly.
 						tituloTmp = tituloTmp.Replace(": Transmisiones autoliquidada", "").Replace(": Transmisiones exenta", "");
-						// Uses line.Length where tituloTmp may have been shortened above, so after
-						// a remark is removed this Substring can throw.
-						if (tituloTmp.EndsWith(".")) tituloTmp = tituloTmp.Substring(0, line.Length - 1);
+						// Uses the length of tituloTmp, which may have been shortened above.
+						if (tituloTmp.EndsWith(".")) tituloTmp = tituloTmp.Substring(0, tituloTmp.Length - 1);
 
 						List<string> titulos =
 									(from titulo in DefinicionTitulos.Cast<string>().ToList()
@@ -1643,7 +1641,10 @@ namespace Shared.Utiles.InformesJuridicos
 					else if (tmpCarga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
 						tmpCarga = listaBloquesCargas[i].Substring(0, listaBloquesCargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
 					else if (tmpCarga.EndsWith(")"))
-						tmpCarga = listaBloquesCargas[i].Substring(0, listaBloquesCargas[i].LastIndexOf("."));
+					{
+						if (listaBloquesCargas[i].LastIndexOf(".") != -1)
+							tmpCarga = listaBloquesCargas[i].Substring(0, listaBloquesCargas[i].LastIndexOf("."));
+					}
 					// NO COGE CARGA
 					else if (tmpCarga.StartsWith(@"Según nota al margen") ||
 						tmpCarga.StartsWith(@"hipoteca fue ") ||
