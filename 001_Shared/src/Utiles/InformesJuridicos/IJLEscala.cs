@@ -102,7 +102,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             // A missing block gives a single placeholder charge, not an empty list. An empty list
             // means the property was reported free of charges.
-            if (bloqueCargas == DatoNoHallado)
+            if (bloqueCargas == DatoNoHallado || bloqueCargas.Trim().Length == 0)
             {
                 pNota.Cargas.Add(new Cargas() { Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado, Notario = DatoNoHallado, Titulo = DatoNoHallado, Descripcion = DatoNoHallado });
             }
@@ -112,8 +112,8 @@ namespace Shared.Utiles.InformesJuridicos
             }
             else
             {
-                // If splitting throws, SepararBloqueCargas returns an empty list, so no charges
-                // are added here.
+                // If splitting throws, SepararBloqueCargas returns the whole block as a single
+                // piece.
                 var bloquesCargas = this.SepararBloqueCargas(bloqueCargas);
                 foreach (var nCarga in bloquesCargas)
                 {
@@ -1268,7 +1268,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// Splits the charges block into one text per charge. The block is split at lines of dashes
         /// and then into pieces at ".\n", ",\n" and blank lines, and the pieces are joined up again
-        /// around title words. Any exception gives an empty list.
+        /// around title words. Any exception gives the whole block as a single charge.
         /// </summary>
         private List<string> SepararBloqueCargas(string pText)
         {
@@ -1312,7 +1312,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         if (texto.IndexOf("\n" + nTitulo.ToUpper(), posInicial) != -1 && (texto.IndexOf("DE LA\n", posInicial) == -1 || (texto.IndexOf("DE LA\n", posInicial) != -1 && texto.IndexOf("DE LA\n", posInicial) + "DE LA".Length != texto.IndexOf("\n" + nTitulo.ToUpper(), posInicial))))
                                         {
                                             posInicial = texto.IndexOf("\n" + nTitulo.ToUpper(), posInicial);
-                                            posiciones.Add(posInicial);
+                                            posiciones.Add(PosicionEnOriginal(bloqueNuevoSubGrupo, posInicial));
                                             // The search moves on one character past each hit, so
                                             // every occurrence of the same title is recorded.
                                             posInicial += 1;
@@ -1452,8 +1452,33 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return new List<string>();
+                return new List<string>() { pText };
             }
+        }
+
+        /// <summary>
+        /// Converts a position in the search text, built with Replace(":", " "), Replace("Una ",
+        /// "") and Trim(), back to the matching position in the original piece.
+        /// </summary>
+        private static int PosicionEnOriginal(string pOriginal, int pPos)
+        {
+            string sinDosPuntos = pOriginal.Replace(":", " ");
+            string sinUna = sinDosPuntos.Replace("Una ", "");
+            int pos = pPos + (sinUna.Length - sinUna.TrimStart().Length);
+            int i = 0, j = 0;
+            while (i < sinDosPuntos.Length)
+            {
+                if (string.CompareOrdinal(sinDosPuntos, i, "Una ", 0, 4) == 0)
+                {
+                    i += 4;
+                    continue;
+                }
+                if (j == pos)
+                    return i;
+                i++;
+                j++;
+            }
+            return i;
         }
 
         /// <summary>
