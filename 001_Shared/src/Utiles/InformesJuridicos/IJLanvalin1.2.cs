@@ -144,10 +144,13 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             p2 = pText.ToUpper().IndexOf("CUADRADOS", p);
 
-                            // A full stop before "CUADRADOS" ends the value early. The unit word
-                            // is not kept in this branch.
-                            if (pText.IndexOf(".", p) < p2)
-                                p2 = pText.IndexOf(".", p);
+                            // A full stop before "CUADRADOS", other than one followed by a digit,
+                            // ends the value early. The unit word is not kept in this branch.
+                            int pPunto = pText.IndexOf(".", p);
+                            while (pPunto != -1 && pPunto + 1 < pText.Length && char.IsDigit(pText[pPunto + 1]))
+                                pPunto = pText.IndexOf(".", pPunto + 1);
+                            if (pPunto != -1 && pPunto < p2)
+                                p2 = pPunto;
 
                             if (pText.IndexOf("de ", p) != -1 && pText.IndexOf("de ", p) < p2)
                                 p = pText.IndexOf("de ", p) + "de ".Length;
@@ -213,7 +216,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// Takes the text between a description heading and the heading that follows it. Each
         /// branch matches one exact heading layout, including its line breaks and dashes. The first
-        /// two checks are separate ifs, so the second can overwrite the first.
+        /// heading found wins.
         /// </summary>
         private string ObtenerDescripcionFinca(string pText)
         {
@@ -239,7 +242,7 @@ DESCRIPCIÓN DE LA FINCA
 
                 // This is the same heading as above, but the dash line after it starts with a
                 // space.
-                if (pText.IndexOf(@"-------------------------------------------------------------------------------
+                else if (pText.IndexOf(@"-------------------------------------------------------------------------------
 DESCRIPCIÓN DE LA FINCA
  -------------------------------------------------------------------------------") != -1)
                 {
@@ -517,12 +520,12 @@ DATOS DE LA FINCA
                 else if (pText.IndexOf("------- L O C A L I Z A C I Ó N -------") != -1 || (pText.IndexOf("-- D A T O S D E L A F I N C A") != -1 && pText.IndexOf("Cuota de participación:") != -1))
                 {
                     // This branch can be entered through the location heading alone. If "Cuota de
-                    // participación:" is then missing, p is small and the "Orden" search may land
-                    // anywhere. The p2 > p check keeps only a forward range.
+                    // participación:" is then missing, nothing is taken. The p2 > p check keeps
+                    // only a forward range.
                     int p = pText.IndexOf("Cuota de participación:");
                     p += "Cuota de participación:".Length;
                     int p2 = pText.IndexOf("Orden", p);
-                    if (p2 > p)
+                    if (pText.IndexOf("Cuota de participación:") != -1 && p2 > p)
                         lRetCoeficiente = pText.Substring(p, p2 - p);
                 }
                 else if (pText.IndexOf("Total cuota de participación", StringComparison.CurrentCultureIgnoreCase) != -1)
