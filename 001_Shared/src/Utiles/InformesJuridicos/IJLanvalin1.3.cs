@@ -558,7 +558,7 @@ namespace Shared.Utiles.InformesJuridicos
                     foreach (Match m in grupos)
                     {
                         int indice = -1;
-                        if (pText.IndexOf("D.", m.Index) != -1)
+                        if (pText.IndexOf("D.", m.Index) == m.Index)
                         {
                             indice = pText.IndexOf("D.", m.Index);
                             indice += "D.".Length;
@@ -600,13 +600,13 @@ namespace Shared.Utiles.InformesJuridicos
                         // "DNI/NIF" is missing, its -1 never lowers index.
                         index = pText.IndexOf(",", inicial);
                         // Daga si es mas temprano el siguiente DNI que la coma cogemos el siguiente DNI como delimitador.
-                        if (index < pText.IndexOf("DNI/NIF", inicial)) index = pText.IndexOf("DNI/NIF", inicial);
+                        if (pText.IndexOf("DNI/NIF", inicial) != -1 && (index == -1 || pText.IndexOf("DNI/NIF", inicial) < index)) index = pText.IndexOf("DNI/NIF", inicial);
                         // The loop stops when no delimiter is left, or when the delimiter sits at
                         // position 0.
                         if (index != 0 && index != -1)
                         {
                             string titular = pText.Substring(inicial, index - inicial).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            titular = titular.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
+                            titular = Regex.Replace(Regex.Replace(titular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b", ""), @"\by\b", "").Replace("-", "").Trim();
                             titular = titular.Replace("Doña", "").Replace("Don", "");
                             titular = titular.Replace("DOÑA", "").Replace("DON", "");
                             if (titular.EndsWith(",")) titular = titular.Substring(0, titular.Length - 1);
