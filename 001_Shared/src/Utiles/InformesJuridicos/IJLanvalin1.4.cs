@@ -124,8 +124,8 @@ namespace Shared.Utiles.InformesJuridicos
 
                         int mFinTmp = pText.IndexOf(".", mIni);
                         // A period before the comma ends the date sooner. If there is no comma,
-                        // mFin is -1, so this test is false and the comma branch below is used.
-                        if (mFinTmp != -1 && mFinTmp < mFin)
+                        // mFin is -1 and the period ends the date.
+                        if (mFinTmp != -1 && (mFin == -1 || mFinTmp < mFin))
                         {
                             if (!datoNota.Contains(pText.Substring(mIni, mFinTmp - mIni)))
                             {
@@ -431,9 +431,10 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     int mFin = pText.IndexOf(",", mIni);
-                    // If there is no comma, the name ends at "el dia", which is unaccented because
-                    // that is the literal searched for.
+                    // If there is no comma, the name ends at "el dia", or else at the accented
+                    // "el día".
                     if (mFin == -1) mFin = pText.IndexOf("el dia", mIni);
+                    if (mFin == -1) mFin = pText.IndexOf("el día", mIni);
 
                     datoNota = pText.Substring(mIni, mFin - mIni);
                 }
