@@ -201,7 +201,7 @@ namespace Shared.Utiles.InformesJuridicos
                         rTomo = rTomo.Replace(",", "");
 
                     }
-                    else if (pText.LastIndexOf("Tomo") != -1)
+                    else if (pText.LastIndexOf("Tomo") != -1 && pText.LastIndexOf("Tomo") != pText.LastIndexOf("Tomo : "))
                     {
                         posIni = pText.LastIndexOf("Tomo");
                         posIni = posIni + "Tomo".Length;
@@ -331,12 +331,12 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("-- T I T U L A R E S D E L A F I N C A --") != -1)
                 {
+                    pText = pText.Replace("&#8211;", "");
+
                     posIni = pText.IndexOf("Nombre del titular");
 
                     posIni = pText.IndexOf("\n", posIni + "Nombre del titular".Length);
 
-
-                    pText = pText.Replace("&#8211;", "");
 
                     posFin = pText.IndexOf("%", posIni + "%".Length);
 
@@ -442,11 +442,11 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         else
                         {
-                            // When the next space is close, the end is still the next dot, so
-                            // "Libro 572." gives "572".
-                            posFin = pText.IndexOf(".", posIni);
-                            if (posFin > posIni + 5)
-                                posFin = pText.IndexOf(".", posIni);
+                            // When the next space is close, a dot before it ends the value instead,
+                            // so "Libro 572." gives "572".
+                            int posPunto = pText.IndexOf(".", posIni);
+                            if (posPunto != -1 && (posFin == -1 || posPunto < posFin))
+                                posFin = posPunto;
                         }
                         if (posFin <= posIni + 5) // caso inverso, Tomo: I
                             rLibro = pText.Substring(posIni, posFin - posIni);
@@ -683,7 +683,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // When the fiscal-liens sentence comes before "SIN ASIENTOS", the section ends
                     // there. The earlier of the two markers is used.
-                    if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", posIni) != -1 && posFin > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", posIni))
+                    if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", posIni) != -1 && (posFin == -1 || posFin > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", posIni)))
                         posFin = pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", posIni);
 
                     rCargas = pText.Substring(posIni, posFin - posIni);
