@@ -126,7 +126,7 @@ namespace Shared.Utiles.InformesJuridicos
 						// When the block ends just before a line that starts with "y", that
 						// continuation line belongs to the block and is removed as well.
 						if (posEnd == pText.IndexOf("\ny", posStart))
-							posEnd = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+							posEnd = pText.IndexOf("\n", pText.IndexOf("\ny", posStart) + "\ny".Length);
 
                         // Replace removes every copy of the block text, not only this one. This
                         // guarantees the loop condition eventually becomes false.
@@ -656,13 +656,13 @@ namespace Shared.Utiles.InformesJuridicos
                         startTmp = "Por razón de su procedencia, la siguiente carga:".Length;
                         carga = carga.Substring(startTmp);
                         if (carga.StartsWith("\n"))
-                            carga = carga.Substring(2).Trim();
+                            carga = carga.Substring(1).Trim();
                         if (carga.StartsWith(")"))
                             carga = carga.Substring(1).Trim();
                     }
                     else if (carga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         carga = lResult[x].Substring(0, lResult[x].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (carga.EndsWith(")"))
+                    else if (carga.EndsWith(")") && lResult[x].LastIndexOf(".") != -1)
                         carga = lResult[x].Substring(0, lResult[x].LastIndexOf("."));
 					else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
 					{
