@@ -156,7 +156,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (lPosFin == -1)
                         lPosFin = pText.IndexOf(".", lPos);
-                    if (pText.IndexOf(" de ", lPos) < lPosFin)
+                    if (pText.IndexOf(" de ", lPos) != -1 && pText.IndexOf(" de ", lPos) < lPosFin)
                         lPosFin = pText.IndexOf(" de ", lPos);
 
                     lNotario = pText.Substring(lPos, lPosFin - lPos);
@@ -300,7 +300,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (lNotario.IndexOf("el Notario ", System.StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        lPos = lNotario.IndexOf("el Notario ");
+                        lPos = lNotario.IndexOf("el Notario ", System.StringComparison.CurrentCultureIgnoreCase);
                         // If no " de " follows, lPos2 stays 0, so the length is negative,
                         // Substring throws and the catch returns the error text.
                         lPos += "el Notario ".Length;
@@ -377,7 +377,7 @@ namespace Shared.Utiles.InformesJuridicos
                         lPos += "notario ".Length;
                         int lPos1 = pText.IndexOf(",", lPos);
                         int lPos2 = pText.IndexOf(".", lPos);
-                        if (lPos1 != -1 && lPos1 < lPos2)
+                        if (lPos1 != -1 && (lPos1 < lPos2 || lPos2 == -1))
                             lNotario = pText.Substring(lPos, lPos1 - lPos);
                         else
                             lNotario = pText.Substring(lPos, lPos2 - lPos);
@@ -465,7 +465,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The index is taken in the newline-flattened copy and then used on the
                     // original text; this is valid because replacing "\n" with " " keeps every
                     // length and position.
-                    int lPos = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    int lPos = pText.Replace("\n", " ").IndexOf("préstamo de ", System.StringComparison.CurrentCultureIgnoreCase);
                     lPos += "préstamo de ".Length;
 
                     int lPosFin = pText.IndexOf("EUROS", lPos, System.StringComparison.CurrentCultureIgnoreCase);
@@ -592,7 +592,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("un principal de") != -1)
                 {
-                    int lPos = pText.IndexOf("un principal de ", System.StringComparison.CurrentCultureIgnoreCase);
+                    int lPos = pText.Replace("\n", " ").IndexOf("un principal de ", System.StringComparison.CurrentCultureIgnoreCase);
                     lPos += "un principal de ".Length;
 
                     int lPosFin = 0;
