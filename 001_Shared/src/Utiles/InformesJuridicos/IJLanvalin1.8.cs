@@ -328,7 +328,7 @@ namespace Shared.Utiles.InformesJuridicos
                     textReplace = textReplace.Replace("por\ncostas judiciales", "por costas judiciales");
 
                     subStringIni = textReplace.IndexOf("por costas judiciales");
-                    subStringFin = textReplace.IndexOf("euros",StringComparison.CurrentCultureIgnoreCase);
+                    subStringFin = textReplace.IndexOf("euros", subStringIni, StringComparison.CurrentCultureIgnoreCase);
 
                     // When the phrase is directly followed by ";", the amount comes before it, so
                     // the slice runs from the preceding ";" up to the phrase.
