@@ -52,11 +52,9 @@ namespace Shared.Utiles.InformesJuridicos
                         // begins at the label.
                         if (pText.IndexOf("\nInscripción" )!=-1)
                         {
-                            // The test for "de fecha" looks at the whole text, but the search that
-                            // follows starts at the label. A "de fecha" found only before the
-                            // label makes IndexOf return -1, and the start then becomes -1 + 8 =
-                            // 7.
-                            if(pText.IndexOf("de fecha")!=-1)
+                            // The test for "de fecha" and the search that follows both start at
+                            // the label, so a "de fecha" found only before the label is ignored.
+                            if(pText.IndexOf("de fecha", ini)!=-1)
                             ini =pText.IndexOf("de fecha", ini)+ "de fecha".Length;
                             else
                              ini =pText.IndexOf("de", ini)+ "de".Length;
@@ -66,7 +64,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // For "Inscripción n.º 1 de 10 de octubre de 2007." the cut is at the
                         // final period, giving " 10 de octubre de 2007".
                         int fin = pText.IndexOf("\n", ini);
-                        if (fin == -1|| (fin != -1 &&pText.IndexOf(".", ini) < fin))//No siempre salto de linea al final
+                        if (fin == -1|| (fin != -1 && pText.IndexOf(".", ini) != -1 && pText.IndexOf(".", ini) < fin))//No siempre salto de linea al final
                             fin = pText.IndexOf(".", ini);
                         // arreglarFecha widens the cut to the next period when the last word is a
                         // single-digit number, which covers a period that splits the year, as in
@@ -274,9 +272,8 @@ namespace Shared.Utiles.InformesJuridicos
                                         && (pText.IndexOf("día de hoy", ini) == -1 || pText.IndexOf("día de hoy", ini) != pText.IndexOf("día", ini, StringComparison.CurrentCultureIgnoreCase)))
                                     {
                                         // "día de hoy" is skipped only when it is the first "día".
-                                        // The search here has exact case, while the test above
-                                        // ignored case.
-                                        ini = pText.IndexOf("día", ini);
+                                        // The search here ignores case, as the test above does.
+                                        ini = pText.IndexOf("día", ini, StringComparison.CurrentCultureIgnoreCase);
                                         // "dia " has the same length as "día " with the accent, so
                                         // this skips the word plus one space.
                                         ini += "dia ".Length;
@@ -498,9 +495,10 @@ namespace Shared.Utiles.InformesJuridicos
                         ini == pText.IndexOf(" Hasta el", ini, StringComparison.CurrentCultureIgnoreCase))
                         ini = pText.IndexOf(" Hasta el", ini, StringComparison.CurrentCultureIgnoreCase) + " Hasta el".Length;
                     int fin = pText.IndexOf(".", ini);
-                    // When there is no later " el " the search returns -1, which is less than fin,
-                    // and the start becomes 3. The case of a missing period is not handled.
-                    if (pText.IndexOf(" el ", ini, StringComparison.CurrentCultureIgnoreCase) < fin)
+                    // The start moves past a later " el " only when one comes before the period.
+                    // The case of a missing period is not handled.
+                    if (pText.IndexOf(" el ", ini, StringComparison.CurrentCultureIgnoreCase) != -1 &&
+                        pText.IndexOf(" el ", ini, StringComparison.CurrentCultureIgnoreCase) < fin)
                         ini = pText.IndexOf(" el ", ini, StringComparison.CurrentCultureIgnoreCase) + " el ".Length;
                     fechaV = arreglarFecha(pText, ini, fin);
                     // A "día " prefix is removed, so "el día 5 de mayo" gives "5 de mayo".
@@ -555,12 +553,14 @@ namespace Shared.Utiles.InformesJuridicos
                         int fin = pText.IndexOf(".", ini);
                         int limCom = pText.IndexOf(",", ini);
                         // The end is the period or the comma, whichever comes first. The value
-                        // found is then overwritten by arreglarFecha, which always uses the period
-                        // end.
+                        // found is then passed through arreglarFecha with that same end.
                         if (fin != -1 && (fin < limCom || limCom == -1))
                             fechaV = pText.Substring(ini, fin - ini).Trim();
                         else
+                        {
+                            fin = limCom;
                             fechaV = pText.Substring(ini, limCom - ini).Trim();
+                        }
                         fechaV = arreglarFecha(pText, ini, fin);
                     }
                     else if (pText.IndexOf("finaliza el día") != -1)
