@@ -354,6 +354,8 @@ namespace Shared.Utiles.InformesJuridicos
                         inicio = pText.IndexOf("calle", inicio, StringComparison.CurrentCultureIgnoreCase);
                     else if (pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                         inicio = pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase);
+                    fin = pText.IndexOf(",", inicio);
+                    fin2 = pText.IndexOf(".", inicio);
 
                     if (pText.IndexOf(" números", inicio) != -1)
                     {
@@ -369,8 +371,8 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (pText.IndexOf(" número", inicio) != -1)
                         fin = pText.IndexOf(",", pText.IndexOf(" número", inicio) + " número".Length);
 
-                    // Of the comma end and the first period after "sector", the earlier one is
-                    // used; a period found before the start it moved to makes Substring throw.
+                    // Of the comma end and the first period after the start, the earlier one is
+                    // used.
                     if (fin2 < fin && fin2 != -1)
                         val = pText.Substring(inicio, fin2 - inicio);
                     else if (fin != -1)
