@@ -122,11 +122,11 @@ namespace Shared.Utiles.InformesJuridicos
                 pNota.BloqueCompletoCargas = bloqueCargas;
                 pNota.Cargas = new List<Cargas>();
                 // Each charge is the text after a period and newline that follows a word of four
-                // or more capitals or " )", up to the next period and newline followed by
+                // or more letters or " )", up to the next period and newline followed by
                 // AFECCION, VIVIENDA, a word of nine or more capitals, or the end of the block.
                 // Singleline lets a charge span several lines, and the lazy match stops at the
                 // first such boundary.
-                MatchCollection matchCargas = Regex.Matches(bloqueCargas, @"(?<=([A-Z]{4,}| \))\.\n).*?(?=\.\n( )?(AFECCION |VIVIENDA|[A-Z]{9,}|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                MatchCollection matchCargas = Regex.Matches(bloqueCargas, @"(?<=([A-Z]{4,}| \))\.\n).*?(?=\.\n( )?(AFECCION |VIVIENDA|(?-i:[A-Z]{9,})|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 int i = 0;
                 foreach (Match match in matchCargas)
                 {
@@ -665,8 +665,10 @@ namespace Shared.Utiles.InformesJuridicos
                 // cancelación" inside it.
                 if (Inscripcion.Length > 6)
                 {
-                    regexInscripcion = new Regex(@"(?<=la (inscripci[óo]n|cancelaci[óo]n) ).*?(?=$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                    Inscripcion = regexInscripcion.Match(Inscripcion).Value;
+                    regexInscripcion = new Regex(@"(?<=la (inscripci[óo]n|cancelaci[óo]n) )(?!.*la (inscripci[óo]n|cancelaci[óo]n) ).*?(?=$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                    Match segundaInscripcion = regexInscripcion.Match(Inscripcion);
+                    if (segundaInscripcion.Success)
+                        Inscripcion = segundaInscripcion.Value;
                 }
 
                 return Inscripcion.Trim();
