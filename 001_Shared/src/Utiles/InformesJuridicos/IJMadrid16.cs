@@ -426,8 +426,8 @@ namespace Shared.Utiles.InformesJuridicos
                     foreach (Match i in matches)
                     {
                         propietario = i.Value.Replace("\n", " ").Trim();
-                        // Removes Don/Doña anywhere in the name, not only at the start.
-                        propietario = Regex.Replace(propietario, "(Don|Doña)", "", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                        // Removes the whole words Don/Doña anywhere in the name, not only at the start.
+                        propietario = Regex.Replace(propietario, @"\b(Don|Doña)\b", "", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                         propietario = propietario.Trim();
                         if (propietario.EndsWith(","))
                         {
