@@ -700,7 +700,6 @@ namespace Shared.Utiles.InformesJuridicos
                 // fecha" in the charge. The value ends at the next ".".
                 Regex regexFecha = new Regex(@"(?<=causó la inscripción.*de fecha).*?(?=\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 fecha = regexFecha.Match(pText).ToString();
-                fecha = fecha.Replace("1", "1.983");
                 return fecha.Trim();
             }
             catch (Exception)
