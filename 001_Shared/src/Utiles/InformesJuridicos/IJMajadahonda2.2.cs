@@ -143,6 +143,7 @@ namespace Shared.Utiles.InformesJuridicos
                         indexToEnd += "cuadrados".Length;
 
                     string datosConstruida = pText.Substring(indexToStart, indexToEnd - indexToStart).Trim();
+                    indexToStart = 0;
                     // The comparison mixes an index within datosConstruida with one within pText,
                     // so it holds for any "de " found. The kept part is whatever follows the last
                     // "de ".
@@ -292,11 +293,10 @@ namespace Shared.Utiles.InformesJuridicos
                     indexToStart = pText.IndexOf("Coeficiente:", StringComparison.CurrentCultureIgnoreCase);
                     indexToStart += "Coeficiente:".Length;
                     indexToEnd = pText.IndexOf(".", indexToStart);
-                    // LastIndexOf runs over the whole text, so a "de " far after the label moves
-                    // the start past the stop found earlier. Substring then gets a negative length
-                    // and the error text is returned.
-                    if (pText.LastIndexOf("de ") > indexToStart)
-                        indexToStart = pText.LastIndexOf("de ") + "de".Length;
+                    // LastIndexOf searches back from the stop found earlier, so only a "de "
+                    // between the label and that stop moves the start.
+                    if (pText.LastIndexOf("de ", indexToEnd) > indexToStart)
+                        indexToStart = pText.LastIndexOf("de ", indexToEnd) + "de".Length;
                     toReturn = pText.Substring(indexToStart, indexToEnd - indexToStart).Trim();
                     if (toReturn.Contains("OBSERVACIONES"))
                         toReturn = toReturn.Substring(0, toReturn.IndexOf("OBSERVACIONES"));
@@ -306,8 +306,8 @@ namespace Shared.Utiles.InformesJuridicos
                     indexToStart = pText.IndexOf("CUOTA:", StringComparison.CurrentCultureIgnoreCase);
                     indexToStart += "CUOTA:".Length;
                     indexToEnd = pText.IndexOf(".", indexToStart);
-                    if (pText.LastIndexOf("de ") > indexToStart)
-                        indexToStart = pText.LastIndexOf("de ") + "de".Length;
+                    if (pText.LastIndexOf("de ", indexToEnd) > indexToStart)
+                        indexToStart = pText.LastIndexOf("de ", indexToEnd) + "de".Length;
                     toReturn = pText.Substring(indexToStart, indexToEnd - indexToStart).Trim();
                     if (toReturn.Contains("OBSERVACIONES"))
                         toReturn = toReturn.Substring(0, toReturn.IndexOf("OBSERVACIONES"));
