@@ -148,6 +148,7 @@ namespace Shared.Utiles.InformesJuridicos
 									ini = pText.IndexOf(mt.Value, ini);
 									ini += mt.Value.Length;
 									int fin = pText.IndexOf("\n", ini);
+									if (fin == -1) fin = pText.Length;
 									if (!ret.Contains(pText.Substring(ini, fin - ini))) ret += pText.Substring(ini, fin - ini) + "; ";
 								}
 								ret = ret.Replace("Doña ", "").Replace("Don ", "").Replace("doña", "").Replace("don", "");
@@ -246,9 +247,9 @@ namespace Shared.Utiles.InformesJuridicos
 								if (!ret.Contains(firma)) ret += firma + " , ";
 							}
 						}
-						else if (Regex.IsMatch(pText, @"(?<=DE FECHA:).*(\n|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+						else if (Regex.IsMatch(pText, @"(?<=DE FECHA:).*(\n|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled))
 						{
-							MatchCollection mc = Regex.Matches(pText, @"(?<=DE FECHA:).*(\n|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+							MatchCollection mc = Regex.Matches(pText, @"(?<=DE FECHA:).*(\n|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 							foreach (Match mat in mc)
 							{
 								string tmp = mat.Value.Replace("\n", "").Trim();
@@ -454,7 +455,7 @@ namespace Shared.Utiles.InformesJuridicos
 								int posFin = 0;
 								if (pText.IndexOf(" al folio", posInicio) != -1) posFin = pText.IndexOf(" al folio", posInicio);
 
-								if (!ret.Contains(pText.Substring(posInicio, posFin - posInicio))) ret += pText.Trim().Substring(posInicio, posFin - posInicio).Replace("\n", "\r\n") + " , ";
+								if (posFin != 0 && !ret.Contains(pText.Substring(posInicio, posFin - posInicio))) ret += pText.Trim().Substring(posInicio, posFin - posInicio).Replace("\n", "\r\n") + " , ";
 							}
 						}
 						// In the holders-section layout, the date after "autorizada el" (up to
@@ -507,6 +508,7 @@ namespace Shared.Utiles.InformesJuridicos
 					{
 						// Newlines become spaces so names split across lines can be found with the
 						// searches below.
+						string textoConSaltos = pText;
 						pText = pText.Replace("\n", " ");
 						// Each "autorizada en" overwrites ret, so the last deed's notary is
 						// returned. The name starts after "por", else after "ante su notario",
@@ -640,9 +642,9 @@ namespace Shared.Utiles.InformesJuridicos
 								if (posFin == -1) posFin = pText.IndexOf("el", posInicio);
 								if (posFin == -1 || (pText.IndexOf(".", posInicio) != -1 && pText.IndexOf(".", posInicio) < posFin)) posFin = pText.IndexOf(".", posInicio);
 								else if (posFin != -1 && pText.IndexOf(" en ", posInicio, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" en ", posInicio, StringComparison.CurrentCultureIgnoreCase) < posFin) posFin = pText.IndexOf(" en ", posInicio, StringComparison.CurrentCultureIgnoreCase);
-								// "con número" is searched from the start of the text, not from
-								// the name, so an earlier one does not cut this name.
-								if (posFin != -1 && pText.IndexOf("con número") != -1 && pText.IndexOf("con número") < posFin) posFin = pText.IndexOf("con número");
+								// "con número" is searched from the name onwards, so an earlier
+								// one does not cut this name.
+								if (posFin != -1 && pText.IndexOf("con número", posInicio) != -1 && pText.IndexOf("con número", posInicio) < posFin) posFin = pText.IndexOf("con número", posInicio);
 								if (posFin > posInicio && !ret.Contains(pText.Substring(posInicio, posFin - posInicio))) ret = ret + pText.Substring(posInicio, posFin - posInicio) + " , ";
 							}
 							// Removes the trailing " , " (three characters) left after the last
@@ -664,7 +666,7 @@ namespace Shared.Utiles.InformesJuridicos
 								posInicio += "DOÑA".Length;
 								int posFin = pText.IndexOf(",", posInicio);
 								if (pText.IndexOf(" en ", posInicio) != -1 && pText.IndexOf(" en ", posInicio) < posFin) posFin = pText.IndexOf(" en ", posInicio);
-								if (pText.IndexOf("con número") != -1 && (posFin == -1 || (posFin != -1 && pText.IndexOf("con número") < posFin))) posFin = pText.IndexOf("con número");
+								if (pText.IndexOf("con número", posInicio) != -1 && (posFin == -1 || (posFin != -1 && pText.IndexOf("con número", posInicio) < posFin))) posFin = pText.IndexOf("con número", posInicio);
 								if (!ret.Contains(pText.Substring(posInicio, posFin - posInicio))) ret = ret + pText.Substring(posInicio, posFin - posInicio) + " , ";
 							}
 							ret = ret.Substring(0, ret.Length - 3);
@@ -734,7 +736,7 @@ namespace Shared.Utiles.InformesJuridicos
 								posInicio = pText.IndexOf("Autoridad ................:", posInicio);
 								posInicio += "Autoridad ................:".Length;
 								int posFin = 0;
-								if (pText.IndexOf("\n", posInicio) != -1) posFin = pText.IndexOf("\n", posInicio);
+								if (textoConSaltos.IndexOf("\n", posInicio) != -1) posFin = textoConSaltos.IndexOf("\n", posInicio);
 								if (posFin != 0) ret = ret + pText.Substring(posInicio, posFin - posInicio) + " , ";
 							}
 						}
