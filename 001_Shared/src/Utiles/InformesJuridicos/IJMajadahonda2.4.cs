@@ -50,11 +50,12 @@ namespace Shared.Utiles.InformesJuridicos {
                         intIndex = pText.IndexOf("título de", intIndex);
                         intIndex += "título de".Length;
                         var intIndex2 = pText.IndexOf(".", intIndex);
-                        // If the period is more than 50 characters away, the title ends at the
-                        // next comma instead.
-                        if (intIndex2 - intIndex > 50) {
+                        // If the period is missing or more than 50 characters away, the title ends
+                        // at the next comma instead.
+                        if (intIndex2 == -1 || intIndex2 - intIndex > 50) {
                             intIndex2 = pText.IndexOf(",", intIndex);
                         }
+                        if (intIndex2 == -1) continue;
                         // Repeated titles are skipped by a substring check, so a title contained
                         // in an earlier one is also skipped.
                         if (!resulTitulo.Contains(pText.Substring(intIndex, intIndex2 - intIndex).Trim())) resulTitulo = resulTitulo + pText.Substring(intIndex, intIndex2 - intIndex).Trim() + " , ";
@@ -372,7 +373,7 @@ namespace Shared.Utiles.InformesJuridicos {
                         if (!(intIndex2 > intIndex + 5))
                             resultTomo = pText.Substring(intIndex, intIndex2 - intIndex);
                         resultTomo = resultTomo.Replace(",", "");
-                    } else if (pText.LastIndexOf("Tomo") != -1) {
+                    } else if (pText.LastIndexOf("Tomo") != -1 && pText.IndexOf("Tomo : ") == -1) {
                         var intIndex = pText.LastIndexOf("Tomo");
                         intIndex += "Tomo".Length;
                         var intIndex2 = pText.IndexOf(" ", intIndex);
@@ -387,7 +388,7 @@ namespace Shared.Utiles.InformesJuridicos {
                             resultTomo = pText.Substring(intIndex, intIndex2 - intIndex);
                         resultTomo = resultTomo.Replace(",", string.Empty);
                     } else {
-                        // This is reached only when "Tomo" appears nowhere. The value then runs to
+                        // This is reached only when "Tomo" appears nowhere or "Tomo : " is present. The value then runs to
                         // the line end with dots removed, and it stays empty when there is no
                         // newline.
                         if (pText.IndexOf("Tomo : ") != -1) {
@@ -519,8 +520,8 @@ namespace Shared.Utiles.InformesJuridicos {
                             // When the space is close, the value still ends at the next period if
                             // that period lies within 5 characters. This cuts off a trailing
                             // period.
-                            intIndex2 = pText.IndexOf(".", intIndex);
-                            if (intIndex2 > intIndex + 5) intIndex2 = pText.IndexOf(".", intIndex);
+                            var intIndex3 = pText.IndexOf(".", intIndex);
+                            if (intIndex2 == -1 || (intIndex3 != -1 && !(intIndex3 > intIndex + 5))) intIndex2 = intIndex3;
                         }
                         if (!(intIndex2 > intIndex + 5))
                             resultLibro = pText.Substring(intIndex, intIndex2 - intIndex);
