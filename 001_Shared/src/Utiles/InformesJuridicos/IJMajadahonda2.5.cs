@@ -61,7 +61,7 @@ namespace Shared.Utiles.InformesJuridicos
                         fin = pText.IndexOf("\n", ini);
 
                     if (fin == pText.IndexOf("\ny", ini))
-                        fin = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        fin = pText.IndexOf("\n", pText.IndexOf("\ny", ini) + "\ny".Length);
                     pText = pText.Replace(pText.Substring(ini, (fin) - (ini)), string.Empty);
                 }
 
@@ -465,9 +465,9 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (c.EndsWith(")"))
                     {
                         // Cuts at the last period, dropping a trailing parenthetical. If the raw
-                        // text has no period, LastIndexOf returns -1 and the catch returns an
-                        // empty list for the whole note.
-                        c = arlCargas[i].Substring(0, arlCargas[i].LastIndexOf("."));
+                        // text has no period, the piece is kept whole.
+                        if (arlCargas[i].LastIndexOf(".") != -1)
+                            c = arlCargas[i].Substring(0, arlCargas[i].LastIndexOf("."));
                     }
                     else if (c.StartsWith("Según nota al margen") || c.StartsWith("hipoteca fue ") || c.StartsWith("En relación con el préstamo") || c.StartsWith("En relación al préstamo"))
                     {
@@ -479,12 +479,10 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (c.StartsWith("La duración") || c.StartsWith("La duracion"))
                     {
-                        if (i > 0)
+                        if (arlCargasFinal.Count > 0)
                         {
-                            // This uses i-1 as an index into arlCargasFinal, which only lines up
-                            // with the previous charge while no earlier piece was dropped or
-                            // merged.
-                            arlCargasFinal[i - 1] = arlCargasFinal[i - 1] + c;
+                            // This appends to the last finished charge in arlCargasFinal.
+                            arlCargasFinal[arlCargasFinal.Count - 1] = arlCargasFinal[arlCargasFinal.Count - 1] + c;
                             c = string.Empty;
                         }
                     }
