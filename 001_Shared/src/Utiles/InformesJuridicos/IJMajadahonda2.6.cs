@@ -54,12 +54,12 @@ namespace Shared.Utiles.InformesJuridicos
                     if (vFin == -1 && pText.Length > 35) vFin = 35;
                     vCarga = pText.Substring(vPos, vFin - vPos);
                     // A slice longer than 35 characters is cut at its last " el ". If there is no
-                    // " el ", LastIndexOf gives -1, Substring throws, and the catch returns the
-                    // error text.
+                    // " el ", the slice is kept whole.
                     if (vCarga.Length > 35)
                     {
                         vPos = vCarga.LastIndexOf(" el ");
-                        vCarga = vCarga.Substring(0, vPos);
+                        if (vPos != -1)
+                            vCarga = vCarga.Substring(0, vPos);
                     }
 
                     // A "don " that only names a verbal proxy, in a text that never mentions a
@@ -164,7 +164,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (vCarga.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        vPos = vCarga.IndexOf("el Notario ");
+                        vPos = vCarga.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase);
                         // vFin starts at 0, so without a " de " the length is negative and the
                         // catch returns the error text.
                         vPos += "el Notario ".Length; vFin = 0;
@@ -330,9 +330,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The start is found in a flattened copy but used on pText. Replacing "\n"
                     // with " " keeps every length the same, so the indexes still line up. That
-                    // search is also case-sensitive while the check before it is not, so a
-                    // different casing gives -1 and a wrong start.
-                    vPos = pText.Replace("\n", " ").IndexOf("préstamo de "); vPos += "préstamo de ".Length;
+                    // search ignores case, like the check before it.
+                    vPos = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase); vPos += "préstamo de ".Length;
                     vFin = pText.IndexOf("EUROS", vPos, StringComparison.CurrentCultureIgnoreCase);
                     if (vFin != -1)
                     {
@@ -841,9 +840,8 @@ namespace Shared.Utiles.InformesJuridicos
                     // pAux already has no line breaks, so this replacement matches nothing.
                     pAux = pAux.Replace("por\ncostas judiciales", "por costas judiciales");
                     vPos = pAux.IndexOf("por costas judiciales");
-                    // vFin is the first "euros" in the whole text, which may come before the costs
-                    // wording.
-                    vFin = pAux.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    // vFin is the first "euros" after the start of the costs wording.
+                    vFin = pAux.IndexOf("euros", vPos, StringComparison.CurrentCultureIgnoreCase);
                     // When the costs wording is followed right away by a semicolon, the amount is
                     // taken to lie between the previous semicolon and the wording.
                     if (pAux.IndexOf(";", vPos) != -1 && vPos + "por costas judiciales".Length == pAux.IndexOf(";", vPos))
