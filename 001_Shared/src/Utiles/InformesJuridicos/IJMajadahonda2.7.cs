@@ -145,12 +145,12 @@ namespace Shared.Utiles.InformesJuridicos
                     bool existeDia = true;
                     int posDia = -1;
 
-                    // The accented "día" is searched first. Plain "dia" also matches inside longer
-                    // words such as "mediante", which can give an early position.
+                    // The accented "día" is searched first. Plain "dia" is only taken as a whole
+                    // word, so it does not match inside longer words such as "mediante".
                     if (pText.IndexOf("día", inicio) != -1)
                         posDia = pText.IndexOf("día", inicio);
-                    else if (pText.IndexOf("dia", inicio) != -1)
-                        posDia = pText.IndexOf("dia", inicio);
+                    else if (new Regex(@"\bdia\b").IsMatch(pText, inicio))
+                        posDia = new Regex(@"\bdia\b").Match(pText, inicio).Index;
 
                     // A "día" more than 100 characters past the anchor is taken to belong to
                     // another clause, so the format-specific branches below handle the text.
@@ -221,9 +221,8 @@ namespace Shared.Utiles.InformesJuridicos
                         }
 
                         int fin = pText.IndexOf(".", inicio);
-                        // When there is no comma, IndexOf gives -1, which is never greater than
-                        // fin, so the period stays as the end.
-                        if (fin > pText.IndexOf(",", inicio))
+                        // When there is no comma, the period stays as the end.
+                        if (pText.IndexOf(",", inicio) != -1 && fin > pText.IndexOf(",", inicio))
                             fin = pText.IndexOf(",", inicio);
 
                         string valor = pText.Substring(inicio, fin - inicio);
@@ -251,12 +250,14 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (pText.IndexOf("-FORMALIZADA en escritura") != -1)
                     {
-                        // If "el día" does not follow the heading, inicio becomes -1 + 6 = 5, and
-                        // the span starts from near the beginning of the text.
+                        // If "el día" does not follow the heading, no date is read.
                         inicio = pText.IndexOf("el día", pText.IndexOf("-FORMALIZADA en escritura"));
-                        inicio += "el día".Length;
-                        int fin = pText.IndexOf("\n", inicio);
-                        resultado = pText.Substring(inicio, fin - inicio);
+                        if (inicio != -1)
+                        {
+                            inicio += "el día".Length;
+                            int fin = pText.IndexOf("\n", inicio);
+                            resultado = pText.Substring(inicio, fin - inicio);
+                        }
                     }
                     else if (pText.IndexOf("escritura autorizada por") != -1)
                     {
@@ -276,9 +277,8 @@ namespace Shared.Utiles.InformesJuridicos
                                 inicio = pText.IndexOf("la notaria", inicio, StringComparison.CurrentCultureIgnoreCase) + "la notaria".Length;
 
                         // This moves past the next "el " to reach the date, keeping the trailing
-                        // space, which the final Trim removes. The search is not bounded by fin,
-                        // so a distant "el " can start the span past its end and throw.
-                        if (pText.IndexOf("el ", inicio) != -1)
+                        // space, which the final Trim removes. Only an "el " before fin is used.
+                        if (pText.IndexOf("el ", inicio) != -1 && pText.IndexOf("el ", inicio) < fin)
                             inicio = pText.IndexOf("el ", inicio) + "el".Length;
                         resultado = pText.Substring(inicio, fin - inicio);
                     }
@@ -423,14 +423,14 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     int inicio = pText.IndexOf("\nInscripción");
                     if (pText.IndexOf("\nInscripción") != -1)
-                        if (pText.IndexOf("de fecha") != -1)
+                        if (pText.IndexOf("de fecha", inicio) != -1)
                             inicio = pText.IndexOf("de fecha", inicio) + "de fecha".Length;
                         else
                             inicio = pText.IndexOf("de", inicio) + "de".Length;
 
                     int fin = pText.IndexOf("\n", inicio);
                     // A period on the same line ends the date earlier than the line break.
-                    if (fin == -1 || fin != -1 && pText.IndexOf(".", inicio) < fin)
+                    if (fin == -1 || fin != -1 && pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < fin)
                         fin = pText.IndexOf(".", inicio);
                     resultado = arreglarFecha(pText, inicio, fin);                    
                     if (resultado.EndsWith("."))
@@ -459,10 +459,8 @@ namespace Shared.Utiles.InformesJuridicos
                                 fin = pText.IndexOf(".", fin + 1);
                         }
                         resultado = pText.Substring(inicio, fin - inicio).Trim();
-                        // This drops a leading "de " only when it starts within the first three
-                        // characters. It assumes the match is at index 0, so "de " at index 1 or 2
-                        // would cut into the text.
-                        if (resultado.IndexOf("de ") != -1 && resultado.IndexOf("de ") < 3)
+                        // This drops a leading "de " only when the text starts with it.
+                        if (resultado.IndexOf("de ") == 0)
                             resultado = resultado.Substring(3);
                     }
                     else if (pText.IndexOf("Constituída") != -1 ||
@@ -575,7 +573,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 && (pText.IndexOf("día de hoy", inicio) == -1
                                 || (pText.IndexOf("día de hoy", inicio) != pText.IndexOf("día", inicio, StringComparison.CurrentCultureIgnoreCase))))
                             {
-                                inicio = pText.IndexOf("día", inicio);
+                                inicio = pText.IndexOf("día", inicio, StringComparison.CurrentCultureIgnoreCase);
                                 // This uses the 4-character length of "dia " for either spelling.
                                 inicio += "dia ".Length;
                                 int fin = pText.IndexOf(".", inicio);
