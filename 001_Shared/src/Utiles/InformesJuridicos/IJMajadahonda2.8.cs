@@ -105,9 +105,9 @@ namespace Shared.Utiles.InformesJuridicos
 
                     z = pText.IndexOf(".", i);
 
-                    // IndexOf returns -1 when " el " is absent, which is also less than z, so this
-                    // check alone does not make sure the word was found.
-                    if (pText.IndexOf(" el ", i, StringComparison.CurrentCultureIgnoreCase) < z)
+                    // IndexOf returns -1 when " el " is absent, which is also less than z, so the
+                    // word is first checked to be found.
+                    if (pText.IndexOf(" el ", i, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" el ", i, StringComparison.CurrentCultureIgnoreCase) < z)
                         i = pText.IndexOf(" el ", i, StringComparison.CurrentCultureIgnoreCase) + " el ".Length;
                     
                     fechaVencPrestamo = arreglarFecha(pText, i, z);
@@ -165,7 +165,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // the Substring results above only decide z.
                         if (z != -1 && (z < a || a == -1))
                         {
-                            if (z < b) fechaVencPrestamo = pText.Substring(i, z - i).Trim();
+                            if (b == -1 || z < b) fechaVencPrestamo = pText.Substring(i, z - i).Trim();
                             else
                             {
                                 fechaVencPrestamo = pText.Substring(i, b - i).Trim();
@@ -224,6 +224,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (iDia != -1 && (iDia - i) < 100)
                     {
                         i = iDia + "día".Length;
+                        y = pText.IndexOf(",", i);
+                        zt = pText.IndexOf(".", i);
                         // With no comma and no full stop after the label, the value stays empty.
                         if (y != -1 && y < zt) fechaVencPrestamo = pText.Substring(i, y - i).Trim();
                         else if (zt != -1) fechaVencPrestamo = pText.Substring(i, zt - i).Trim();
