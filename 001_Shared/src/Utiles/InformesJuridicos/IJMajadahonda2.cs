@@ -278,9 +278,8 @@ namespace Shared.Utiles.InformesJuridicos
                     indexTemp += @"------------------ LOCALIZACIÓN ------------------".Length;
                     indexFinal = pText.IndexOf(@"---------------------- DESCRIPCION DE LA FINCA: ----------------------");
                     // "Superf" is used as the end only when it comes before the description
-                    // header; if "Superf" is missing, IndexOf gives -1, which is smaller, so the
-                    // end becomes -1 and the length test below stops the cut.
-                    if (pText.IndexOf("Superf", indexTemp) < indexFinal)
+                    // header; if "Superf" is missing, the end stays at the description header.
+                    if (pText.IndexOf("Superf", indexTemp) != -1 && pText.IndexOf("Superf", indexTemp) < indexFinal)
                         indexFinal = pText.IndexOf("Superf", indexTemp);
                     if (indexFinal > indexTemp)
                         resultado = pText.Substring(indexTemp, indexFinal - indexTemp);
