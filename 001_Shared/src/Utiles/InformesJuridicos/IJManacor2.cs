@@ -976,12 +976,12 @@ namespace Shared.Utiles.InformesJuridicos
             string resultado = "";
             try
             {
-                // The lender follows "a favor del" or "a favor de la [entidad]", with an optional
+                // The lender follows "a favor del", "a favor de" or "a favor de la [entidad]", with an optional
                 // opening quote. It ends at a comma, ";" or a period, but a period followed by
                 // "A." or "U." does not end it, so "S.A." stays whole. Quotes are blanked
                 // afterwards.
-                if (Regex.IsMatch(pText, @"(?<=a\s+favor\s+(del|de(!\s+la)|de\s+la(\s+entidad|(?!\s+entidad)))(\s+\\\""| \""|\s+)).*?(?=(\\\""|\""|)(\,|\.(?![AU]\.)|\;))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase))
-                    resultado = Regex.Match(pText, @"(?<=a\s+favor\s+(del|de(!\s+la)|de\s+la(\s+entidad|(?!\s+entidad)))(\s+\\\""| \""|\s+)).*?(?=(\\\""|\""|)(\,|\.(?![AU]\.)|\;))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
+                if (Regex.IsMatch(pText, @"(?<=a\s+favor\s+(del|de(?!\s+la)|de\s+la(\s+entidad|(?!\s+entidad)))(\s+\\\""| \""|\s+)).*?(?=(\\\""|\""|)(\,|\.(?![AU]\.)|\;))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase))
+                    resultado = Regex.Match(pText, @"(?<=a\s+favor\s+(del|de(?!\s+la)|de\s+la(\s+entidad|(?!\s+entidad)))(\s+\\\""| \""|\s+)).*?(?=(\\\""|\""|)(\,|\.(?![AU]\.)|\;))", RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnoreCase).Value;
 
                 resultado = resultado.Replace('\"', ' ');
                 return resultado.TrimEnd().TrimStart();
