@@ -333,8 +333,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // If the new piece holds everything gathered so far, it replaces it. This
                         // is always true on the first match, since every string contains "".
                         // Otherwise the piece is appended, unless it is already present.
-                        if (d.Contains(datosFinca))
-                            datosFinca = d;
+                        if (d.Contains(datosFinca.TrimEnd(',', ' ')))
+                            datosFinca = String.Format("{0}, ", d);
                         else if (!datosFinca.Contains(d))
                             datosFinca = datosFinca + String.Format("{0}, ", d);
                     }
@@ -447,9 +447,8 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                // Unlike the pending-entries pattern, this end marker has only the accented "Ó"
-                // spelled out.
-                Regex reg = new Regex("(?<=CARGAS).*?(?=ASIENTO/S PRESENTACIÓN PENDIENTE/S)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                // Like the pending-entries pattern, this end marker accepts "O" or "Ó".
+                Regex reg = new Regex("(?<=CARGAS).*?(?=ASIENTO/S PRESENTACI[OÓ]N PENDIENTE/S)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 
                 string notaCargas = reg.Match(pTexto).ToString();
 
