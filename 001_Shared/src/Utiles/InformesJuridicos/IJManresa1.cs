@@ -272,9 +272,12 @@ namespace Shared.Utiles.InformesJuridicos
                     if (lInicio == pText.LastIndexOf("superficie construida de", StringComparison.CurrentCultureIgnoreCase))
                     {
                         lInicio = lInicio + "superficie construida de".Length;
-                        // The result keeps "cuadrados", for example " 85,50 metros cuadrados".
+                        // The result keeps "cuadrados" (or "m²"), for example " 85,50 metros cuadrados".
                         lFinal = pText.IndexOf("cuadrados", lInicio, StringComparison.CurrentCultureIgnoreCase);
-                        lFinal = lFinal + "cuadrados".Length;
+                        if (lFinal != -1)
+                            lFinal = lFinal + "cuadrados".Length;
+                        else if (pText.IndexOf("m²", lInicio) != -1)
+                            lFinal = pText.IndexOf("m²", lInicio) + "m²".Length;
                         lRet = pText.Substring(lInicio, lFinal - lInicio);
                     }
                     else
@@ -375,8 +378,9 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 lFinal = pText.ToUpper().IndexOf("CUADRADOS", lInicio);
 
-                                if (pText.IndexOf(".", lInicio) < lFinal)
-                                    lFinal = pText.IndexOf(".", lInicio); 
+                                Match lPunto = Regex.Match(pText.Substring(lInicio, lFinal - lInicio), @"\.(?!\d)");
+                                if (lPunto.Success)
+                                    lFinal = lInicio + lPunto.Index;
                                 
                                 if (pText.IndexOf("de ", lInicio) != -1 && pText.IndexOf("de ", lInicio) < lFinal)
                                     lInicio = pText.IndexOf("de ", lInicio) + "de ".Length;
@@ -462,12 +466,12 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
                     lInicio = pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase);
-                    lFinalSuperficie = pText.IndexOf(",", lInicio);
-                    lFinalPuntoMenosCercano = pText.IndexOf(".", lInicio);
                     if (pText.IndexOf("calle", lInicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                         lInicio = pText.IndexOf("calle", lInicio, StringComparison.CurrentCultureIgnoreCase);
                     else if (pText.IndexOf("Avenida", lInicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                         lInicio = pText.IndexOf("Avenida", lInicio, StringComparison.CurrentCultureIgnoreCase);
+                    lFinalSuperficie = pText.IndexOf(",", lInicio);
+                    lFinalPuntoMenosCercano = pText.IndexOf(".", lInicio);
 
                     if (pText.IndexOf(" números", lInicio) != -1)
                     {
@@ -715,10 +719,10 @@ namespace Shared.Utiles.InformesJuridicos
                     return DatoMultiple;
                 else
                 {
-                    // Greedy up to the last period. Newlines are turned into spaces first so the
+                    // Lazy up to the first period that ends a sentence. Newlines are turned into spaces first so the
                     // value can span lines, and colons are removed so "COEFICIENTE: 2,5." gives
                     // "2,5".
-                    Regex xRegex = new Regex(@"(?<=COEFICIENTE).*(?=\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                    Regex xRegex = new Regex(@"(?<=COEFICIENTE).*?(?=\.(\s|$))", RegexOptions.IgnoreCase | RegexOptions.Compiled);
                     string xResult= xRegex.Match(pText.Replace('\n', ' ').Replace(":","")).ToString().Trim();
                     return xResult;
                 }
@@ -901,7 +905,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // colon and "a favor de su sociedad", once the text is flattened to one line.
                     Regex xRegex = new Regex(@"(?<=:).*?(?=a favor de su sociedad)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
                     string xResult = xRegex.Match(lCadena).ToString();
-                    var lTituTemp = xResult.Split('y');
+                    var lTituTemp = xResult.Split(new[] { " y " }, StringSplitOptions.None);
                     foreach (var Titu in lTituTemp)
                     {
                         lTitulares = String.Format("{0}{1}, ", lTitulares, Titu.Trim());
