@@ -139,9 +139,9 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                // With Singleline both anchors are greedy over lines. The block spans from the
-                // first TITULARES ACTUALES to the last CARGAS in the text, case-insensitively.
-                Regex regex = new Regex(@"(?<=TITULARES ACTUALES).*(?=CARGAS)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                // With Singleline the match crosses lines. The block spans from the first
+                // TITULARES ACTUALES to the first CARGAS after it, case-insensitively.
+                Regex regex = new Regex(@"(?<=TITULARES ACTUALES).*?(?=CARGAS)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 string titularidad = regex.Match(pTexto).ToString();
                 return titularidad;
             }
