@@ -810,11 +810,11 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pTexto.ToUpper().Contains("SIN CARGAS"))
                     return "Sin cargas registradas.";
 
-                // The block runs from the first "CARGAS" to "SIN ASIENTOS PENDIENTES". If that
-                // phrase is missing, the result is empty.
+                // The block runs from the first "CARGAS" to "SIN ASIENTOS PENDIENTES", to the
+                // pending entries heading, or to the end of the text.
                 Regex lRegex =
                     new Regex(
-                        "(?<=CARGAS).*?(?=SIN ASIENTOS PENDIENTES)",
+                        "(?<=CARGAS).*?(?=SIN ASIENTOS PENDIENTES|ASIENTO/S PRESENTACI[OÓ]N PENDIENTE/S|$)",
                         RegexOptions.Compiled | RegexOptions.IgnoreCase
                             | RegexOptions.Singleline);
                 string lReturn = lRegex.Match(pTexto).Value;
@@ -1236,7 +1236,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // - 13-P.-T1 y T2
                 string lReturn = "";
                 Regex lRegex =
-                    new Regex(@"(?<=inscripci[óo]n )\d",
+                    new Regex(@"(?<=inscripci[óo]n )\d+",
                               RegexOptions.Compiled | RegexOptions.IgnoreCase |
                                   RegexOptions.Singleline);
                 MatchCollection lMatches =
@@ -1250,7 +1250,7 @@ namespace Shared.Utiles.InformesJuridicos
                 if (lReturn.Length == 0)
                 {
                     lRegex =
-                        new Regex(@"(?<=inscripciones )\dª y \dª",
+                        new Regex(@"(?<=inscripciones )\d+ª y \d+ª",
                                   RegexOptions.Compiled |
                                       RegexOptions.IgnoreCase |
                                       RegexOptions.Singleline);
