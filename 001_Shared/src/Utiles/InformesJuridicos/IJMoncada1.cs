@@ -119,9 +119,9 @@ namespace Shared.Utiles.InformesJuridicos
                     // description is rebuilt from the raw text with that heading removed. The
                     // fields above have already been read with the heading still in place, so the
                     // title reader can still see it.
-                    if (Regex.IsMatch(tTextoCarga, @"(^|\n)(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,25}(\s+|)(\.|)(\n)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                    if (Regex.IsMatch(tTextoCarga, @"(^|\n)(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,25}(\s+|)(\.|)(\n)", RegexOptions.Compiled | RegexOptions.Singleline))
                     {
-                        tNuevaCarga.Descripcion = Regex.Replace(tTextoCarga, @"(^|\n)(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,25}(\s+|)(\.|)(\n)", "", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).ToString().Replace("\n", " ").Replace("\r", "").Trim();
+                        tNuevaCarga.Descripcion = Regex.Replace(tTextoCarga, @"(^|\n)(\s+|)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,25}(\s+|)(\.|)(\n)", "", RegexOptions.Compiled | RegexOptions.Singleline).ToString().Replace("\n", " ").Replace("\r", "").Trim();
                     }
                     pNota.Cargas.Add(tNuevaCarga);
                 }   
