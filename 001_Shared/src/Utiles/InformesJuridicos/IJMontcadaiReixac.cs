@@ -669,10 +669,10 @@ namespace Shared.Utiles.InformesJuridicos {
                     }
 
                     // When the cut point lands on a "\ny" continuation, it is moved to the end of
-                    // that next line. The IndexOf("\ny") used there searches from the start of the
-                    // text, not from vPosInicialTmp.
+                    // that next line, searching on from the continuation found after
+                    // vPosInicialTmp.
                     if (vPosFinalTmp == pText.IndexOf("\ny", vPosInicialTmp)) {
-                        vPosFinalTmp = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        vPosFinalTmp = pText.IndexOf("\n", vPosFinalTmp + "\ny".Length);
                     }
                     pText = pText.Replace(pText.Substring(vPosInicialTmp, vPosFinalTmp - vPosInicialTmp), string.Empty);
                 }
@@ -884,7 +884,7 @@ namespace Shared.Utiles.InformesJuridicos {
                                                 cargaTMP = cargaTMP.Remove(cargaTMP.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                 vListaCargas.Add(cargaTMP);
                                                 cargaTMP = vStrCargaTmp;
-                                            } else if (cargaTMP.StartsWith("-CONSTITUIDA") || cargaTMP.StartsWith("Constituida")) {
+                                            } else if ((cargaTMP.StartsWith("-CONSTITUIDA") || cargaTMP.StartsWith("Constituida")) && vListaCargas.Count > 0) {
                                                 int vTMPPos = vListaCargas.Count - 1;
                                                 vListaCargas[vTMPPos] = vListaCargas[vTMPPos] + " " + cargaTMP;
                                                 cargaTMP = string.Empty;
@@ -912,9 +912,9 @@ namespace Shared.Utiles.InformesJuridicos {
                                             // completely.
                                             if (cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 && cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).IndexOf("ASIENTO:") == -1 && cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).IndexOf("TOMO:") == -1) {
                                                 // Si la carga empezo en la anterior nota, esta nota empieza por 'Constituida'
-                                                if (cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase)) {
+                                                if (vListaCargas.Count > 0 && cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase)) {
                                                     vListaCargas[vListaCargas.Count - 1] += " " + cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque);
-                                                } else if (cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).TrimStart().IndexOf("La prestataria solicita", StringComparison.CurrentCultureIgnoreCase) == 0) {
+                                                } else if (vListaCargas.Count > 0 && cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque).TrimStart().IndexOf("La prestataria solicita", StringComparison.CurrentCultureIgnoreCase) == 0) {
                                                     vListaCargas[vListaCargas.Count - 1] += " " + cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque);
                                                 } else if (vListaCargas.Count > 0 && vListaCargas[vListaCargas.Count - 1].TrimEnd().ToUpper().EndsWith(" UN")) {
                                                     vListaCargas[vListaCargas.Count - 1] += " " + cargaTMP.Substring(vPosBloque, vPosFinalBloque - vPosBloque);
@@ -979,9 +979,11 @@ namespace Shared.Utiles.InformesJuridicos {
                         strTmp = vListaCargas[m].Substring(0, vListaCargas[m].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
                     } else if (strTmp.EndsWith(")")) {
                         // For a piece ending in ")", the text from the last "." onwards is
-                        // dropped, removing a trailing parenthetical. If there is no ".",
-                        // Substring(0, -1) throws and the whole list is lost.
-                        strTmp = vListaCargas[m].Substring(0, vListaCargas[m].LastIndexOf("."));
+                        // dropped, removing a trailing parenthetical. If there is no ".", the
+                        // piece is kept as it is.
+                        if (vListaCargas[m].LastIndexOf(".") != -1) {
+                            strTmp = vListaCargas[m].Substring(0, vListaCargas[m].LastIndexOf("."));
+                        }
                     } else if (strTmp.StartsWith("Según nota al margen") || strTmp.StartsWith("hipoteca fue ") || strTmp.StartsWith("En relación con el préstamo") || strTmp.StartsWith("En relación al préstamo")) {
                         // These wordings continue the previous charge. They are appended with no
                         // space between, and if no charge has been accepted yet, the index -1
