@@ -144,7 +144,7 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.Cargas = new List<Cargas>();
 
             // Si el bloque de cargas contiene DatoNoHallado se introduce
-            if (strCargas == UtilesProcesarNotas.DatoNoHallado)
+            if (strCargas == UtilesProcesarNotas.DatoNoHallado || strCargas.Length == 0)
             {
                 pNota.Cargas.Add(new Cargas()
                 {
@@ -1655,6 +1655,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         if (aux2.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
+                            start = 0;
                             List<int> lst_indexMatch = new List<int>();
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
@@ -1718,13 +1719,13 @@ namespace Shared.Utiles.InformesJuridicos
                                     //se ha de discriminar entre dos tipo de cargas que vendrán delimitadas por formatos y maneras distintas. Cargas del matriz y cargas de esta finca.
                                     if (matches != null && matches.Count > 0)
                                     {
-                                        // Text before the second marker (or the only one) is the
-                                        // first charge. Its marker is kept inside it rather than
-                                        // split off.
+                                        // Text before the second marker (or the whole text when
+                                        // there is only one) is the first charge. Its marker is
+                                        // kept inside it rather than split off.
                                         if (matches.Count > 1)
                                             txtCargaActual = textAProcesar.Substring(0,matches[1].Index);
                                         else
-                                            txtCargaActual = textAProcesar.Substring(0, matches[0].Index);
+                                            txtCargaActual = textAProcesar;
 
 
                                         //se ha de separar el texto "GRAVADA: Responde de ..."
@@ -1776,12 +1777,12 @@ namespace Shared.Utiles.InformesJuridicos
                                                 // caso especial: la carga se describe "de la siguiente manera:"
                                                 if (textoSpecificacionCarga.IndexOf("manera:") != -1)
                                                 {
-                                                    // Searches pText, not the current section, and reads
-                                                    // matches[m + 1]. When this is the last marker, the
-                                                    // index is out of range and the catch returns an
-                                                    // empty list.
-                                                    start = pText.LastIndexOf("\n", pText.IndexOf("manera:", matches[m].Index - 1));
-                                                    string caso = pText.Substring(start, pText.IndexOf(matches[m + 1].Value, start) - start);
+                                                    // Searches the current section and runs up to the next
+                                                    // marker, or to the end of the section when this is the
+                                                    // last marker.
+                                                    start = textAProcesar.LastIndexOf("\n", textAProcesar.IndexOf("manera:", matches[m].Index - 1));
+                                                    int finCaso = m + 1 < matches.Count ? textAProcesar.IndexOf(matches[m + 1].Value, start) : textAProcesar.Length;
+                                                    string caso = textAProcesar.Substring(start, finCaso - start);
                                                     lstTokenCargas.Add(caso);
 
                                                     txtCargaActual = "";
@@ -2088,10 +2089,10 @@ namespace Shared.Utiles.InformesJuridicos
                             finalIndex = pText.IndexOf("\n", initIndex);
 
                         // When the reference continues on a line starting with "y", the cut
-                        // extends to the end of that line. The "\ny" here is searched from the
-                        // start of the text, not from initIndex.
+                        // extends to the end of that line. The "\ny" here is searched from
+                        // initIndex.
                         if (finalIndex == pText.IndexOf("\ny", initIndex))
-                            finalIndex = pText.IndexOf("\n", pText.IndexOf("\ny")+"\ny".Length);
+                            finalIndex = pText.IndexOf("\n", pText.IndexOf("\ny", initIndex)+"\ny".Length);
 
                         pText = pText.Replace(pText.Substring(initIndex, finalIndex - initIndex), string.Empty);
                     }
@@ -2858,7 +2859,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The position is found in the flattened text but used on the original; both
                     // have the same length because only "\n" is replaced by one space.
-                    start = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    start = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     start += "préstamo de ".Length;
                     end = pText.IndexOf("EUROS", start, StringComparison.CurrentCultureIgnoreCase);
                     if (end != -1)
@@ -3315,16 +3316,16 @@ namespace Shared.Utiles.InformesJuridicos
                             result = Regex.Match(cost, "(?<=\\-)(\\d+(.)){1,4} euros(?=\\-)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled).Value;
                         else
                         {
-                            int start = 0;
+                            int start = strTmp.IndexOf(cost);
                             int end = 0;
                             if (cost.Substring(0).LastIndexOf(" y de ") != -1)
                             {
-                                start = cost.Substring(0).LastIndexOf(" y de ");
+                                start += cost.Substring(0).LastIndexOf(" y de ");
                                 start += " y de ".Length;
                             }
                             else if (cost.Substring(0).LastIndexOf(" y ") != -1)
                             {
-                                start = cost.Substring(0).LastIndexOf(" y ");
+                                start += cost.Substring(0).LastIndexOf(" y ");
                                 start += " y ".Length;
                             }
 
@@ -3684,7 +3685,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase) != -1 && start == pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase))
                         start = pText.IndexOf(" Hasta el", start, StringComparison.CurrentCultureIgnoreCase) + " Hasta el".Length;
                     end = pText.IndexOf(".", start);
-                    if (pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) < end)
+                    if (pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) < end)
                         start = pText.IndexOf(" el ", start, StringComparison.CurrentCultureIgnoreCase) + " el ".Length;
                     result = arreglarFecha(pText, start, end);
                     result = result.Trim().Replace("día ", "");
@@ -3731,9 +3732,9 @@ namespace Shared.Utiles.InformesJuridicos
                             result = pText.Substring(start, phCommaEnd - start).Trim();
 
 
-                        // The value chosen just above is replaced by arreglarFecha, which always
-                        // cuts at the full stop.
-                        result = arreglarFecha(pText, start, end);
+                        // When the full stop was chosen, arreglarFecha refines the cut at it.
+                        if (end != -1 && (end < phCommaEnd || phCommaEnd == -1))
+                            result = arreglarFecha(pText, start, end);
                     }
                     else if (pText.IndexOf("finaliza el día") != -1)
                     {
