@@ -327,7 +327,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Takes the token after "Sección " only if it ends within 4 characters. A space is
                 // tried first, then a period, then a newline. For "Sección 2 de" the result is
                 // "2". A longer token leaves the output empty.
-                if (pText.IndexOf("Sección ") != -1)
+                if (pText.IndexOf("Sección ") != -1 && pText.IndexOf("ª Sección ") == -1)
                 {
                     pos = pText.IndexOf("Sección ");
                     pos = pos + "Sección ".Length;
