@@ -237,7 +237,10 @@ namespace Shared.Utiles.InformesJuridicos
                     // unescaped and matches any character.
                     pTexto = pTexto.Replace(match.Value.ToString(), " # ");
                     Regex regex1 = new Regex(@"(?<=# el).*?(?=. Inscripción)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                    fecha1 = regex1.Match(pTexto).ToString();
+                    Match match1 = regex1.Match(pTexto);
+                    fecha1 = match1.ToString();
+                    if (match1.Success)
+                        pTexto = pTexto.Remove(match1.Index - 4, 1).Insert(match1.Index - 4, " ");
                     if (!fecha.Contains(fecha1 + ";"))
                         fecha = fecha + fecha1 + ";";
                 }
