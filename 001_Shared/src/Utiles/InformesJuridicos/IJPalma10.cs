@@ -485,12 +485,12 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                // The finca number is 1 to 5 digits or dots, written right after "Nº de Finca:"
+                // The finca number is 1 to 6 digits or dots, written right after "Nº de Finca:"
                 // and followed by a comma. For example, "Nº de Finca: 12.345," gives "12.345". A
                 // number with no comma after it gives an empty string.
-                if (Regex.IsMatch(pText, @"(?<=N[ºª]\s+de\s+Finca(\:|\s+\:)(\s+|))([0-9.]){1,5}(?=\,)",
+                if (Regex.IsMatch(pText, @"(?<=N[ºª]\s+de\s+Finca(\:|\s+\:)(\s+|))([0-9.]){1,6}(?=\,)",
                    RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    resultado = Regex.Match(pText, @"(?<=N[ºª]\s+de\s+Finca(\:|\s+\:)(\s+|))([0-9.]){1,5}(?=\,)",
+                    resultado = Regex.Match(pText, @"(?<=N[ºª]\s+de\s+Finca(\:|\s+\:)(\s+|))([0-9.]){1,6}(?=\,)",
                         RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).ToString();
 
                 resultado = resultado.Replace("\n", " ");
@@ -602,7 +602,7 @@ namespace Shared.Utiles.InformesJuridicos
                                               RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                     if (mc.Count == 1)
-                        resultado = Regex.Match(pText, @"(?<=(del|\,(?!\s+y))).*?(?<=(por\s+ciento|%))",
+                        resultado = Regex.Match(cuotaAux, @"(?<=(del|\,(?!\s+y))).*?(?<=(por\s+ciento|%))",
                         RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                     else
                         resultado = DatoMultiple;
