@@ -50,12 +50,15 @@ namespace Shared.Utiles.InformesJuridicos
                 foreach (Match mMatch in mMatchCargas)
                 {
                     mCarga = new Cargas();
+                    Match mCabecera = Regex.Match(mBloqueCargas.Substring(0, mMatch.Index), "HIPOTECA( FAX)?\\.$", RegexOptions.IgnoreCase);
 
                     // Because the keyword was eaten by the lookbehind, it is put back in front for
-                    // the known continuations; e.g. a match " posible..." becomes "Afecta a la
-                    // posible...". Matches starting any other way are kept as they are, and an
-                    // empty match leaves Descripcion null.
-                    if (mMatch.Value.StartsWith(" posible"))
+                    // the mortgage heading and the known continuations; e.g. a match " posible..."
+                    // becomes "Afecta a la posible...". Matches starting any other way are kept as
+                    // they are, and an empty match leaves Descripcion null.
+                    if (mCabecera.Success && mMatch.Value.Length > 0)
+                        mCarga.Descripcion = string.Format("{0}{1}", mCabecera.Value, mMatch.Value);
+                    else if (mMatch.Value.StartsWith(" posible"))
                         mCarga.Descripcion = string.Format("Afecta a la {0}", mMatch.Value);
                     else if (mMatch.Value.StartsWith("HORIZONTAL."))
                         mCarga.Descripcion = string.Format("DIVISIÓN {0}", mMatch.Value);
@@ -69,9 +72,9 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         mCarga.Capital = ObtenerCapital(mMatch.Value);
                         mCarga.Costas = ObtenerCostas(mMatch.Value);
-                        // Hipoteca is true whenever the word appears anywhere in the charge text,
-                        // not only in the heading.
-                        mCarga.Hipoteca = mMatch.Value.ToUpper().Contains("HIPOTECA");
+                        // Hipoteca is true for the mortgage heading or whenever the word appears
+                        // anywhere in the charge text.
+                        mCarga.Hipoteca = mCabecera.Success || mMatch.Value.ToUpper().Contains("HIPOTECA");
                         // The title is searched in the rebuilt description so the restored keyword
                         // can take part in the lookup.
                         mCarga.Titulo = ObtenerTituloCarga(mCarga.Descripcion);
