@@ -119,7 +119,7 @@ namespace Shared.Utiles.InformesJuridicos
             // When no charges block is found, the list gets one entry with DatoNoHallado in every
             // text field. That way the missing block shows in the output instead of reading as a
             // property free of charges.
-            if (strBloqueCargas == DatoNoHallado)
+            if (strBloqueCargas == DatoNoHallado || strBloqueCargas.Length == 0)
             {
                 pNota.Cargas.Add(new Cargas() { Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado, 
                                                 Notario = DatoNoHallado, Titulo = DatoNoHallado, Descripcion = DatoNoHallado });
@@ -1323,9 +1323,9 @@ namespace Shared.Utiles.InformesJuridicos
             string fEscritura = "";
             try
             {
-                if (Regex.IsMatch(pText, "(?<=otorgada( |\\n)en( |\\n)\\b[A-Z \\n]{2,50}\\b( |\\n)ante( |\\n).*?(de|con)( |\\n)fecha).*?(?=\\,|\\.(!inscripción))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                if (Regex.IsMatch(pText, "(?<=otorgada( |\\n)en( |\\n)\\b[A-Z \\n]{2,50}\\b( |\\n)ante( |\\n).*?(de|con)( |\\n)fecha).*?(?=\\,|\\.(?!inscripción|\\d))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
-                    fEscritura = Regex.Match(pText, "(?<=otorgada( |\\n)en( |\\n)\\b[A-Z \\n]{2,50}\\b( |\\n)ante( |\\n).*?(de|con)( |\\n)fecha).*?(?=\\,|\\.(!inscripción))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                    fEscritura = Regex.Match(pText, "(?<=otorgada( |\\n)en( |\\n)\\b[A-Z \\n]{2,50}\\b( |\\n)ante( |\\n).*?(de|con)( |\\n)fecha).*?(?=\\,|\\.(?!inscripción|\\d))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 }
                 else if (Regex.IsMatch(pText, "(?<=escritura( |\\n)de( |\\n)fecha).*?(?=\\.(?!\\d+)|\\,)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                 {
