@@ -164,7 +164,7 @@ namespace Shared.Utiles.InformesJuridicos
                 string resultado = "";
 
                 ////Obtener todas las coincidencias con el patrón anterior
-                foreach (Match z in Regex.Matches(pTitularidad, patron.ToString(), RegexOptions.IgnoreCase))
+                foreach (Match z in patron.Matches(pTitularidad))
                 {
                     // Duplicate holders are skipped. The Contains check on "value;" can also skip
                     // a name that is the tail of a name already taken.
@@ -474,7 +474,8 @@ namespace Shared.Utiles.InformesJuridicos
                 //Por eso establecerá uno de los patrones o el otro. El orden de búsqueda seria:
                 //1. Buscar si está "superficie construida"
                 //2. Sino esta buscar el segundo patrón que es '"(?<=superficie útil de|superficie del terreno de)'
-                int posicion = pDatosFinca.IndexOf("superficie construida"); 
+                Match construida = Regex.Match(pDatosFinca, "superf[ií]cie construida", RegexOptions.IgnoreCase);
+                int posicion = construida.Success ? construida.Index : -1;
                 if (posicion != -1)
                 {
                     Regex patron = new Regex("(?<=superf[ií]cie construida de).*?(?=$|y una superficie|CALIFICACION)",
@@ -606,11 +607,9 @@ namespace Shared.Utiles.InformesJuridicos
                 Cargas carga;
 
                 // The start tokens also appear in the lookahead, so each charge runs until the
-                // next charge starts or the block ends. "- CARGA URBANISTICA" and "- SERVIDUMBRE."
-                // start a charge but do not end the one before, so either stays inside the
-                // previous charge unless one of the other tokens comes between them. There is no
+                // next charge starts or the block ends. There is no
                 // IgnoreCase here, so the tokens must appear exactly in capitals.
-                Regex patron = new Regex("(- CARGA URBANISTICA|Esta finca|- HIPOTECA.|AFECCION TP|- SERVIDUMBRE.|\\nGASTOS DE|\\n- CERTIFICACION).*?(?=$|Esta finca|- HIPOTECA.|AFECCION TP|\\nGASTOS DE|\\n- CERTIFICACION)",
+                Regex patron = new Regex("(- CARGA URBANISTICA|Esta finca|- HIPOTECA.|AFECCION TP|- SERVIDUMBRE.|\\nGASTOS DE|\\n- CERTIFICACION).*?(?=$|- CARGA URBANISTICA|Esta finca|- HIPOTECA.|AFECCION TP|- SERVIDUMBRE.|\\nGASTOS DE|\\n- CERTIFICACION)",
                  RegexOptions.Compiled | RegexOptions.Singleline);
 
                 MatchCollection matches = patron.Matches(pCargas);
