@@ -1009,7 +1009,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(pText, "(?<=responder\\s+de\\:).*?(?=por|de\\s+(capital|principal)|\\,\\s+de|\\;)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    Capital = Regex.Match(pText, "(?<=\\:).*?(?=por|de\\s+(capital|principal)|\\,\\s+de|\\;)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    Capital = Regex.Match(pText, "(?<=responder\\s+de\\:).*?(?=por|de\\s+(capital|principal)|\\,\\s+de|\\;)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                 }
                 else if (Regex.IsMatch(pText, "(?<=capital\\s+de\\s+importe).*(?>(céntimos|euros|€))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
