@@ -173,12 +173,11 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // Eliminar "Los cónyugues" y sustituir las "y" por ;
                 pTitularidad = pTitularidad.Replace("Los cónyugues", "");
-                // Every lowercase "y" in the block becomes ";", not only the standalone
-                // conjunction, so letters inside names and words are turned into separators too.
-                // The next line then strips the phrase in its altered spelling, with the "y"
-                // already changed to ";".
-                pTitularidad = pTitularidad.Replace("y", ";");
-                pTitularidad = pTitularidad.Replace("Los cón;uges", " ");
+                // Only a lowercase "y" standing alone as a word becomes ";", so letters inside
+                // names and words are left as they are. The next line then strips the phrase in
+                // its original spelling.
+                pTitularidad = Regex.Replace(pTitularidad, @"\by\b", ";");
+                pTitularidad = pTitularidad.Replace("Los cónyuges", " ");
 
                 // Matches are joined with ";" and a repeat is skipped when "value;" is already in
                 // the string. A shorter name that is a suffix of one already stored is also
@@ -681,8 +680,8 @@ namespace Shared.Utiles.InformesJuridicos
                 sDatosCarga = sDatosCarga.Replace("amortización de 171 meses con fecha de vencimiento del", " ");
                 // These replacements complete the year only when the matched text ends in exactly
                 // these two day-and-month forms followed by "2".
-                sDatosCarga = sDatosCarga.Replace("31 de Octubre de 2", "31 de Octubre de 2026");
-                sDatosCarga = sDatosCarga.Replace("30 de Noviembre de 2", "30 de Noviembre de 2032");
+                sDatosCarga = Regex.Replace(sDatosCarga, @"31 de Octubre de 2\s*$", "31 de Octubre de 2026");
+                sDatosCarga = Regex.Replace(sDatosCarga, @"30 de Noviembre de 2\s*$", "30 de Noviembre de 2032");
 
                 return sDatosCarga.Trim();
             }
