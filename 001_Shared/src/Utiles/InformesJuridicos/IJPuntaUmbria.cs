@@ -232,7 +232,7 @@ namespace Shared.Utiles.InformesJuridicos
 				}
 				else
 				{
-					lExp = Regex.Matches(pText, @"(?<=Superf[ií]cie(s|)(\s+|)\:.*?(\s+|)[UU]til(\s+|)\:).*?(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+					lExp = Regex.Matches(pText, @"(?<=Superf[ií]cie(s|)(\s+|)\:.*?(\s+|)[UÚ]til(\s+|)\:).*?(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 					if (lExp != null && lExp.Count > 0)
 					{
 						if (lExp.Count == 1) res = lExp[0].Value;  // Bug #7634 : Evitamos que haya más de una Superficie Construida
