@@ -101,7 +101,7 @@ namespace Shared.Utiles.InformesJuridicos
 			// When no charges block is found, a single placeholder entry with every field set to
 			// DatoNoHallado is added, so the report shows the section as not found rather than
 			// empty.
-			if (text == DatoNoHallado)
+			if (text == DatoNoHallado || text.Length == 0)
 			{
 				pNota.Cargas.Add(new Cargas
 				{
@@ -774,9 +774,9 @@ namespace Shared.Utiles.InformesJuridicos
 					while (pText.IndexOf("con DNI/CIF", num) != -1)
 					{
 						int num2 = pText.IndexOf("con DNI/CIF", num);
-						// Commas and the letter "y" (Spanish "and") are removed from the name
+						// Commas and the word "y" (Spanish "and") are removed from the name
 						// before comparing and storing.
-						string value = pText.Substring(num, num2 - num).Replace(",", string.Empty).Replace("y", string.Empty).Trim();
+						string value = Regex.Replace(pText.Substring(num, num2 - num).Replace(",", string.Empty), "\\by\\b", string.Empty).Trim();
 						if (!text.Contains(value))
 						{
 							text = text + value + "; ";
@@ -808,7 +808,7 @@ namespace Shared.Utiles.InformesJuridicos
 		}
 
 		/// <summary>
-		/// Deed date. This is the text after the first "el" that follows "notario de", up to the
+		/// Deed date. This is the text after the first word "el" that follows "notario de", up to the
 		/// next comma. Example: "notario de X el 3 de mayo de 2001, ..." gives "3 de mayo de 2001".
 		/// </summary>
 		private string ObtenerFecha(string pText)
@@ -819,7 +819,8 @@ namespace Shared.Utiles.InformesJuridicos
 				if (pText.IndexOf("notario de", StringComparison.CurrentCultureIgnoreCase) != -1)
 				{
 					int num = pText.IndexOf("notario de", StringComparison.CurrentCultureIgnoreCase);
-					num = pText.IndexOf("el", num);
+					Match match = new Regex("\\bel\\b").Match(pText, num);
+					num = match.Success ? match.Index : -1;
 					if (num != -1)
 					{
 						num += "el".Length;
@@ -1271,7 +1272,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 						if (text.IndexOf("CASTELLAR DEL VALL", StringComparison.CurrentCultureIgnoreCase) != -1)
 						{
-							text = text.Substring(text.IndexOf("CASTELLAR DEL VALLÉS", StringComparison.CurrentCultureIgnoreCase) + "Castellar del Valles".Length);
+							text = text.Substring(text.IndexOf("CASTELLAR DEL VALL", StringComparison.CurrentCultureIgnoreCase) + "Castellar del Valles".Length);
 						}
 						// Long captures are cut at the first "y", meant for "name y ..."
 						// continuations. This also cuts at a "y" inside a word.
@@ -1469,7 +1470,7 @@ namespace Shared.Utiles.InformesJuridicos
 				// same length. That lets the index be used on the original text too.
 				if (pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase) != -1)
 				{
-					int num = pText.Replace("\n", " ").IndexOf("préstamo de ");
+					int num = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
 					num += "préstamo de ".Length;
 					int num2 = pText.IndexOf("EUROS", num);
 					if (num2 != -1)
