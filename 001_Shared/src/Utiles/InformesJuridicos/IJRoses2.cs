@@ -842,8 +842,7 @@ namespace Shared.Utiles.InformesJuridicos
                     iPosInitial = 0;
                     // For each "autorizada en ", the name starts after the next "por" or
                     // "notaria", or after the comma before ", nº". It ends at ", nº" or at the
-                    // next comma. The "notaria" search ignores the current position, so it always
-                    // finds the first one in the text.
+                    // next comma. The "notaria" search also starts at the current position.
                     while (pText.IndexOf("autorizada en ", iPosInitial) != -1)
                     {
                         iPosInitial = pText.IndexOf("autorizada en ", iPosInitial);
@@ -853,8 +852,8 @@ namespace Shared.Utiles.InformesJuridicos
                             iPosInitial = pText.IndexOf("por", iPosInitial);
                             iPosInitial = iPosInitial + "por".Length;
                         }
-                        else if (pText.IndexOf("notaria", StringComparison.CurrentCultureIgnoreCase) != -1)
-                            iPosInitial = pText.IndexOf("notaria", StringComparison.CurrentCultureIgnoreCase);
+                        else if (pText.IndexOf("notaria", iPosInitial, StringComparison.CurrentCultureIgnoreCase) != -1)
+                            iPosInitial = pText.IndexOf("notaria", iPosInitial, StringComparison.CurrentCultureIgnoreCase);
                         else if (pText.IndexOf(", nº", iPosInitial) != -1)
                         {
                             iLength = pText.IndexOf(", nº", iPosInitial);
@@ -1094,18 +1093,20 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
                     // With no CARGAS ruler, only an explicit "Libre de cargas" line marks the
-                    // property as free. Otherwise the block is empty, which ExtraerCargas handles
-                    // as a normal block.
+                    // property as free. Otherwise DatoNoHallado is returned, so ExtraerCargas
+                    // adds a placeholder charge.
                     if (pText.IndexOf("Libre de cargas\n") != -1)
                     {
                         sRetval = FincaLibreCargas;
                     }
+                    else
+                        sRetval = DatoNoHallado;
                 }
                 return sRetval.TrimEnd().TrimStart();
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 
@@ -1400,7 +1401,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The start is found in a flattened copy, but the end is searched in the
                     // original text. Both have the same length, so the positions still line up.
-                    iPosInitial = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    iPosInitial = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     iPosInitial = iPosInitial + "préstamo de ".Length;
                     iLength = pText.IndexOf("EUROS", iPosInitial);
                     if (iLength != -1)
