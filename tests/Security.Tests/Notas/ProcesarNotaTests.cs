@@ -191,5 +191,236 @@ namespace Security.Tests.Notas
                 "CARGAS\n1.-··· HIPOTECA a favor de BANCO EJEMPLO, S.A.\nASIENTOS VIGENTES\n");
             Assert.StartsWith("1.-", Assert.Single(nota.Cargas).Descripcion);
         }
+
+        [Fact]
+        public void Barcelona8_UnaSolaCargaEnElBloque()
+        {
+            // The only charge of the block runs to the end of the block (IJBarcelona8.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 8\nFinca 1234\n" +
+                "_________________________________ CARGAS _____________________________________\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 120.000,00 euros de principal.\n" +
+                new string('_', 81) + "\n");
+            Assert.True(Assert.Single(nota.Cargas).Hipoteca);
+        }
+
+        [Fact]
+        public void Barcelona7_TitularConNombreSinEspacioAntesDeLosDosPuntos()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 7\nFinca 1234\n" +
+                "TITULARES ACTUALES\nNombre: PUIG SOLER JORDI DNI 12345678Z\nCARGAS\n");
+            Assert.Equal("PUIG SOLER JORDI", nota.Titularidad.Titulares);
+        }
+
+        [Fact]
+        public void Barcelona5_AsientosPendientesTrasSuEncabezado()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 5\nFinca 1234\n" +
+                "ASIENTO/S PRESENTACIÓN PENDIENTE/S\nAsiento 12 del Diario 30,\npresentado el 2 de enero de 2025.\n");
+            Assert.Equal("Asiento 12 del Diario 30, presentado el 2 de enero de 2025.", nota.AsientosPendientesDiario);
+        }
+
+        [Fact]
+        public void Barcelona21_TituloDeCargaSeguidoDeMinusculas()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 21\nFinca 1234\nCARGAS:\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 120.000,00 euros de principal.\n" +
+                "EMBARGO a favor de HACIENDA, por 3.000,00 euros.\n" +
+                "DOCUMENTOS PENDIENTES DE DESPACHO:\nNinguno\n");
+            Assert.Equal(2, nota.Cargas.Count);
+        }
+
+        [Theory]
+        // With no charges block, one placeholder charge says the charges were not found
+        // (ObtenerBloqueCargas of each office).
+        [InlineData("CAMBRILS")]
+        [InlineData("CASTELLO DE LA PLANA 1")]
+        [InlineData("JEREZ DE LOS CABALLEROS")]
+        [InlineData("L'ESCALA")]
+        public void SinBloqueDeCargas_SeAnadeLaCargaNoHallada(string oficina)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n");
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
+
+        [Fact]
+        public void Eivissa1_CuotasConPorcentaje()
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nIBIZA ( EIVISSA ) 1\nFinca 1234\nCUOTAS: 2,50 por ciento.\n");
+            Assert.Equal("2,50 por ciento", nota.DatosFinca.Coeficiente);
+        }
+
+        [Fact]
+        public void Castellon1_ProcedenciaSinFechaDeDocumento_ConservaLasCargas()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nCASTELLO DE LA PLANA 1\nFinca 1234\n" +
+                "CARGAS VIGENTES\nCARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567 de Castellón\nNO hay cargas registradas\n" +
+                "CARGAS PROPIAS DE LA FINCA\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\nSIN MAS CARGAS\n");
+            Cargas hipoteca = Assert.Single(nota.Cargas);
+            Assert.Equal("BANCO EJEMPLO", hipoteca.Entidad);
+        }
+
+        [Fact]
+        public void Felanitx2_TitularEnDosLineasYLineaEnBlanco()
+        {
+            // The holder's name wraps before ", N.I.F." and a blank line does not end the block.
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nFELANITX 2\n" +
+                "---------- TITULAR ----------\nGARCIA LOPEZ JUAN\nANTONIO, N.I.F. 12345678Z\n\n" +
+                "Fecha título: 10/05/2015\nAutoridad: Pedro Sanz Gil\n----------\nRESUMEN DE CARGAS\n");
+            Assert.Equal("GARCIA LOPEZ JUAN ANTONIO", nota.Titularidad.Titulares.Replace("\n", " "));
+            Assert.Equal("10/05/2015", nota.Titularidad.Fecha.Trim());
+        }
+
+        [Fact]
+        public void ElPratDeLlobregat_TitularTrasNumIdentif()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nEL PRAT DE LLOBREGAT\nTITULARIDAD\n" +
+                "GARCIA LOPEZ JUAN, con NUM. IDENTIF 12345678\nMARTINEZ RUIZ ANA, con N.I.F. 87654321X\nCARGAS\n");
+            Assert.Equal("GARCIA LOPEZ JUAN; MARTINEZ RUIZ ANA", nota.Titularidad.Titulares.Replace("  ", " "));
+        }
+
+        [Fact]
+        public void ElEjido2_NotarioSinTratamientoEHipotecaConEncabezado()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nEL EJIDO 2\nTITULARES REGISTRALES\n" +
+                "Don JUAN GARCIA LOPEZ. TITULO: Adquirida por compra, otorgada ante el notario Pedro Sanz Gil, el día 10 de mayo de 2015\n" +
+                "CARGAS VIGENTES SOBRE LA FINCA\nHIPOTECA:\nA favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros.\n" +
+                "Documentos relativos a la finca\n");
+            Assert.Equal("Pedro Sanz Gil", nota.Titularidad.Notario);
+            Assert.True(Assert.Single(nota.Cargas).Hipoteca);
+        }
+
+        [Fact]
+        public void Inca1_SinFraseDeCierre_ConservaLasCargas()
+        {
+            // With pending entries there is no "Sin asientos pendientes" to close the charges (IJInca1.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nINCA 1\n" +
+                "TITULARES ACTUALES\nNombre: PUIG SOLER JORDI\n" +
+                "Cargas\nHipoteca\nHipoteca a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo.\n" +
+                "Asientos pendientes\nAsiento 12 del Diario 30.\n");
+            Assert.StartsWith("Hipoteca", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Fact]
+        public void JerezDeLosCaballeros_TituloConNotaFiscal_NoPierdeLasCargas()
+        {
+            // The title line loses its tax remark before the final dot is cut (IJJerezDeLosCaballeros.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nJEREZ DE LOS CABALLEROS\n" +
+                "CARGAS " + new string('_', 30) + "\n" +
+                "HIPOTECA.\nA favor de BANCO EJEMPLO, S.A.\n" +
+                "AFECCIÓN: Transmisiones autoliquidada.\nAfecta durante cinco años al pago del impuesto.\n" +
+                new string('_', 30) + "\n");
+            Assert.Equal(2, nota.Cargas.Count);
+        }
+
+        [Fact]
+        public void Lanvalin1_AfeccionesFiscalesSinAsientos_ConservaLasCargas()
+        {
+            // The fiscal-liens sentence closes the charges when "SIN ASIENTOS" is missing (IJLanvalin1.5.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nLANVALIN 1\n" +
+                "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros de principal.\n" +
+                "PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES\n");
+            Assert.Contains("BANCO EJEMPLO", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Fact]
+        public void Lleida3_UnaFraseEnMinusculasNoParteLaCarga()
+        {
+            // A new line opening with a long lower-case word does not start a new charge.
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nLLEIDA 3\nESTADO DE CARGAS\n" +
+                "GRAVADA con las siguientes cargas: HIPOTECA.\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, en garantía de un préstamo, constituida en escritura.\n" +
+                "posteriormente modificada por otra escritura.\n" +
+                "AFECCION fiscal por plazo de cinco años.\n" +
+                "DOCUMENTOS PENDIENTES DE DESPACHO\n");
+
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Contains("posteriormente modificada", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("AFECCION", nota.Cargas[1].Descripcion);
+        }
+
+        [Fact]
+        public void Mahon_FechaDeInscripcionConUnos()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nMAHON\nCargas\n" +
+                "Está afecta por hipoteca a favor de la BANCO EJEMPLO, que causó la inscripción 3ª de fecha 15 de enero de 2011.\n" +
+                "SIN ASIENTOS PENDIENTES\n");
+
+            Assert.Equal("15 de enero de 2011", Assert.Single(nota.Cargas).FechaInscripcion);
+        }
+
+        [Fact]
+        public void Manilva_CargasHastaLaCabeceraSinTilde()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nMANILVA\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, en garantía de un préstamo.\n" +
+                "ASIENTO/S PRESENTACION PENDIENTE/S\nAVISO\n");
+
+            Assert.Contains("HIPOTECA", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Fact]
+        public void Madrid16_ElTitularConservaLasLetrasDon()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nMADRID 16\nTITULARES\n" +
+                "Don JUAN MALDONADO RUIZ, N.I.F. 12345678Z, al Tomo 1, Libro 2, Folio 3.\n" +
+                "CARGAS DE LA FINCA\n");
+
+            Assert.Equal("JUAN MALDONADO RUIZ", nota.Titularidad.Titulares);
+        }
+
+        [Fact]
+        public void CargasDeParsersPropios_NoSePierdenNiCambianDeTipo()
+        {
+            // MOLLET DEL VALLES: with pending entries the block ends at their heading, and the
+            // inscription keeps both digits.
+            NotaSimple mollet = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nMOLLET DEL VALLES\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., según la inscripción 13ª.\n" +
+                "ASIENTO/S PRESENTACIÓN PENDIENTE/S\nAsiento 5 del Diario 80.\nMOLLET DEL VALLÈS\n");
+            Assert.Equal("13", Assert.Single(mollet.Cargas).NumeroInscripcion);
+
+            // POBLA DE VALLBONA: a servitude after a mortgage is a charge of its own.
+            NotaSimple pobla = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nPOBLA DE VALLBONA\n" +
+                "______________________________ CARGAS ________________________________\n" +
+                "- HIPOTECA. A favor de BANCO EJEMPLO, S.A.\n- SERVIDUMBRE. De paso a favor de la finca 1234.\n" +
+                "___\nDocumentos relativos a la finca\n");
+            Assert.Equal(2, pobla.Cargas.Count);
+            Assert.False(pobla.Cargas[1].Hipoteca);
+
+            // PALMA DE MALLORCA 11: the mortgage heading alone makes the charge a mortgage.
+            NotaSimple palma = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nPALMA DE MALLORCA 11\nCARGAS ___________\n" +
+                "HIPOTECA. A favor de BANCO EJEMPLO, S.A., en garantía de un préstamo.\nDocumentos relativos a la finca\n");
+            Assert.True(Assert.Single(palma.Cargas).Hipoteca);
+        }
+
+        [Theory]
+        // An area that ends in plain "metros" (IJHospitalet1.cs), in the second and the seventh pattern.
+        [InlineData("Superficie construida de 85 metros, linda con calle.")]
+        [InlineData("Mide 85 metros, linda con calle.")]
+        public void Hospitalet1_SuperficieEnMetros(string descripcion)
+        {
+            string banda = new string('_', 20);
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nL'HOSPITALET DE LLOBREGAT 1\nFinca 1234\n" +
+                banda + " DESCRIPCION DE LA FINCA " + banda + "\nURBANA: VIVIENDA. " + descripcion + "\n" + banda + " TITULARIDADES " + banda + "\n");
+            Assert.Equal("85 metros", nota.DatosFinca.Superficie);
+        }
     }
 }
