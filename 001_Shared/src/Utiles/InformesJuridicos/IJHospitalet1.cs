@@ -217,7 +217,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                     {
                         // tercera mirada
-                        MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)su(p|)erf[ií]cie\\s+[uú]til(\\,|)\\s+(con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+|(?!con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+))de\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
+                        MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)su(p|)erf[ií]cie\\s+[uú]til(\\,|)\\s+(con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+|(?!con\\s+parte\\s+proporcional\\s+de\\s+las\\s+zonas\\s+comunes\\s+|de\\s+la\\s+vivienda\\s+))de\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?<!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
 
                         if ((MaSuperficieConstruida != null) && (MaSuperficieConstruida.Count > 0))
                         {
@@ -229,7 +229,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             // cuarta mirada
-                            MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)de\\s+superf[ií]cie\\s+[uú]til(\\,|)\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
+                            MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=((?i)de\\s+superf[ií]cie\\s+[uú]til(\\,|)\\s+))(.*?((?i)cuadrados|dec[ií]metros|(?<!dec[ií])metros|[aá]rea(s|(?!s))|m2(\\s+|)(\\)|(?!\\)))|m²(\\s+|)(\\)|(?!\\)))))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
 
                             if ((MaSuperficieConstruida != null) && (MaSuperficieConstruida.Count > 0))
                             {
@@ -265,7 +265,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     else
                                     {
                                         // septima mirada
-                                        MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=Mide(\\s+|)(\\:|(?!\\:))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\\s+|)(\\-|(?!\\-))|m²(\\s+|)(\\-|(?!\\-))|[aá]rea(s|(?!s)))", (RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft));
+                                        MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=Mide(\\s+|)(\\:|(?!\\:))).*?(cuadrados|dec[ií]metros|(?<!dec[ií])metros|m2(\\s+|)(\\-|(?!\\-))|m²(\\s+|)(\\-|(?!\\-))|[aá]rea(s|(?!s)))", (RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft));
 
                                         if ((MaSuperficieConstruida != null) && (MaSuperficieConstruida.Count > 0))
                                         {
@@ -282,7 +282,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         else
                                         {
                                             // octava mirada
-                                            MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=ocupa\\s+una\\s+superf[ií]cie\\s+(de\\s+|(?!de\\s+))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\\s+|)(\\-|(?!\\-))|m²(\\s+|)(\\-|(?!\\-))|[aá]rea(s|(?!s)))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
+                                            MaSuperficieConstruida = System.Text.RegularExpressions.Regex.Matches(pText, "(?<=ocupa\\s+una\\s+superf[ií]cie\\s+(de\\s+|(?!de\\s+))).*?(cuadrados|dec[ií]metros|(?<!dec[ií])metros|m2(\\s+|)(\\-|(?!\\-))|m²(\\s+|)(\\-|(?!\\-))|[aá]rea(s|(?!s)))", (RegexOptions.IgnoreCase | RegexOptions.Singleline));
                                             if ((MaSuperficieConstruida != null) && (MaSuperficieConstruida.Count > 0))
                                             {
                                                 if (MaSuperficieConstruida.Count == 1)
