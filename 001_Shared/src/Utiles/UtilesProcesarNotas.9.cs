@@ -930,5 +930,30 @@ namespace Shared.Utiles
             }
             catch (Exception ex) { throw ex; }
         }
+
+        /// <summary>
+        /// Converts a position in the search text, built with Replace(":", " "), Replace("Una ",
+        /// "") and Trim(), back to the matching position in the original piece.
+        /// </summary>
+        protected static int PosicionEnOriginal(string pOriginal, int pPos)
+        {
+            string sinDosPuntos = pOriginal.Replace(":", " ");
+            string sinUna = sinDosPuntos.Replace("Una ", "");
+            int pos = pPos + (sinUna.Length - sinUna.TrimStart().Length);
+            int i = 0, j = 0;
+            while (i < sinDosPuntos.Length)
+            {
+                if (string.CompareOrdinal(sinDosPuntos, i, "Una ", 0, 4) == 0)
+                {
+                    i += 4;
+                    continue;
+                }
+                if (j == pos)
+                    return i;
+                i++;
+                j++;
+            }
+            return i;
+        }
     }
 }

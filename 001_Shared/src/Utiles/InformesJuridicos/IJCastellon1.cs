@@ -2304,7 +2304,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 if(tmp.IndexOf("\n" + titulo.ToUpper(), inicioTitulo) != -1 && (tmp.IndexOf("DE LA\n", inicioTitulo) == -1 || (tmp.IndexOf("DE LA\n", inicioTitulo) != -1 && tmp.IndexOf("DE LA\n", inicioTitulo)+("DE LA").Length != tmp.IndexOf("\n"+titulo.ToUpper(), inicioTitulo))))       //Hay casos de IDs como el 10952 donde el título se separa y no se debe tener en cuenta: " tiene carácter DE LA\n SERVIDUMBRE"
                                                 {
                                                     inicioTitulo = tmp.IndexOf("\n" + titulo.ToUpper(), inicioTitulo);
-                                                    listaBloquesCargas.Add(PosicionEnCargaOriginal(CargaActual, inicioTitulo));
+                                                    listaBloquesCargas.Add(PosicionEnOriginal(CargaActual, inicioTitulo));
                                                     inicioTitulo++;
                                                 }
                                                 else
@@ -2578,30 +2578,6 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 return new List<string>();
             }
-        }
-
-        /// <summary>
-        /// Convierte una posición del texto sin dos puntos ni "Una " en la posición equivalente del texto original.
-        /// </summary>
-        private static int PosicionEnCargaOriginal(string pCarga, int pPosicion)
-        {
-            string conEspacios = pCarga.Replace(":", " ");
-            string sinArticulo = conEspacios.Replace("Una ", "");
-            int restantes = pPosicion + (sinArticulo.Length - sinArticulo.TrimStart().Length);
-            int i = 0;
-            while (i < conEspacios.Length)
-            {
-                if (i + 4 <= conEspacios.Length && conEspacios.Substring(i, 4) == "Una ")
-                {
-                    i += 4;
-                    continue;
-                }
-                if (restantes == 0)
-                    return i;
-                restantes--;
-                i++;
-            }
-            return i;
         }
 
         /// <summary>

@@ -755,31 +755,6 @@ namespace Shared.Utiles.InformesJuridicos
 
 
         /// <summary>
-        /// Devuelve la posición en el texto original que corresponde a una posición de la copia
-        /// sin dos puntos, sin "Una " y recortada.
-        /// </summary>
-        private static int PosicionEnOriginal(string original, int posCopia)
-        {
-            string conEspacios = original.Replace(":", " ");
-            var origen = new List<int>();
-            int i = 0;
-            while (i < conEspacios.Length)
-            {
-                if (string.CompareOrdinal(conEspacios, i, "Una ", 0, 4) == 0)
-                {
-                    i += 4;
-                    continue;
-                }
-                origen.Add(i);
-                i++;
-            }
-            int inicio = 0;
-            while (inicio < origen.Count && char.IsWhiteSpace(conEspacios[origen[inicio]]))
-                inicio++;
-            return origen[inicio + posCopia];
-        }
-
-        /// <summary>
         /// Indica si la carga es o no de tipo hipoteca.
         /// </summary>
         /// <param name="pText"></param>

@@ -1457,31 +1457,6 @@ namespace Shared.Utiles.InformesJuridicos
         }
 
         /// <summary>
-        /// Converts a position in the search text, built with Replace(":", " "), Replace("Una ",
-        /// "") and Trim(), back to the matching position in the original piece.
-        /// </summary>
-        private static int PosicionEnOriginal(string pOriginal, int pPos)
-        {
-            string sinDosPuntos = pOriginal.Replace(":", " ");
-            string sinUna = sinDosPuntos.Replace("Una ", "");
-            int pos = pPos + (sinUna.Length - sinUna.TrimStart().Length);
-            int i = 0, j = 0;
-            while (i < sinDosPuntos.Length)
-            {
-                if (string.CompareOrdinal(sinDosPuntos, i, "Una ", 0, 4) == 0)
-                {
-                    i += 4;
-                    continue;
-                }
-                if (j == pos)
-                    return i;
-                i++;
-                j++;
-            }
-            return i;
-        }
-
-        /// <summary>
         /// A charge counts as a mortgage only when "HIPOTECA" is followed by a space, a dot, a
         /// comma, a colon or a newline, or is written "hipoteca constituída". This keeps words such
         /// as "HIPOTECARIA" from matching.
