@@ -1096,7 +1096,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    posini = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    posini = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     posini = posini + "préstamo de ".Length;
                     posfin = pText.IndexOf("EUROS", posini, StringComparison.CurrentCultureIgnoreCase);
 
@@ -1486,6 +1486,8 @@ namespace Shared.Utiles.InformesJuridicos
                         startInt = pText.IndexOf("Prestac. Accesorias:") + "Prestac. Accesorias:".Length;
 
                     endInt = pText.IndexOf("\n", startInt);
+                    if (endInt == -1)
+                        endInt = pText.Length;
                     sMoneyCapital = pText.Substring(startInt, (endInt - startInt));
                 }
                 else if (pText.IndexOf("Intereses y Costas:") != -1)
@@ -1542,7 +1544,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (sMoneyCapital.IndexOf(",") != -1)
                                 sMoneyCapital = sMoneyCapital.Substring(sMoneyCapital.IndexOf(",") + 1);
                         }
-                        else if (pText.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) != -1)
+                        else if (sMoneyCapital.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
                             sMoneyCapital = sMoneyCapital.Substring(sMoneyCapital.IndexOf(", de", StringComparison.CurrentCultureIgnoreCase) + ", de".Length).Trim();
                         }
@@ -1835,7 +1837,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     sTextFormat = sTextFormat.Replace("por\ncostas judiciales", "por costas judiciales");
                     startInt = sTextFormat.IndexOf("por costas judiciales");
-                    endInt = sTextFormat.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    endInt = sTextFormat.IndexOf("euros", startInt, StringComparison.CurrentCultureIgnoreCase);
 
                     // When "por costas judiciales" is directly followed by ";", the amount lies
                     // before the phrase, starting at the previous ";".
