@@ -105,10 +105,10 @@ namespace Shared.Utiles.InformesJuridicos
                     d.Costas = ObtenerCostasCarga(d.Descripcion);
                     d.Entidad = ObtenerBancoCarga(d.Descripcion);
                     d.Hipoteca = CargaEsHipoteca(d.Descripcion);
-                    // The title taken from the raw block above is overwritten here with the one
-                    // found in the cleaned description, so the heading removed at that step can no
-                    // longer supply it.
-                    d.Titulo = ObtenerTituloCarga(d.Descripcion);
+                    // The title taken from the raw block above is replaced here with the one
+                    // found in the cleaned description only when the raw block gave none.
+                    if (string.IsNullOrEmpty(d.Titulo))
+                        d.Titulo = ObtenerTituloCarga(d.Descripcion);
                     d.Notario = ObtenerNotarioCarga(d.Descripcion, pNotarioTitular);
                     d.FechaEscritura = ObtenerFechaEscrituraCarga(d.Descripcion);
                     d.FechaInscripcion = ObtenerFechaInscripcionCarga(d.Descripcion);
