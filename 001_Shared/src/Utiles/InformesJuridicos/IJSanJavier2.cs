@@ -542,7 +542,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Picks up the name after phrases like "Autorizada por el notario Don" or
                 // "otorgada en Murcia, ante", ending at a comma, a full stop, "el día",
                 // "sustituto" or similar; several notaries are joined with "; ".
-                MatchCollection notarios = Regex.Matches(pText, @"(?<=((Autorizada|Constitu[ií]da)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)(\s+|)(Don/ña|Don|Doña|D\.|(?>!Don/ña|Don|Doña|D\.))|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)))|(Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))).*?(?=\,|\.(?!\d+)|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                MatchCollection notarios = Regex.Matches(pText, @"(?<=((Autorizada|Constitu[ií]da)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)(\s+|)(Don/ña|Don|Doña|D\.|(?!\s|Don/ña|Don|Doña|D\.))|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)))|(Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))).*?(?=\,|\.(?!\d+)|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 foreach (Match m in notarios)
                 {
                     if (!resultado.ToUpper().Contains(m.Value.ToUpper().Trim())) resultado += (m.Value.Trim() + "; ");
