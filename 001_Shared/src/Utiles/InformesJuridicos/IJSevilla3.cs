@@ -805,9 +805,9 @@ namespace Shared.Utiles.InformesJuridicos
                 // The branches are tried in order: an explicit "Principal:" label first, then
                 // lettered clauses, then looser prose wording. Moving a loose pattern up would let
                 // it shadow the precise ones.
-                if (Regex.IsMatch(pText, @"(?<=Principal(\s+|)\:).*?(?=\n|para|por|\.|\,(?!\d+))"
+                if (Regex.IsMatch(pText, @"(?<=Principal(\s+|)\:).*?(?=\n|para|por|\.(?!\d+)|\,(?!\d+))"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    coincidencias = Regex.Match(pText, @"(?<=Principal(\s+|)\:).*?(?=\n|para|por|\.|\,(?!\d+))"
+                    coincidencias = Regex.Match(pText, @"(?<=Principal(\s+|)\:).*?(?=\n|para|por|\.(?!\d+)|\,(?!\d+))"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, @"(?<=[a-z]\)(\s+|(?!\s+))hasta\s+)[A-Záéíóúàèìòùäëïöüâêîôûñç0-9.,#\-()€ ]{5,}(?=en\s+concepto\s+de\s+(principal|l[ií]mite))"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
@@ -864,9 +864,9 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // An explicit "Costas/Gastos:" or "Costas y Gastos:" label is preferred over prose
                 // forms.
-                if (Regex.IsMatch(pText, @"(?<=Costas(\s+|)(\/|Y)(\s+|)Gastos(\s+|)\:).*?(?=\n|para|por|\.|\,(?!\d+))"
+                if (Regex.IsMatch(pText, @"(?<=Costas(\s+|)(\/|Y)(\s+|)Gastos(\s+|)\:).*?(?=\n|para|por|\.(?!\d+)|\,(?!\d+))"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    coincidencias = Regex.Match(pText, @"(?<=Costas(\s+|)(\/|Y)(\s+|)Gastos(\s+|)\:).*?(?=\n|para|por|\.|\,(?!\d+))"
+                    coincidencias = Regex.Match(pText, @"(?<=Costas(\s+|)(\/|Y)(\s+|)Gastos(\s+|)\:).*?(?=\n|para|por|\.(?!\d+)|\,(?!\d+))"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, @"(?<=costas\s+y\s+gastos(\s+judiciales|(?!\s+judiciales))\s+de).*?(euros|c[eé]ntimos|pesetas)(?=\.(?!\d+)|\;|\,(?!\s+)|\s+y\s+)"
                                                  , RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
