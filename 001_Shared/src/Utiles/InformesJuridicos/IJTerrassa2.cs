@@ -100,8 +100,7 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.BloqueCompletoCargas = bloqueCompleto;
             pNota.Cargas = new List<Cargas>();
 
-            // ObtenerBloqueCargas returns "" rather than DatoNoHallado when the heading is
-            // missing. This branch therefore applies only if the text itself equals DatoNoHallado.
+            // ObtenerBloqueCargas returns DatoNoHallado when the heading is missing.
             if (bloqueCompleto == DatoNoHallado)
             {
                 pNota.Cargas.Add(new Cargas() { Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado, Notario = DatoNoHallado, Titulo = DatoNoHallado, Descripcion = DatoNoHallado });
@@ -185,11 +184,12 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("Finca:") != -1)
                 {
-                    // The check is for "Finca:" but the search is for "Finca: ". Without the space
-                    // after the colon, IndexOf gives -1 and pos1 becomes 6, pointing at unrelated
-                    // text.
-                    pos1 = pText.IndexOf("Finca: ");
-                    pos1 += "Finca: ".Length;
+                    // A single space after the colon is skipped, so the number is read whether or
+                    // not the label is followed by a space.
+                    pos1 = pText.IndexOf("Finca:");
+                    pos1 += "Finca:".Length;
+                    if (pos1 < pText.Length && pText[pos1] == ' ')
+                        pos1++;
                     pos2 = pText.IndexOf(" ", pos1);
 
                     long i;
@@ -1084,10 +1084,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     {
                                         pos1 = pText.IndexOf("y ", posDni);
 
-                                        if (pos1 > pText.IndexOf(", ", posDni) || pos1 == -1)
+                                        if (pText.IndexOf(", ", posDni) != -1 && (pos1 > pText.IndexOf(", ", posDni) || pos1 == -1))
                                             pos1 = pText.IndexOf(", ", posDni) + ", ".Length;
-                                        else
+                                        else if (pos1 != -1)
                                             pos1 += "y ".Length;
+                                        else
+                                            hayTitularesPendientes = false;
                                     }
                                     else
                                         hayTitularesPendientes = false;
@@ -1713,8 +1715,8 @@ namespace Shared.Utiles.InformesJuridicos
         #region Cargas
 
         /// <summary>
-        /// Returns the text from the CARGAS heading up to the next long underscore rule, or "" when
-        /// the heading is missing.
+        /// Returns the text from the CARGAS heading up to the next long underscore rule or the end
+        /// of the text, or DatoNoHallado when the heading is missing.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
@@ -1726,8 +1728,12 @@ namespace Shared.Utiles.InformesJuridicos
                     int pos1 = pText.IndexOf("_______________________ CARGAS _______________________");
                     pos1 += "_______________________ CARGAS _______________________".Length;
                     int pos2 = pText.IndexOf("__________________________________________", pos1);
+                    if (pos2 == -1)
+                        pos2 = pText.Length;
                     textoTitu = pText.Substring(pos1, pos2 - pos1).Replace("_", "");
                 }
+                else
+                    textoTitu = DatoNoHallado;
 
                 return textoTitu.TrimEnd().TrimStart();
             }
@@ -1798,9 +1804,8 @@ namespace Shared.Utiles.InformesJuridicos
                         textoCargaPropias = textoCargaPropias.Replace("=", "");
                     }
 
-                    // pos is shared by both title scans and is not reset between titles. Each
-                    // search for a title starts after the last match of the titles before it, in
-                    // DefinicionTitulos order.
+                    // pos is reset for each title, so every title is searched from the start of
+                    // its section. The positions found are sorted before the section is cut.
                     int pos = 0;
 
                     if (!(textoCargaProcedencia.Contains("NO hay cargas registradas")))
@@ -1808,6 +1813,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posicionTitulos = new List<int>();
                         for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                         {
+                            pos = 0;
                             bool correcto = true;
                             while (correcto)
                             {
@@ -1822,6 +1828,7 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                         }
 
+                        posicionTitulos = posicionTitulos.OrderBy(p => p).ToList();
                         string cargaproc = string.Empty;
                         for (int i = 0; i < posicionTitulos.Count(); i++)
                         {
@@ -1854,6 +1861,7 @@ namespace Shared.Utiles.InformesJuridicos
                             posicionTitulos = new List<int>();
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
+                                pos = 0;
                                 bool correcto = true;
                                 while (correcto)
                                 {
@@ -1868,6 +1876,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 }
                             }
 
+                            posicionTitulos = posicionTitulos.OrderBy(p => p).ToList();
                             string cargaproc = string.Empty;
                             for (int i = 0; i < posicionTitulos.Count(); i++)
                             {
@@ -2107,15 +2116,13 @@ namespace Shared.Utiles.InformesJuridicos
                             if (cargaTemp.IndexOf("- Arrastra cargas") != -1)
                             {
                                 int posArr = cargaTemp.IndexOf("- Arrastra cargas");
-                                // Remove is given the index of the newline as a count rather than
-                                // a length measured from the marker. The amount removed therefore
-                                // depends on where the marker sits in the piece.
-                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("- Arrastra cargas"), cargaTemp.IndexOf("\n", posArr));
+                                // The marker is removed up to the newline that ends its line.
+                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("- Arrastra cargas"), cargaTemp.IndexOf("\n", posArr) - posArr);
                             }
                             if (cargaTemp.IndexOf("-- Además") != -1)
                             {
                                 int posArr = cargaTemp.IndexOf("-- Además");
-                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("-- Además"), cargaTemp.IndexOf("\n", posArr));
+                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("-- Además"), cargaTemp.IndexOf("\n", posArr) - posArr);
                             }
 
                             foreach (var titulo in DefinicionTitulos.ToList())
@@ -2243,7 +2250,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // "y" begins, the cut is extended to the end of that "y" line. That
                             // line continues the same inherited entry.
                             if (posFinCargaProcedencia == pText.IndexOf("\ny", posInicioCargaProcedencia))
-                                posFinCargaProcedencia = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                                posFinCargaProcedencia = pText.IndexOf("\n", posFinCargaProcedencia + "\ny".Length);
                             pText = pText.Replace(pText.Substring(posInicioCargaProcedencia, posFinCargaProcedencia - posInicioCargaProcedencia), string.Empty);
                         }
 
@@ -2345,7 +2352,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 {
                                     string tituloTmp = carga.Replace(": Transmisiones autoliquidada", "").Replace(": Transmisiones exenta", "");
                                     if (tituloTmp.EndsWith("."))
-                                        tituloTmp = tituloTmp.Substring(0, carga.Length - 1);
+                                        tituloTmp = tituloTmp.Substring(0, tituloTmp.Length - 1);
                                     List<string> arrayTitulosIguales = DefinicionTitulos.Cast<string>().ToList().Where(titulo => titulo.ToUpper() == tituloTmp.ToUpper()).Select(titulo => titulo.ToUpper()).ToList();
                                     if (arrayTitulosIguales.Count() == 0)
                                     {
@@ -3077,7 +3084,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The position is found on the text with newlines turned into spaces, which
                     // has the same length, so it is also valid in pText.
-                    pos1 = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    pos1 = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     pos1 += "préstamo de ".Length;
                     pos2 = pText.IndexOf("EUROS", pos1, StringComparison.CurrentCultureIgnoreCase);
                     if (pos2 != -1)
@@ -3294,8 +3301,9 @@ namespace Shared.Utiles.InformesJuridicos
                         if (costas.IndexOf("por ciento", StringComparison.CurrentCultureIgnoreCase) != -1)
                             costas = costas.Substring(0, costas.IndexOf("por ciento", StringComparison.CurrentCultureIgnoreCase) + "por ciento".Length);
                         
-                        // Commas are removed, so "1.200,50" becomes "1.20050".
-                        costas = costas.Replace(",", "").Trim();
+                        // Commas at either end are removed; a decimal comma such as "1.200,50" is
+                        // kept.
+                        costas = costas.Trim().Trim(',').Trim();
                         costas = costas.Replace(" por ciento", "%");
 
                         if (costas.StartsWith("y"))
