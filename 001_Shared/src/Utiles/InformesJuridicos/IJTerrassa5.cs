@@ -107,7 +107,7 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.Cargas = new List<Cargas>();
             // When the block is not found, one placeholder charge with every field DatoNoHallado
             // is added, so callers can tell "not found" apart from "no charges".
-            if (bloqueCargas == DatoNoHallado)
+            if (bloqueCargas == DatoNoHallado || bloqueCargas.Length == 0)
             {
                 pNota.Cargas.Add(new Cargas
                 {
@@ -993,7 +993,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(stNifCif, posicionNif) != -1)
                                     {
                                         pInicio = pText.IndexOf("y ", posicionNif);
-                                        if (pInicio > pText.IndexOf(", ", posicionNif) || pInicio == -1)
+                                        if (pInicio == -1 || (pText.IndexOf(", ", posicionNif) != -1 && pInicio > pText.IndexOf(", ", posicionNif)))
                                             pInicio = pText.IndexOf(", ", posicionNif) + ", ".Length;
                                         else
                                             pInicio += "y ".Length;
@@ -1595,11 +1595,11 @@ namespace Shared.Utiles.InformesJuridicos
                         pText = pText.Replace(pText.Substring(inicioProcedencia, finProcedencia - inicioProcedencia), string.Empty);
                     }
                     // The second Substring argument is a length, not an end. The portion taken
-                    // here from "CARGAS POR PROCEDENCIA" is the index of "CARGAS PROPIAS DE LA
-                    // FINCA" long.
+                    // here runs from "CARGAS POR PROCEDENCIA" up to "CARGAS PROPIAS DE LA
+                    // FINCA".
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
                         pPorProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"),
-                            pText.IndexOf("CARGAS PROPIAS DE LA FINCA"));
+                            pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - pText.IndexOf("CARGAS POR PROCEDENCIA"));
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                     {
                         pPorProcedencia = pText.Substring(pText.IndexOf("CARGAS DE PROCEDENCIA"),
@@ -1617,8 +1617,8 @@ namespace Shared.Utiles.InformesJuridicos
                         pPropiasDeLaFinca = pText.Substring(pText.IndexOf("CARGAS PROPIAS"));
                         pPropiasDeLaFinca = pPropiasDeLaFinca.Replace("=", "");
                     }
-                    // pTmp is not reset between titles or between the two sections. Each title is
-                    // only searched after the previous match position.
+                    // pTmp is not reset between titles; it starts at 0 in each section. Each title
+                    // is only searched after the previous match position.
                     pTmp = 0;
                     if (!pPorProcedencia.Contains("NO hay cargas registradas"))
                     {
@@ -1668,6 +1668,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (pPropiasDeLaFinca.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             List<int> posicionesTituloEnDocumento = new List<int>();
+                            pTmp = 0;
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
                                 bool busqueda = true;
@@ -1898,15 +1899,15 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 pTmp = txCarga.IndexOf("- Arrastra cargas");
                                 // The second argument of Remove is a count, not an end position.
-                                // The amount removed is the index of the next line break.
+                                // The note is removed up to the next line break.
                                 txCarga = txCarga.Remove(txCarga.IndexOf("- Arrastra cargas"),
-                                    txCarga.IndexOf("\n", pTmp));
+                                    txCarga.IndexOf("\n", pTmp) - pTmp);
                             }
                             if (txCarga.IndexOf("-- Además") != -1)
                             {
                                 pTmp = txCarga.IndexOf("-- Además");
                                 txCarga = txCarga.Remove(txCarga.IndexOf("-- Además"),
-                                    txCarga.IndexOf("\n", pTmp));
+                                    txCarga.IndexOf("\n", pTmp) - pTmp);
                             }
                             // Only fragments that name a known title become charges. The first
                             // title found decides, and the fragment is added once.
@@ -2343,12 +2344,18 @@ namespace Shared.Utiles.InformesJuridicos
                         carga = cargas[i].Substring(0,
                             cargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
                     else if (carga.EndsWith(")"))
-                        carga = cargas[i].Substring(0, cargas[i].LastIndexOf("."));
+                    {
+                        if (cargas[i].LastIndexOf(".") != -1)
+                            carga = cargas[i].Substring(0, cargas[i].LastIndexOf("."));
+                    }
                     else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
                     {
-                        pTmp = tmpCargas.Count - 1;
-                        tmpCargas[pTmp] = tmpCargas[pTmp] + carga;
-                        carga = string.Empty;
+                        if (tmpCargas.Count > 0)
+                        {
+                            pTmp = tmpCargas.Count - 1;
+                            tmpCargas[pTmp] = tmpCargas[pTmp] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     //CASO ESPECIAL, ES UN SOBRANTE
                     else if (carga.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
