@@ -109,10 +109,9 @@ namespace Shared.Utiles.InformesJuridicos
                 Regex cargacompleta = new Regex(@"(POR PROCEDENCIA DE LA FINCA|CARGA PROPIA DE LA FINCA).*?(?=---|\Z|POR PROCEDENCIA DE LA FINCA|CARGA PROPIA DE LA FINCA)", RegexOptions.Compiled | RegexOptions.Singleline);
                 Match mycargacompleta = cargacompleta.Match(bloqueCarga);
 
-                // The body runs once before Success is checked, so a charge block with no "POR
-                // PROCEDENCIA" or "CARGA PROPIA" heading still adds one Cargas whose fields come
-                // from an empty Value.
-                do
+                // Success is checked before each pass, so a charge block with no "POR
+                // PROCEDENCIA" or "CARGA PROPIA" heading adds no Cargas.
+                while (mycargacompleta.Success)
                 {
                     Cargas c = new Cargas();
                     c.Descripcion = mycargacompleta.Value;
@@ -132,7 +131,7 @@ namespace Shared.Utiles.InformesJuridicos
                     pNota.Cargas.Add(c);
 
                     mycargacompleta = mycargacompleta.NextMatch();
-                } while (mycargacompleta.Success);
+                }
             }
             catch (Exception ex)
             {
