@@ -465,9 +465,9 @@ namespace Shared.Utiles.InformesJuridicos {
                     MatchCollection matches2 = regex.Matches(pText);
                     foreach (Match m in matches2) {
                         int iniPart = -1;
-                        // "D." is searched first, so for a "DÑA." entry an earlier "D." may be
-                        // picked up.
-                        if (pText.IndexOf("D.", m.Index) != -1) {
+                        // A "DÑA." entry is read from its own label; "D." is searched for the
+                        // other entries.
+                        if (!m.Value.StartsWith("DÑA.") && pText.IndexOf("D.", m.Index) != -1) {
                             iniPart = pText.IndexOf("D.", m.Index);
                             iniPart += ("D.").Length;
                         } else if (pText.IndexOf("DÑA.", m.Index) != -1) {
@@ -499,9 +499,9 @@ namespace Shared.Utiles.InformesJuridicos {
                         // A zero or missing end stops the loop.
                         if (fin != 0 && fin != -1) {
                             string titular = pText.Substring(inicio, fin - inicio).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // These Replace calls remove "con", "y" and "-" wherever they appear,
+                            // These calls remove the whole words "con" and "y", and every "-",
                             // including inside names.
-                            titular = titular.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
+                            titular = Regex.Replace(Regex.Replace(titular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b", ""), @"\by\b", "").Replace("-", "").Trim();
                             titular = titular.Replace("Doña", "").Replace("Don", "");
                             titular = titular.Replace("DOÑA", "").Replace("DON", "");
                             if (titular.EndsWith(","))
@@ -521,7 +521,7 @@ namespace Shared.Utiles.InformesJuridicos {
                                     int pAfin = pText.IndexOf(separador, inicio) + separador.Length;
                                     if (pText.IndexOf(separador, pAfin) != -1) {
                                         inicio = pText.IndexOf("y ", pAfin);
-                                        if (inicio > pText.IndexOf(", ", pAfin) || inicio == -1)
+                                        if (inicio == -1 || (pText.IndexOf(", ", pAfin) != -1 && inicio > pText.IndexOf(", ", pAfin)))
                                             inicio = pText.IndexOf(", ", pAfin) + (", ").Length; // omitir el "," del titular para seguir
                                         else
                                             inicio += ("y ").Length; // omitir el "y " del titular para seguir
