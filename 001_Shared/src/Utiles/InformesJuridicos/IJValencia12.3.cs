@@ -164,14 +164,14 @@ namespace Shared.Utiles.InformesJuridicos
                                         }
 
                                     }
-                                    FECHA_RET = FECHA_RET + pText.Trim().Substring(posIni, pFinalPun - posIni).Replace("\n", "\r\n") + " , ";
+                                    FECHA_RET = FECHA_RET + pText.Substring(posIni, pFinalPun - posIni).Replace("\n", "\r\n") + " , ";
                                 }
                             }
                             else if (!(posFin == -1))
                             {
                                 //Situación especial que sucede cuando hay fecha de constitución y una fecha del día, con las > que aparecen en el if
                                 if (pText.IndexOf("\n-", posIni) != -1 && pText.IndexOf("\n-", posIni) < posFin) posFin = pText.IndexOf("\n-", posIni);
-                                if (!(FECHA_RET.Contains(pText.Substring(posIni, posFin - posIni)))) FECHA_RET = FECHA_RET + pText.Trim().Substring(posIni, posFin - posIni).Replace("\n", "\r\n") + " , ";
+                                if (!(FECHA_RET.Contains(pText.Substring(posIni, posFin - posIni)))) FECHA_RET = FECHA_RET + pText.Substring(posIni, posFin - posIni).Replace("\n", "\r\n") + " , ";
                             }
                         }
                     }
@@ -328,8 +328,8 @@ namespace Shared.Utiles.InformesJuridicos
                             posFin = pText.IndexOf(".", posIni);
                         else if (posFin != -1 && pText.IndexOf(" en ", posIni, System.StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf(" en ", posIni, System.StringComparison.CurrentCultureIgnoreCase) < posFin)
                             posFin = pText.IndexOf(" en ", posIni, System.StringComparison.CurrentCultureIgnoreCase);
-                        // "con número" is searched from the start of the text, not from posIni.
-                        if (posFin != -1 && pText.IndexOf("con número") != -1 && pText.IndexOf("con número") < posFin) posFin = pText.IndexOf("con número");
+                        // "con número" is searched from posIni onward.
+                        if (posFin != -1 && pText.IndexOf("con número", posIni) != -1 && pText.IndexOf("con número", posIni) < posFin) posFin = pText.IndexOf("con número", posIni);
                         if (posFin > posIni && !(NOTARIO_RET.Contains(pText.Substring(posIni, posFin - posIni)))) NOTARIO_RET = NOTARIO_RET + pText.Substring(posIni, posFin - posIni) + " , ";
                     }
                     // Drops the trailing " , " left by the last append in the loop.
@@ -573,7 +573,7 @@ namespace Shared.Utiles.InformesJuridicos
         }
         /// <summary>
         /// Extracts the volume number. It tries the fixed "FINCA Nº" line first. Then it tries the
-        /// last "tomo ", then the last "Tomo", then "Tomo : ".
+        /// last "tomo ", then "Tomo : " when present, then the last "Tomo".
         /// </summary>
         private string ObtenerTomo(string pText) 
         {
@@ -611,7 +611,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (!(posFin > posIni + 5)) TOMO_RET = pText.Substring(posIni, posFin - posIni);
                         TOMO_RET = TOMO_RET.Replace(",", "");
                     }
-                    else if (!(pText.LastIndexOf("Tomo") == -1))
+                    else if (!(pText.LastIndexOf("Tomo") == -1) && pText.IndexOf("Tomo : ") == -1)
                     {
                         //Comenzar búsquedades del último tomo empleado
                         posIni = pText.LastIndexOf("Tomo");
