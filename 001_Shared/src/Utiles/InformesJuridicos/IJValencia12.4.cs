@@ -92,13 +92,15 @@ namespace Shared.Utiles.InformesJuridicos
                     string cargasProcedencia = string.Empty;
                     // Removes each block from "POR PROCEDENCIA DE LA FINCA" through the end of the
                     // line that holds the next "Fecha de Documento". Each pass removes at least
-                    // the heading that was found, so the loop ends. If either marker is missing,
-                    // IndexOf returns -1, Substring throws, and the method returns an empty list.
+                    // the heading that was found, so the loop ends. Without a "Fecha de
+                    // Documento", the block ends at the end of the heading line or of the text.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         int inicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         int final = pText.IndexOf("Fecha de Documento", inicio);
-                        final = pText.IndexOf("\n", final);
+                        final = pText.IndexOf("\n", final != -1 ? final : inicio);
+                        if (final == -1)
+                            final = pText.Length;
                         // Replace removes every copy of this substring, not only the copy at
                         // inicio.
                         pText = pText.Replace(pText.Substring(inicio, final - inicio), string.Empty);
@@ -106,11 +108,15 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
                     {
-                        // The section runs up to "CARGAS PROPIAS DE LA FINCA". If that heading is
-                        // missing or comes first, the length is negative and the catch returns an
+                        // The section runs up to "CARGAS PROPIAS DE LA FINCA", or up to "CARGAS
+                        // PROPIAS" when only the short heading is present. If no heading is found
+                        // or it comes first, the length is negative and the catch returns an
                         // empty list.
+                        int finProcedencia = pText.IndexOf("CARGAS PROPIAS DE LA FINCA");
+                        if (finProcedencia == -1)
+                            finProcedencia = pText.IndexOf("CARGAS PROPIAS");
                         cargasProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"),
-                            pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - (pText.IndexOf("CARGAS POR PROCEDENCIA")));
+                            finProcedencia - (pText.IndexOf("CARGAS POR PROCEDENCIA")));
                     }
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                     {
@@ -135,19 +141,18 @@ namespace Shared.Utiles.InformesJuridicos
                         cargasPropias = cargasPropias.Replace("=", "");
                     }
 
-                    // inicioCarga is never reset. The search goes through the titles in order and
-                    // only moves forward, so a title found before a later title's last match is
-                    // missed. The own-charges search below also starts from the offset reached
-                    // here.
+                    // inicioCarga is reset for each title, so every occurrence of every title is
+                    // found, and the positions are then sorted into text order.
                     int inicioCarga = 0;
                     if (!cargasProcedencia.Contains("NO hay cargas registradas"))
                     {
                         List<int> posiciones = new List<int>();
+                        List<int> finales = new List<int>();
                         // Collects the start offset of every upper-cased title occurrence, one
-                        // title at a time. The list follows title order, not text order, and is
-                        // not sorted.
+                        // title at a time. The list follows title order until it is sorted below.
                         for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); ++i)
                         {
+                            inicioCarga = 0;
                             bool coincidencia = true;
                             while (coincidencia)
                             {
@@ -157,7 +162,13 @@ namespace Shared.Utiles.InformesJuridicos
                                     inicioCarga =
                                         cargasProcedencia.IndexOf(DefinicionTitulos[i].ToUpper(),
                                             inicioCarga);
-                                    posiciones.Add(inicioCarga);
+                                    // A match inside a title found before it, such as EMBARGO in
+                                    // ANOTACIÓN PREVENTIVA DE EMBARGO, belongs to that title.
+                                    if (!posiciones.Where((p, k) => p <= inicioCarga && inicioCarga < finales[k]).Any())
+                                    {
+                                        posiciones.Add(inicioCarga);
+                                        finales.Add(inicioCarga + DefinicionTitulos[i].Length);
+                                    }
                                     // Skips past the title just found so that the next search
                                     // finds the next occurrence and not the same one.
                                     inicioCarga += DefinicionTitulos[i].Length;
@@ -166,6 +177,8 @@ namespace Shared.Utiles.InformesJuridicos
                                     coincidencia = false;
                             }
                         }
+
+                        posiciones.Sort();
 
                         string cargaTemp = string.Empty;
                         // Cuts the section into pieces between consecutive positions. The last
@@ -204,13 +217,14 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         if (cargasPropias.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
-                            // Same title scan as for the charges-by-origin section. It continues
-                            // from inicioCarga, which is already past the positions found in that
-                            // section.
+                            // Same title scan as for the charges-by-origin section, restarting
+                            // from the start of this section for each title.
                             List<int> posiciones = new List<int>();
+                            List<int> finales = new List<int>();
 
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); ++i)
                             {
+                                inicioCarga = 0;
                                 bool coincidencia = true;
                                 while (coincidencia)
                                 {
@@ -220,13 +234,19 @@ namespace Shared.Utiles.InformesJuridicos
                                         inicioCarga =
                                             cargasPropias.IndexOf(DefinicionTitulos[i].ToUpper(),
                                                 inicioCarga);
-                                        posiciones.Add(inicioCarga);
+                                        if (!posiciones.Where((p, k) => p <= inicioCarga && inicioCarga < finales[k]).Any())
+                                        {
+                                            posiciones.Add(inicioCarga);
+                                            finales.Add(inicioCarga + DefinicionTitulos[i].Length);
+                                        }
                                         inicioCarga += DefinicionTitulos[i].Length;
                                     }
                                     else
                                         coincidencia = false;
                                 }
                             }
+
+                            posiciones.Sort();
 
                             string cargaTemp = string.Empty;
                             for (int i = 0; i < posiciones.Count(); i++)
@@ -293,9 +313,8 @@ namespace Shared.Utiles.InformesJuridicos
                                         // fragments that have no title.
                                         strTituloUnificada.Length = 0;
 
-                                        // The predicate is built on first use and then reused. It
-                                        // captures the variable strCarga, so every test checks the
-                                        // current fragment.
+                                        // The predicate is rebuilt for each fragment, so it
+                                        // captures that fragment's strCarga.
                                         Func<string, bool> fncCondicionTitulo = null;
                                         for (int m = 1; m < mCm.Count; m++)
                                         {
@@ -322,7 +341,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 strCarga = strCarga.Substring(intInicio, strCarga.IndexOf(".", intInicio) - intInicio);
                                             }
 
-                                            if (DefinicionTitulos.Where(fncCondicionTitulo ?? (fncCondicionTitulo = delegate (string t)
+                                            if (DefinicionTitulos.Where((fncCondicionTitulo = delegate (string t)
                                             {
                                                 return strCarga.ToUpperInvariant().Contains(t.ToUpperInvariant());
                                             })).Count() > 0)
@@ -341,13 +360,13 @@ namespace Shared.Utiles.InformesJuridicos
                                                 if (strCarga.IndexOf("manera:") > -1)
                                                 {
 
-                                                    // Positions come from strConjunto but are used on
-                                                    // pText, so they only line up when the two texts
-                                                    // share offsets. If this is the last marker, mCm[m +
-                                                    // 1] is out of range and the catch returns an empty
-                                                    // list.
-                                                    int intIni = pText.LastIndexOf("\n", pText.IndexOf("manera:", mCm[m].Index - 1));
-                                                    string tmp = pText.Substring(intIni, pText.IndexOf(mCm[m + 1].Value, intIni) - intIni);
+                                                    // Positions come from strConjunto and are used on
+                                                    // it. For the last marker the piece runs to the end
+                                                    // of strConjunto.
+                                                    int intIni = strConjunto.LastIndexOf("\n", strConjunto.IndexOf("manera:", mCm[m].Index - 1));
+                                                    string tmp = m + 1 < mCm.Count
+                                                        ? strConjunto.Substring(intIni, strConjunto.IndexOf(mCm[m + 1].Value, intIni) - intIni)
+                                                        : strConjunto.Substring(intIni);
                                                     result.Add(tmp);
                                                     strTituloUnificada.Length = 0;
                                                 }
@@ -491,17 +510,17 @@ namespace Shared.Utiles.InformesJuridicos
                         if (carga.IndexOf("- Arrastra cargas") > -1)
                         {
                             int inicio = carga.IndexOf("- Arrastra cargas");
-                            // The second argument of Remove is a count, but it is given the
-                            // position of the next line break. This can remove more than the rest
-                            // of that line, or throw.
+                            // Removes the marker through the end of its line, or through the end
+                            // of the block when no line break follows.
                             carga = carga.Remove(carga.IndexOf("- Arrastra cargas"),
-                                carga.IndexOf("\n", inicio));
+                                (carga.IndexOf("\n", inicio) != -1 ? carga.IndexOf("\n", inicio) : carga.Length) - inicio);
                         }
 
                         if (carga.IndexOf("-- Además") > -1)
                         {
                             int inicio = carga.IndexOf("-- Además");
-                            carga = carga.Remove(carga.IndexOf("-- Además"), carga.IndexOf("\n", inicio));
+                            carga = carga.Remove(carga.IndexOf("-- Además"),
+                                (carga.IndexOf("\n", inicio) != -1 ? carga.IndexOf("\n", inicio) : carga.Length) - inicio);
                         }
 
                         foreach (var titulo in DefinicionTitulos.ToList())
@@ -633,10 +652,9 @@ namespace Shared.Utiles.InformesJuridicos
                             final = pText.IndexOf("\n", inicio);
 
                         // When the block ends on a line that starts with "y", the line after it is
-                        // removed as well. The "\ny" lookup has no start offset, so it uses the
-                        // first "\ny" in the text.
+                        // removed as well. The "\ny" lookups start at the heading.
                         if (final == pText.IndexOf("\ny", inicio))
-                            final = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                            final = pText.IndexOf("\n", pText.IndexOf("\ny", inicio) + "\ny".Length);
 
                         pText = pText.Replace(pText.Substring(inicio, final - inicio), string.Empty);
                     }
@@ -904,7 +922,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                                 pos)))))
                                                 {
                                                     pos = cargaTrans.IndexOf("\n" + titulo.ToUpper(), pos);
-                                                    vPosiciones.Add(pos);
+                                                    vPosiciones.Add(PosicionEnOriginal(cargaFinal, pos));
                                                     pos++;
                                                 }
                                                 else
@@ -1046,7 +1064,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     "Por razón de su procedencia, la siguiente carga:")
                                     - 1);
                     else if (carga.EndsWith(")"))
-                        carga = result[i].Substring(0, result[i].LastIndexOf("."));
+                        carga = result[i].LastIndexOf(".") != -1 ? result[i].Substring(0, result[i].LastIndexOf(".")) : carga;
                     else if (carga.StartsWith("Según nota al margen"))
                     {
                         // A margin note continues the previous charge and is joined with no space.
