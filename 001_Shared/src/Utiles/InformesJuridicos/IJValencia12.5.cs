@@ -174,7 +174,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         // A " de " before that end is taken to start the town ("Notario don X de
                         // Valencia"), so the name stops there.
-                        if (pText.IndexOf(" de ", iCorteIni) < iCorteFin)
+                        if (pText.IndexOf(" de ", iCorteIni) != -1 && pText.IndexOf(" de ", iCorteIni) < iCorteFin)
                             iCorteFin = pText.IndexOf(" de ", iCorteIni);
 
                         res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
@@ -191,6 +191,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // When neither is found, the end falls back to absolute index 35, and only
                         // when the text is longer than that.
                         if (iCorteFin == -1 && pText.Length > 35) iCorteFin = 35;
+                        // An end before the start is taken 35 characters on, within the text.
+                        if (iCorteFin < iCorteIni) iCorteFin = Math.Min(pText.Length, iCorteIni + 35);
                         res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
 
                         // For a cut over 35 characters, everything from the last " el " onward is
@@ -198,7 +200,8 @@ namespace Shared.Utiles.InformesJuridicos
                         if (res.Length > 35)
                         {
                             int posEl = res.LastIndexOf(" el ");
-                            res = res.Substring(0, posEl);
+                            if (posEl != -1)
+                                res = res.Substring(0, posEl);
                         }
 
                         // quitamos el Notario porque lo que hemos cogido en realidad es en concepto de mandatario
@@ -304,9 +307,11 @@ namespace Shared.Utiles.InformesJuridicos
                         int iCorteIni = pText.IndexOf("autorizada por ");
                         iCorteIni = iCorteIni + "autorizada por ".Length;
 
-                        // "autorizada por" is expected to be followed by a comma. The first
-                        // segment is checked for how the name is introduced.
+                        // "autorizada por" is expected to be followed by a comma; without one, the
+                        // first segment runs to the end of the text. The first segment is checked
+                        // for how the name is introduced.
                         int iCorteFin = pText.IndexOf(",", iCorteIni);
+                        if (iCorteFin == -1) iCorteFin = pText.Length;
                         res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
 
                         if (res.IndexOf("notario de", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -325,14 +330,14 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         else if (res.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
-                            // The lookup here is case-sensitive, while the test above is not.
-                            iCorteIni = res.IndexOf("el Notario ");
+                            // The lookup here is case-insensitive, like the test above.
+                            iCorteIni = res.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase);
                             iCorteIni = iCorteIni + "el Notario ".Length;
 
-                            iCorteFin = 0;
+                            iCorteFin = res.Length;
 
                             // The name ends before " de " (the town). When " de " is absent, the
-                            // end stays at 0.
+                            // name runs to the end of the segment.
                             if (res.IndexOf(" de ") != -1)
                                 iCorteFin = res.IndexOf(" de ");
 
@@ -362,6 +367,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // With no comma, the text "el día " closes the name.
                             if (iCorteFin == -1 && pText.IndexOf("el día ", iCorteIni) != -1)
                                 iCorteFin = pText.IndexOf("el día ", iCorteIni);
+                            if (iCorteFin == -1) iCorteFin = pText.Length;
 
                             // A "Notario" word inside the cut is skipped so that only the name
                             // remains.
@@ -401,8 +407,9 @@ namespace Shared.Utiles.InformesJuridicos
                         iCorteIni = iCorteIni + "Población y notario:".Length;
 
                         int iCorteFin = pText.IndexOf("Fecha", iCorteIni);
+                        if (iCorteFin == -1) iCorteFin = pText.Length;
                         // The town comes before the first comma, but only when that comma comes
-                        // before "Fecha". In that case it is skipped.
+                        // before "Fecha" or the end of the text. In that case it is skipped.
                         if (iCorteFin != -1 && pText.IndexOf(",", iCorteIni) != -1 && pText.IndexOf(",", iCorteIni) < iCorteFin)
                             iCorteIni = pText.IndexOf(",", iCorteIni) + 1;
 
@@ -421,7 +428,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                             // The name ends at whichever of the comma and the period comes first.
                             // When there is no comma, the period is used.
-                            if (iCorteCompaNotario != -1 && iCorteCompaNotario < iCorteFin)
+                            if (iCorteCompaNotario != -1 && (iCorteCompaNotario < iCorteFin || iCorteFin == -1))
                                 res = pText.Substring(iCorteIni, iCorteCompaNotario - iCorteIni);
                             else
                                 res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
@@ -506,6 +513,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // "Principal: " labels the value up to the end of the line. A ";" further cuts
                     // off what follows.
                     iCorteFin = pText.IndexOf("\n", iCorteIni);
+                    if (iCorteFin == -1) iCorteFin = pText.Length;
                     res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
 
                     if (res.Contains(";")) res = res.Substring(0, res.IndexOf(";"));
@@ -514,7 +522,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The search runs on text with line breaks replaced, but the replacement is
                     // one character for one. The index is therefore still valid in pText.
-                    iCorteIni = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    iCorteIni = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     iCorteIni = iCorteIni + "préstamo de ".Length;
 
                     iCorteFin = pText.IndexOf("EUROS", iCorteIni, StringComparison.CurrentCultureIgnoreCase);
@@ -536,7 +544,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // When no euro amount is found, the amount in pesetas is tried.
                         iCorteFin = pText.ToUpper().IndexOf("PESETAS", iCorteIni);
-                        iCorteFin = iCorteFin + "PESETAS".Length;
+                        iCorteFin = iCorteFin != -1 ? iCorteFin + "PESETAS".Length : iCorteIni;
                     }
 
                     res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
@@ -676,9 +684,10 @@ namespace Shared.Utiles.InformesJuridicos
                     iCorteIni = pText.IndexOf("hipotecada por");
                     iCorteIni = iCorteIni + "hipotecada por".Length;
 
-                    // The end is the first "de capital" in the text, not the one after the start.
-                    iCorteFin = pText.IndexOf("de capital");
-                    res = pText.Substring(iCorteIni, iCorteFin - iCorteIni).Trim();
+                    // The end is the first "de capital" after the start.
+                    iCorteFin = pText.IndexOf("de capital", iCorteIni);
+                    if (iCorteIni < iCorteFin)
+                        res = pText.Substring(iCorteIni, iCorteFin - iCorteIni).Trim();
                 }
                 else if (pText.IndexOf("de capital") != -1)
                 {
