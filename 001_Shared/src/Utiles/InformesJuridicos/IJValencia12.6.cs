@@ -337,10 +337,9 @@ namespace Shared.Utiles.InformesJuridicos
                     // is where the search happens.
                     tex = tex.Replace("por\ncostas judiciales", "por costas judiciales");
                     ini = tex.IndexOf("por costas judiciales");
-                    // This "euros" is searched from the start of the text, not from ini. When it
-                    // comes before ini and the semicolon check below does not apply, fin - ini is
-                    // negative and Substring throws.
-                    fin = tex.IndexOf("euros", System.StringComparison.CurrentCultureIgnoreCase);
+                    // This "euros" is searched from ini, so an amount in euros written before
+                    // the phrase is not taken as the end.
+                    fin = tex.IndexOf("euros", ini, System.StringComparison.CurrentCultureIgnoreCase);
                     // A semicolon directly after the phrase means the amount came before it, so
                     // the value becomes the text between the previous semicolon and the phrase.
                     if (tex.IndexOf(";", ini) != -1 &&
