@@ -249,9 +249,9 @@ namespace Shared.Utiles.InformesJuridicos
                             else if (pText.IndexOf("día", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase) != -1 &&
                                 ((pText.IndexOf("día de hoy", intIndiceInicio) == -1) || (pText.IndexOf("día de hoy", intIndiceInicio) != pText.IndexOf("día", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase)))) //fichero_398534
                             {
-                                // This search is case sensitive, while the test above was not. A
-                                // match on "Día" alone can therefore give a different position.
-                                intIndiceInicio = pText.IndexOf("día", intIndiceInicio);
+                                // This search is case insensitive, like the test above, so both
+                                // give the same position.
+                                intIndiceInicio = pText.IndexOf("día", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase);
                                 // "dia " has the same length as "día ", so this skips the word and
                                 // one space.
                                 intIndiceInicio = intIndiceInicio + "dia ".Length;
@@ -469,7 +469,8 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // fichero_254242 "PLAZO: 10 AÑOS, QUE SE CUENTA DIA A DIA. VENCE EL DIA 9 DE JUNIO DE 2.022."
                     //11/07/2022 Spanish accent on word "Vence"
-                    if (pText.IndexOf(" el ", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase) < intIndiceFin)
+                    if (pText.IndexOf(" el ", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase) != -1 &&
+                        pText.IndexOf(" el ", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase) < intIndiceFin)
                         intIndiceInicio = pText.IndexOf(" el ", intIndiceInicio, System.StringComparison.CurrentCultureIgnoreCase) + " el ".Length; //remplazado por la palabra ""
 
                     strFechaVencimiento = arreglarFecha(pText, intIndiceInicio, intIndiceFin);
@@ -587,6 +588,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (intIndiceInicioTmp != -1 && intIndiceInicioTmp - intIndiceInicio < 100)// pero no demasiado largo
                     {
                         intIndiceInicio = intIndiceInicioTmp + "día".Length;
+                        intIndiceComa = pText.IndexOf(",", intIndiceInicio);
+                        intIndicePunto = pText.IndexOf(".", intIndiceInicio);
                         //20/11/2018 COMA ANTES QUE PUNTO
                         if (intIndiceComa != -1 && intIndiceComa < intIndicePunto)
                             strFechaVencimiento = pText.Substring(intIndiceInicio, intIndiceComa - intIndiceInicio).Trim();
