@@ -485,17 +485,17 @@ namespace Shared.Utiles.InformesJuridicos
 											if (intEndIndex_2 < intEndIndex && intEndIndex_2 != -1)
 											{
 												// A semicolon before the chosen end cuts the address
-												// shorter. The semicolon is searched from the start
-												// of the whole text, not from intbeginIndex.
-												if (pText.IndexOf(";") != -1 && pText.IndexOf(";") < intEndIndex_2)
-													results = pText.Substring(intbeginIndex, pText.IndexOf(";") - intbeginIndex).Replace("\r\n", " ");
+												// shorter. The semicolon is searched from
+												// intbeginIndex onwards.
+												if (pText.IndexOf(";", intbeginIndex) != -1 && pText.IndexOf(";", intbeginIndex) < intEndIndex_2)
+													results = pText.Substring(intbeginIndex, pText.IndexOf(";", intbeginIndex) - intbeginIndex).Replace("\r\n", " ");
 												else
 													results = pText.Substring(intbeginIndex, intEndIndex_2 - intbeginIndex).Replace("\r\n", " ");
 											}
 											else if (intEndIndex != -1)
 											{
-												if (pText.IndexOf(";") != -1 && pText.IndexOf(";") < intEndIndex)
-													results = pText.Substring(intbeginIndex, pText.IndexOf(";") - intbeginIndex).Replace("\r\n", " ");
+												if (pText.IndexOf(";", intbeginIndex) != -1 && pText.IndexOf(";", intbeginIndex) < intEndIndex)
+													results = pText.Substring(intbeginIndex, pText.IndexOf(";", intbeginIndex) - intbeginIndex).Replace("\r\n", " ");
 												else
 													results = pText.Substring(intbeginIndex, intEndIndex - intbeginIndex).Replace("\r\n", " ");
 											}
