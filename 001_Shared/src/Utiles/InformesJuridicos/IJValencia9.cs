@@ -644,8 +644,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // The first pattern needs "ante" or "por" before "el/la Notario". The second needs
                 // "por" and ends at ", el", "el día" or punctuation followed by "de". The value is
                 // empty when neither matches.
-                if (Regex.IsMatch(pText, @"(?<=(ante|por)\s+(el|la)\s+Notari[oa]\s+(Don|Doña|Dª|\s+(?!Don|Doña|Dª))).*?(?=[\.\,\;])", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
-                    Notario = Regex.Match(pText, @"(?<=(ante|por)\s+(el|la)\s+Notari[oa]\s+(Don|Doña|Dª|\s+(?!Don|Doña|Dª))).*?(?=[\.\,\;])", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
+                if (Regex.IsMatch(pText, @"(?<=(ante|por)\s+(el|la)\s+Notari[oa]\s+(Don|Doña|Dª|(?!Don|Doña|Dª|D\.))).*?(?=[\.\,\;])", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
+                    Notario = Regex.Match(pText, @"(?<=(ante|por)\s+(el|la)\s+Notari[oa]\s+(Don|Doña|Dª|(?!Don|Doña|Dª|D\.))).*?(?=[\.\,\;])", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 else if (Regex.IsMatch(pText, @"(?<=por (el|la) Notari[oa]( Don| Doña| (?!Don|Doña))).*?(?=(, el|el d[ií]a)|[\.\,\;] de)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                     Notario = Regex.Match(pText, @"(?<=por (el|la) Notari[oa]( Don| Doña| (?!Don|Doña))).*?(?=(, el|el d[ií]a)|[\.\,\;] de)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 return Notario.TrimEnd().TrimStart();
