@@ -507,7 +507,7 @@ namespace Shared.Utiles.InformesJuridicos {
             try {
                 List<Cargas> Cargas = new List<Cargas>();
 
-               var reg = new System.Text.RegularExpressions.Regex(@"(- AFECCIÓN:|- SERVIDUMBRE:|- HIPOTECA:|- DISTRIBUCIÓN DE HIPOTECA:|ANOTACIÓN: EMBARGO PREVENTIVO.|CONDICIÓN SUSPENSIVA:|- PARTICIPACIÓN OB REM:|- COMPRAVENTA|-CARGA URBANÍSTICA:|-CONSTITUCION COMPLEJO:|DIVISIÓN HORIZONTAL:).*?(?=$|- AFECCIÓN:|- SERVIDUMBRE:|- HIPOTECA:|- DISTRIBUCIÓN DE HIPOTECA:|ANOTACIÓN: EMBARGO PREVENTIVO.|CONDICIÓN SUSPENSIVA:|- PARTICIPACIÓN OB REM:|- COMPRAVENTA|-CARGA URBANÍSTICA:|DIVISIÓN HORIZONTAL:)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline);
+               var reg = new System.Text.RegularExpressions.Regex(@"(- AFECCIÓN:|- SERVIDUMBRE:|- HIPOTECA:|- DISTRIBUCIÓN DE HIPOTECA:|ANOTACIÓN: EMBARGO PREVENTIVO.|CONDICIÓN SUSPENSIVA:|- PARTICIPACIÓN OB REM:|- COMPRAVENTA|-CARGA URBANÍSTICA:|-CONSTITUCION COMPLEJO:|DIVISIÓN HORIZONTAL:).*?(?=$|- AFECCIÓN:|- SERVIDUMBRE:|- HIPOTECA:|- DISTRIBUCIÓN DE HIPOTECA:|ANOTACIÓN: EMBARGO PREVENTIVO.|CONDICIÓN SUSPENSIVA:|- PARTICIPACIÓN OB REM:|- COMPRAVENTA|-CARGA URBANÍSTICA:|-CONSTITUCION COMPLEJO:|DIVISIÓN HORIZONTAL:)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline);
                 var matches = reg.Matches(pCargas);
                 foreach (System.Text.RegularExpressions.Match match in matches) {
                     var carga = match.Value.Replace("\n", " ").Trim();
