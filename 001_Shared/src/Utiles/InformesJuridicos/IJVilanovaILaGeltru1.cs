@@ -711,10 +711,10 @@ namespace Shared.Utiles.InformesJuridicos
 RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                     resultado = regex.Match(pText.Replace('\n', ' ')).ToString();
                 }
-                // These removals work on plain substrings, so "ona" is taken out of any part of
-                // the name as well as out of a trailing town.
+                // These removals work on plain substrings, except that "ona" is taken out only
+                // where it ends "Barcelona", so the trailing town can then be removed.
                 resultado = resultado.Replace(", el día 18 de abril de 2007.", " ");
-                resultado = resultado.Replace("ona", " ");
+                resultado = Regex.Replace(resultado, @"(?<=Barcel)ona\b", " ");
                 resultado = resultado.Replace("de Barcel .", " ");
                 return resultado.Trim();
             }
