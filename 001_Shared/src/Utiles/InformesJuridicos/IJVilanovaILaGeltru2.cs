@@ -200,10 +200,9 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 // Each owner's name is taken as the text that starts after "REGISTRALES" or
-                // "compraventa." and stops right before one of the listed identifiers. An owner
-                // whose identifier is not in this list yields no match, so this list must be
-                // extended for new notes.
-                Regex myRegex1 = new Regex(@"(?<=REGISTRALES|compraventa.).*?(?=B12345670|12345678Z|23456789D|X1234567L|X7654321T|34567890V|45678901G|G12345674|B98765432|56789012B)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                // "compraventa." and stops right before an identity number in DNI, NIE or CIF
+                // form.
+                Regex myRegex1 = new Regex(@"(?<=REGISTRALES|compraventa.).*?(?=[XYZ]?\d{7,8}[A-Z]|[A-HJ-NP-SUVW]\d{7}[0-9A-J])", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 string busquedaRepe = "";
                 string valor = "";
@@ -908,10 +907,9 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                 }
                 valor = valor.Replace(", el día 18 de abril de 2007.", " ");
-                // The second Replace removes every "ona" in the string, including inside names and
-                // after the title added above. It runs after the prefix is added, so reordering
-                // these steps changes the result.
-                valor = valor.Replace("ona", " ");
+                // The second Replace shortens "Barcelona" so that the last Replace can remove the
+                // place fragment. It must run before that last Replace.
+                valor = valor.Replace("Barcelona", "Barcel ");
                 valor = valor.Replace("de Barcel .", " ");
 
 
