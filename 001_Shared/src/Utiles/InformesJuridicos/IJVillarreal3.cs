@@ -109,9 +109,9 @@ namespace Shared.Utiles.InformesJuridicos
 				.Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
 			pNota.BloqueCompletoCargas = BloqueCargas;
 			pNota.Cargas = new List<Cargas>();
-			// DatoNoHallado gives exactly one placeholder charge, so the report shows the block
-			// was not found rather than showing no charges.
-			if (BloqueCargas == DatoNoHallado)
+			// DatoNoHallado or an empty block gives exactly one placeholder charge, so the report
+			// shows the block was not found rather than showing no charges.
+			if (BloqueCargas == DatoNoHallado || BloqueCargas.Length == 0)
 			{
 				pNota.Cargas.Add(new Cargas {
 					Entidad = DatoNoHallado, FechaEscritura = DatoNoHallado, FechaInscripcion = DatoNoHallado,
@@ -1231,7 +1231,7 @@ namespace Shared.Utiles.InformesJuridicos
 										Indice1 = pText.IndexOf("y ", IT);
 										// The next holder starts after "y " or after ", ",
 										// whichever comes first after the current document label.
-										if (Indice1 > pText.IndexOf(", ", IT) || Indice1 == -1)
+										if ((Indice1 > pText.IndexOf(", ", IT) && pText.IndexOf(", ", IT) != -1) || Indice1 == -1)
 											Indice1 = pText.IndexOf(", ", IT) + ", ".Length;
 										else
 											Indice1 += "y ".Length;
@@ -1994,7 +1994,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // fiscal-encumbrance notice when that comes first.
                                     Indice2 = pText.IndexOf("SIN ASIENTOS", Indice1);
                                     if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", Indice1) != -1 &&
-                                        Indice2 > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", Indice1))
+                                        (Indice2 == -1 || Indice2 > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", Indice1)))
                                         Indice2 = pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", Indice1);
                                     BloqueCargas = pText.Substring(Indice1, Indice2 - Indice1);
 								}
@@ -2345,8 +2345,11 @@ namespace Shared.Utiles.InformesJuridicos
                              || Bloque.StartsWith("En relación al préstamo"))
 					{
 						// Esto se saldrá un Tìtulo cuando en realidad eran cosas añadidas casi como un comentario
-						int IndexLast = ResultadoTemporal.Count - 1;
-						ResultadoTemporal[IndexLast] = ResultadoTemporal[IndexLast] +  Bloque;
+						if (ResultadoTemporal.Count > 0)
+						{
+							int IndexLast = ResultadoTemporal.Count - 1;
+							ResultadoTemporal[IndexLast] = ResultadoTemporal[IndexLast] +  Bloque;
+						}
 						Bloque = string.Empty;
 					}
 					else if (Bloque.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
@@ -2887,7 +2890,7 @@ namespace Shared.Utiles.InformesJuridicos
 				{
 					// The position is found in a copy with line breaks flattened. That copy has
 					// the same length as the original, so the index is valid in pText.
-					Indice1 = pText.Replace("\n", " ").IndexOf("préstamo de ");
+					Indice1 = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
 					Indice1 += "préstamo de ".Length;
 					Indice2 = pText.IndexOf("EUROS", Indice1, StringComparison.CurrentCultureIgnoreCase);
 					if (Indice2 != -1)
