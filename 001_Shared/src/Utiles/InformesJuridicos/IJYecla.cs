@@ -196,11 +196,10 @@ namespace Shared.Utiles.InformesJuridicos
                 // Double quotes become '#' before matching, so names that were quoted come back
                 // with '#'.
                 pTitularidad = pTitularidad.Replace('"', '#');
-                // Names are taken between the dashed table ruler, or a standalone "9", and the
-                // first of a fixed set of numeric or alphanumeric tokens. These anchors are
-                // literal values that sit in the table row after the name, so any other note can
-                // match wrongly or not at all.
-                Regex rx = new Regex(@"(?<=------------------------------- ------------ ----- ----- ----- ----|\b9\b).*?(?=2123|48|29|132|X-025|X30|1615|X50)",
+                // Names are taken from each table row after the dashed table ruler: the text
+                // before the optional N.I.F. and the four numeric columns (tomo, libro, folio,
+                // alta) that close the row.
+                Regex rx = new Regex(@"(?<=(?:------------------------------- ------------ ----- ----- ----- ----|\b\d+)\s+)(?=\S)(?:(?!-----)\D)+?(?=\s+(?:\S*\d\S*\s+)?\d+\s+\d+\s+\d+\s+\d+(?!\S|\s+\d+(?!\S)))",
                     RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 
@@ -293,7 +292,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pTexto = pTexto.Replace("\n", " ");
 
                 //Variable que contendrá la regla
-                Regex rx = new Regex(@"(?<=1204|1129|1352|1332|992|923).*?(?=\b7\b|\b14\b|\b3\b|\b5\b|\b9\b)",
+                Regex rx = new Regex(@"(?<=------------------------------- ------------ ----- ----- ----- ----.*?\s\d+\s+\d+\s+)\d+(?=\s+\d+(?!\S|\s+\d+(?!\S)))",
                         RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 vFolio = rx.Match(pTexto).ToString();
@@ -323,7 +322,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pTexto = pTexto.Replace("\n", " ");
 
                 //Variable que contendrá la regla
-                Regex rx = new Regex(@"(?<=2123|1988|2392|2361|1740|1615).*?(?=66|90|130|109|8|143)",
+                Regex rx = new Regex(@"(?<=------------------------------- ------------ ----- ----- ----- ----.*?\s\d+\s+)\d+(?=\s+\d+\s+\d+(?!\S|\s+\d+(?!\S)))",
                         RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 vLibro = rx.Match(pTexto.Replace('\n', ' ')).ToString();
@@ -352,7 +351,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pTexto = pTexto.Replace("\n", " ");
 
                 //Variable que contendrá la regla
-                Regex rx = new Regex(@"(?<=PEDRO|.457-V|.323-X|798Z|034-D|57H|.805-C|KARIM).*?(?=1204|1129|1352|1332|992|923)",
+                Regex rx = new Regex(@"(?<=------------------------------- ------------ ----- ----- ----- ----.*?\s)\d+(?=\s+\d+\s+\d+\s+\d+(?!\S|\s+\d+(?!\S)))",
                         RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 vTomo = rx.Match(pTexto.Replace("\n", "")).ToString();
