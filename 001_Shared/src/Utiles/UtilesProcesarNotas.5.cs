@@ -63,9 +63,9 @@ namespace Shared.Utiles
                                     else if (pText.Length >= lFin + 1 && pText.IndexOf(" ", lFin + 1) != -1)
                                         lFin = pText.IndexOf(" ", lFin + 1);
                                     // After the end is extended, a comma that follows the first
-                                    // period wins when the new end reached or passed that period.
+                                    // period wins when it comes before the new end.
                                     // This stops the value from running into the next clause.
-                                    if (lFin >= pText.IndexOf(".", lInicio) && pText.IndexOf(",", pText.IndexOf(".", lInicio)) != -1)
+                                    if (pText.IndexOf(",", pText.IndexOf(".", lInicio)) != -1 && pText.IndexOf(",", pText.IndexOf(".", lInicio)) < lFin)
                                         lFin = pText.IndexOf(",", pText.IndexOf(".", lInicio));
                                 }
                             }
@@ -126,9 +126,8 @@ namespace Shared.Utiles
                         lFin = pText.IndexOf(",", lInicio);
                         int lPunto = pText.IndexOf(".", lInicio);
 
-                        // When no comma follows, lFin is -1 and this branch is skipped; the else
-                        // path then adds nothing.
-                        if (lPunto != -1 && lPunto < lFin)
+                        // When no comma follows, lFin is -1 and the period ends the date.
+                        if (lPunto != -1 && (lFin == -1 || lPunto < lFin))
                         {
                             if (!Resultado.Contains(pText.Substring(lInicio, lPunto - lInicio)))
                             {
@@ -148,10 +147,8 @@ namespace Shared.Utiles
                                         lPunto = pText.IndexOf(",", lPunto + 1);
                                     }
                                 }
-                                // Slices the trimmed text with offsets taken from the untrimmed
-                                // text. The two agree only when pText has no leading whitespace;
-                                // otherwise the slice is shifted.
-                                Resultado = Resultado + pText.Trim().Substring(lInicio, lPunto - lInicio).Replace("\n", "\r\n") + " , ";
+                                // Slices pText with the offsets taken from it.
+                                Resultado = Resultado + pText.Substring(lInicio, lPunto - lInicio).Replace("\n", "\r\n") + " , ";
                             }
                         }
                         else
@@ -164,7 +161,7 @@ namespace Shared.Utiles
                                 // still ends the date, unless a "\n-" line break comes before that
                                 // comma, in which case the break ends it.
                                 if (!Resultado.Contains(pText.Substring(lInicio, lFin - lInicio)))
-                                    Resultado = Resultado + pText.Trim().Substring(lInicio, lFin - lInicio).Replace("\n", "\r\n") + " , ";
+                                    Resultado = Resultado + pText.Substring(lInicio, lFin - lInicio).Replace("\n", "\r\n") + " , ";
                             }
                         }
                     }
@@ -233,8 +230,7 @@ namespace Shared.Utiles
                 }
 
                 // This layout resets the result and collects every "de fecha ... al folio" span.
-                // It assumes " al folio" follows each one; otherwise lFin is 0 and Substring
-                // throws.
+                // Occurrences with no " al folio" after them are skipped.
                 if (pText.IndexOf("Inscripción ......:") != -1 && pText.IndexOf("de fecha") != -1)
                 {
                     Resultado = "";
@@ -246,9 +242,9 @@ namespace Shared.Utiles
                         lFin = 0;
                         if (pText.IndexOf(" al folio", lInicio) != -1)
                             lFin = pText.IndexOf(" al folio", lInicio);
-                        if (!Resultado.Contains(pText.Substring(lInicio, lFin - lInicio)))
+                        if (lFin != 0 && !Resultado.Contains(pText.Substring(lInicio, lFin - lInicio)))
                         {
-                            Resultado = Resultado + pText.Trim().Substring(lInicio, lFin - lInicio).Replace("\n", "\r\n") + " , ";
+                            Resultado = Resultado + pText.Substring(lInicio, lFin - lInicio).Replace("\n", "\r\n") + " , ";
                         }
                     }
                 }
@@ -294,15 +290,16 @@ namespace Shared.Utiles
         }
 
         /// <summary>
-        /// Extracts the notary or issuing authority. Newlines are flattened first, so every end
-        /// marker searched below works on a single line of text. The first matching marker decides
-        /// the strategy.
+        /// Extracts the notary or issuing authority. Newlines are flattened first, so the end
+        /// markers searched below work on a single line of text; line ends are read from an
+        /// unflattened copy. The first matching marker decides the strategy.
         /// </summary>
         private string ObtenerNotario(string pText)
         {
             string Resultado = "";
             try
             {
+                string lTextoLineas = pText;
                 pText = pText.Replace("\n", " ");
                 int lInicio, lFin;
                 if (pText.IndexOf("autorizada en ") != -1)
@@ -535,8 +532,8 @@ namespace Shared.Utiles
                         lInicio = pText.IndexOf("Autoridad ................:", lInicio);
                         lInicio = lInicio + "Autoridad ................:".Length;
                         lFin = 0;
-                        if (pText.IndexOf("\n", lInicio) != -1)
-                            lFin = pText.IndexOf("\n", lInicio);
+                        if (lTextoLineas.IndexOf("\n", lInicio) != -1)
+                            lFin = lTextoLineas.IndexOf("\n", lInicio);
                         if (lFin != 0)
                             Resultado = Resultado + pText.Substring(lInicio, lFin - lInicio) + " , ";
                     }
@@ -758,9 +755,9 @@ namespace Shared.Utiles
                     lInicio = lInicio + "--------------------------------------------- ------------ ------ ----- ----- ----".Length;
                     lFin = pText.IndexOf("\n", lInicio + 1);
                     string Linea = pText.Substring(lInicio, lFin - lInicio);
-                    // The table row is split on single spaces, and the folio is the second-to-last
-                    // field. Repeated spaces produce empty fields, which shifts that position.
-                    string[] Campos = Linea.Split(' ');
+                    // The table row is split on spaces, skipping empty fields, and the folio is the
+                    // second-to-last field.
+                    string[] Campos = Linea.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     Resultado = Campos[Campos.Count() - 2];
                 }
                 else if (pText.IndexOf("Inscripción ......:") != -1)
