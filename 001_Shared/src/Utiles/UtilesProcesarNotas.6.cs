@@ -54,10 +54,10 @@ namespace Shared.Utiles
                     end = pText.IndexOf("\n", start + 1);
 
                     String result = pText.Substring(start, end - start);
-                    String[] words = result.Split(' ');
+                    String[] words = result.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // The volume is the fourth token from the end of the row, and the book is the
-                    // third. For a row ending in "2345 678 90 3", the volume is "2345". Split(' ')
-                    // keeps empty tokens, so extra spaces shift these positions.
+                    // third. For a row ending in "2345 678 90 3", the volume is "2345". Empty
+                    // tokens are skipped, so extra spaces do not shift these positions.
                     tomo = words[words.Count() - 4];
                 }
                 else if (pText.IndexOf("Inscripción ......:") != -1)
@@ -175,7 +175,7 @@ namespace Shared.Utiles
                             tomo = pText.Substring(start, end - start);
                         tomo = tomo.Replace(",", "");
                     }
-                    else if (pText.LastIndexOf("Tomo") != -1)
+                    else if (pText.LastIndexOf("Tomo") != -1 && pText.IndexOf("Tomo : ") == -1)
                     {
                         start = pText.LastIndexOf("Tomo");
                         start = start + "Tomo".Length;
@@ -284,7 +284,7 @@ namespace Shared.Utiles
                     end = pText.IndexOf("\n", start + 1);
 
                     String result = pText.Substring(start, end - start);
-                    String[] words = result.Split(' ');
+                    String[] words = result.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     // The book is the third token from the end of the table row, one column after
                     // the volume.
                     libro = words[words.Count() - 3];
@@ -405,8 +405,7 @@ namespace Shared.Utiles
                         }
                         else
                         {
-                            end = pText.IndexOf(".", start);
-                            if (end > start + 5)
+                            if (pText.IndexOf(".", start) != -1 && (end == -1 || pText.IndexOf(".", start) < end))
                                 end = pText.IndexOf(".", start);
                         }
 
@@ -643,7 +642,7 @@ namespace Shared.Utiles
 
                     // The block ends at whichever comes first after start: "SIN ASIENTOS", or the
                     // fiscal-charges phrase if that appears earlier.
-                    if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", start) != -1 && end > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", start))
+                    if (pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", start) != -1 && (end == -1 || end > pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", start)))
                         end = pText.IndexOf("PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES", start);
 
                     cargas = pText.Substring(start, end - start);
