@@ -74,27 +74,33 @@ namespace Shared.Utiles
                         listaBloquesTmp2 = pText.Substring(pText.IndexOf("CARGAS PROPIAS"));
                         listaBloquesTmp2 = listaBloquesTmp2.Replace("=", "");
                     }
-                    // listaIni is shared by every title search below and never reset between
-                    // titles, so each title is only searched after the position where the previous
-                    // title was last found. The order of DefinicionTitulos therefore affects which
-                    // headings are found.
+                    // listaIni is shared by every title search below and is reset to 0 for each
+                    // title, so every title is searched over the whole block.
                     int listaIni = 0;
 
                     if (!listaBloquesTmp.Contains("NO hay cargas registradas"))
                     {
                         listaPos = new List<int>();
+                        List<int> listaFinPos = new List<int>();
                         // Records the start offset of each title occurrence in the inherited
-                        // block. Offsets are not sorted, so the slicing below assumes titles
-                        // appear in the text in the same order as in DefinicionTitulos.
+                        // block. Offsets are sorted after the search, so the slicing below
+                        // follows the order of the titles in the text. An occurrence overlapping
+                        // one already recorded, as "HIPOTECA" in "MODIFICACION DE HIPOTECA", is
+                        // part of that heading and is skipped.
                         for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                         {
+                            listaIni = 0;
                             bool listaEncontrado = true;
                             while (listaEncontrado)
                             {
                                 if (listaBloquesTmp.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni) != -1)
                                 {
                                     listaIni = listaBloquesTmp.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni);
-                                    listaPos.Add(listaIni);
+                                    if (!listaPos.Where((n, k) => n < listaIni + DefinicionTitulos[i].Length && listaIni < listaFinPos[k]).Any())
+                                    {
+                                        listaPos.Add(listaIni);
+                                        listaFinPos.Add(listaIni + DefinicionTitulos[i].Length);
+                                    }
 
                                     // Moves past the match so the same occurrence is not found
                                     // again; otherwise the while loop would never end.
@@ -105,6 +111,7 @@ namespace Shared.Utiles
                             }
                         }
 
+                        listaPos = listaPos.OrderBy(n => n).ToList();
                         string textoTraer = string.Empty;
                         for (int i = 0; i < listaPos.Count(); i++)
                         {
@@ -134,21 +141,26 @@ namespace Shared.Utiles
                     }
                     if (!listaBloquesTmp2.Contains("NO hay cargas registradas"))
                     {
-                        // This search starts at the listaIni left over from the inherited block,
-                        // so titles in the own-charges block that fall before that offset are
-                        // skipped.
+                        // This search restarts at offset 0 for each title, so every title in the
+                        // own-charges block is found.
                         if (listaBloquesTmp2.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             listaPos = new List<int>();
+                            List<int> listaFinPos = new List<int>();
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
+                                listaIni = 0;
                                 bool listaEncontrado = true;
                                 while (listaEncontrado)
                                 {
                                     if (listaBloquesTmp2.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni) != -1)
                                     {
                                         listaIni = listaBloquesTmp2.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni);
-                                        listaPos.Add(listaIni);
+                                        if (!listaPos.Where((n, k) => n < listaIni + DefinicionTitulos[i].Length && listaIni < listaFinPos[k]).Any())
+                                        {
+                                            listaPos.Add(listaIni);
+                                            listaFinPos.Add(listaIni + DefinicionTitulos[i].Length);
+                                        }
 
                                         listaIni = listaIni + DefinicionTitulos[i].Length;
                                     }
@@ -157,6 +169,7 @@ namespace Shared.Utiles
                                 }
                             }
 
+                            listaPos = listaPos.OrderBy(n => n).ToList();
                             string textoTraer = string.Empty;
                             for (int i = 0; i < listaPos.Count(); i++)
                             {
@@ -201,13 +214,13 @@ namespace Shared.Utiles
 
                                     if (matches != null && matches.Count > 0)
                                     {
-                                        // The text before the second heading (or the first, if
-                                        // there is only one) is kept as the leading entry. The
+                                        // The text before the second heading (or the whole text,
+                                        // if there is only one) is kept as the leading entry. The
                                         // first heading therefore stays attached to the preamble.
                                         if (matches.Count > 1)
                                             listaBloqueTmp = item.Substring(0, matches[1].Index);
                                         else
-                                            listaBloqueTmp = item.Substring(0, matches[0].Index);
+                                            listaBloqueTmp = item;
 
                                         // A "GRAVADA" statement inside the leading text is split
                                         // into its own entry.
@@ -260,14 +273,13 @@ namespace Shared.Utiles
                                             {
                                                 if (texto.IndexOf("manera:") != -1)
                                                 {
-                                                    // Looks up "manera:" in the full input, starting
-                                                    // just before the heading offset. That offset comes
-                                                    // from the block, not from pText, so the two only
-                                                    // line up when the block starts at the beginning of
-                                                    // pText. Reading matches[i + 1] throws on the last
-                                                    // heading.
-                                                    listaIni = pText.LastIndexOf("\n", pText.IndexOf("manera:", matches[i].Index - 1));
-                                                    string loquequiero = pText.Substring(listaIni, pText.IndexOf(matches[i + 1].Value, listaIni) - listaIni);
+                                                    // Looks up "manera:" in the block, starting just
+                                                    // before the heading offset, and takes the text up
+                                                    // to the next heading, or to the end of the block
+                                                    // for the last heading.
+                                                    listaIni = item.LastIndexOf("\n", item.IndexOf("manera:", matches[i].Index - 1));
+                                                    int listaFinManera = i + 1 < matches.Count ? item.IndexOf(matches[i + 1].Value, listaIni) : item.Length;
+                                                    string loquequiero = item.Substring(listaIni, listaFinManera - listaIni);
                                                     result.Add(loquequiero);
 
                                                     listaBloqueTmp = "";
@@ -540,8 +552,8 @@ namespace Shared.Utiles
 
                         // If the cut would stop at a line that begins with "y", it is extended to
                         // the end of that line so the joined clause is removed as well. The "\ny"
-                        // lookup here starts from the beginning of the text, not from listaIni.
-                        if (listaFin == pText.IndexOf("\ny", listaIni)) listaFin = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        // lookup here starts from listaIni.
+                        if (listaFin == pText.IndexOf("\ny", listaIni)) listaFin = pText.IndexOf("\n", listaFin + "\ny".Length);
 
                         // When this Replace removes nothing, the marker is still there and the
                         // loop repeats forever.
@@ -926,15 +938,18 @@ namespace Shared.Utiles
                     else if (result[i].IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         aux = result[i].Substring(0, result[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
                     else if (aux.EndsWith(")"))
-                        aux = result[i].Substring(0, result[i].LastIndexOf("."));
+                        aux = result[i].LastIndexOf(".") != -1 ? result[i].Substring(0, result[i].LastIndexOf(".")) : aux;
                     else if (aux.StartsWith("Según nota al margen") || aux.StartsWith("hipoteca fue ") || aux.StartsWith("En relación con el préstamo") || aux.StartsWith("En relación al préstamo"))
                     {
                         // These openings add detail to the previous charge and are appended to it.
-                        // If nothing has been kept yet, the index is -1 and this throws.
+                        // If nothing has been kept yet, the entry is kept on its own.
                         int listaIni = listaArrosTmp.Count - 1;
 
-                        listaArrosTmp[listaIni] = listaArrosTmp[listaIni] + aux;
-                        aux = string.Empty;
+                        if (listaIni >= 0)
+                        {
+                            listaArrosTmp[listaIni] = listaArrosTmp[listaIni] + aux;
+                            aux = string.Empty;
+                        }
                     }
                     else if (aux.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
                         aux = string.Empty;
@@ -1002,8 +1017,11 @@ namespace Shared.Utiles
                     {
                         int listaIni = listaArrosTmp.Count - 1;
 
-                        listaArrosTmp[listaIni] = listaArrosTmp[listaIni] + aux;
-                        aux = string.Empty;
+                        if (listaIni >= 0)
+                        {
+                            listaArrosTmp[listaIni] = listaArrosTmp[listaIni] + aux;
+                            aux = string.Empty;
+                        }
                     }
                     else if (aux.StartsWith("Afección"))
                     {
