@@ -196,10 +196,9 @@ namespace Shared.Utiles
                     {
                         Fin = pText.IndexOf(".", Inicio);
                     }
-                    // When " de " is absent, IndexOf returns -1, which is less than any Fin. Fin
-                    // then becomes -1 and Substring throws, so this branch needs " de " after the
-                    // name. The intent is to stop before the town, as in "Notario don X de Y".
-                    if (pText.IndexOf(" de ", Inicio) < Fin)
+                    // " de " is used as the end only when it is present and comes before Fin.
+                    // The intent is to stop before the town, as in "Notario don X de Y".
+                    if (pText.IndexOf(" de ", Inicio) != -1 && pText.IndexOf(" de ", Inicio) < Fin)
                     {
                         Fin = pText.IndexOf(" de ", Inicio);
                     }
@@ -358,7 +357,7 @@ namespace Shared.Utiles
                     }
                     else if (Resultado.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        Inicio = Resultado.IndexOf("el Notario ");
+                        Inicio = Resultado.IndexOf("el Notario ", StringComparison.CurrentCultureIgnoreCase);
                         Inicio += "el Notario ".Length;
                         // Fin starts at 0 when " de " is absent, which makes the length negative
                         // and ends in the error text.
@@ -547,7 +546,7 @@ namespace Shared.Utiles
                 {
                     // The position is found in the newline-replaced copy and then used on pText.
                     // This works because replacing "\n" with " " keeps every index unchanged.
-                    var Inicio = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    var Inicio = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     Inicio += "préstamo de ".Length;
                     var Fin = pText.IndexOf("EUROS", Inicio, StringComparison.CurrentCultureIgnoreCase);
                     if (Fin != -1)
@@ -1189,9 +1188,9 @@ namespace Shared.Utiles
                     // flattened form already matches the single-line phrase.
                     Cadena = Cadena.Replace("por\ncostas judiciales", "por costas judiciales");
                     var Inicio = Cadena.IndexOf("por costas judiciales");
-                    // "euros" is searched from the start of the text, so the cut only succeeds
-                    // when that word comes after "por costas judiciales".
-                    var Fin = Cadena.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    // "euros" is searched from "por costas judiciales" onwards, so an earlier
+                    // amount in the text is not taken as the end.
+                    var Fin = Cadena.IndexOf("euros", Inicio, StringComparison.CurrentCultureIgnoreCase);
                     // When a ";" directly follows the phrase, the figure lies before it instead,
                     // between the previous ";" and the phrase.
                     if (Cadena.IndexOf(";", Inicio) != -1 && Inicio + "por costas judiciales".Length == Cadena.IndexOf(";", Inicio))
