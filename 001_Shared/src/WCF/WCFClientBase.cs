@@ -71,9 +71,9 @@ namespace Shared.WCF
         {
             try
             {
-                // Abort only acts while the channel is opening or open; in any other state it does
+                // Abort only acts while the channel is opening, open or faulted; in any other state it does
                 // nothing.
-                if (mProxy.State == CommunicationState.Opening || mProxy.State == CommunicationState.Opened)
+                if (mProxy.State == CommunicationState.Opening || mProxy.State == CommunicationState.Opened || mProxy.State == CommunicationState.Faulted)
                     mProxy.AbortChannel();
             }
             catch (Exception ex)
