@@ -38,7 +38,7 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API
                 if (actionContext.Request.Headers.Authorization != null && !string.IsNullOrEmpty(actionContext.Request.Headers.Authorization.Parameter))
                 {
                     string token = actionContext.Request.Headers.Authorization.Parameter;
-                    this.validateAction = this.CallValidateEndPoint("access?token=" + token + "&access=" + _access);
+                    this.validateAction = this.CallValidateEndPoint("access?token=" + Uri.EscapeDataString(token) + "&access=" + _access);
                     return this.validateAction.Result == AuthenticationResult.AuthenticationResultType.AUTENTICADO;
                 }
             }
