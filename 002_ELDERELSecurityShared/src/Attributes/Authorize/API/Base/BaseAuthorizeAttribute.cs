@@ -67,14 +67,14 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API.Base
             try
             {
                 // A new client per call, with the base address read from configuration each time.
-                HttpClient client = new HttpClient
+                using (HttpClient client = new HttpClient
                 {
                     BaseAddress = new Uri(Configuracion.IDENTITY_SERVER_BASE_ADDRESS),
                     DefaultRequestHeaders = { Accept = { new MediaTypeWithQualityHeaderValue("application/json") } }
-                };
-
+                })
                 // Blocks on the async call because the filter's IsAuthorized is synchronous.
-                HttpResponseMessage response = client.GetAsync(Configuracion.IDENTITY_SERVER_VALIDATE_ENDPOINT + action).Result;
+                using (HttpResponseMessage response = client.GetAsync(Configuracion.IDENTITY_SERVER_VALIDATE_ENDPOINT + action).Result)
+                {
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -85,6 +85,7 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API.Base
                     // Any non-success status is raised as an exception; callers treat it as a
                     // failure.
                     throw new Exception(string.Format("{0}: No se ha podido conectar al servicio.", response.StatusCode), new Exception(response.ReasonPhrase));
+                }
                 }
             }
             catch (Exception exc)
