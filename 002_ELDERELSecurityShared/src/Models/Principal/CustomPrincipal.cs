@@ -113,7 +113,7 @@ namespace ELDEREL.Security.Shared.Models.Principal
                     }
 
                     //Si hemos encontrado ticket de seguridad generado le pasamos el objeto 
-                    if (authTicket != null)
+                    if (authTicket != null && !authTicket.Expired)
                     {
                         MutexLogger.Log("GetLoggedUser", "authTicket");
                         
@@ -139,11 +139,11 @@ namespace ELDEREL.Security.Shared.Models.Principal
                     MutexLogger.Log("GetLoggedUser", "access_token principal");
 
                     //Obtenemos de las claims del principal el token que lo creo
-                    access_token = ((ClaimsPrincipal)HttpContext.Current.User).Claims.Where(c => c.Type == "access_token").FirstOrDefault().Value;
+                    access_token = ((ClaimsPrincipal)HttpContext.Current.User).Claims.Where(c => c.Type == "access_token").Select(c => c.Value).FirstOrDefault();
                 }
-                else
+
                 //Si no , vemos si se ha pasado
-                if (HttpContext.Current.Request.Headers["Authorization"] != null && !String.IsNullOrEmpty(HttpContext.Current.Request.Headers["Authorization"]))
+                if (String.IsNullOrEmpty(access_token) && HttpContext.Current.Request.Headers["Authorization"] != null && !String.IsNullOrEmpty(HttpContext.Current.Request.Headers["Authorization"]))
                 {
                     MutexLogger.Log("GetLoggedUser", "access_token header");
 
