@@ -23,7 +23,7 @@ namespace ELDEREL.Security.Shared.Services.Identity
 
                 if (!String.IsNullOrEmpty(authorization) && AuthenticationHeaderValue.TryParse(authorization, out authenticationHeader))
                 {
-                    HttpClient client = new HttpClient
+                    using (HttpClient client = new HttpClient
                     {
                         BaseAddress = new Uri(Configuracion.IDENTITY_SERVER_BASE_ADDRESS),
                         DefaultRequestHeaders =
@@ -31,9 +31,9 @@ namespace ELDEREL.Security.Shared.Services.Identity
                             Accept = { new MediaTypeWithQualityHeaderValue("application/json") },
                             Authorization = authenticationHeader
                         }
-                    };
-
-                    var response = client.GetAsync("connect/userinfo").Result;
+                    })
+                    using (var response = client.GetAsync("connect/userinfo").Result)
+                    {
                     if (response.IsSuccessStatusCode)
                     {
                         return new User(response.Content.ReadAsAsync<Dictionary<string, object>>().Result);
@@ -41,6 +41,7 @@ namespace ELDEREL.Security.Shared.Services.Identity
                     else
                     {
                         throw new Exception(String.Format("{0}: No se ha podido conectar al servicio.", response.StatusCode), new Exception(response.ReasonPhrase));
+                    }
                     }
                 }
                 return null;
