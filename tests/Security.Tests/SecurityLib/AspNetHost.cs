@@ -67,6 +67,8 @@ namespace Security.Tests.SecurityLib
         public string Cookie;
         /// <summary>When set, the request's user is an authenticated ClaimsPrincipal with this access_token claim.</summary>
         public string ClaimsAccessToken;
+        /// <summary>When set (and ClaimsAccessToken is not), the request's user is an authenticated GenericPrincipal of this name, with no access_token claim.</summary>
+        public string UserName;
     }
 
     [Serializable]
@@ -112,9 +114,9 @@ namespace Security.Tests.SecurityLib
 
         public string FormsCookieName() { return FormsAuthentication.FormsCookieName; }
 
-        public string EncryptTicket(string name, string userData)
+        public string EncryptTicket(string name, string userData, int minutes = 30)
         {
-            return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(30), false, userData));
+            return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(minutes), false, userData));
         }
 
         public string DecryptTicket(string value)
@@ -219,6 +221,8 @@ namespace Security.Tests.SecurityLib
             var context = new HttpContext(new HeaderWorkerRequest(request, output));
             if (request.ClaimsAccessToken != null)
                 context.User = new ClaimsPrincipal(new ClaimsIdentity(new[] { new Claim("access_token", request.ClaimsAccessToken), new Claim(ClaimTypes.Name, "claims-user") }, "Cookies"));
+            else if (request.UserName != null)
+                context.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(request.UserName), null);
             HttpContext.Current = context;
             return context;
         }

@@ -164,5 +164,21 @@ namespace Security.Tests.SecurityLib
             Assert.Equal(body, response.Body);
             Assert.Equal(challengeAndReason, response.RedirectLocation);
         }
+
+        // issue 27, group F
+        [Theory]
+        [InlineData("expired ticket", null, 0)]
+        [InlineData("user without access_token claim, bearer", "mgarcia", 1)]
+        public void GetLoggedUserRefusesAnExpiredTicketAndTakesTheBearerOfAUserWithoutTokenClaim(string source, string expectedUser, int serverCalls)
+        {
+            HostedRequest request = source == "expired ticket"
+                ? new HostedRequest { Cookie = AspNetHostFixture.FormsCookieName + "=" + _site.EncryptTicket("ticket-user", "{\"Id\":7,\"Usuario\":\"ticket-user\"}", -1) }
+                : new HostedRequest { UserName = "windows-user", Authorization = "Bearer user-token" };
+
+            HostedUser user = _site.GetLoggedUser(request);
+
+            Assert.Equal(expectedUser, user == null ? null : user.Usuario);
+            Assert.Equal(serverCalls, _identity.Requests.Count);
+        }
     }
 }
