@@ -422,5 +422,211 @@ namespace Security.Tests.Notas
                 banda + " DESCRIPCION DE LA FINCA " + banda + "\nURBANA: VIVIENDA. " + descripcion + "\n" + banda + " TITULARIDADES " + banda + "\n");
             Assert.Equal("85 metros", nota.DatosFinca.Superficie);
         }
+
+        // issue 27, group A
+        [Fact]
+        public void Rubi2_PrestamoEnMayusculaYCostasEnLaUltimaLinea()
+        {
+            // "Préstamo de" with a capital letter, and the costs label on the last line of the
+            // charge (IJRubi2.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nRUBI 2\nCargas sobre la finca:\n" +
+                "1) HIPOTECA a favor de BANCO EJEMPLO, S.A.\nPréstamo de 100.000,00 euros.\nCostas / Gastos: 15.000,00 euros\n" +
+                "Presentación: ninguna\n");
+            Cargas hipoteca = Assert.Single(nota.Cargas);
+            Assert.Equal("100.000,00 euros", hipoteca.Capital);
+            Assert.Equal("15.000,00 euros", hipoteca.Costas);
+        }
+
+        [Fact]
+        public void Sevilla3_ImportesConPuntoDeMiles()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nSEVILLA 3\n" +
+                "CARGAS " + new string('_', 30) + "\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A. Principal: 120.000,00 euros. Costas/Gastos: 18.000,00 euros.\n" +
+                new string('_', 30) + " ASIENTO/S PRESENTACIÓN PENDIENTE/S\n");
+            Cargas hipoteca = Assert.Single(nota.Cargas);
+            Assert.Equal("120.000,00 euros", hipoteca.Capital);
+            Assert.Equal("18.000,00 euros", hipoteca.Costas);
+        }
+
+        [Fact]
+        public void Torredembarra_SinCargas_NoAnadeUnaCargaVacia()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTORREDEMBARRA\n" +
+                "TITULARIDADES\n---\nGARCIA LOPEZ JUAN 12345678Z 100 200 30 1\n" +
+                "CARGAS\nNo hay cargas registradas.\nDocumentos Relativos a la finca: ninguno\n");
+            Assert.Empty(nota.Cargas);
+        }
+
+        // issue 27, group B
+        [Fact]
+        public void Terrassa2_TitularesUnidosPorYYCargasAlFinalDeLaNota()
+        {
+            // Owners joined by "y" with no ", " after the first DNI/NIF, a charges section with no
+            // closing underscore rule and costs with a decimal comma (IJTerrassa2.cs).
+            string banda = new string('_', 23);
+            System.Threading.Tasks.Task<NotaSimple> proceso = System.Threading.Tasks.Task.Run(() => Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERRASSA 2\nFinca: 5678 de Terrassa\n" +
+                new string('_', 17) + " TITULARIDADES " + new string('_', 18) + "\n" +
+                "Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X\n" +
+                banda + " CARGAS " + banda + "\n" + Notas.C + "\n" +
+                "- HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros de principal, intereses de demora, y de 15.000,50 euros para costas y gastos.\n"));
+
+            Assert.True(proceso.Wait(System.TimeSpan.FromSeconds(20)), "the owners loop does not end");
+            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", proceso.Result.Titularidad.Titulares.Replace("  ", " "));
+            Assert.Equal("15.000,50 euros", Assert.Single(proceso.Result.Cargas).Costas);
+        }
+
+        [Fact]
+        public void Terrassa5_TitularesUnidosPorYYCargasDeProcedenciaYPropias()
+        {
+            // Owners joined by "y" with no ", " after the first DNI/NIF, and a charges block with
+            // inherited and own sections after an opening line (IJTerrassa5.cs).
+            System.Threading.Tasks.Task<NotaSimple> proceso = System.Threading.Tasks.Task.Run(() => Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERRASSA 5\nFinca: 5678 de Terrassa\n" +
+                "Titular registral:\nDon JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X\n" +
+                "Cargas sobre la finca:\nSituación registral de las cargas a la fecha de expedición:\n" +
+                "CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, en garantía de un préstamo de 90.000,00 euros.\n" +
+                "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE de paso.\n" +
+                "Documentos relativos a la finca, ninguno.\n"));
+
+            Assert.True(proceso.Wait(System.TimeSpan.FromSeconds(20)), "the owners loop does not end");
+            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", proceso.Result.Titularidad.Titulares.Replace("  ", " "));
+            Assert.Equal(2, proceso.Result.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", proceso.Result.Cargas[1].Descripcion);
+        }
+
+        // issue 27, group C
+        [Fact]
+        public async System.Threading.Tasks.Task Valencia12_DosTitularesSinComaTrasElSegundoYTomoConDosPuntos()
+        {
+            // A "y " after the first DNI/NIF with no ", " later used to send the owner loop back
+            // to the start forever (IJValencia12.2.cs); "Tomo : " gave ":" (IJValencia12.3.cs).
+            string texto =
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nVALENCIA 12\nFinca 1234\nTITULARES\n" +
+                "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X\nTomo : 1.234\n" +
+                "CARGAS DE LA FINCA\nNo hay cargas registradas\nDOCUMENTOS\nNinguno\n";
+
+            var tarea = System.Threading.Tasks.Task.Run(() => Procesar(texto));
+            Assert.Same(tarea, await System.Threading.Tasks.Task.WhenAny(tarea, System.Threading.Tasks.Task.Delay(30000)));
+            NotaSimple nota = await tarea;
+            Assert.Equal("JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ", nota.Titularidad.Titulares);
+            Assert.Equal("1234", nota.Titularidad.Tomo);
+        }
+
+        [Fact]
+        public void Valencia12_CargasPorProcedenciaMasLargasQueLasPropias_SeConservanTodas()
+        {
+            // The own-charges title scan went on from the offset reached in the longer origin
+            // section, threw and lost every charge, and a rescan must not cut the charge at the
+            // EMBARGO inside its title (IJValencia12.4.cs); "Préstamo de" was looked up
+            // case-sensitively, so the capital was cut from the wrong place (IJValencia12.5.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nVALENCIA 12\nFinca 1234\nCARGAS DE LA FINCA\n" +
+                "CARGAS POR PROCEDENCIA:\nANOTACIÓN PREVENTIVA DE EMBARGO a favor de HACIENDA, por 3.000,00 euros.\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía del Préstamo de 100.000,00 EUROS.\n" +
+                "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE de paso a favor de la finca 12.\nDOCUMENTOS\nNinguno\n");
+
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.Equal("ANOTACIÓN PREVENTIVA DE EMBARGO", nota.Cargas[0].Titulo);
+            Assert.Equal("100.000,00 EUROS", nota.Cargas[1].Capital);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[2].Descripcion);
+        }
+
+        // issue 27, group D
+        [Fact]
+        public void Vera_ConstitucionDeComplejoTrasOtraCarga_EsUnaCargaAparte()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nVERA\nFinca 1234\nCARGAS\n" +
+                "- HIPOTECA: A favor de BANCO EJEMPLO, S.A.\n" +
+                "-CONSTITUCION COMPLEJO: Inmobiliario formado por las fincas 1 y 2.\n" +
+                "DOCUMENTOS PENDIENTES DE DESPACHO:\n");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("-CONSTITUCION COMPLEJO", nota.Cargas[1].Descripcion);
+        }
+
+        [Fact]
+        public void Villarreal3_NotaAlMargenYAfeccionesFiscalesSinAsientos_ConservaLaCarga()
+        {
+            // A margin note before the first charge is no charge, the block ends at the
+            // fiscal-liens sentence and the capital follows "Préstamo de" (IJVillarreal3.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nVILLARREAL ( VILA - REAL ) 3\nFinca 1234\n" +
+                "Cargas\nSegún nota al margen de la inscripción 3ª la hipoteca fue modificada.\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un Préstamo de 90.000,00 EUROS de principal.\n" +
+                "PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES\n");
+            Cargas hipoteca = Assert.Single(nota.Cargas);
+            Assert.Equal("BANCO EJEMPLO", hipoteca.Entidad);
+            Assert.Equal("90.000,00 EUROS", hipoteca.Capital);
+        }
+
+        [Fact]
+        public void Yecla_TablaDeTitularesSeguidaDelPorcentaje()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nYECLA\n" +
+                "____________________TITULARIDADES____________________\n" +
+                "NOMBRE TITULAR                  N.I.F.       TOMO  LIBRO FOLIO ALTA\n" +
+                "------------------------------- ------------ ----- ----- ----- ----\n" +
+                "GARCIA LOPEZ JUAN               12345678Z     2345   678    91    3\n" +
+                "100,000000% del pleno dominio por título de compraventa.\n" +
+                "_______________________CARGAS_______________________\n");
+            Assert.Equal("GARCIA LOPEZ JUAN", nota.Titularidad.Titulares);
+            Assert.Equal("2345/678/91", nota.Titularidad.Tomo + "/" + nota.Titularidad.Libro + "/" + nota.Titularidad.Folio);
+        }
+
+        // issue 27, group E
+        [Fact]
+        public void TablaDeTitularesConColumnasRellenas_LeeTomoLibroYFolio()
+        {
+            // The row is padded to the header's column widths (UtilesProcesarNotas.5.cs, .6.cs).
+            NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace(
+                "GARCIA LOPEZ JUAN 12345678Z 2345 678 90 3\n",
+                "GARCIA LOPEZ JUAN                             12345678Z    2345   678   90    3   \n"));
+
+            Assert.Equal("2345", nota.Titularidad.Tomo);
+            Assert.Equal("678", nota.Titularidad.Libro);
+            Assert.Equal("90", nota.Titularidad.Folio);
+        }
+
+        [Fact]
+        public void CargasHastaLasAfeccionesFiscalesSinAsientos_ProcesoGenerico()
+        {
+            // Without "SIN ASIENTOS" the fiscal-liens sentence ends the block (UtilesProcesarNotas.6.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERUEL 1\nFinca 1234\n" +
+                "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros de principal.\n" +
+                "PRESCINDIENDO DE LAS AFECCIONES FISCALES VIGENTES\n");
+            Assert.Equal("BANCO EJEMPLO", Assert.Single(nota.Cargas).Entidad);
+        }
+
+        [Theory]
+        // A charge ending in ")" with no period.
+        [InlineData("HIPOTECA a favor de BANCO EJEMPLO (sucursal de Teruel)-\nSERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.-\n")]
+        // The first charge opens with a continuation phrase.
+        [InlineData("Según nota al margen de la inscripción 3ª, la hipoteca ha sido ampliada en escritura pública-\nSERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.-\n")]
+        // A "manera:" heading is the last one of the own-charges block.
+        [InlineData("CARGAS DE PROCEDENCIA DE LA FINCA MATRIZ :\nNO hay cargas registradas\nCARGAS PROPIAS DE ESTA FINCA :\n" +
+            "HIPOTECA: a favor de BANCO EJEMPLO, en garantía de un préstamo de 100.000,00 euros.\n" +
+            "DISTRIBUCION: se distribuye de la siguiente manera:\nfinca 1, 50.000 euros.\n")]
+        public void SepararBloqueCargas_NoPierdeLasCargas(string cargas)
+        {
+            // UtilesProcesarNotas.7.cs: none of these loses every charge of the block.
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERUEL 1\nFinca 1234\nCARGAS VIGENTES\n" + cargas + "SIN MAS CARGAS\n");
+            Assert.Equal(2, nota.Cargas.Count);
+        }
+
+        [Fact]
+        public void CapitalTrasPrestamoConMayuscula()
+        {
+            // "Préstamo de" with a capital letter (UtilesProcesarNotas.8.cs).
+            NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace("un préstamo de 120.000,00", "un Préstamo de 120.000,00"));
+            Assert.Equal("120.000,00 euros", nota.Cargas[0].Capital);
+        }
     }
 }
