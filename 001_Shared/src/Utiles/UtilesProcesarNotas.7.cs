@@ -96,11 +96,7 @@ namespace Shared.Utiles
                                 if (listaBloquesTmp.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni) != -1)
                                 {
                                     listaIni = listaBloquesTmp.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni);
-                                    if (!listaPos.Where((n, k) => n < listaIni + DefinicionTitulos[i].Length && listaIni < listaFinPos[k]).Any())
-                                    {
-                                        listaPos.Add(listaIni);
-                                        listaFinPos.Add(listaIni + DefinicionTitulos[i].Length);
-                                    }
+                                    AnadirPosicionTitulo(listaPos, listaFinPos, listaIni, listaIni + DefinicionTitulos[i].Length);
 
                                     // Moves past the match so the same occurrence is not found
                                     // again; otherwise the while loop would never end.
@@ -156,11 +152,7 @@ namespace Shared.Utiles
                                     if (listaBloquesTmp2.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni) != -1)
                                     {
                                         listaIni = listaBloquesTmp2.IndexOf(DefinicionTitulos[i].ToUpper(), listaIni);
-                                        if (!listaPos.Where((n, k) => n < listaIni + DefinicionTitulos[i].Length && listaIni < listaFinPos[k]).Any())
-                                        {
-                                            listaPos.Add(listaIni);
-                                            listaFinPos.Add(listaIni + DefinicionTitulos[i].Length);
-                                        }
+                                        AnadirPosicionTitulo(listaPos, listaFinPos, listaIni, listaIni + DefinicionTitulos[i].Length);
 
                                         listaIni = listaIni + DefinicionTitulos[i].Length;
                                     }

@@ -955,5 +955,19 @@ namespace Shared.Utiles
             }
             return i;
         }
+
+        /// <summary>
+        /// Records a title occurrence from pInicio to pFin, unless it overlaps one already recorded:
+        /// then it is part of that heading, as "HIPOTECA" in "MODIFICACION DE HIPOTECA", and is
+        /// skipped.
+        /// </summary>
+        protected static void AnadirPosicionTitulo(List<int> pInicios, List<int> pFinales, int pInicio, int pFin)
+        {
+            if (!pInicios.Where((n, k) => n < pFin && pInicio < pFinales[k]).Any())
+            {
+                pInicios.Add(pInicio);
+                pFinales.Add(pFin);
+            }
+        }
     }
 }

@@ -164,11 +164,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             inicioCarga);
                                     // A match inside a title found before it, such as EMBARGO in
                                     // ANOTACIÓN PREVENTIVA DE EMBARGO, belongs to that title.
-                                    if (!posiciones.Where((p, k) => p <= inicioCarga && inicioCarga < finales[k]).Any())
-                                    {
-                                        posiciones.Add(inicioCarga);
-                                        finales.Add(inicioCarga + DefinicionTitulos[i].Length);
-                                    }
+                                    AnadirPosicionTitulo(posiciones, finales, inicioCarga, inicioCarga + DefinicionTitulos[i].Length);
                                     // Skips past the title just found so that the next search
                                     // finds the next occurrence and not the same one.
                                     inicioCarga += DefinicionTitulos[i].Length;
@@ -234,11 +230,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         inicioCarga =
                                             cargasPropias.IndexOf(DefinicionTitulos[i].ToUpper(),
                                                 inicioCarga);
-                                        if (!posiciones.Where((p, k) => p <= inicioCarga && inicioCarga < finales[k]).Any())
-                                        {
-                                            posiciones.Add(inicioCarga);
-                                            finales.Add(inicioCarga + DefinicionTitulos[i].Length);
-                                        }
+                                        AnadirPosicionTitulo(posiciones, finales, inicioCarga, inicioCarga + DefinicionTitulos[i].Length);
                                         inicioCarga += DefinicionTitulos[i].Length;
                                     }
                                     else
