@@ -1,5 +1,7 @@
+using System;
 using System.Globalization;
 using System.Threading;
+using System.Threading.Tasks;
 using Shared.Utiles;
 using Xunit;
 
@@ -15,6 +17,14 @@ namespace Security.Tests.Notas
         private static NotaSimple Procesar(string texto)
         {
             return new UtilesProcesarNotas().ProcesarNota(new NotaSimple(texto));
+        }
+
+        // A note whose owner loop never ends fails the test instead of stalling the run.
+        private static NotaSimple ProcesarSinColgarse(string texto)
+        {
+            Task<NotaSimple> proceso = Task.Run(() => Procesar(texto));
+            Assert.True(proceso.Wait(TimeSpan.FromSeconds(20)), "the owners loop does not end");
+            return proceso.Result;
         }
 
         [Fact]
@@ -468,16 +478,15 @@ namespace Security.Tests.Notas
             // Owners joined by "y" with no ", " after the first DNI/NIF, a charges section with no
             // closing underscore rule and costs with a decimal comma (IJTerrassa2.cs).
             string banda = new string('_', 23);
-            System.Threading.Tasks.Task<NotaSimple> proceso = System.Threading.Tasks.Task.Run(() => Procesar(
+            NotaSimple nota = ProcesarSinColgarse(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERRASSA 2\nFinca: 5678 de Terrassa\n" +
                 new string('_', 17) + " TITULARIDADES " + new string('_', 18) + "\n" +
                 "Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X\n" +
                 banda + " CARGAS " + banda + "\n" + Notas.C + "\n" +
-                "- HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros de principal, intereses de demora, y de 15.000,50 euros para costas y gastos.\n"));
+                "- HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros de principal, intereses de demora, y de 15.000,50 euros para costas y gastos.\n");
 
-            Assert.True(proceso.Wait(System.TimeSpan.FromSeconds(20)), "the owners loop does not end");
-            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", proceso.Result.Titularidad.Titulares.Replace("  ", " "));
-            Assert.Equal("15.000,50 euros", Assert.Single(proceso.Result.Cargas).Costas);
+            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
+            Assert.Equal("15.000,50 euros", Assert.Single(nota.Cargas).Costas);
         }
 
         [Fact]
@@ -485,23 +494,22 @@ namespace Security.Tests.Notas
         {
             // Owners joined by "y" with no ", " after the first DNI/NIF, and a charges block with
             // inherited and own sections after an opening line (IJTerrassa5.cs).
-            System.Threading.Tasks.Task<NotaSimple> proceso = System.Threading.Tasks.Task.Run(() => Procesar(
+            NotaSimple nota = ProcesarSinColgarse(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERRASSA 5\nFinca: 5678 de Terrassa\n" +
                 "Titular registral:\nDon JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X\n" +
                 "Cargas sobre la finca:\nSituación registral de las cargas a la fecha de expedición:\n" +
                 "CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, en garantía de un préstamo de 90.000,00 euros.\n" +
                 "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE de paso.\n" +
-                "Documentos relativos a la finca, ninguno.\n"));
+                "Documentos relativos a la finca, ninguno.\n");
 
-            Assert.True(proceso.Wait(System.TimeSpan.FromSeconds(20)), "the owners loop does not end");
-            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", proceso.Result.Titularidad.Titulares.Replace("  ", " "));
-            Assert.Equal(2, proceso.Result.Cargas.Count);
-            Assert.StartsWith("SERVIDUMBRE", proceso.Result.Cargas[1].Descripcion);
+            Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
         }
 
         // issue 27, group C
         [Fact]
-        public async System.Threading.Tasks.Task Valencia12_DosTitularesSinComaTrasElSegundoYTomoConDosPuntos()
+        public void Valencia12_DosTitularesSinComaTrasElSegundoYTomoConDosPuntos()
         {
             // A "y " after the first DNI/NIF with no ", " later used to send the owner loop back
             // to the start forever (IJValencia12.2.cs); "Tomo : " gave ":" (IJValencia12.3.cs).
@@ -510,9 +518,7 @@ namespace Security.Tests.Notas
                 "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X\nTomo : 1.234\n" +
                 "CARGAS DE LA FINCA\nNo hay cargas registradas\nDOCUMENTOS\nNinguno\n";
 
-            var tarea = System.Threading.Tasks.Task.Run(() => Procesar(texto));
-            Assert.Same(tarea, await System.Threading.Tasks.Task.WhenAny(tarea, System.Threading.Tasks.Task.Delay(30000)));
-            NotaSimple nota = await tarea;
+            NotaSimple nota = ProcesarSinColgarse(texto);
             Assert.Equal("JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ", nota.Titularidad.Titulares);
             Assert.Equal("1234", nota.Titularidad.Tomo);
         }
