@@ -1,7 +1,0 @@
-
-namespace Shared.Utiles.InformesJuridicos
-{
-    public partial class IJCerdanyola2 : UtilesProcesarNotas
-    {
-    }
-}
