@@ -305,9 +305,6 @@ namespace Shared.Utiles.InformesJuridicos
                                         // fragments that have no title.
                                         strTituloUnificada.Length = 0;
 
-                                        // The predicate is rebuilt for each fragment, so it
-                                        // captures that fragment's strCarga.
-                                        Func<string, bool> fncCondicionTitulo = null;
                                         for (int m = 1; m < mCm.Count; m++)
                                         {
                                             var strCarga = string.Empty;
@@ -333,10 +330,12 @@ namespace Shared.Utiles.InformesJuridicos
                                                 strCarga = strCarga.Substring(intInicio, strCarga.IndexOf(".", intInicio) - intInicio);
                                             }
 
-                                            if (DefinicionTitulos.Where((fncCondicionTitulo = delegate (string t)
+                                            // The predicate is built for each fragment, so it
+                                            // captures that fragment's strCarga.
+                                            if (DefinicionTitulos.Where(delegate (string t)
                                             {
                                                 return strCarga.ToUpperInvariant().Contains(t.ToUpperInvariant());
-                                            })).Count() > 0)
+                                            }).Count() > 0)
                                             {
                                                 // Anything from "\nSE MODIFICA" onward is cut off
                                                 // this charge.
