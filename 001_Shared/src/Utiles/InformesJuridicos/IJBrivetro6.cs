@@ -80,13 +80,13 @@ namespace Shared.Utiles.InformesJuridicos
             bloqueCargas = bloqueCargas.Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
 
             pNota.BloqueCompletoCargas = bloqueCargas;
-            pNota.Cargas = new List<Shared.Utiles.Cargas>();
+            pNota.Cargas = new List<Cargas>();
             // When no charges block is found, a single placeholder charge with every field set to
             // the not-found marker is added. Callers then see one entry instead of an empty list,
             // which keeps "could not read" apart from "no charges".
             if (bloqueCargas == DatoNoHallado)
             {
-                pNota.Cargas.Add(new Shared.Utiles.Cargas()
+                pNota.Cargas.Add(new Cargas()
                 {
                     Entidad = DatoNoHallado,
                     FechaEscritura = DatoNoHallado,
@@ -107,7 +107,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             foreach (string cargaActual in listadoCargas)
             {
-                pNota.Cargas.Add(new Shared.Utiles.Cargas()
+                pNota.Cargas.Add(new Cargas()
                 {
                     Hipoteca = CargaEsHipoteca(cargaActual),
                     Titulo = ObtenerTituloCarga(cargaActual),
