@@ -172,16 +172,16 @@ namespace Shared.Utiles.InformesJuridicos
                     // A comma more than 35 characters away is assumed not to close the name, so
                     // the full stop is tried instead. With neither found, the end becomes the
                     // absolute index 35.
-                    if (posFin == -1 || posFin - pos > 35)
+                    if (posFin == -1 || posFin - pos > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", pos);
-                    if (posFin == -1 && pText.Length > 35)
-                        posFin = 35;
+                    if (posFin == -1 && pText.Length > LongitudMaximaNotario)
+                        posFin = LongitudMaximaNotario;
 
                     notario = pText.Substring(pos, posFin - pos);
 
                     // A name longer than 35 characters is cut at its last " el ". This is usually
                     // where a date or place begins.
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         pos = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, pos);
@@ -208,7 +208,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // An over-long name keeps only its first three words. This needs at least
                     // three words, otherwise the index is out of range and the error text is
                     // returned.
-                    if (posFin - pos > 35)
+                    if (posFin - pos > LongitudMaximaNotario)
                     {
                         string[] palabras = notario.Split(' ');
                         notario = string.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
@@ -275,7 +275,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // match is case-sensitive and upper case only.
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         // Over 35 characters, the name is cut at the first lowercase "y" anywhere
                         // in it. This is meant to drop a trailing "y …" clause.

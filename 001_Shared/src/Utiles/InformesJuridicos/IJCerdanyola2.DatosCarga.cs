@@ -153,17 +153,17 @@ namespace Shared.Utiles.InformesJuridicos
                     vPosicionFin = pText.IndexOf(",", vPosicionInicio);
                     // A comma more than 35 characters after "don " is treated as too far to end a
                     // name, so the next period is tried instead.
-                    if (vPosicionFin == -1 || vPosicionFin - vPosicionInicio > 35) vPosicionFin = pText.IndexOf(".", vPosicionInicio);
+                    if (vPosicionFin == -1 || vPosicionFin - vPosicionInicio > LongitudMaximaNotario) vPosicionFin = pText.IndexOf(".", vPosicionInicio);
 
                     // With no end marker found, the end is set to the absolute index 35, not to 35
                     // characters past the start. This only gives a slice when "don " starts before
                     // index 35.
-                    if (vPosicionFin == -1 && pText.Length > 35) vPosicionFin = 35;
+                    if (vPosicionFin == -1 && pText.Length > LongitudMaximaNotario) vPosicionFin = LongitudMaximaNotario;
 
                     vNotario = pText.Substring(vPosicionInicio, vPosicionFin - vPosicionInicio);
                     // A slice longer than 35 characters is cut at its last " el ", which usually
                     // opens the date clause. The cut relies on " el " being present in the slice.
-                    if (vNotario.Length > 35)
+                    if (vNotario.Length > LongitudMaximaNotario)
                     {
                         vPosicionInicio = vNotario.LastIndexOf(" el ");
                         vNotario = vNotario.Substring(0, vPosicionInicio);
@@ -187,7 +187,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The length test uses the positions before " de las" is removed. A name over
                     // 35 characters is cut to its first three words, so it needs at least three
                     // words.
-                    if (vPosicionFin - vPosicionInicio > 35)
+                    if (vPosicionFin - vPosicionInicio > LongitudMaximaNotario)
                     {
                         var vArrayNotario = vNotario.Split(' ');
                         vNotario = string.Format("{0} {1} {2}", vArrayNotario[0], vArrayNotario[1], vArrayNotario[2]);
@@ -240,7 +240,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // These town names are removed only when they appear in upper case.
                     vNotario = vNotario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (vNotario.Length > 35)
+                    if (vNotario.Length > LongitudMaximaNotario)
                     {
                         // The cut is at the first lower-case "y" anywhere, including one inside a
                         // word, not only at the word "y".

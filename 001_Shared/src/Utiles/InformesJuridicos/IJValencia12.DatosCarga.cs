@@ -187,17 +187,17 @@ namespace Shared.Utiles.InformesJuridicos
                         int iCorteFin = pText.IndexOf(",", iCorteIni);
                         // A comma more than 35 characters away is taken as too far for a name, so
                         // the period is tried instead.
-                        if (iCorteFin == -1 || iCorteFin - iCorteIni > 35) iCorteFin = pText.IndexOf(".", iCorteIni);
+                        if (iCorteFin == -1 || iCorteFin - iCorteIni > LongitudMaximaNotario) iCorteFin = pText.IndexOf(".", iCorteIni);
                         // When neither is found, the end falls back to absolute index 35, and only
                         // when the text is longer than that.
-                        if (iCorteFin == -1 && pText.Length > 35) iCorteFin = 35;
+                        if (iCorteFin == -1 && pText.Length > LongitudMaximaNotario) iCorteFin = LongitudMaximaNotario;
                         // An end before the start is taken 35 characters on, within the text.
-                        if (iCorteFin < iCorteIni) iCorteFin = Math.Min(pText.Length, iCorteIni + 35);
+                        if (iCorteFin < iCorteIni) iCorteFin = Math.Min(pText.Length, iCorteIni + LongitudMaximaNotario);
                         res = pText.Substring(iCorteIni, iCorteFin - iCorteIni);
 
                         // For a cut over 35 characters, everything from the last " el " onward is
                         // dropped.
-                        if (res.Length > 35)
+                        if (res.Length > LongitudMaximaNotario)
                         {
                             int posEl = res.LastIndexOf(" el ");
                             if (posEl != -1)
@@ -224,7 +224,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         // For a span over 35 characters, only the first three words are kept. This
                         // assumes at least three words.
-                        if (iCorteFin - iCorteIni > 35)
+                        if (iCorteFin - iCorteIni > LongitudMaximaNotario)
                         {
                             var split = res.Split(' ');
                             res = $"{split[0]} {split[1]} {split[2]}";
@@ -294,7 +294,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // is glued to it.
                         res = res.Replace("BRIVETRO", "").Replace("BARCELONA", "")
                             .Replace("TERRASSA", "").Replace("Palma", "");
-                        if (res.Length > 35)
+                        if (res.Length > LongitudMaximaNotario)
                         {
                             // For a result over 35 characters, it is cut at the first lowercase
                             // "y" character, even one inside a word.
