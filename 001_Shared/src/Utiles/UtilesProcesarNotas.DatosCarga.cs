@@ -153,9 +153,9 @@ namespace Shared.Utiles
                             }
                         }
                     }
-                    // An ordinal "AFECTA" found before LongitudMaximaNotario... before
-                    // LongitudMaximaNumFinca characters, and not at position 0, overrides every
-                    // title found above, including a dash title. The check is case-sensitive.
+                    // An "AFECTA" found before LongitudMaximaNumFinca characters, and not at
+                    // position 0, overrides every title found above, including a dash title. The
+                    // check is case-sensitive.
                     if ((pText.IndexOf("AFECTA") < LongitudMaximaNumFinca) && (pText.IndexOf("AFECTA") > 0))
                     {
                         Resultado = "AFECCION";
