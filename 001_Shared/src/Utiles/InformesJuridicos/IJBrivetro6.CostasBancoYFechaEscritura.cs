@@ -377,7 +377,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (iVictor != -1) sTexto = pText.Substring(UltimaCoincidenciaBanco, iVictor - UltimaCoincidenciaBanco);
 
                     // Si es demasiado largo es que no hemos sido capaces de obtener el dato.
-                    if (sTexto.Length > 36)
+                    if (sTexto.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText has already had its newlines replaced, so this search is always
                         // -1. The fixed-name and " SA" fallbacks below are the ones that apply.

@@ -769,7 +769,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // trailing run of words unchanged by upper-casing is kept. For example, "… por un
                 // importe de CIEN MIL EUROS" gives "CIEN MIL EUROS". If the last word has a
                 // lowercase letter, the result is empty.
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] palabras = capital.Split(' ');
                     string msjFinal = string.Empty;

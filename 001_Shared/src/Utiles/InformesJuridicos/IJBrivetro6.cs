@@ -185,7 +185,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         // If the value is still longer than 15 characters, only the first word is
                         // kept.
-                        if (result.Length > 15)
+                        if (result.Length > LongitudMaximaNumFinca)
                         {
                             indFinal = result.IndexOf(" ");
                             if (indFinal != -1)

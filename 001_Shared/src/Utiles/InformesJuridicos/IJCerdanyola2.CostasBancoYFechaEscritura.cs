@@ -402,7 +402,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name longer than 36 characters is treated as having run past its end.
                     // Since newlines are already gone, the "\n" search always fails and the
                     // shortening branches below are used.
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         indexFin = pText.IndexOf("\n", indexInicio);
                         if (indexFin != -1) banco = pText.Substring(indexInicio, indexFin - indexInicio);

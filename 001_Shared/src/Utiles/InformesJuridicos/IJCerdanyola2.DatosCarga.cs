@@ -725,7 +725,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A result over 150 characters is taken to have run on past the amount. Only the
                 // trailing run of upper-case words is kept, since amounts in words are written in
                 // capitals. Example: "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (vCapital.Length > 150)
+                if (vCapital.Length > LongitudMaximaImporte)
                 {
                     string[] vArrayCapital = vCapital.Split(' ');
                     string vNuevoCapital = string.Empty;

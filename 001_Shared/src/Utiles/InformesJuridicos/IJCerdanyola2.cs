@@ -219,7 +219,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         // If the value is still over 15 characters, only its first space-separated
                         // word is kept.
-                        if (lNumeroBien.Length > 15)
+                        if (lNumeroBien.Length > LongitudMaximaNumFinca)
                         {
                             m = lNumeroBien.IndexOf(" ");
                             if (m != -1)

@@ -409,7 +409,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name longer than 36 characters suggests the comma was far off. The
                     // line-break search always gives -1, so only the known-name check can replace
                     // it.
-                    if (Entidad.Length > 36)
+                    if (Entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", ini);
                         if (fin != -1)

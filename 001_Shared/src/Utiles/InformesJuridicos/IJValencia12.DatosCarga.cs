@@ -805,7 +805,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A result over 150 characters keeps only its trailing run of upper-case words, on
                 // the reading that the amount is written out in capitals. For example, "... la
                 // suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (res.Length > 150)
+                if (res.Length > LongitudMaximaImporte)
                 {
                     var split = res.Split(' ');
                     var resAux = String.Empty;

@@ -180,7 +180,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 						// Over 15 characters, only the first word is kept. For example, "4567 de
 						// Valencia..." becomes "4567".
-						if (results.Length > 15)
+						if (results.Length > LongitudMaximaNumFinca)
 						{
 							intEndIndex = results.IndexOf(" ");
 							if (intEndIndex != -1)
