@@ -828,7 +828,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// </summary>
         private string ObtenerDescripcionFinca(string pText)
         {
-            string casasdf = "";
+            string descripcionFinca = "";
             try
             {
                 if (pText.IndexOf("_____________________ DESCRIPCION DE LA FINCA ____________________") != -1)
@@ -838,13 +838,13 @@ namespace Shared.Utiles.InformesJuridicos
                     int indexLast = pText.IndexOf("______________ TITULARIDADES _________________", indexFirst);
                     // Newlines are first expanded to CRLF and then flattened to spaces below, so
                     // both forms end up as single spaces.
-                    casasdf = pText.Substring(indexFirst, indexLast - indexFirst).Replace("\n", "\r\n").Trim();
-                    casasdf = casasdf.Replace("_", "");
+                    descripcionFinca = pText.Substring(indexFirst, indexLast - indexFirst).Replace("\n", "\r\n").Trim();
+                    descripcionFinca = descripcionFinca.Replace("_", "");
                 }
-                casasdf = casasdf.Replace("\n", " ");
-                casasdf = casasdf.Replace("\r", " ");
-                casasdf = casasdf.TrimEnd().TrimStart();
-                return casasdf;
+                descripcionFinca = descripcionFinca.Replace("\n", " ");
+                descripcionFinca = descripcionFinca.Replace("\r", " ");
+                descripcionFinca = descripcionFinca.TrimEnd().TrimStart();
+                return descripcionFinca;
             }
             catch (Exception)
             {
@@ -3993,8 +3993,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // without an accent.
                         indexFirst = indexFirst + "día ".Length;
                         int indexLast = pText.IndexOf(".", indexFirst);
-                        string iguana = pText.Substring(indexFirst, indexLast - indexFirst);
-                        if (iguana.LastIndexOf(" ") != -1 && iguana.Substring(iguana.LastIndexOf(" ")).Trim().Length < 2)
+                        string textoHastaPunto = pText.Substring(indexFirst, indexLast - indexFirst);
+                        if (textoHastaPunto.LastIndexOf(" ") != -1 && textoHastaPunto.Substring(textoHastaPunto.LastIndexOf(" ")).Trim().Length < 2)
                         {
                             if (!(pText.Length < indexLast + 1))
                                 indexLast = pText.IndexOf(".", indexLast + 1);
