@@ -1268,13 +1268,13 @@ namespace Shared.Utiles.InformesJuridicos
                             
                             if (_end > _init)
                             {
-                                String Similar = pText.Substring(_init,_end-_init);
-                                Similar = Similar.Replace("\n", " ");
+                                String textoHastaPunto = pText.Substring(_init,_end-_init);
+                                textoHastaPunto = textoHastaPunto.Replace("\n", " ");
                                 // A last word shorter than 2 characters means the period was
                                 // probably inside the date or an abbreviation, so the end moves to
                                 // the next period. For example, "fecha 5 de mayo de 2.005," cut at
                                 // the first period gives "... de 2", and the end is moved on.
-                                if (Similar.LastIndexOf(" ") != -1 && Similar.Substring(Similar.LastIndexOf(" ")).Trim().Length < 2)
+                                if (textoHastaPunto.LastIndexOf(" ") != -1 && textoHastaPunto.Substring(textoHastaPunto.LastIndexOf(" ")).Trim().Length < 2)
                                 {
                                     if (pText.Length >= _end+1 && pText.IndexOf(".", _end + 1) != -1)
                                         _end = pText.IndexOf(".", _end + 1);
