@@ -164,8 +164,8 @@ namespace Shared.Utiles.InformesJuridicos {
                 // fall on different lines. The capture is whatever lies between them, in the first
                 // place where both appear.
                 pTexto = pTexto.Replace("\n", " ");
-                var dikkpk = new Regex(@"(?<=Folio).*?(?=IDUFIR:)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                Folio = dikkpk.Match(pTexto).ToString();
+                var regexFolio = new Regex(@"(?<=Folio).*?(?=IDUFIR:)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                Folio = regexFolio.Match(pTexto).ToString();
                 return Folio.Trim();
             } catch (Exception) {return string.Empty; }
         }
