@@ -2473,11 +2473,11 @@ namespace Shared.Utiles.InformesJuridicos
                                 // count as titled here.
                                 bool tituloEncontrado = DefinicionTitulos.Cast<string>().ToList().Where(titulo => carga.Replace(":", " ").Trim().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).ToList().Count > 0;
                                 
-                                string chahina = carga.Replace("- Carga de procedencia por .", "").Trim() + ".";
+                                string cargaSinProcedencia = carga.Replace("- Carga de procedencia por .", "").Trim() + ".";
                                 
                                 if (tituloEncontrado)
                                 {
-                                    string cargaSeparar = chahina.Replace(":", " ").Replace("Una ", "").Trim();
+                                    string cargaSeparar = cargaSinProcedencia.Replace(":", " ").Replace("Una ", "").Trim();
 
                                     lista = new List<int>();
                                     foreach (string titulo in DefinicionTitulos.Cast<string>().ToList())
@@ -2500,33 +2500,33 @@ namespace Shared.Utiles.InformesJuridicos
                                     }
                                     if (lista.Count < 1)
                                     {
-                                        if (chahina.Split(' ').Length > 1)
+                                        if (cargaSinProcedencia.Split(' ').Length > 1)
                                         {
                                             int index2;
                                             // Drops a doubled leading word written as "X: X ...",
                                             // keeping the text from the second copy.
-                                            if (chahina.Split(' ')[0] == chahina.Split(' ')[1] + ":")
+                                            if (cargaSinProcedencia.Split(' ')[0] == cargaSinProcedencia.Split(' ')[1] + ":")
                                             {
-                                                chahina = chahina.Substring(chahina.Split(' ')[0].Length);
+                                                cargaSinProcedencia = cargaSinProcedencia.Substring(cargaSinProcedencia.Split(' ')[0].Length);
                                             }
-                                            else if (chahina.IndexOf("MODIFICACION DE LA HIPOTECA") > 4 &&  chahina.IndexOf("TERMINOS:") != -1 && chahina.IndexOf("MODIFICACION DE LA HIPOTECA") < chahina.IndexOf("TERMINOS:"))
+                                            else if (cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA") > 4 &&  cargaSinProcedencia.IndexOf("TERMINOS:") != -1 && cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA") < cargaSinProcedencia.IndexOf("TERMINOS:"))
                                             {
                                                 index2 = cargas.Count - 1;
-                                                string termino = chahina.Substring(chahina.IndexOf("MODIFICACION DE LA HIPOTECA"));
-                                                chahina = chahina.Remove(chahina.IndexOf("MODIFICACION DE LA HIPOTECA"));
-                                                cargas.Add(chahina);
+                                                string termino = cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                cargaSinProcedencia = cargaSinProcedencia.Remove(cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                cargas.Add(cargaSinProcedencia);
 
-                                                chahina = termino;
+                                                cargaSinProcedencia = termino;
                                             }
-                                            else if (chahina.StartsWith("-CONSTITUIDA") || chahina.StartsWith("Constituida"))
+                                            else if (cargaSinProcedencia.StartsWith("-CONSTITUIDA") || cargaSinProcedencia.StartsWith("Constituida"))
                                             {
                                                 index2 = cargas.Count - 1;
-                                                cargas[index2] = cargas[index2] + " " + chahina;
+                                                cargas[index2] = cargas[index2] + " " + cargaSinProcedencia;
 
-                                                chahina = string.Empty;
+                                                cargaSinProcedencia = string.Empty;
                                             }
                                         }
-                                        cargas.Add(chahina);
+                                        cargas.Add(cargaSinProcedencia);
 
 
                                     }
@@ -2544,22 +2544,22 @@ namespace Shared.Utiles.InformesJuridicos
                                             if (i < lista.Count - 1)
                                                 fin = lista[i + 1];
                                             else
-                                                fin = chahina.Length;
+                                                fin = cargaSinProcedencia.Length;
 
                                             // Pieces holding origin-property, entry or volume
                                             // headers are skipped as bookkeeping, not charges.
-                                            if( chahina.Substring(index2, fin - index2).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 
-                                                && chahina.Substring(index2, fin - index2).IndexOf("ASIENTO:") == -1
-                                                && chahina.Substring(index2, fin - index2).IndexOf("TOMO:") == -1 )
+                                            if( cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 
+                                                && cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("ASIENTO:") == -1
+                                                && cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("TOMO:") == -1 )
                                             {
                                                 // Pieces starting with "Constituida" are
                                                 // registration details, so they are joined to the
                                                 // previous charge instead of being added as a new
                                                 // one.
-                                                if (chahina.Substring(index2, fin - index2).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
-                                                    cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + " " + chahina.Substring(index2, fin - index2);
+                                                if (cargaSinProcedencia.Substring(index2, fin - index2).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                    cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + " " + cargaSinProcedencia.Substring(index2, fin - index2);
                                                 else
-                                                    cargas.Add(chahina.Substring(index2, fin - index2));
+                                                    cargas.Add(cargaSinProcedencia.Substring(index2, fin - index2));
                                             }
                                         }
                                     }
@@ -2571,23 +2571,23 @@ namespace Shared.Utiles.InformesJuridicos
                                     // it is taken as the continuation of the previous charge and
                                     // joined to it with a newline.
                                     if (cargas.Count == 0)
-                                        cargas.Add(chahina);
+                                        cargas.Add(cargaSinProcedencia);
                                     else
                                     {
-                                        if (chahina.StartsWith("- "))
-                                            cargas.Add(chahina);
-                                        else if(chahina.StartsWith("Al margen de la inscripción"))
-                                            cargas.Add(chahina);
-                                        else if(chahina.IndexOf("Esta finca queda afecta") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Esta finca queda afecta")));
-                                        else if(chahina.IndexOf("Afecta a ") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Afecta a ")));
-                                        else if(chahina.IndexOf("Limitación ") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Limitación ")));
-                                        else if(chahina.IndexOf("SUJETA") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("SUJETA")));
+                                        if (cargaSinProcedencia.StartsWith("- "))
+                                            cargas.Add(cargaSinProcedencia);
+                                        else if(cargaSinProcedencia.StartsWith("Al margen de la inscripción"))
+                                            cargas.Add(cargaSinProcedencia);
+                                        else if(cargaSinProcedencia.IndexOf("Esta finca queda afecta") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Esta finca queda afecta")));
+                                        else if(cargaSinProcedencia.IndexOf("Afecta a ") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Afecta a ")));
+                                        else if(cargaSinProcedencia.IndexOf("Limitación ") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Limitación ")));
+                                        else if(cargaSinProcedencia.IndexOf("SUJETA") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("SUJETA")));
                                         else
-                                            cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + "\n" + chahina;
+                                            cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + "\n" + cargaSinProcedencia;
                                     }
                                 }
 
