@@ -2375,24 +2375,24 @@ namespace Shared.Utiles.InformesJuridicos
                         // The "- DISTRIBUCION/MODIFICACION/- HIPOTECA." heading is removed when
                         // the word appears at least twice more in the text. Otherwise it is kept
                         // without the dash as the charge's title.
-                        string[] bbb = { "DISTRIBUCION HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "DISTRIBUCION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- MODIFICACION HIPOTECA."))
                     {
-                        string[] bbb = { "MODIFICACION HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "MODIFICACION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- HIPOTECA."))
                     {
-                        string[] bbb = { "HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
@@ -2401,16 +2401,16 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // For "SERVIDUMBRE:" the threshold is lower: any other text around the
                         // word removes the label.
-                        string[] bbb = { "SERVIDUMBRE" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = { "SERVIDUMBRE" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
                             carga = carga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (carga.Contains("AFECCION:"))
                     {
-                        string[] bbb = { "AFECCION:" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "AFECCION:" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
                         else
                         {
@@ -2430,22 +2430,22 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.StartsWith("Afección"))
                     {
-                        string[] bbb = { "Afección" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Afección" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Afección".Length).Trim();
                     }
                     else if (carga.StartsWith("Hipoteca"))
                     {
-                        string[] bbb = { "Hipoteca" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Hipoteca" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (carga.StartsWith("Servidumbre"))
                     {
-                        string[] bbb = { "Servidumbre" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Servidumbre" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Servidumbre".Length).Trim();
                     }
