@@ -248,11 +248,11 @@ namespace    Shared.Utiles.InformesJuridicos
                     inicio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
                     fin = pText.IndexOf(".", inicio);
 
-                    int CuadussPos = pText.IndexOf(",", inicio);
+                    int posComa = pText.IndexOf(",", inicio);
                     // A comma before the period ends the street. Otherwise a line break inside the
                     // segment ends it.
-                    if (CuadussPos < fin && CuadussPos != -1)
-                        respuesta = pText.Substring(inicio, CuadussPos - inicio).Replace("\r\n", " ");
+                    if (posComa < fin && posComa != -1)
+                        respuesta = pText.Substring(inicio, posComa - inicio).Replace("\r\n", " ");
                     else
                     {
                         if (pText.Substring(inicio, fin - inicio).Contains("\n")) 
@@ -1574,22 +1574,22 @@ namespace    Shared.Utiles.InformesJuridicos
                     if (inicio == -1) inicio = pText.ToLower().IndexOf("Notario de", StringComparison.CurrentCultureIgnoreCase);
                     inicio += "notario de".Length;
                     fin = pText.IndexOf(".", inicio);
-                    int CuadussPos = pText.IndexOf(",", inicio);
+                    int posComa = pText.IndexOf(",", inicio);
                     // The name ends at the "." when no comma follows, or when the "." comes first.
-                    if (CuadussPos == -1 || (fin < CuadussPos && fin != -1))
+                    if (posComa == -1 || (fin < posComa && fin != -1))
                         respuesta = pText.Substring(inicio, fin - inicio).Trim();
                     else
                     {
-                        respuesta = pText.Substring(inicio, CuadussPos - inicio).Trim();
+                        respuesta = pText.Substring(inicio, posComa - inicio).Trim();
                         // The text up to the first comma was short and contains "de", so it was
                         // only the notary's town, such as "de X". The name is taken from the next
                         // comma-delimited segment instead.
                         if (respuesta.Length <= 18 && respuesta.Contains("de"))
                         {
-                            CuadussPos++;
-                            int posCuadus = pText.IndexOf(",", CuadussPos);
-                            if (posCuadus == -1) posCuadus = pText.IndexOf(".", CuadussPos);
-                            respuesta = pText.Substring(CuadussPos, posCuadus - CuadussPos).Trim();
+                            posComa++;
+                            int posFinNombre = pText.IndexOf(",", posComa);
+                            if (posFinNombre == -1) posFinNombre = pText.IndexOf(".", posComa);
+                            respuesta = pText.Substring(posComa, posFinNombre - posComa).Trim();
                         }
                     }
 
