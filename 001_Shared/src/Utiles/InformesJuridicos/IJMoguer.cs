@@ -379,12 +379,12 @@ namespace Shared.Utiles.InformesJuridicos
                     MatchCollection MTits = Regex.Matches(pText, @"(?<=(^|\n|(\s+|\n))(?![0-9\.]{1,3}))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 \.\,\-]{5,100}(?=((\s+|\n)(([0-9\.]{1,4}){1,3}(\-|)[A-Z]{1}|[A-Z]{1}(\-|)[0-9]{7,10}|[0-9]{7,10}(\-|)[A-Z]{1})(\s+|\n)|(?<!([0-9](\-|(?!\-))[A-Z]|[A-Z](\-|(?!\-))[0-9]{4,10}|\d+\s+\d+\s+\d+))\n\-))", (RegexOptions.Singleline | RegexOptions.Compiled));
                     foreach (Match UneMatch in MTits)
                     {
-                        String CosaTit = UneMatch.Value.Replace("\n", " ").Trim();
+                        String nombreTitular = UneMatch.Value.Replace("\n", " ").Trim();
                         // Drops a trailing comma, then adds the name only if it is not already a
                         // substring of the list, so repeated holders appear once but a name inside
                         // a longer one is also lost.
-                        if (CosaTit.EndsWith(",")) CosaTit = CosaTit.Substring(0, CosaTit.LastIndexOf(","));
-                        if (!UTitulares.Contains(CosaTit.Trim())) UTitulares += CosaTit.Trim() + "; ";
+                        if (nombreTitular.EndsWith(",")) nombreTitular = nombreTitular.Substring(0, nombreTitular.LastIndexOf(","));
+                        if (!UTitulares.Contains(nombreTitular.Trim())) UTitulares += nombreTitular.Trim() + "; ";
                     }
                 }
                 UTitulares = UTitulares.TrimEnd().TrimStart();
