@@ -795,11 +795,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 2].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        folio = supa;
+                        columna = vaux[vaux.Count() - 2].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        folio = columna;
                     // If the table row gives no digits, the method looks for an explicit "Folio:"
                     // label anywhere in the text.
                     if (folio.Length == 0)
@@ -831,11 +831,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 4].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        tomo = supa;
+                        columna = vaux[vaux.Count() - 4].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        tomo = columna;
                     if (tomo.Length == 0)
                     {
                         if (Regex.IsMatch(pText.Trim(), @"(?<=Tomo:) \d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
@@ -865,11 +865,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 3].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        libro = supa;
+                        columna = vaux[vaux.Count() - 3].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        libro = columna;
                     if (libro.Length == 0)
                     {
                         if (Regex.IsMatch(pText.Trim(), @"(?<=Libro:) \d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
