@@ -1585,8 +1585,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     folio = aux[aux.Count() - 2];
                 }
                 else
@@ -1633,8 +1633,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     tomo = aux[aux.Count() - 4];
                 }
                 else
@@ -1674,8 +1674,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     libro = aux[aux.Count() - 3];
                 }
                 else
