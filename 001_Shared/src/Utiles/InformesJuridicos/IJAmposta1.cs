@@ -267,41 +267,41 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string text = pText.Replace("\n", " ").Replace("\r", "");
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=((?i)(total\s+superf[ií]c(i|)e\s+(constru[ií]da|edificada)\s+|superf[ií]c(i|)e\s+(constru[ií]da|edificada)\s+total\s+|superf[ií]c(i|)e\s+total\s+(constru[ií]da|edificada)\s+)(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))(es\s+|)de\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=((?i)(total\s+superf[ií]c(i|)e\s+(constru[ií]da|edificada)\s+|superf[ií]c(i|)e\s+(constru[ií]da|edificada)\s+total\s+|superf[ií]c(i|)e\s+total\s+(constru[ií]da|edificada)\s+)(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))(es\s+|)de\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (coincidencias != null && coincidencias.Count > 0)
                 {
                     // More than one match means the description gives more than one surface, and
                     // none of them is chosen. The same rule applies to every fallback below.
-                    if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                    if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                     else lEncontrado = DatoMultiple;
                 }
                 else
                 {   //REGEX SECUNDARIA
                     // Secondary: "superficie (total) construida (aproximada) de", where "total"
                     // and "aproximada" are optional.
-                    matchedAuthors = Regex.Matches(pText, @"(?<=((?i)superf[ií]c(i|)e(\s+total|(?!\s+total))\s+constru[ií]da\s+(aproximada\s+|(?!aproximada\s+))(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))de\s+))(.*?((?i)cuadrados|dec[ií]metros|cent[ií]metros|(?>!(dec|cent)[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                    if (matchedAuthors != null && matchedAuthors.Count > 0)
+                    coincidencias = Regex.Matches(pText, @"(?<=((?i)superf[ií]c(i|)e(\s+total|(?!\s+total))\s+constru[ií]da\s+(aproximada\s+|(?!aproximada\s+))(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))de\s+))(.*?((?i)cuadrados|dec[ií]metros|cent[ií]metros|(?>!(dec|cent)[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    if (coincidencias != null && coincidencias.Count > 0)
                     {
-                        if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                        if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                         else lEncontrado = DatoMultiple;
                     }
                     else
                     {   //REGEX TERCIARIA
                         // Tertiary: usable surface, written "superficie útil de".
-                        matchedAuthors = Regex.Matches(pText, @"(?<=((?i)su(p|)erf[ií]cie\s+[uú]til(\,|)\s+(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))de\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                        if (matchedAuthors != null && matchedAuthors.Count > 0)
+                        coincidencias = Regex.Matches(pText, @"(?<=((?i)su(p|)erf[ií]cie\s+[uú]til(\,|)\s+(con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+|(?!con\s+parte\s+proporcional\s+de\s+las\s+zonas\s+comunes\s+|de\s+la\s+vivienda\s+))de\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        if (coincidencias != null && coincidencias.Count > 0)
                         {
-                            if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                            if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                             else lEncontrado = DatoMultiple;
                         }
                         else
                         {   //REGEX CUARTA
                             // Fourth: "de superficie (construida) útil", with the number after the
                             // label.
-                            matchedAuthors = Regex.Matches(pText, @"(?<=((?i)de\s+superf[ií]cie\s+(constru[ií]da\s+|)[uú]til(\,|)\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                            if (matchedAuthors != null && matchedAuthors.Count > 0)
+                            coincidencias = Regex.Matches(pText, @"(?<=((?i)de\s+superf[ií]cie\s+(constru[ií]da\s+|)[uú]til(\,|)\s+))(.*?((?i)cuadrados|dec[ií]metros|(?>!dec[ií])metros|[aá]rea(s|(?!s))|m2(\s+|)(\)|(?!\)))|m²(\s+|)(\)|(?!\)))))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                            if (coincidencias != null && coincidencias.Count > 0)
                             {
-                                if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                 else lEncontrado = DatoMultiple;
                             }
                             else
@@ -310,10 +310,10 @@ namespace Shared.Utiles.InformesJuridicos
                                 // collected from the end of the text backwards. The value is
                                 // limited to 100 characters of capitals, digits and punctuation.
                                 // This keeps the match from spanning a sentence.
-                                matchedAuthors = Regex.Matches(pText, @"(?<=((?i)superf[ií]cie\s+((aproximada|total)\s+|)de\s+))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. \-]{1,100}((?i)(cuadrados|dec[ií]metros|mil[ií]metros|\s+metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s))))(?=(\,|\;|\.|\s+y))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft);
-                                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                coincidencias = Regex.Matches(pText, @"(?<=((?i)superf[ií]cie\s+((aproximada|total)\s+|)de\s+))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. \-]{1,100}((?i)(cuadrados|dec[ií]metros|mil[ií]metros|\s+metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s))))(?=(\,|\;|\.|\s+y))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft);
+                                if (coincidencias != null && coincidencias.Count > 0)
                                 {
-                                    if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                    if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                     else lEncontrado = DatoMultiple;
                                 }
                                 else
@@ -321,22 +321,22 @@ namespace Shared.Utiles.InformesJuridicos
                                     // Sixth: the same as the fifth without the closing
                                     // punctuation. It catches "de superficie X metros" that
                                     // appears mid-sentence.
-                                    matchedAuthors = Regex.Matches(pText, @"(?<=((?i)de\s+superf[ií]cie\s+))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. \-]{1,100}((?i)(cuadrados|dec[ií]metros|mil[ií]metros|\s+metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s))))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft);
-                                    if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                    coincidencias = Regex.Matches(pText, @"(?<=((?i)de\s+superf[ií]cie\s+))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. \-]{1,100}((?i)(cuadrados|dec[ií]metros|mil[ií]metros|\s+metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s))))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.RightToLeft);
+                                    if (coincidencias != null && coincidencias.Count > 0)
                                     {
-                                        if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                        if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                         else lEncontrado = DatoMultiple;
                                     }
                                     else
                                     {   //REGEX SEPTIMA
                                         // Seventh: the "Mide:" form, which may be followed by a
                                         // breakdown of the parts.
-                                        matchedAuthors = Regex.Matches(pText, @"(?<=Mide(\s+|)(\:|(?!\:))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s)))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                        if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                        coincidencias = Regex.Matches(pText, @"(?<=Mide(\s+|)(\:|(?!\:))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s)))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                        if (coincidencias != null && coincidencias.Count > 0)
                                         {
-                                            if (matchedAuthors.Count == 1)
+                                            if (coincidencias.Count == 1)
                                             {
-                                                lEncontrado = matchedAuthors[0].Value;
+                                                lEncontrado = coincidencias[0].Value;
                                                 // Removes a trailing "de los cuales/que ..." clause,
                                                 // so "Mide 120 m2, de los que 80 ..." keeps only
                                                 // "120 m2".
@@ -347,10 +347,10 @@ namespace Shared.Utiles.InformesJuridicos
                                         else
                                         {   //REGEX OCTAVA
                                             // Eighth and last: "ocupa una superficie (de) ...".
-                                            matchedAuthors = Regex.Matches(pText, @"(?<=ocupa\s+una\s+superf[ií]cie\s+(de\s+|(?!de\s+))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s)))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                            if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                            coincidencias = Regex.Matches(pText, @"(?<=ocupa\s+una\s+superf[ií]cie\s+(de\s+|(?!de\s+))).*?(cuadrados|dec[ií]metros|(?>!dec[ií])metros|m2(\s+|)(\-|(?!\-))|m²(\s+|)(\-|(?!\-))|[aá]rea(s|(?!s)))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                            if (coincidencias != null && coincidencias.Count > 0)
                                             {
-                                                if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                                if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                                 else lEncontrado = DatoMultiple;
                                             }
                                         }
@@ -418,10 +418,10 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string text = pText.Replace("\n", " ").Replace("\r", "");
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=((Se\s+le\s+asigna|tiene\s+asignad[oa])\s+(una\s+cuota|un\s+coeficiente)\s+(de\s+participación\s+|(?!de\s+participaci[oó]n))(en\s+los\s+elementos\s+comunes\s+(en\s+relación\s+al\s+total\s+complejo\s+urbanístico\s+|(?!en\s+relación\s+al\s+total\s+complejo\s+urbanístico\s+))|)(general\s+|)|(otro\s+particular\s+de\s+escalera\s+|en\s+relaci[oó]n\s+(a\s+este|al\s+)\s+edificio\s+))de(l|(?!l))\s+)[0-9,.%' ]{2,20}(por\s+(ciento|100)|)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=((Se\s+le\s+asigna|tiene\s+asignad[oa])\s+(una\s+cuota|un\s+coeficiente)\s+(de\s+participación\s+|(?!de\s+participaci[oó]n))(en\s+los\s+elementos\s+comunes\s+(en\s+relación\s+al\s+total\s+complejo\s+urbanístico\s+|(?!en\s+relación\s+al\s+total\s+complejo\s+urbanístico\s+))|)(general\s+|)|(otro\s+particular\s+de\s+escalera\s+|en\s+relaci[oó]n\s+(a\s+este|al\s+)\s+edificio\s+))de(l|(?!l))\s+)[0-9,.%' ]{2,20}(por\s+(ciento|100)|)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (coincidencias != null && coincidencias.Count > 0)
                 {
-                    if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                    if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                     else lEncontrado = DatoMultiple;
                 }
                 else
@@ -429,10 +429,10 @@ namespace Shared.Utiles.InformesJuridicos
                     // The secondary pattern allows letters in the value (4 to 120 characters) and
                     // accepts longer lead-ins such as "en relación al valor total del inmueble y
                     // en los elementos comunes".
-                    matchedAuthors = Regex.Matches(pText, @"(?<=((Se\s+le\s+asigna|tiene\s+asignad[oa])\s+(una\s+cuota|un\s+coeficiente)\s+(de\s+participación\s+|(?!de\s+participaci[oó]n))(en\s+relaci[oó]n\s+al\s+valor\s+total\s+del\s+inmueble(\,|)|(?!en\s+relaci[oó]n\s+al\s+valor\s+total\s+del\s+inmueble(\,|)))(\s+|)(y\s+|(?!y\s+))(en\s+los\s+elementos\s+(y\s+gastos\s+|)comunes\s+(del\s+mismo(\,|)(\s+|)|(?!del\s+mismo(\,|)(\s+|)))(en\s+relaci[oó]n\s+al\s+total\s+complejo\s+urban[íi]stico\s+|(?!en\s+relaci[oó]n\s+al\s+total\s+complejo\s+urban[íi]stico\s+))|)(general\s+|)|(otro\s+particular\s+de\s+escalera\s+|en\s+relaci[oó]n\s+(a\s+este|al\s+)\s+edificio\s+))de(l|(?!l))\s+)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9,.%' ]{4,120}(por\s+(ciento|100)|)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                    if (matchedAuthors != null && matchedAuthors.Count > 0)
+                    coincidencias = Regex.Matches(pText, @"(?<=((Se\s+le\s+asigna|tiene\s+asignad[oa])\s+(una\s+cuota|un\s+coeficiente)\s+(de\s+participación\s+|(?!de\s+participaci[oó]n))(en\s+relaci[oó]n\s+al\s+valor\s+total\s+del\s+inmueble(\,|)|(?!en\s+relaci[oó]n\s+al\s+valor\s+total\s+del\s+inmueble(\,|)))(\s+|)(y\s+|(?!y\s+))(en\s+los\s+elementos\s+(y\s+gastos\s+|)comunes\s+(del\s+mismo(\,|)(\s+|)|(?!del\s+mismo(\,|)(\s+|)))(en\s+relaci[oó]n\s+al\s+total\s+complejo\s+urban[íi]stico\s+|(?!en\s+relaci[oó]n\s+al\s+total\s+complejo\s+urban[íi]stico\s+))|)(general\s+|)|(otro\s+particular\s+de\s+escalera\s+|en\s+relaci[oó]n\s+(a\s+este|al\s+)\s+edificio\s+))de(l|(?!l))\s+)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9,.%' ]{4,120}(por\s+(ciento|100)|)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    if (coincidencias != null && coincidencias.Count > 0)
                     {
-                        if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                        if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                         else lEncontrado = DatoMultiple;
                     }
                     else
@@ -441,10 +441,10 @@ namespace Shared.Utiles.InformesJuridicos
                         // Up to 220 characters of label text may come first, and the value ends at
                         // a period that is not followed by a digit, a "-", or "REFERENCIA
                         // CATASTRAL". The period-digit rule keeps decimals such as "2.5" whole.
-                        matchedAuthors = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFI(CI|)ENT(E|)(S|(?!S)))(\s+|)(DE\s+PARTICIPACI[OÓ]N|(?!DE\s+PARTICIPACI[OÓ]N))(\s+|)(GENERAL|(?!GENERAL))(\s+|(?!\s+))(\:|\.\-)(\s+|)((?i)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220}))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9,.%' ]{4,120}(?=(\.(?!\d+))|\-|REFERENCIA\s+CA[DT]ASTR)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                        if (matchedAuthors != null && matchedAuthors.Count > 0)
+                        coincidencias = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFI(CI|)ENT(E|)(S|(?!S)))(\s+|)(DE\s+PARTICIPACI[OÓ]N|(?!DE\s+PARTICIPACI[OÓ]N))(\s+|)(GENERAL|(?!GENERAL))(\s+|(?!\s+))(\:|\.\-)(\s+|)((?i)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220}))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9,.%' ]{4,120}(?=(\.(?!\d+))|\-|REFERENCIA\s+CA[DT]ASTR)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                        if (coincidencias != null && coincidencias.Count > 0)
                         {
-                            if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                            if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                             else lEncontrado = DatoMultiple;
                         }
                         else
@@ -452,30 +452,30 @@ namespace Shared.Utiles.InformesJuridicos
                             // The patterns from here on end with a lookbehind on the percent
                             // wording. The lazy ".*?" therefore stops at the first "%" or "por
                             // ciento" after the lead-in.
-                            matchedAuthors = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)de\s+participaci[oó]n[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220})(\s+|)de(?!l|\s+la)(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                            if (matchedAuthors != null && matchedAuthors.Count > 0)
+                            coincidencias = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)de\s+participaci[oó]n[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220})(\s+|)de(?!l|\s+la)(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                            if (coincidencias != null && coincidencias.Count > 0)
                             {
-                                if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                 else lEncontrado = DatoMultiple;
                             }
                             else
                             {   //REGEX QUINTA
                                 // Covers a share stated "en el valor total del <building> de",
                                 // which may come after another quota and a "y".
-                                matchedAuthors = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)|(CUOTA|COEFICIENTE)(S|)(\s+|).*?(\,|)\s+y)(\s+|)((en\s+el\s+(valor\s+total\s+|total\s+valor\s+)del\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,60}))\s+de(l|(?!l))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                coincidencias = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)|(CUOTA|COEFICIENTE)(S|)(\s+|).*?(\,|)\s+y)(\s+|)((en\s+el\s+(valor\s+total\s+|total\s+valor\s+)del\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,60}))\s+de(l|(?!l))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                if (coincidencias != null && coincidencias.Count > 0)
                                 {
-                                    if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                    if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                     else lEncontrado = DatoMultiple;
                                 }
                                 else
                                 {   //REGEX SEXTA
                                     // "cuota de participación del ..." directly followed by the
                                     // value.
-                                    matchedAuthors = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)de\s+participaci[oó]n(\s+|)del(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                    if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                    coincidencias = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)de\s+participaci[oó]n(\s+|)del(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                    if (coincidencias != null && coincidencias.Count > 0)
                                     {
-                                        if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                        if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                         else lEncontrado = DatoMultiple;
                                     }
                                     else
@@ -483,10 +483,10 @@ namespace Shared.Utiles.InformesJuridicos
                                         // A colon form with a qualifier: General, particular,
                                         // Parquing or especial, optionally "del edificio",
                                         // "escalera X" or "con respecto ...:".
-                                        matchedAuthors = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)\:|([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)\:.*?)(\s+|)(General|particular|Parquing|especial)(\s+del\s+edificio|\s+escalera\s+[A-Z]|\s+con\s+respecto\s+.*?\:|(?!\s+del\s+edificio|\s+escalera\s+[A-Z]|\s+con\s+respecto\s+.*?\:))(\s+|)(\,|(?!\,))(\:|(?!\:))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                        if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                        coincidencias = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)\:|([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)\:.*?)(\s+|)(General|particular|Parquing|especial)(\s+del\s+edificio|\s+escalera\s+[A-Z]|\s+con\s+respecto\s+.*?\:|(?!\s+del\s+edificio|\s+escalera\s+[A-Z]|\s+con\s+respecto\s+.*?\:))(\s+|)(\,|(?!\,))(\:|(?!\:))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                        if (coincidencias != null && coincidencias.Count > 0)
                                         {
-                                            if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                            if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                             else lEncontrado = DatoMultiple;
                                         }
                                         else
@@ -494,28 +494,28 @@ namespace Shared.Utiles.InformesJuridicos
                                             // "CUOTA:" or ".-" followed by "General/particular de"
                                             // and the value. Also catches the second quota after a
                                             // "y".
-                                            matchedAuthors = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-)|(CUOTA|COEFICIENTE)(S|)(\s+|)(\:|\.\-).*?y)(\s+|)(General(?!\s+del\s+edificio|)|particular)\s+de(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                            if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                            coincidencias = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-)|(CUOTA|COEFICIENTE)(S|)(\s+|)(\:|\.\-).*?y)(\s+|)(General(?!\s+del\s+edificio|)|particular)\s+de(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                            if (coincidencias != null && coincidencias.Count > 0)
                                             {
-                                                if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                                if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                                 else lEncontrado = DatoMultiple;
                                             }
                                             else
                                             {
                                                 //REGEX NOVENA
-                                                matchedAuthors = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFI(CI|)E[NM]T(E|)(S|(?!S)))(\s+|(?!\s+))(DE(L|(?!L))\s+|(?!DE(L|(?!L))\s+))(PARTICIPACI[OÓ]N|(?!PARTICIPACI[OÓ]N))(\s+|)((?i)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220})(\s+|)de\s+)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9',.%' ]{4,120}(?=(\.(?!\d+))|\-|REFERENCIA\s+CA[TD]ASTR)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                                coincidencias = Regex.Matches(pText, @"(?<=([CQ]UOTA|COEFI(CI|)E[NM]T(E|)(S|(?!S)))(\s+|(?!\s+))(DE(L|(?!L))\s+|(?!DE(L|(?!L))\s+))(PARTICIPACI[OÓ]N|(?!PARTICIPACI[OÓ]N))(\s+|)((?i)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9,. ]{0,220})(\s+|)de\s+)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇe0-9',.%' ]{4,120}(?=(\.(?!\d+))|\-|REFERENCIA\s+CA[TD]ASTR)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                if (coincidencias != null && coincidencias.Count > 0)
                                                 {
-                                                    if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                                    if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                                     else lEncontrado = DatoMultiple;
                                                 }
                                                 else
                                                 {
                                                     //REGEX DÉCIMA
-                                                    matchedAuthors = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-)|([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-).*?)(\s+|)(General|particular|Parquing|especial)(\s+del\s+edificio|\s+escalera\s+[A-Z]|(?!\s+del\s+edificio|\s+escalera\s+[A-Z]))(\s+|)(\,|(?!\,))(\:|(?!\:))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                                                    if (matchedAuthors != null && matchedAuthors.Count > 0)
+                                                    coincidencias = Regex.Matches(pText, @"(?<=(([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-)|([CQ]UOTA|COEFICIENT(E|))(S|)(\s+|)(\:|\.\-).*?)(\s+|)(General|particular|Parquing|especial)(\s+del\s+edificio|\s+escalera\s+[A-Z]|(?!\s+del\s+edificio|\s+escalera\s+[A-Z]))(\s+|)(\,|(?!\,))(\:|(?!\:))(\s+|)).*?(?<=(por\s+ciento|%|p[oe]r\s+100|per\s+cent))", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                    if (coincidencias != null && coincidencias.Count > 0)
                                                     {
-                                                        if (matchedAuthors.Count == 1) lEncontrado = matchedAuthors[0].Value;
+                                                        if (coincidencias.Count == 1) lEncontrado = coincidencias[0].Value;
                                                         else lEncontrado = DatoMultiple;
                                                     }
                                                 }
@@ -642,11 +642,11 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=(^|\n)(?![0-9\.]{1,3}))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 \.\,\-]{5,100}(?=((\,|(?!\,))(\s+|(?!\s+))con\s+DNI\/CIF(\s+|\n)[A-Z0-9]{5,10}|\n[A-Z0-9]{5,10}\n(\s+|)Particip|(?!\n[A-Z0-9]{5,10})\n(\s+|)Particip))", RegexOptions.Singleline);
-                if (matchedAuthors != null && matchedAuthors.Count > 0)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=(^|\n)(?![0-9\.]{1,3}))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 \.\,\-]{5,100}(?=((\,|(?!\,))(\s+|(?!\s+))con\s+DNI\/CIF(\s+|\n)[A-Z0-9]{5,10}|\n[A-Z0-9]{5,10}\n(\s+|)Particip|(?!\n[A-Z0-9]{5,10})\n(\s+|)Particip))", RegexOptions.Singleline);
+                if (coincidencias != null && coincidencias.Count > 0)
                 {
                     String lTexto;
-                    foreach (Match match in matchedAuthors)
+                    foreach (Match match in coincidencias)
                     {
                         if (match != null && match.Value.Length > 0)
                         {
@@ -682,8 +682,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=(Fecha\s+(escritura|documento|inscripci[oó]n))(\s+|)\:(\s+|(?!\s+))).*?(?=\n|Tomo|Libro|Folio|Inscrip)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                foreach (Match match in matchedAuthors)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=(Fecha\s+(escritura|documento|inscripci[oó]n))(\s+|)\:(\s+|(?!\s+))).*?(?=\n|Tomo|Libro|Folio|Inscrip)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                foreach (Match match in coincidencias)
                 {
                     // The same substring-based duplicate test as for the owners: a date already
                     // contained in the result is not added again.
@@ -711,8 +711,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=\n(\s+|)NOTARIO(\s+|(?!\s+))(\:|(?!\:))).*?(?=\n|Poblac)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                foreach (Match match in matchedAuthors)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=\n(\s+|)NOTARIO(\s+|(?!\s+))(\:|(?!\:))).*?(?=\n|Poblac)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                foreach (Match match in coincidencias)
                 {
                     if (!lEncontrado.ToUpper().Contains(match.Value.ToUpper().Trim())) lEncontrado += match.Value.Trim() + "; ";
                 }
@@ -739,8 +739,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 //REGEX PRINCIPAL
-                MatchCollection matchedAuthors = Regex.Matches(pText, @"(?<=((?i)(T[ií]tulo(\s+|)\:(\n|(?!\n))(\s+|))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 ,\n]{0,240}(\s+por|(?!\s+por))(\s+|)))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 ,]{1,40}(?=((\s+y(\s+|)|)\n|Notario|Autoridad|Poblaci))", RegexOptions.Singleline);
-                foreach (Match match in matchedAuthors)
+                MatchCollection coincidencias = Regex.Matches(pText, @"(?<=((?i)(T[ií]tulo(\s+|)\:(\n|(?!\n))(\s+|))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 ,\n]{0,240}(\s+por|(?!\s+por))(\s+|)))[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ0-9 ,]{1,40}(?=((\s+y(\s+|)|)\n|Notario|Autoridad|Poblaci))", RegexOptions.Singleline);
+                foreach (Match match in coincidencias)
                 {
                     if (!lEncontrado.ToUpper().Contains(match.Value.ToUpper().Trim())) lEncontrado += match.Value.Trim() + " , ";
                 }
