@@ -3427,14 +3427,14 @@ namespace Shared.Utiles.InformesJuridicos
                     entidad = pText.Substring(p1, p2 - p1);
                 }
 
-                string[] empleados = entidad.Split(' ');
-                if (empleados.Length > 6)
+                string[] palabras = entidad.Split(' ');
+                if (palabras.Length > 6)
                 {
                     entidad = string.Empty;
-                    for (int i = 0; i < empleados.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (empleados[i] == empleados[i].ToUpper())
-                            entidad = entidad + " " + empleados[i];
+                        if (palabras[i] == palabras[i].ToUpper())
+                            entidad = entidad + " " + palabras[i];
                         else
                         {
                             break;
