@@ -3235,15 +3235,15 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 #endregion
 
-                string[] etiquetas = resultado.Split(' ');
-                if (etiquetas.Length > 6)
+                string[] palabras = resultado.Split(' ');
+                if (palabras.Length > 6)
                 {
                     resultado = string.Empty;
-                    for (int i = 0; i < etiquetas.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (etiquetas[i] == etiquetas[i].ToUpper())
+                        if (palabras[i] == palabras[i].ToUpper())
                         {
-                            resultado = resultado + " " + etiquetas[i];
+                            resultado = resultado + " " + palabras[i];
                         }
                         else
                         {
