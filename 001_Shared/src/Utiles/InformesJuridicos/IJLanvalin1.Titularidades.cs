@@ -246,7 +246,7 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Substring(index);
                     string[] separa = { "\n" };
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> registrador = new List<string>();
+                    List<string> listaTitulares = new List<string>();
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
@@ -277,10 +277,10 @@ namespace Shared.Utiles.InformesJuridicos
                             int cual = partes.Count() - 5;
                             string unit = "";
                             for (int x = 0; x < cual; x++) unit = unit + partes[x] + " ";
-                            if (!registrador.Contains(unit.Trim())) registrador.Add(unit.Trim());
+                            if (!listaTitulares.Contains(unit.Trim())) listaTitulares.Add(unit.Trim());
                         }
                     }
-                    foreach (string s in registrador)
+                    foreach (string s in listaTitulares)
                     {
                         string unit = s;
                         titulares = titulares + unit + "; ";
@@ -322,7 +322,7 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Substring(index);
                     string[] separa = { "\n" };
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> registrador = new List<string>();
+                    List<string> listaTitulares = new List<string>();
                     // Only the first line after the ruler, and the first line after each
                     // separadorC line, is read as an owner row. The lines in between belong to the
                     // same owner.
@@ -347,7 +347,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // only the outer spaces.
                                     siguiente = String.Format("{0} {1}", siguiente, partes[x]);
                                 }
-                                if (!registrador.Contains(siguiente)) registrador.Add(siguiente);
+                                if (!listaTitulares.Contains(siguiente)) listaTitulares.Add(siguiente);
                             }
                             esprimero = false;
                         }
@@ -357,7 +357,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 esprimero = true;
                         }
                     }
-                    foreach (string s in registrador)
+                    foreach (string s in listaTitulares)
                     {
                         string unit = s;
                         titulares = titulares + unit + "; ";
@@ -372,7 +372,7 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Substring(index);
                     string[] separa = { "\n" };
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> registrador = new List<string>();
+                    List<string> listaTitulares = new List<string>();
                     bool esprimero = true;
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
@@ -383,7 +383,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // The name is the text before the first comma on the first line under
                             // each dashed ruler. A line with no comma makes Substring throw, and
                             // the method returns the error text.
-                            registrador.Add(prueba.Substring(0, prueba.IndexOf(",")));
+                            listaTitulares.Add(prueba.Substring(0, prueba.IndexOf(",")));
                             esprimero = false;
                         }
                         else
@@ -392,7 +392,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (prueba == "--------------------------------- ------------ --------------------------") esprimero = true;
                         }
                     }
-                    foreach (string s in registrador)
+                    foreach (string s in listaTitulares)
                     {
                         string unit = s;
                         titulares = titulares + unit + "; ";
@@ -405,15 +405,15 @@ namespace Shared.Utiles.InformesJuridicos
                     // "con N.I.F." are read, and the text before their first comma is used.
                     string[] separa = { "-\n" };
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> registrador = new List<string>();
+                    List<string> listaTitulares = new List<string>();
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
                         string prueba = t;
                         if (prueba.Contains("con N.I.F."))
-                            if (!registrador.Contains(prueba.Substring(0, prueba.IndexOf(",")))) registrador.Add(prueba.Substring(0, prueba.IndexOf(",")).Replace("Don ", ""));
+                            if (!listaTitulares.Contains(prueba.Substring(0, prueba.IndexOf(",")))) listaTitulares.Add(prueba.Substring(0, prueba.IndexOf(",")).Replace("Don ", ""));
                     }
-                    foreach (string s in registrador)
+                    foreach (string s in listaTitulares)
                     {
                         string unit = s;
                         titulares = titulares + unit + "; ";
@@ -467,8 +467,8 @@ namespace Shared.Utiles.InformesJuridicos
                     final = pText.IndexOf("\nTITULO FORMAL");
 
                     string filtrado = pText.Substring(index, final - index);
-                    System.Text.RegularExpressions.Regex egex = new System.Text.RegularExpressions.Regex(@"[a-zA-Z]\d{8}");
-                    string[] miembros = egex.Split(filtrado);
+                    System.Text.RegularExpressions.Regex regexDni = new System.Text.RegularExpressions.Regex(@"[a-zA-Z]\d{8}");
+                    string[] miembros = regexDni.Split(filtrado);
                     if (miembros.Length > 0) titulares = miembros[0];
                     titulares = titulares.Replace("\n", " ");
                 }
@@ -492,8 +492,8 @@ namespace Shared.Utiles.InformesJuridicos
                         if (!System.Text.RegularExpressions.Regex.IsMatch(u, "[a-zA-Z]\\d{8}"))
                             if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}[a-zA-Z]")) filtra = @"\d{8}[a-zA-Z]";
                             else if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}-[a-zA-Z]")) filtra = @"\d{8}-[a-zA-Z]";
-                        System.Text.RegularExpressions.Regex egex = new System.Text.RegularExpressions.Regex(filtra);
-                        string[] miembros = egex.Split(u);
+                        System.Text.RegularExpressions.Regex regexDni = new System.Text.RegularExpressions.Regex(filtra);
+                        string[] miembros = regexDni.Split(u);
                         if (miembros.Length > 0) titulares = titulares + "; " + miembros[0];
                     }
                     // Only the leading ";" is removed here. The space after it is removed by the
