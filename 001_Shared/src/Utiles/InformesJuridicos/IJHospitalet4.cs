@@ -3735,13 +3735,13 @@ namespace Shared.Utiles.InformesJuridicos
                     int auxTry = pText.IndexOf("día", indiceInicio);
                     // The end candidates for a "vencimiento ... día" date are the nearest ",", "."
                     // or ";".
-                    int[] treintaYCinco = { pText.IndexOf(",", indiceInicio), pText.IndexOf(".", indiceInicio), pText.IndexOf(";", indiceInicio) };
+                    int[] posicionesFin = { pText.IndexOf(",", indiceInicio), pText.IndexOf(".", indiceInicio), pText.IndexOf(";", indiceInicio) };
                     if (auxTry != -1 && auxTry - indiceInicio < 100)
                     {
                         indiceInicio = auxTry + ("día").Length;
-                        treintaYCinco = new[] { pText.IndexOf(",", indiceInicio), pText.IndexOf(".", indiceInicio), pText.IndexOf(";", indiceInicio) };
+                        posicionesFin = new[] { pText.IndexOf(",", indiceInicio), pText.IndexOf(".", indiceInicio), pText.IndexOf(";", indiceInicio) };
 
-                        int indiceFin = (from sep in treintaYCinco where sep != -1 orderby sep select sep).FirstOrDefault();
+                        int indiceFin = (from sep in posicionesFin where sep != -1 orderby sep select sep).FirstOrDefault();
                         fecha = pText.Substring(indiceInicio, indiceFin - indiceInicio).Trim();
                     }
                     else
