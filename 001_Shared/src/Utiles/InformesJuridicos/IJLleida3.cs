@@ -184,10 +184,10 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 string asientosPendientes = "";
-                Regex capturarLota = new Regex(@"(?<=DOCUMENTOS PENDIENTES DE DESPACHO).*?(?=FIN DE LA NOTA INFORMATIVA)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regexAsientos = new Regex(@"(?<=DOCUMENTOS PENDIENTES DE DESPACHO).*?(?=FIN DE LA NOTA INFORMATIVA)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 // Newlines are replaced before matching because this regex lacks Singleline, so
                 // "." would not cross a newline. Asterisks are blanked out of the result.
-                asientosPendientes = capturarLota.Match(pNota.Replace('\n', ' ')).Value.Replace('*', ' ');
+                asientosPendientes = regexAsientos.Match(pNota.Replace('\n', ' ')).Value.Replace('*', ' ');
                 return asientosPendientes.Trim();
             }
             catch (Exception)
