@@ -105,8 +105,8 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         int index = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        string logica = pText.Substring(index, pText.IndexOf("\n", index) - index);
-                        pText = pText.Replace("- Por razón de la matriz " + logica, "");
+                        string referenciaMatriz = pText.Substring(index, pText.IndexOf("\n", index) - index);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
