@@ -1871,8 +1871,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // charge sits between rules, so a plain split on the rule is enough.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    String[] treenariak = new[] { "----------------------------------------------------------------------\n".ToString() };
-                    listaBloquesCargas = pText.Split(treenariak, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    String[] separadores = new[] { "----------------------------------------------------------------------\n".ToString() };
+                    listaBloquesCargas = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                 {
@@ -2263,23 +2263,23 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains(".\"\n"))
                 {
-                    String remasto = pText;
+                    String textoRestante = pText;
                     // Each entry ends with a full stop, a closing quote and a line break. Whatever
                     // follows the last such ending becomes the final entry.
-                    while (remasto.IndexOf(".\"\n") != -1)
+                    while (textoRestante.IndexOf(".\"\n") != -1)
                     {
-                        String v = remasto.Substring(0, remasto.IndexOf(".\"\n"));
-                        remasto = remasto.Remove(0, remasto.IndexOf(".\"\n") + ".\"\n".Length);
+                        String v = textoRestante.Substring(0, textoRestante.IndexOf(".\"\n"));
+                        textoRestante = textoRestante.Remove(0, textoRestante.IndexOf(".\"\n") + ".\"\n".Length);
                         listaBloquesCargas.Add(v);
                     }
-                    listaBloquesCargas.Add(remasto);
+                    listaBloquesCargas.Add(textoRestante);
                 }
                 else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                 {
                     String r = pText.Replace("\n", " ");
 
-                    var treenariak = new[] { ".\n" };
-                    String[] valors = pText.Split(treenariak, StringSplitOptions.RemoveEmptyEntries);
+                    var separadores = new[] { ".\n" };
+                    String[] valors = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries);
                     String pg = "";
                     foreach (String str in valors)
                     {
@@ -3005,10 +3005,10 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (p2 - p1 > 35)
                     {
-                        String[] litteak = texto.Split(' ');
+                        String[] palabras = texto.Split(' ');
                         // Long names are shortened to their first three words. This needs at least
                         // three words.
-                        texto = String.Format("{0} {1} {2}", litteak[0], litteak[1], litteak[2]);
+                        texto = String.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
                 }
                 else if (pText.IndexOf("Autorizante :", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -3146,15 +3146,15 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         p1 = pText.IndexOf("notario,", StringComparison.CurrentCultureIgnoreCase);
                         p1 += "notario,".Length;
-                        String[] litteak = pText.Substring(p1).Trim().Split(' ');
-                        texto = String.Format("{0} {1} {2}", litteak[0], litteak[1], litteak[2]);
+                        String[] palabras = pText.Substring(p1).Trim().Split(' ');
+                        texto = String.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
                     else if (pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
                         p1 = pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase);
                         p1 += "notari".Length;
-                        String[] litteak = pText.Substring(p1).Trim().Split(' ');
-                        foreach (String str in litteak)
+                        String[] palabras = pText.Substring(p1).Trim().Split(' ');
+                        foreach (String str in palabras)
                         {
                             if (str == str.ToUpper())
                                 texto = texto + " " + str;
@@ -3425,18 +3425,18 @@ namespace Shared.Utiles.InformesJuridicos
                 // "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
                 if (texto.Length > 150)
                 {
-                    String[] litteak = texto.Split(' ');
-                    String mail = String.Empty;
-                    for (int i = litteak.Length - 1; i >= 0; i--)
+                    String[] palabras = texto.Split(' ');
+                    String palabrasMayusculas = String.Empty;
+                    for (int i = palabras.Length - 1; i >= 0; i--)
                     {
-                        if (litteak[i] == litteak[i].ToUpper())
-                            mail = String.Format("{0} {1}", litteak[i], mail);
+                        if (palabras[i] == palabras[i].ToUpper())
+                            palabrasMayusculas = String.Format("{0} {1}", palabras[i], palabrasMayusculas);
                         else
                         {
                             break;
                         }
                     }
-                    texto = mail.Trim();
+                    texto = palabrasMayusculas.Trim();
                 }
 
                 return texto.Replace("\n", " ");
