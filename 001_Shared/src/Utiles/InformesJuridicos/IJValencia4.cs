@@ -2408,9 +2408,9 @@ namespace Shared.Utiles.InformesJuridicos
                                     // separator.
                                     if (Double.TryParse(campoTmp, out valorTmp))
                                     {
-                                        string numAtenc = campoTmp;
+                                        string valorOriginal = campoTmp;
                                         campoTmp = campoTmp.Replace(",", ".");
-                                        pText = pText.Replace(numAtenc+ token, campoTmp + token);
+                                        pText = pText.Replace(valorOriginal+ token, campoTmp + token);
                                     }
                                 }
                                 i = indexFirst+1;
@@ -3093,9 +3093,9 @@ namespace Shared.Utiles.InformesJuridicos
                                 titulo = DefinicionTitulos[i].ToUpper();
                             else
                             {
-                                int quiz = pText.IndexOf(DefinicionTitulos[i], StringComparison.CurrentCultureIgnoreCase);
-                                int quiz2 = pText.IndexOf(titulo, StringComparison.CurrentCultureIgnoreCase);
-                                if (quiz < quiz2)
+                                int posTituloNuevo = pText.IndexOf(DefinicionTitulos[i], StringComparison.CurrentCultureIgnoreCase);
+                                int posTituloActual = pText.IndexOf(titulo, StringComparison.CurrentCultureIgnoreCase);
+                                if (posTituloNuevo < posTituloActual)
                                     titulo = DefinicionTitulos[i].ToUpper();
                             }    
                         }
@@ -3599,17 +3599,17 @@ namespace Shared.Utiles.InformesJuridicos
                 if(capital.Length > 150)
                 {
                     string[] tmp = capital.Split(' ');
-                    string tmpConfirmat = String.Empty;
+                    string palabrasMayusculas = String.Empty;
                     for (int i = (tmp.Length - 1); i >= 0; i--)
                     {
                         if (tmp[i] == tmp[i].ToUpper())
-                            tmpConfirmat = String.Format("{0} {1}", tmp[i], tmpConfirmat);
+                            palabrasMayusculas = String.Format("{0} {1}", tmp[i], palabrasMayusculas);
                         else
                         {
                             break;
                         }
                     }
-                    capital = tmpConfirmat.Trim();
+                    capital = palabrasMayusculas.Trim();
                 }
                 return capital.Replace("\n", " ");
             }
