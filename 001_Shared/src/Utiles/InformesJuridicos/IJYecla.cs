@@ -140,17 +140,17 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string vRexex = "";
+                string vAsientosPendientes = "";
 
                 // The checks run in sequence, and any one of them sets the same text. If none
                 // applies, for example when "ASIENTOS VIGENTES" is present with entries, the
                 // result is the empty string, not the entries.
-                if (pNota.ToUpper().Contains("NO HAY DOCUMENTOS PENDIENTES DE DESPACHO")) { vRexex = "No hay asientos pendientes"; }
-                if (pNota.ToUpper().Contains("SIN ASIENTOS VIGENTES.")) { vRexex = "No hay asientos pendientes"; }
-                if (!pNota.ToUpper().Contains("ASIENTOS VIGENTES")) { vRexex = "No hay asientos pendientes"; }
+                if (pNota.ToUpper().Contains("NO HAY DOCUMENTOS PENDIENTES DE DESPACHO")) { vAsientosPendientes = "No hay asientos pendientes"; }
+                if (pNota.ToUpper().Contains("SIN ASIENTOS VIGENTES.")) { vAsientosPendientes = "No hay asientos pendientes"; }
+                if (!pNota.ToUpper().Contains("ASIENTOS VIGENTES")) { vAsientosPendientes = "No hay asientos pendientes"; }
                 
 
-                return vRexex.Trim();
+                return vAsientosPendientes.Trim();
             }
             catch (Exception)
             {
