@@ -335,10 +335,10 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             string[] partes = prueba.Split(' ');
                             string siguiente = string.Empty;
-                            int readded = 0;
+                            int ultimoNumero = 0;
                             // The row is taken only if its last token is an integer. The last five
                             // tokens are then dropped as the numeric and ID columns.
-                            if (Int32.TryParse(partes[partes.Length - 1], out readded))
+                            if (Int32.TryParse(partes[partes.Length - 1], out ultimoNumero))
                             {
                                 for (int x = 0; x < partes.Length - 5; x++)
                                 {
