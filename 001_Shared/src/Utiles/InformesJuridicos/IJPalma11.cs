@@ -208,7 +208,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A name runs from after a " ----" line, a ", el día dd/mm/yy" date or a digit
                 // plus newline, up to an identity number in one of three layouts: a letter and
-                // eight characters, the dotted nn.nnn.nnn- form, or seven or eight digits and a
+                // eight characters, the dotted nn.referenciaMatriz.referenciaMatriz- form, or seven or eight digits and a
                 // letter.
                 MatchCollection mMatchTitulares = Regex.Matches(mTextoTitularidad, "(?<= ----\\n|, el d[íi]a [0-9]{2}/[0-9]{2}/[0-9]{2}|[0-9]{1}\\n).*?(?=([A-Z]{1}[0-9]{7}([A-Z]|[0-9]) |[0-9]{2}\\.[0-9]{3}\\.[0-9]{3}-| [0-9]{7,8}[A-Z]{1}))", RegexOptions.Singleline | RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
@@ -607,8 +607,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // Returns the first entry of DefinicionTitulos found in the text, compared and
                 // returned in upper case, or an empty string when none matches.
-                var mTipoDemandaFirstOrDefaultOrDefault = DefinicionTitulos.Cast<string>().Where(titulo => pText.ToUpper().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).FirstOrDefault();
-                if (mTipoDemandaFirstOrDefaultOrDefault != null) return mTipoDemandaFirstOrDefaultOrDefault;
+                var tituloEncontrado = DefinicionTitulos.Cast<string>().Where(titulo => pText.ToUpper().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).FirstOrDefault();
+                if (tituloEncontrado != null) return tituloEncontrado;
                 return "";
             }
             catch (Exception)
