@@ -1418,9 +1418,9 @@ namespace Shared.Utiles.InformesJuridicos
                             intPosicionBloque += "Doña".Length;
                         }
                         
-                        var notNot = Mtch.Value.Substring(intPosicionBloque);
+                        var notarioEncontrado = Mtch.Value.Substring(intPosicionBloque);
 
-                        if (!notario.Contains(notNot)) notario = notario + notNot + " , ";
+                        if (!notario.Contains(notarioEncontrado)) notario = notario + notarioEncontrado + " , ";
                     }
                 }
                 else if (pText.IndexOf("autorizada en ") != -1)
