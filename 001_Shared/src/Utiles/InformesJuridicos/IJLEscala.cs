@@ -799,9 +799,9 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // For "3ª Sección " the value is the word that ends with "ª", here " 3ª". It
                     // is trimmed on return.
-                    string sss = pText.Substring(0, pText.IndexOf("ª Sección ") + 1);
-                    posInicio = sss.LastIndexOf(" ");
-                    resultado = sss.Substring(posInicio);
+                    string textoHastaSeccion = pText.Substring(0, pText.IndexOf("ª Sección ") + 1);
+                    posInicio = textoHastaSeccion.LastIndexOf(" ");
+                    resultado = textoHastaSeccion.Substring(posInicio);
                 }
                 else if (pText.IndexOf("Sección ") != -1)
                 {
@@ -1915,14 +1915,14 @@ namespace Shared.Utiles.InformesJuridicos
                             resultado = Regex.Match(pText, @"(?<=Formalizada.*en.*escritura.*(con|de).*fecha).*?(?=\,)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                         else if (Regex.IsMatch(pText, @"autorizada( |\n)por( |\n)(el|la).*?(en fecha|en |el )", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))
                         {
-                            Match mGvErVar = Regex.Match(pText, @"autorizada( |\n)por( |\n)(el|la).*?(en fecha|en |el )", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                            Match mAutorizada = Regex.Match(pText, @"autorizada( |\n)por( |\n)(el|la).*?(en fecha|en |el )", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                             Match mCons = Regex.Match(pText, "Constitu(i|í)da", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                             // The "autorizada por el/la ... el" form is used only when a
                             // "Constituida" follows it. The date runs to the next comma or dot, or
                             // to the end of the text.
-                            if (mCons.Success && mCons.Index > mGvErVar.Index)
+                            if (mCons.Success && mCons.Index > mAutorizada.Index)
                             {
-                                posInicio = mGvErVar.Index + mGvErVar.Value.Length;
+                                posInicio = mAutorizada.Index + mAutorizada.Value.Length;
                                 posFin = pText.IndexOf(",", posInicio);
                                 if (posFin == -1 && pText.IndexOf(".", posInicio) != -1)
                                     posFin = pText.IndexOf(".", posInicio);
