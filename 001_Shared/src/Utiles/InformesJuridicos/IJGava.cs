@@ -235,8 +235,8 @@ namespace Shared.Utiles.InformesJuridicos
 				if (notarios == "")
 				{
 					pTexto = pTexto.Replace("\n", " ");
-					Regex noo = new Regex(@"(?<=Notario).*?(?=\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-					foreach (Match match in Regex.Matches(pTexto, noo.ToString(), RegexOptions.IgnoreCase))
+					Regex regexNotario = new Regex(@"(?<=Notario).*?(?=\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+					foreach (Match match in Regex.Matches(pTexto, regexNotario.ToString(), RegexOptions.IgnoreCase))
 					{
 						if (!resultado.Contains(match.Value.ToString() + ";"))
 							resultado += match.ToString() + ";";
