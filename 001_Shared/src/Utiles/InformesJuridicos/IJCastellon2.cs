@@ -2260,8 +2260,8 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         var pos = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        var obetenerNmFinca = pText.Substring(pos, pText.IndexOf("\n", pos) - pos);
-                        pText = pText.Replace("- Por razón de la matriz " + obetenerNmFinca, "");
+                        var referenciaMatriz = pText.Substring(pos, pText.IndexOf("\n", pos) - pos);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
