@@ -1813,7 +1813,6 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                 {
-                    string texsss = pText.Replace("\n", " ");
                     string[] delimitador = { ".\n" };
                     string[] bloqueCargasTmp = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries);
                     string strtmp = "";
@@ -1874,8 +1873,8 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         inicioTituloTmp = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        string nnn = pText.Substring(inicioTituloTmp, pText.IndexOf("\n", inicioTituloTmp) - inicioTituloTmp);
-                        pText = pText.Replace("- Por razón de la matriz " + nnn, "");
+                        string referenciaMatriz = pText.Substring(inicioTituloTmp, pText.IndexOf("\n", inicioTituloTmp) - inicioTituloTmp);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
