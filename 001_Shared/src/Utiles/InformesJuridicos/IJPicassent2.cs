@@ -3764,7 +3764,6 @@ namespace Shared.Utiles.InformesJuridicos
 				int vInicioIf;
 				int vInicio3;
 				int vFinPunto;
-				int vInicioIfMoluq;
 				if (pText.IndexOf("- CONSTITUIDA") != -1)
 				{
 					vInicio = pText.IndexOf("- CONSTITUIDA");
