@@ -2304,12 +2304,12 @@ namespace Shared.Utiles.InformesJuridicos
                     // For a plain "don", the period is used when the comma is missing or more than
                     // 35 characters away. Names longer than 35 characters are cut at the last " el
                     // ".
-                    if (posicionFinal == -1 || posicionFinal - posicion > 35)
+                    if (posicionFinal == -1 || posicionFinal - posicion > LongitudMaximaNotario)
                         posicionFinal = pText.IndexOf(".", posicion);
-                    if (posicionFinal == -1 && pText.Length > 35)
-                        posicionFinal = 35;
+                    if (posicionFinal == -1 && pText.Length > LongitudMaximaNotario)
+                        posicionFinal = LongitudMaximaNotario;
                     result = pText.Substring(posicion, posicionFinal - posicion);
-                    if (result.Length > 35)
+                    if (result.Length > LongitudMaximaNotario)
                     {
                         posicion = result.LastIndexOf(" el ");
                         result = result.Substring(0, posicion);
@@ -2330,7 +2330,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (result.Contains(" de las"))
                         result = result.Replace(" de las", "");
 
-                    if (posicionFinal - posicion > 35)
+                    if (posicionFinal - posicion > LongitudMaximaNotario)
                     {
                         string[] Nombre = result.Split(' ');
                         // For "doña" spans of more than 35 characters, only the first three words
@@ -2380,7 +2380,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // These town names are removed from the result.
                     result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (result.Length > 35)
+                    if (result.Length > LongitudMaximaNotario)
                     {
                         if (result.IndexOf("y") != -1)
                             result = result.Substring(0, result.IndexOf("y"));
@@ -2559,7 +2559,7 @@ namespace Shared.Utiles.InformesJuridicos
                     { 
                         // Keeps "... EUROS CON N CENTIMOS" when CENTIMOS lies within 150
                         // characters of the start. Without euros, the value runs to PESETAS.
-                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal)) - posicion < 150)
+                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal)) - posicion < LongitudMaximaImporte)
                         {
                             posicionFinal = pText.IndexOf("CENTIMOS", posicionFinal);
                             posicionFinal += "CENTIMOS".Length;
@@ -2777,7 +2777,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // An amount of more than 150 characters took in prose. Only the run of upper-case
                 // words at its end is kept, so "... la cantidad de CIEN MIL EUROS" gives "CIEN MIL
                 // EUROS".
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] cantidad = result.Split(' ');
                     string cant = string.Empty;
@@ -3074,7 +3074,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posicionFinal = pText.IndexOf(",", posicion);
                     result = pText.Substring(posicion, posicionFinal - posicion);
 
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText has no line breaks by now, so this search never finds one and the
                         // fixed-name check always runs.

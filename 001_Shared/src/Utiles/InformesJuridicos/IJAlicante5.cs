@@ -2735,12 +2735,12 @@ namespace Shared.Utiles.InformesJuridicos
                     posicionFinal = pText.IndexOf(",", posicion);
                     // A name longer than 35 characters before the comma is ended at the period
                     // instead. An over-long result is cut at its last " el ".
-                    if (posicionFinal == -1 || posicionFinal - posicion > 35)
+                    if (posicionFinal == -1 || posicionFinal - posicion > LongitudMaximaNotario)
                         posicionFinal = pText.IndexOf(".", posicion);
-                    if (posicionFinal == -1 && pText.Length > 35)
-                        posicionFinal = 35;
+                    if (posicionFinal == -1 && pText.Length > LongitudMaximaNotario)
+                        posicionFinal = LongitudMaximaNotario;
                     resultado = pText.Substring(posicion, posicionFinal - posicion);
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         posicion = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, posicion);
@@ -2760,7 +2760,7 @@ namespace Shared.Utiles.InformesJuridicos
                     resultado = pText.Substring(posicion, posicionFinal - posicion);
                     if (resultado.Contains(" de las"))
                         resultado = resultado.Replace(" de las", "");
-                    if ((posicionFinal - posicion) > 35)
+                    if ((posicionFinal - posicion) > LongitudMaximaNotario)
                     {
                         string[] tmp = resultado.Split(' ');
                         // Over-long names are reduced to their first three words. With fewer than
@@ -2809,7 +2809,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Known city names are removed from the result, so only the name remains.
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                         if (resultado.IndexOf("y") != -1)
                             resultado = resultado.Substring(0, resultado.IndexOf("y"));
                 }
@@ -2979,7 +2979,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // The amount runs through "EUROS", or through "CENTIMOS" when that is less
                         // than 150 characters from the start, so the cents are included. With no
                         // euros, it runs through "PESETAS".
-                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && pText.IndexOf("CENTIMOS", posicionFinal) - posicion < 150)
+                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && pText.IndexOf("CENTIMOS", posicionFinal) - posicion < LongitudMaximaImporte)
                         {
                             posicionFinal = pText.IndexOf("CENTIMOS", posicionFinal);
                             posicionFinal = posicionFinal + "CENTIMOS".Length;
@@ -3185,7 +3185,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // Results longer than 150 characters are reduced to their trailing upper-case
                 // words, where the amount is written out in capitals.
-                if (resultado.Length > 150)
+                if (resultado.Length > LongitudMaximaImporte)
                 {
                     string[] tmp = resultado.Split(' ');
                     string cantidad = string.Empty;
@@ -3516,7 +3516,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     posicionFinal = pText.IndexOf(",", posicion);
                     resultado = pText.Substring(posicion, posicionFinal - posicion);
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         posicionFinal = pText.IndexOf("\n", posicion);
                         if (posicionFinal != -1)

@@ -1157,7 +1157,7 @@ namespace Shared.Utiles.InformesJuridicos
                         entidad = pText.Substring(inicio, fin - inicio);
                     // Names over 36 characters are shortened by the fallbacks below: up to a
                     // newline, a fixed name, or up to the first " S.A." or " SA".
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

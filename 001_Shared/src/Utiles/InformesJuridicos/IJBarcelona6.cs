@@ -2135,16 +2135,16 @@ namespace Shared.Utiles.InformesJuridicos
                         posicionInicial = pText.IndexOf("don ", System.StringComparison.CurrentCultureIgnoreCase);
                         posicionInicial += "don ".Length;
                         posicionFinal = pText.IndexOf(",", posicionInicial);
-                        if (posicionFinal == -1 || posicionFinal - posicionInicial > 35)
+                        if (posicionFinal == -1 || posicionFinal - posicionInicial > LongitudMaximaNotario)
                             posicionFinal = pText.IndexOf(".", posicionInicial);
                         // With no comma or period, the name is taken as the first 35 characters of
                         // the text, as the code comment notes.
-                        if (posicionFinal == -1 && pText.Length > 35)
-                            posicionFinal = 35; // el notario es eroneo.
+                        if (posicionFinal == -1 && pText.Length > LongitudMaximaNotario)
+                            posicionFinal = LongitudMaximaNotario; // el notario es eroneo.
                         result = pText.Substring(posicionInicial, posicionFinal - posicionInicial);
                         // A value over 35 characters is cut at its last " el ", which usually
                         // comes before a date.
-                        if (result.Length > 35)
+                        if (result.Length > LongitudMaximaNotario)
                         {
                             posicionInicial = result.LastIndexOf(" el ");
                             result = result.Substring(0, posicionInicial);
@@ -2168,7 +2168,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // A name longer than 35 characters is reduced to its first three
                             // words. This needs at least three words, otherwise the catch returns
                             // the error text.
-                            if (posicionFinal - posicionInicial > 35)
+                            if (posicionFinal - posicionInicial > LongitudMaximaNotario)
                             {
                                 var datos = result.Split(' ');
                                 result = string.Format("{0} {1} {2}", datos[0], datos[1], datos[2]);
@@ -2199,7 +2199,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 }
                                 // Town names that can appear inside the field are removed.
                                 result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                if (result.Length > 35)
+                                if (result.Length > LongitudMaximaNotario)
                                 {
                                     if (result.IndexOf("y") != -1)
                                         result = result.Substring(0, result.IndexOf("y"));
@@ -2377,7 +2377,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             // The cents are included when "CENTIMOS" comes within 150 characters.
                             // For example, "... MIL EUROS CON VEINTE CENTIMOS" is kept whole.
-                            if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal) - posicionInicial) < 150)
+                            if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal) - posicionInicial) < LongitudMaximaImporte)
                             {
                                 posicionFinal = pText.IndexOf("CENTIMOS", posicionFinal);
                                 posicionFinal += "CENTIMOS".Length;
@@ -2570,7 +2570,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (posicionInicial < posicionFinal)
                                     result = pText.Substring(posicionInicial, posicionFinal - posicionInicial).Trim();
                             }
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     var palabras = result.Split(' ');
                     var nuevoCapital = string.Empty;
@@ -2652,7 +2652,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     posicionFinal = pText.IndexOf(",", posicionInicial);
                     result = pText.Substring(posicionInicial, posicionFinal - posicionInicial);
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText has no line breaks after line 2365, so this search always fails. A
                         // long name therefore becomes BANCO BRIVETRO SA when one of those

@@ -1599,7 +1599,7 @@ namespace    Shared.Utiles.InformesJuridicos
 
                     // A result over 35 characters has probably run past the name. It is cut at its
                     // first lowercase "y", which can also fall inside a word.
-                    if (respuesta.Length > 35)
+                    if (respuesta.Length > LongitudMaximaNotario)
                     {
                         if (respuesta.IndexOf("y") != -1)
                             respuesta = respuesta.Substring(0, respuesta.IndexOf("y"));
@@ -1930,7 +1930,7 @@ namespace    Shared.Utiles.InformesJuridicos
                 // Over 150 characters means the end marker was missed and a whole clause was
                 // captured. Only the trailing run of all-uppercase words is kept, on the premise
                 // that the amount is written in capitals at the end.
-                if (respuesta.Length > 150)
+                if (respuesta.Length > LongitudMaximaImporte)
                 {
                     string[] palabras = respuesta.Split(' ');
                     string ultimasPalabras = string.Empty;
@@ -2135,7 +2135,7 @@ namespace    Shared.Utiles.InformesJuridicos
                     // A name over 36 characters probably ran past the lender. pText was flattened
                     // to one line above, so the "\n" search always fails. The result is therefore
                     // either one of the fixed names, or the overlong text as it was.
-                    if (respuesta.Length > 36)
+                    if (respuesta.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
 

@@ -1706,7 +1706,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Town names are removed from the notary field. These are case-sensitive, full
                     // upper-case matches only.
                     Resultado = Resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "").Replace("CASTELLAR DEL VALL", "");
-                    if (Resultado.Length > 35)
+                    if (Resultado.Length > LongitudMaximaNotario)
                     {
                         // Long values are cut at the first "y", which can fall inside a name.
                         if (Resultado.IndexOf("y") != -1)
@@ -1874,7 +1874,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // CENTIMOS is included only when it lies within 150 characters of the
                         // start. For example, "10.000 EUROS CON 50 CENTIMOS" is kept whole.
-                        if (pText.IndexOf("CENTIMOS", final) != -1 && pText.IndexOf("CENTIMOS", final) - Inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", final) != -1 && pText.IndexOf("CENTIMOS", final) - Inicio < LongitudMaximaImporte)
                         {
                             final = pText.IndexOf("CENTIMOS", final);
                             final += "CENTIMOS".Length;
@@ -1915,7 +1915,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // When the capture is too long, only the trailing upper-case words are kept. These
                 // are the amount written out in capitals.
-                if (Resultado.Length > 150)
+                if (Resultado.Length > LongitudMaximaImporte)
                 {
                     string[] separador = Resultado.Split(' ');
                     string resultado2 = string.Empty;
@@ -2071,7 +2071,7 @@ namespace Shared.Utiles.InformesJuridicos
                     Resultado = pText.Substring(Inicio, final - Inicio);
                     // A capture over 36 characters is read to the end of the line instead, unless
                     // one of the known full names is present in the text.
-                    if (Resultado.Length > 36)
+                    if (Resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         final = pText.IndexOf("\n", Inicio);
                         if (pText.Contains("BANCO HIPOTECARIO DE ESPAÑA"))

@@ -1791,7 +1791,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A value over 35 characters is taken to have run into a second clause and is
                     // cut at the first lowercase "y". This can also cut a name that contains that
                     // letter.
-                    if (vNotario.Length > 35)
+                    if (vNotario.Length > LongitudMaximaNotario)
                     {
                         if (vNotario.IndexOf("y") != -1)
                             vNotario = vNotario.Substring(0, vNotario.IndexOf("y"));
@@ -2141,7 +2141,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A value over 150 characters means the end marker was not near. Only the trailing
                 // run of all-uppercase words is kept, since amounts are written in capitals, so "…
                 // la cantidad de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (vCapital.Length > 150)
+                if (vCapital.Length > LongitudMaximaImporte)
                 {
                     string[] vCacarteresCapital = vCapital.Split(' ');
                     string vNewCapital = String.Empty;
@@ -2344,7 +2344,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name over 36 characters means the comma was far away. Newlines were
                     // already replaced, so the line-end search always fails and the name is
                     // replaced only for the fixed names listed; otherwise the long value is kept.
-                    if(vBanco.Length>36)
+                    if(vBanco.Length>LongitudMaximaDescripcionBanco)
                     {
                         vFin = pText.IndexOf("\n", vInicio);
                         if (pText.Contains("BANCO HIPOTECARIO DE ESPAÑA"))

@@ -2707,12 +2707,12 @@ namespace Shared.Utiles.InformesJuridicos
                     pos2 = pText.IndexOf(",", pos);
                     // A comma more than 35 characters away is too far for a name, so the "." is
                     // tried as the end.
-                    if (pos2 == -1 || (pos2 - pos > 35))
+                    if (pos2 == -1 || (pos2 - pos > LongitudMaximaNotario))
                         pos2 = pText.IndexOf(".", pos);
-                    if (pos2 == -1 && pText.Length > 35)
-                        pos2 = 35;
+                    if (pos2 == -1 && pText.Length > LongitudMaximaNotario)
+                        pos2 = LongitudMaximaNotario;
                     lTitNotarioCarga = pText.Substring(pos, pos2 - pos);
-                    if (lTitNotarioCarga.Length > 35)
+                    if (lTitNotarioCarga.Length > LongitudMaximaNotario)
                     {
                         pos = lTitNotarioCarga.LastIndexOf(" el ");
                         // A name longer than 35 characters is cut at its last " el ", which
@@ -2733,7 +2733,7 @@ namespace Shared.Utiles.InformesJuridicos
                     lTitNotarioCarga = pText.Substring(pos, pos2 - pos);
                     if (lTitNotarioCarga.Contains(" de las"))
                         lTitNotarioCarga = lTitNotarioCarga.Replace(" de las", "");
-                    if (pos2 - pos > 35)
+                    if (pos2 - pos > LongitudMaximaNotario)
                     {
                         string[] lTitNotarioCarg = lTitNotarioCarga.Split(' ');
                         // A name longer than 35 characters is cut to its first three words. A name
@@ -2782,7 +2782,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // City names that follow "notario de" are removed, so only the person is kept.
                     lTitNotarioCarga = lTitNotarioCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (lTitNotarioCarga.Length > 35)
+                    if (lTitNotarioCarga.Length > LongitudMaximaNotario)
                     {
                         if (lTitNotarioCarga.IndexOf("y") != -1)
                             lTitNotarioCarga = lTitNotarioCarga.Substring(0, lTitNotarioCarga.IndexOf("y"));
@@ -2968,7 +2968,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" extends the amount only when it lies within 150 characters of
                         // the start, so a later amount is not taken in.
-                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos < 150)
+                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos < LongitudMaximaImporte)
                         {
                             pos2 = pText.IndexOf("CENTIMOS", pos2);
                             pos2 += "CENTIMOS".Length;
@@ -3179,7 +3179,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     lCapital = Regex.Match(pText, @"(?<=responder de(.*en total,)).*(?=\;)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline).Value;
                 }
-                if (lCapital.Length > 150)
+                if (lCapital.Length > LongitudMaximaImporte)
                 {
                     string[] lCapitalTemp = lCapital.Split(' ');
                     string lCapitalTemp2 = string.Empty;
@@ -3551,7 +3551,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // line ends at this point, so a name found as "BANCO BRIVETRO SA" or its
                     // variants becomes "BANCO BRIVETRO SA" instead, and any other name stays as it
                     // is.
-                    if (lBanco.Length > 36)
+                    if (lBanco.Length > LongitudMaximaDescripcionBanco)
                     {
                         pos2 = pText.IndexOf("\n", pos);
                         if (pos2 != -1)

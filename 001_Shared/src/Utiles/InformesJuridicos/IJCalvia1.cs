@@ -2455,14 +2455,14 @@ namespace Shared.Utiles.InformesJuridicos
                     inicioTituloTmp = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     inicioTituloTmp += "don ".Length;
                     finTituloTmp = pText.IndexOf(",", inicioTituloTmp);
-                    if (finTituloTmp == -1 || finTituloTmp - inicioTituloTmp > 35) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
+                    if (finTituloTmp == -1 || finTituloTmp - inicioTituloTmp > LongitudMaximaNotario) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
                     // With neither a comma nor a period, the end is fixed at position 35. This is
                     // an absolute position, not relative to the start.
-                    if (finTituloTmp == -1 && pText.Length > 35) finTituloTmp = 35;
+                    if (finTituloTmp == -1 && pText.Length > LongitudMaximaNotario) finTituloTmp = LongitudMaximaNotario;
                     resultado = pText.Substring(inicioTituloTmp, finTituloTmp - inicioTituloTmp);
                     // A name longer than 35 characters is cut at its last " el ", which drops a
                     // following "el día…" clause.
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         inicioTituloTmp = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, inicioTituloTmp);
@@ -2479,7 +2479,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (finTituloTmp == -1) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
                     resultado = pText.Substring(inicioTituloTmp, finTituloTmp - inicioTituloTmp);
                     if (resultado.Contains(" de las")) resultado = resultado.Replace(" de las", "");
-                    if (finTituloTmp - inicioTituloTmp > 35)
+                    if (finTituloTmp - inicioTituloTmp > LongitudMaximaNotario)
                     {
                         string[] valor = resultado.Split(' ');
                         // Long "doña" matches are cut to their first three words. This needs at
@@ -2525,7 +2525,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // These town names are removed from the result, and a result longer than 35
                     // characters is cut at its first "y".
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         if (resultado.IndexOf("y") != -1)
                             resultado = resultado.Substring(0, resultado.IndexOf("y"));
@@ -2687,7 +2687,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" is included only when it lies within 150 characters of the
                         // start, so a later amount is not pulled in.
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -2877,7 +2877,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A value longer than 150 characters means the end was not found near the amount.
                 // Only the trailing words in capitals are kept, e.g. "… CIEN MIL EUROS".
-                if (resultado.Length > 150)
+                if (resultado.Length > LongitudMaximaImporte)
                 {
                     string[] valor = resultado.Split(' ');
                     string newresultado = string.Empty;
@@ -3198,7 +3198,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (inicio == -1) inicio = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     fin = pText.IndexOf(",", inicio);
                     resultado = pText.Substring(inicio, fin - inicio);
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were already flattened, so this newline search always fails,
                         // and the later names are used instead.

@@ -2171,11 +2171,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int I = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     I += "don ".Length;
                     int J = pText.IndexOf(",", I);
-                    if (J == -1 || J - I > 35) J = pText.IndexOf(".", I);
+                    if (J == -1 || J - I > LongitudMaximaNotario) J = pText.IndexOf(".", I);
                     if (J != -1 && pText.IndexOf(" ", I, J - I) == J - 2 && pText.IndexOf("que motivó", I) != -1) J = pText.IndexOf("que motivó", I);
-                    if (J == -1 && pText.Length > 35) J = 35;
+                    if (J == -1 && pText.Length > LongitudMaximaNotario) J = LongitudMaximaNotario;
                     resultado = pText.Substring(I, J - I);
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         I = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, I);
@@ -2194,7 +2194,7 @@ namespace Shared.Utiles.InformesJuridicos
                     resultado = pText.Substring(I, J - I);
                     if (resultado.Contains(" de las"))
                         resultado = resultado.Replace(" de las", "");
-                    if (J - I > 35)
+                    if (J - I > LongitudMaximaNotario)
                     {
                         String[] AuxTexto = resultado.Split(' ');
                         // Names longer than 35 characters keep their first three words. If there
@@ -2239,7 +2239,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Town names known to follow "notario de" are removed.
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         if (resultado.IndexOf("y") != -1) resultado = resultado.Substring(0, resultado.IndexOf("y"));
                     }
@@ -2394,7 +2394,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are taken as part of the amount only when "CENTIMOS" appears
                         // within 150 characters of the start of the figure.
-                        if (pText.IndexOf("CENTIMOS", J) != -1 && pText.IndexOf("CENTIMOS", J) - I < 150)
+                        if (pText.IndexOf("CENTIMOS", J) != -1 && pText.IndexOf("CENTIMOS", J) - I < LongitudMaximaImporte)
                         {
                             J = pText.IndexOf("CENTIMOS", J);
                             J += "CENTIMOS".Length;
@@ -2592,7 +2592,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // An over-long capture keeps only the trailing words written entirely in capitals,
                 // which form the spelled-out amount.
-                if (resultado.Length > 150)
+                if (resultado.Length > LongitudMaximaImporte)
                 {
                     String[] split = resultado.Split(' ');
                     String strAux = String.Empty;
@@ -2878,7 +2878,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (I == -1) I = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     int J = pText.IndexOf(",", I);
                     resultado = pText.Substring(I, J - I);
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were already turned into spaces, so this search always returns
                         // -1, and long names are shortened only for the listed Brivetro spellings.

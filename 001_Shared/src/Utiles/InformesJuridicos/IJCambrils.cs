@@ -1427,7 +1427,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Names over 36 characters are shortened: to the line end, to a known name, or
                     // to the legal suffix.
-                    if (lValorFinal.Length > 36)
+                    if (lValorFinal.Length > LongitudMaximaDescripcionBanco)
                     {
                         lPos2 = pText.IndexOf("\n", lPos1);
                         if (lPos2 != -1)

@@ -2705,11 +2705,11 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf(",", inicio);
                     // A name is expected within 35 characters; a longer one is cut at the last "
                     // el ".
-                    if (fin == -1 || fin - inicio > 35) fin = pText.IndexOf(".", inicio);
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 || fin - inicio > LongitudMaximaNotario) fin = pText.IndexOf(".", inicio);
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
                     resultado = pText.Substring(inicio, fin - inicio);
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         inicio = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, inicio);
@@ -2727,7 +2727,7 @@ namespace Shared.Utiles.InformesJuridicos
                     resultado = pText.Substring(inicio, fin - inicio);
                     if (resultado.Contains(" de las")) resultado = resultado.Replace(" de las", "");
                     // A longer name keeps its first three words.
-                    if (fin - inicio > 35)
+                    if (fin - inicio > LongitudMaximaNotario)
                     {
                         string[] tmp = resultado.Split(' ');
                         resultado = (tmp[0] + " " + tmp[1] + " " + tmp[2]).ToString();
@@ -2756,7 +2756,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         if (resultado.IndexOf("y") != -1)
                             resultado = resultado.Substring(0, resultado.IndexOf("y"));        // Casos como el de factura 2016-6-211  donde hay mucho texto extra
@@ -2922,7 +2922,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Includes the cents when "CENTIMOS" follows within 150 characters of the
                         // start.
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin = fin + ("CENTIMOS").Length;
@@ -3120,7 +3120,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A value over 150 characters means no punctuation ended it. Only the trailing run
                 // of upper-case words, the amount in letters, is kept.
-                if (resultado.Length > 150)          //En caso de que no haya puntuación pone mucho texto extra en el campo capital
+                if (resultado.Length > LongitudMaximaImporte)          //En caso de que no haya puntuación pone mucho texto extra en el campo capital
                 {
                     string[] tmp = resultado.Split(' ');
                     string capital_depurado=string.Empty;
@@ -3396,7 +3396,7 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf(",", inicio);
                     resultado = pText.Substring(inicio, fin - inicio);
                     // Extendemos al caso de que la nota venga mal construida y el punto saldrá donde corresponda y la quitaremos desde fuera.
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

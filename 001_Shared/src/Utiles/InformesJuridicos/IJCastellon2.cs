@@ -2956,11 +2956,11 @@ namespace Shared.Utiles.InformesJuridicos
                     // A comma more than 35 characters away makes the name end at the period
                     // instead. If that also leaves more than 35 characters, the name is cut at the
                     // last " el ".
-                    if (selectEnd == -1 || selectEnd - selectIni > 35) selectEnd = pText.IndexOf(".", selectIni);
-                    if (selectEnd == -1 && pText.Length > 35) selectEnd = 35;
+                    if (selectEnd == -1 || selectEnd - selectIni > LongitudMaximaNotario) selectEnd = pText.IndexOf(".", selectIni);
+                    if (selectEnd == -1 && pText.Length > LongitudMaximaNotario) selectEnd = LongitudMaximaNotario;
                     notarioCarga = pText.Substring(selectIni, selectEnd - selectIni);
 
-                    if (notarioCarga.Length > 35)
+                    if (notarioCarga.Length > LongitudMaximaNotario)
                     {
                         selectIni = notarioCarga.LastIndexOf(" el ");
                         notarioCarga = notarioCarga.Substring(0, selectIni);
@@ -2978,7 +2978,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (selectEnd == -1) selectEnd = pText.IndexOf(".", selectIni);
                     notarioCarga = pText.Substring(selectIni, selectEnd - selectIni);
                     if (notarioCarga.Contains(" de las")) notarioCarga = notarioCarga.Replace(" de las", "");
-                    if (selectEnd - selectIni > 35)
+                    if (selectEnd - selectIni > LongitudMaximaNotario)
                     {
                         var auxNStr = notarioCarga.Split(' ');
                         notarioCarga = string.Format("{0} {1} {2}", auxNStr[0], auxNStr[1], auxNStr[2]);
@@ -3009,7 +3009,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     notarioCarga = notarioCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notarioCarga.Length > 35)
+                    if (notarioCarga.Length > LongitudMaximaNotario)
                     {
                         if (notarioCarga.IndexOf("y") != -1) notarioCarga = notarioCarga.Substring(0, notarioCarga.IndexOf("y"));
                     }
@@ -3161,7 +3161,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" lies within 150 characters of
                         // the start.
-                        if (pText.IndexOf("CENTIMOS", selectEnd) != -1 && pText.IndexOf("CENTIMOS", selectEnd) - selectIni < 150)
+                        if (pText.IndexOf("CENTIMOS", selectEnd) != -1 && pText.IndexOf("CENTIMOS", selectEnd) - selectIni < LongitudMaximaImporte)
                         {
                             selectEnd = pText.IndexOf("CENTIMOS", selectEnd);
                             selectEnd += "CENTIMOS".Length;
@@ -3330,7 +3330,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
 
 
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     var selectEnd22 = capital.Split(' ');
                     string auxStr = string.Empty;
@@ -3580,7 +3580,7 @@ namespace Shared.Utiles.InformesJuridicos
                     selectEnd = pText.IndexOf(",", selectIni);
                     entidad = pText.Substring(selectIni, selectEnd - selectIni);
 
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were replaced earlier, so no newline is found here and the
                         // fixed bank names are used instead.

@@ -1973,14 +1973,14 @@ namespace Shared.Utiles.InformesJuridicos
 
                         // A comma more than 35 characters away is not taken as the end. A period
                         // is used, and a fixed index 35 is used when there is no period.
-                        if (notario_fin == -1 || notario_fin - notario_inicio > 35)
+                        if (notario_fin == -1 || notario_fin - notario_inicio > LongitudMaximaNotario)
                             notario_fin = pText.IndexOf(".", notario_inicio);
 
-                        if (notario_fin == -1 && pText.Length > 35)
-                            notario_fin = 35;
+                        if (notario_fin == -1 && pText.Length > LongitudMaximaNotario)
+                            notario_fin = LongitudMaximaNotario;
 
                         notario = pText.Substring(notario_inicio, (notario_fin - notario_inicio));
-                        if (notario.Length > 35)
+                        if (notario.Length > LongitudMaximaNotario)
                         {
                             notario_inicio = notario.LastIndexOf(" el ");
                             notario = notario.Substring(0, (notario_inicio));
@@ -2004,7 +2004,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (notario.Contains(" de las"))
                             notario = notario.Replace(" de las", "");
 
-                        if (notario_fin - notario_inicio > 35)
+                        if (notario_fin - notario_inicio > LongitudMaximaNotario)
                         {
                             string[] ntr = notario.Split(' ');
                             // Long names are shortened to their first three words. Fewer than
@@ -2044,7 +2044,7 @@ namespace Shared.Utiles.InformesJuridicos
                         notario = notario.Replace("BARCELONA", "");
                         notario = notario.Replace("TERRASSA", "");
                         
-                        if(notario.Length > 35)
+                        if(notario.Length > LongitudMaximaNotario)
                         {
                             if (notario.IndexOf("y") != -1)
                                 notario = notario.Substring(0, notario.IndexOf("y"));
@@ -2211,7 +2211,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A value over 150 characters means the start marker was too far back. Only the
                 // trailing all-upper-case words (the amount in words) are kept.
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] dummy = capital.Split(' ');
 
@@ -2463,7 +2463,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name over 36 characters means the comma was too far away. Newlines were
                     // already turned into spaces above, so the "\n" search fails and only the
                     // fixed-name check can still apply.
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         banco_fin = pText.IndexOf("\n", banco_inicio);
                         if (banco_fin != -1)

@@ -2172,13 +2172,13 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name is expected to be at most about 35 characters. A comma further away
                     // is replaced by the period. When neither is found, the text is cut at
                     // position 35.
-                    if (ifin == -1 || ifin - iini > 35)
+                    if (ifin == -1 || ifin - iini > LongitudMaximaNotario)
                         ifin = pText.IndexOf(".", iini);
-                    if (ifin == -1 && pText.Length > 35) ifin = 35;
+                    if (ifin == -1 && pText.Length > LongitudMaximaNotario) ifin = LongitudMaximaNotario;
                     vTemp = pText.Substring(iini, ifin - iini);
                     // A name that is still too long is cut before its last " el ", which usually
                     // starts the date.
-                    if (vTemp.Length > 35)
+                    if (vTemp.Length > LongitudMaximaNotario)
                     {
                         iini = vTemp.LastIndexOf(" el ");
                         vTemp = vTemp.Substring(0, iini);
@@ -2205,7 +2205,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Long "doña" matches keep only the first three words (usually the name and
                     // two surnames). Fewer than three words makes the indexing throw, and the
                     // error text is returned.
-                    if ((ifin - iini) > 35)
+                    if ((ifin - iini) > LongitudMaximaNotario)
                     {
                         String[] aTemp = vTemp.Split(' ');
                         vTemp = string.Format("{0} {1} {2}", aTemp[0], aTemp[1], aTemp[2]);
@@ -2239,7 +2239,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // text.
                     vTemp = vTemp.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (vTemp.Length > 35)
+                    if (vTemp.Length > LongitudMaximaNotario)
                     {
                         if (vTemp.IndexOf("y") != -1)
                             vTemp = vTemp.Substring(0, vTemp.IndexOf("y"));
@@ -2399,7 +2399,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // characters of the start. For example, "préstamo de CIEN MIL EUROS CON
                         // CINCUENTA CENTIMOS" is kept whole. Without "EUROS", the amount runs to
                         // "PESETAS".
-                        if (pText.IndexOf("CENTIMOS", ifin) != -1 && pText.IndexOf("CENTIMOS", ifin) - iini < 150)
+                        if (pText.IndexOf("CENTIMOS", ifin) != -1 && pText.IndexOf("CENTIMOS", ifin) - iini < LongitudMaximaImporte)
                         {
                             ifin = pText.IndexOf("CENTIMOS", ifin);
                             ifin += "CENTIMOS".Length;
@@ -2562,7 +2562,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                 }
 
-                if (vTemp.Length > 150)
+                if (vTemp.Length > LongitudMaximaImporte)
                 {
                     // Trailing upper-case words are collected from the end backwards until the
                     // first mixed-case word.
@@ -2799,7 +2799,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Names over 36 characters are shortened only by the fallbacks here. A name
                     // with more than six words is cut again further down.
-                    if (vTemp.Length > 36)
+                    if (vTemp.Length > LongitudMaximaDescripcionBanco)
                     {
                         ifin = pText.IndexOf("\n", iini);
 

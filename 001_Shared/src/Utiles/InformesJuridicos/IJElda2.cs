@@ -2734,11 +2734,11 @@ namespace Shared.Utiles.InformesJuridicos
                     p2 = pText.IndexOf(",", p1);
                     // A comma more than 35 characters away is ignored and the period is used
                     // instead. With no period, the name is capped at 35 characters.
-                    if (p2 == -1 || p2 - p1 > 35)
+                    if (p2 == -1 || p2 - p1 > LongitudMaximaNotario)
                         p2 = pText.IndexOf(".", p1);
-                    if (p2 == -1 && pText.Length > 35) p2 = 35;
+                    if (p2 == -1 && pText.Length > LongitudMaximaNotario) p2 = LongitudMaximaNotario;
                     notarioC = pText.Substring(p1, p2 - p1);
-                    if (notarioC.Length > 35)
+                    if (notarioC.Length > LongitudMaximaNotario)
                     {
                         // A name still over 35 characters is cut at the last " el ". If there is
                         // none, this throws and the error text is returned.
@@ -2764,7 +2764,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notarioC.Contains(" de las")) notarioC = notarioC.Replace(" de las", "");
                     // A name over 35 characters is cut to its first three words. With fewer than
                     // three words, indexing throws.
-                    if (p2 - p1 > 35)
+                    if (p2 - p1 > LongitudMaximaNotario)
                     {
                         string[] tmp = notarioC.Split(' ');
                         notarioC = String.Format("{0} {1} {2}", tmp[0], tmp[1], tmp[2]);
@@ -2813,7 +2813,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // These town names are removed from the result.
                     notarioC = notarioC.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notarioC.Length > 35)
+                    if (notarioC.Length > LongitudMaximaNotario)
                     {
                         if (notarioC.IndexOf("y") != -1)
                             notarioC = notarioC.Substring(0, notarioC.IndexOf("y"));
@@ -2978,7 +2978,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Includes "CENTIMOS" when it falls within 150 characters of the start.
                         // For example, "CIEN MIL EUROS CON DIEZ CENTIMOS" is kept whole.
-                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < 150)
+                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < LongitudMaximaImporte)
                         {
                             p2 = pText.IndexOf("CENTIMOS", p2);
                             p2 = p2 + "CENTIMOS".Length;
@@ -3151,7 +3151,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (p1 < p2)
                         capital = pText.Substring(p1, p2 - p1).Trim();
                 }
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] capitalArray = capital.Split(' ');
                     string temp = string.Empty;
@@ -3392,7 +3392,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     p2 = pText.IndexOf(",", p1);
                     entidad = pText.Substring(p1, p2 - p1);
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were already replaced by spaces, so this search finds nothing.
                         // A long result is replaced only when one of the fixed Brivetro names is

@@ -405,7 +405,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // For names longer than 36 characters, a shorter cut at a newline is
                     // attempted. Since newlines are gone, only the fixed Brivetro name can replace
                     // the long value.
-                    if (mCarga.Length > 36)
+                    if (mCarga.Length > LongitudMaximaDescripcionBanco)
                     {
                         f = pText.IndexOf("\n", i);
                         if (f != -1) mCarga = pText.Substring(i, f - i);

@@ -139,14 +139,14 @@ namespace Shared.Utiles.InformesJuridicos
                     int endIndex = pText.IndexOf(",", start);
                     // A comma more than 35 characters away is treated as outside the name, so the
                     // period is used instead.
-                    if (endIndex == -1 || endIndex - start > 35)
+                    if (endIndex == -1 || endIndex - start > LongitudMaximaNotario)
                         endIndex = pText.IndexOf(".", start);
                     // This 35 is an absolute index into the text, not an offset from start.
-                    if(endIndex == -1 && pText.Length > 35) endIndex = 35;
+                    if(endIndex == -1 && pText.Length > LongitudMaximaNotario) endIndex = LongitudMaximaNotario;
                     vRetorno = pText.Substring(start, endIndex - start);
                     // A long result is cut at its last " el ", which usually opens a date or other
                     // clause. If " el " is absent, the result is kept whole.
-                    if(vRetorno.Length > 35)
+                    if(vRetorno.Length > LongitudMaximaNotario)
                     {
                         start = vRetorno.LastIndexOf(" el ");
                         if (start != -1)
@@ -169,7 +169,7 @@ namespace Shared.Utiles.InformesJuridicos
                         vRetorno = vRetorno.Replace(" de las", "");
                     // Names longer than 35 characters are cut to their first three words. Fewer
                     // than three words would throw on the index.
-                    if (endIndex - start > 35)
+                    if (endIndex - start > LongitudMaximaNotario)
                     {
                         var vDatoNotario = vRetorno.Split(' ');
                         vRetorno = string.Format("{0} {1} {2}", vDatoNotario[0], vDatoNotario[1], vDatoNotario[2]);
@@ -221,7 +221,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Town names that appear glued to the notary's name are removed.
                     vRetorno = vRetorno.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (vRetorno.Length > 35)
+                    if (vRetorno.Length > LongitudMaximaNotario)
                     {
                         // Long results are cut at the first lower-case "y", which joins a second
                         // clause.
@@ -411,7 +411,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" extends the amount only if it ends within 150 characters of
                         // start. A farther one belongs to another figure.
-                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < 150)
+                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < LongitudMaximaImporte)
                         {
                             end = pText.IndexOf("CENTIMOS", end);
                             end += "CENTIMOS".Length;
@@ -659,7 +659,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A result over 150 characters keeps only its trailing words in capitals, where
                 // the amount is usually written. Example: "...por la suma de DIEZ MIL EUROS" gives
                 // "DIEZ MIL EUROS".
-                if (vRetorno.Length > 150)
+                if (vRetorno.Length > LongitudMaximaImporte)
                 {
                     var vDatoCapital = vRetorno.Split(' ');
                     string wDatoCapital = string.Empty;

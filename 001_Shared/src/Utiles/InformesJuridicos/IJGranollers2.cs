@@ -1124,7 +1124,7 @@ namespace Shared.Utiles.InformesJuridicos
             
                     // Names longer than 36 characters are cut at a newline. Newlines were removed
                     // above, so this always falls through to the fixed spelling check.
-                    if (sResultado.Length > 36)
+                    if (sResultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         iIndexFin = pText.IndexOf("\n", iIndex);
                         if (iIndexFin != -1)

@@ -2018,15 +2018,15 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A comma more than 35 characters away is not taken as the end of a name. The
                     // end falls back to the dot, and then to position 35.
-                    if (indiceFin == -1 || indiceFin - indiceInicio > 35)
+                    if (indiceFin == -1 || indiceFin - indiceInicio > LongitudMaximaNotario)
                         indiceFin = pText.IndexOf(".", indiceInicio);
 
-                    if (indiceFin == -1 && pText.Length > 35)
-                        indiceFin = 35;
+                    if (indiceFin == -1 && pText.Length > LongitudMaximaNotario)
+                        indiceFin = LongitudMaximaNotario;
 
                     notario = pText.Substring(indiceInicio, indiceFin - indiceInicio);
 
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         // Names over 35 characters are cut at the last " el ", usually the start
                         // of the date clause.
@@ -2051,7 +2051,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.Contains(" de las"))
                         notario = notario.Replace(" de las", "");
 
-                    if (indiceFin - indiceInicio > 35)
+                    if (indiceFin - indiceInicio > LongitudMaximaNotario)
                     {
                         string[] tempSplit = notario.Split(' ');
                         // Long names keep their first three words. This needs at least three
@@ -2090,7 +2090,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Town names that follow "notario de" are removed, leaving the name.
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "").Replace("Brivetro", "").Replace("Barcelona", "").Replace("Terrassa", "");
 
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         // Names over 35 characters are cut at the first "y", which can also fall
                         // inside a word.
@@ -2274,7 +2274,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // The cents wording is included only when "CENTIMOS" lies within 150
                         // characters of the start, so that a later unrelated amount is not pulled
                         // in.
-                        if (pText.IndexOf("CENTIMOS", indiceFin) != -1 && pText.IndexOf("CENTIMOS", indiceFin) - indiceInicio < 150)
+                        if (pText.IndexOf("CENTIMOS", indiceFin) != -1 && pText.IndexOf("CENTIMOS", indiceFin) - indiceInicio < LongitudMaximaImporte)
                         {
                             indiceFin = pText.IndexOf("CENTIMOS", indiceFin);
                             indiceFin += ("CENTIMOS").Length;
@@ -2547,7 +2547,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
 
                 // comprobaciones filtro
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] tempSplit = capital.Split(' ');
                     string tempCapital = string.Empty;
@@ -2854,7 +2854,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Names over 36 characters are cut at a line break. Line breaks were already
                     // turned into spaces above, so that search finds none, and only the fixed-name
                     // check can apply.
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         indiceFin = pText.IndexOf("\n", indiceInicio);
 

@@ -2339,7 +2339,7 @@ namespace Shared.Utiles.InformesJuridicos
 						banco = pText.Substring(indexInicio, indexFin - indexInicio);
                     // Lender names over 36 characters are taken to include the text after them;
                     // the value is then cut at " SA" or replaced by a known name.
-                    if (banco.Length > 36) // Si la lbel del banco es demasiado grande suponemos que no hay mas carcateres separados por coma, y cogermos el banco y cargas a la bez.						
+                    if (banco.Length > LongitudMaximaDescripcionBanco) // Si la lbel del banco es demasiado grande suponemos que no hay mas carcateres separados por coma, y cogermos el banco y cargas a la bez.						
 					{
 						// Line breaks were already replaced with spaces, so this search never
 						// succeeds.

@@ -385,7 +385,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name longer than 36 characters is taken as running into other text. Line
                     // breaks were already replaced with spaces, so the newline search returns -1
                     // and the known names and the " SA" cut are used instead.
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         subStringFin = pText.IndexOf("\n", subStringIni);
                         if (subStringFin != -1)

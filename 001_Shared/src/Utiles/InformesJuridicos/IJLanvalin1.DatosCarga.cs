@@ -169,20 +169,20 @@ namespace Shared.Utiles.InformesJuridicos
 
                     int lPosFin = pText.IndexOf(",", lPos);
 
-                    if (lPosFin == -1 || lPosFin - lPos > 35)
+                    if (lPosFin == -1 || lPosFin - lPos > LongitudMaximaNotario)
                         lPosFin = pText.IndexOf(".", lPos);
 
                     // When neither a comma nor a period follows, the end is clamped to index 35 of
                     // the whole text, which only works when "don " starts before that index.
-                    if (lPosFin == -1 && pText.Length > 35)
-                        lPosFin = 35;
+                    if (lPosFin == -1 && pText.Length > LongitudMaximaNotario)
+                        lPosFin = LongitudMaximaNotario;
 
                     lNotario = pText.Substring(lPos, lPosFin - lPos);
 
                     if (lNotario.IndexOf("INSCRIPCION", System.StringComparison.CurrentCultureIgnoreCase) != -1)
                         lNotario = lNotario.Substring(0, lNotario.IndexOf("INSCRIPCION", System.StringComparison.CurrentCultureIgnoreCase));
 
-                    if (lNotario.Length > 35)
+                    if (lNotario.Length > LongitudMaximaNotario)
                     {
                         lPos = lNotario.LastIndexOf(" el ");
                         if (lPos != -1)
@@ -209,7 +209,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (lNotario.Contains(" de las"))
                         lNotario = lNotario.Replace(" de las", "");
 
-                    if (lPosFin - lPos > 35)
+                    if (lPosFin - lPos > LongitudMaximaNotario)
                     {
                         var lNombres = lNotario.Split(' ');
                         // This takes only the first three space-separated words; a long name with
@@ -274,7 +274,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // captured name.
                     lNotario = lNotario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (lNotario.Length > 35)
+                    if (lNotario.Length > LongitudMaximaNotario)
                     {
                         if (lNotario.IndexOf("y") != -1)
                             lNotario = lNotario.Substring(0, lNotario.IndexOf("y"));
@@ -475,7 +475,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // "CENTIMOS" counts only within 150 characters of the amount start, so a
                         // later unrelated cents figure does not stretch the amount; otherwise the
                         // span ends after "EUROS".
-                        if (pText.IndexOf("CENTIMOS", lPosFin) != -1 && pText.IndexOf("CENTIMOS", lPosFin) - lPos < 150)
+                        if (pText.IndexOf("CENTIMOS", lPosFin) != -1 && pText.IndexOf("CENTIMOS", lPosFin) - lPos < LongitudMaximaImporte)
                         {
                             lPosFin = pText.IndexOf("CENTIMOS", lPosFin);
                             lPosFin += "CENTIMOS".Length;
@@ -722,7 +722,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Fallback for over-long captures: keep the run of trailing words that are all
                 // capitals, read backwards until the first word with a lowercase letter. For
                 // example "... la suma de CIEN MIL EUROS" becomes "CIEN MIL EUROS".
-                if (lPrincipal.Length > 150)
+                if (lPrincipal.Length > LongitudMaximaImporte)
                 {
                     var lCadena = lPrincipal.Split(' ');
                     var lCapital = string.Empty;

@@ -3030,15 +3030,15 @@ namespace Shared.Utiles.InformesJuridicos
                     indexInicio = pText.IndexOf("don ", System.StringComparison.CurrentCultureIgnoreCase);
                     indexInicio += "don ".Length;
                     indexFin = pText.IndexOf(",", indexInicio);
-                    if (indexFin == -1 || indexFin - indexInicio > 35)
+                    if (indexFin == -1 || indexFin - indexInicio > LongitudMaximaNotario)
                         indexFin = pText.IndexOf(".", indexInicio);
                     // When neither comma nor period is found, the end is set to absolute position
                     // 35, which gives a negative length if the start is past it.
-                    if (indexFin == -1 && pText.Length > 35)
-                        indexFin = 35;
+                    if (indexFin == -1 && pText.Length > LongitudMaximaNotario)
+                        indexFin = LongitudMaximaNotario;
 
                     Notario = pText.Substring(indexInicio, indexFin - indexInicio);
-                    if (Notario.Length > 35)
+                    if (Notario.Length > LongitudMaximaNotario)
                     {
                         indexInicio = Notario.LastIndexOf(" el ");
                         Notario = Notario.Substring(0, indexInicio);
@@ -3058,7 +3058,7 @@ namespace Shared.Utiles.InformesJuridicos
                     Notario = pText.Substring(indexInicio, indexFin - indexInicio);
                     if (Notario.Contains(" de las"))
                         Notario = Notario.Replace(" de las", "");
-                    if (indexFin - indexInicio > 35)
+                    if (indexFin - indexInicio > LongitudMaximaNotario)
                     {
                         string[] notario = Notario.Split(' ');
                         // Long names keep only three words. Fewer than three words throws, and the
@@ -3091,7 +3091,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     Notario = Notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (Notario.Length > 35)
+                    if (Notario.Length > LongitudMaximaNotario)
                     {
                         if (Notario.IndexOf("y") != -1)
                             Notario = Notario.Substring(0, Notario.IndexOf("y"));
@@ -3293,7 +3293,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // Text over 150 characters keeps only the trailing upper-case words, e.g. "... de
                 // CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (Capital.Length > 150)
+                if (Capital.Length > LongitudMaximaImporte)
                 {
                     string[] capital = Capital.Split(' ');
                     string capitalFinal = string.Empty;
@@ -3406,7 +3406,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name over 36 characters is cut at the line break, but pText has no line
                     // breaks left at this point, so only the fallback for the listed name can
                     // apply.
-                    if (Banco.Length > 36)
+                    if (Banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         indexFin = pText.IndexOf("\n", indexInicio);
                         if (indexFin != -1)

@@ -35,7 +35,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // then tries to cut at a line break instead, but every "\n" was replaced with
                     // a space above. So IndexOf("\n") is always -1 here, and only the Brivetro
                     // spellings can shorten the result.
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

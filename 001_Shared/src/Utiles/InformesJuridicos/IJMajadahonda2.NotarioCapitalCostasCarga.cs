@@ -47,15 +47,15 @@ namespace Shared.Utiles.InformesJuridicos
                     vPos += "don ".Length; vFin = pText.IndexOf(",", vPos);
                     // A comma more than 35 characters away is taken as lying past the name, so the
                     // full stop is used instead.
-                    if (vFin == -1 || vFin - vPos > 35) vFin = pText.IndexOf(".", vPos);
+                    if (vFin == -1 || vFin - vPos > LongitudMaximaNotario) vFin = pText.IndexOf(".", vPos);
                     // With neither a comma nor a full stop, position 35 of the whole text is used
                     // as the end. That is an absolute offset, not one counted from the marker, so
                     // it can land before vPos and make Substring throw.
-                    if (vFin == -1 && pText.Length > 35) vFin = 35;
+                    if (vFin == -1 && pText.Length > LongitudMaximaNotario) vFin = LongitudMaximaNotario;
                     vCarga = pText.Substring(vPos, vFin - vPos);
                     // A slice longer than 35 characters is cut at its last " el ". If there is no
                     // " el ", the slice is kept whole.
-                    if (vCarga.Length > 35)
+                    if (vCarga.Length > LongitudMaximaNotario)
                     {
                         vPos = vCarga.LastIndexOf(" el ");
                         if (vPos != -1)
@@ -78,7 +78,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // This checks the length of the raw slice before " de las" was taken out. Over
                     // 35 characters, only the first three space-separated words are kept. That
                     // needs at least three words, or the indexer throws.
-                    if (vFin - vPos > 35)
+                    if (vFin - vPos > LongitudMaximaNotario)
                     {
                         string[] vNotarios = vCarga.Split(new[] {
                     ' '
@@ -135,7 +135,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // These town names are stripped out of the name wherever they appear.
                     vCarga = vCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (vCarga.Length > 35)
+                    if (vCarga.Length > LongitudMaximaNotario)
                     {
                         // A name longer than 35 characters is cut at the first lowercase "y",
                         // which may fall inside a word.
@@ -338,7 +338,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // The amount is extended to take in a "CENTIMOS" part, as long as it ends
                         // within 150 characters of the start. For example, "DIEZ MIL EUROS CON
                         // CINCO CENTIMOS" keeps the cents.
-                        if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vPos < 150)
+                        if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vPos < LongitudMaximaImporte)
                         {
                             vFin = pText.IndexOf("CENTIMOS", vFin);
                             vFin += "CENTIMOS".Length;
@@ -549,7 +549,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A result over 150 characters is taken to have swept in prose. Only the trailing
                 // run of all-uppercase words, usually the amount written in words, is kept. If the
                 // last word is mixed case, the result becomes empty.
-                if (vCarga.Length > 150)
+                if (vCarga.Length > LongitudMaximaImporte)
                 {
                     string[] Array = vCarga.Split(' ');
                     string vCapital = string.Empty;

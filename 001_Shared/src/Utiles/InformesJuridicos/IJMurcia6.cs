@@ -2543,15 +2543,15 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos2 = pText.IndexOf(",", pos);
                         // A comma more than 35 characters away is not the end. A dot is tried, and
                         // with neither the fixed position 35 is used.
-                        if (pos2 == -1 || pos2 - pos > 35)
+                        if (pos2 == -1 || pos2 - pos > LongitudMaximaNotario)
                             pos2 = pText.IndexOf(".", pos);
-                        if (pos2 == -1 && pText.Length > 35)
-                            pos2 = 35;
+                        if (pos2 == -1 && pText.Length > LongitudMaximaNotario)
+                            pos2 = LongitudMaximaNotario;
 
                         r = pText.Substring(pos, pos2 - pos);
                         // Names over 35 characters are cut at their last " el ". Without one, the
                         // index is -1 and the Substring throws.
-                        if (r.Length > 35)
+                        if (r.Length > LongitudMaximaNotario)
                         {
                             pos = r.LastIndexOf(" el ");
                             r = r.Substring(0, pos);
@@ -2576,7 +2576,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 r = r.Replace(" de las", "");
                             // A long "doña" capture keeps its first three words. Fewer than three
                             // words throws and the error sentence is returned.
-                            if (pos2 - pos > 35)
+                            if (pos2 - pos > LongitudMaximaNotario)
                             {
                                 string[] split2 = r.Split(' ');
                                 r = string.Format("{0} {1} {2}", split2[0], split2[1], split2[2]);
@@ -2609,7 +2609,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // These place names are removed because they appear next to the
                             // notary's name in this layout.
                             r = r.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                            if (r.Length > 35)
+                            if (r.Length > LongitudMaximaNotario)
                             {
                                 // Long values are cut before the first "y" anywhere, even inside a
                                 // word.
@@ -2790,7 +2790,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Cents are included only when "CENTIMOS" ends within 150 characters of
                         // the start. Example: "préstamo de CIEN MIL EUROS CON CINCUENTA CENTIMOS"
                         // keeps the cents.
-                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos < 150)
+                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos < LongitudMaximaImporte)
                         {
                             pos2 = pText.IndexOf("CENTIMOS", pos2);
                             pos2 += "CENTIMOS".Length;
@@ -3035,7 +3035,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Over 150 characters means the capture ran over prose. The trailing run of
                 // all-uppercase words is the amount in words. Example: "... la suma de CIEN MIL
                 // EUROS" gives "CIEN MIL EUROS".
-                if (r.Length > 150)
+                if (r.Length > LongitudMaximaImporte)
                 {
                     string[] split2 = r.Split(' ');
                     string rTmp = string.Empty;
@@ -3343,7 +3343,7 @@ namespace Shared.Utiles.InformesJuridicos
                     pos2 = pText.IndexOf(",", pos);
                     r = pText.Substring(pos, pos2 - pos);
                     //26459000040000
-                    if (r.Length > 36)
+                    if (r.Length > LongitudMaximaDescripcionBanco)
                     {
                         pos2 = pText.IndexOf("\n", pos);
                         if (pos2 != -1)

@@ -2761,7 +2761,7 @@ namespace Shared.Utiles.InformesJuridicos
                         result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
                         // A result longer than 35 characters is cut at its first "y", which may
                         // fall inside a word.
-                        if (result.Length > 35)
+                        if (result.Length > LongitudMaximaNotario)
                         {
                             if (result.IndexOf("y") != -1)
                                 result = result.Substring(0, result.IndexOf("y"));
@@ -2864,7 +2864,7 @@ namespace Shared.Utiles.InformesJuridicos
                     end = pText.IndexOf("EUROS", start, StringComparison.CurrentCultureIgnoreCase);
                     if (end != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < 150)
+                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < LongitudMaximaImporte)
                         {
                             end = pText.IndexOf("CENTIMOS", end);
                             end = end + "CENTIMOS".Length;
@@ -3112,7 +3112,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An over-long capital is reduced to its trailing run of upper-case words, for
                 // example "... DIEZ MIL EUROS".
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] arrSpace = result.Split(' ');
                     string str = string.Empty;
@@ -3436,7 +3436,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A name longer than 36 characters is cut at a line break; since line breaks
                     // were replaced above, the " SA" or fixed-name rules apply instead.
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         end = pText.IndexOf("\n", start);
                         if (end != -1)

@@ -2734,18 +2734,18 @@ namespace Shared.Utiles.InformesJuridicos
                     i += "don ".Length;
 
                     int y = pText.IndexOf(",", i);
-                    if (y == -1 || (y - i) > 35)
+                    if (y == -1 || (y - i) > LongitudMaximaNotario)
                         y = pText.IndexOf(".", i);
 
                     // With no comma or full stop, 35 is used as an absolute end position. That
                     // gives a negative length when the name starts after position 35.
-                    if (y == -1 && pText.Length > 35)
-                        y = 35;
+                    if (y == -1 && pText.Length > LongitudMaximaNotario)
+                        y = LongitudMaximaNotario;
                     strNotario = pText.Substring(i, y - i);
 
                     // A name longer than 35 characters is cut at its last " el ", which usually
                     // starts a date.
-                    if (strNotario.Length > 35) {
+                    if (strNotario.Length > LongitudMaximaNotario) {
                         i = strNotario.LastIndexOf(" el ");
                         strNotario = strNotario.Substring(0, i);
                     }
@@ -2771,7 +2771,7 @@ namespace Shared.Utiles.InformesJuridicos
                         strNotario = strNotario.Replace(" de las", "");
                     // A long "doña" match is shortened to its first three words; fewer than three
                     // words throws.
-                    if ((y - i) > 35) {
+                    if ((y - i) > LongitudMaximaNotario) {
                         string[] strValues = strNotario.Split(' ');
                         strNotario = string.Format("{0} {1} {2}", strValues[0], strValues[1], strValues[2]);
                     }
@@ -2801,7 +2801,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // name.
                     strNotario = strNotario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (strNotario.Length > 35) {
+                    if (strNotario.Length > LongitudMaximaNotario) {
                         if (strNotario.IndexOf("y") != -1)
                             strNotario = strNotario.Substring(0, strNotario.IndexOf("y"));
                     }
@@ -2966,7 +2966,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (j != -1) {
                         // Includes "CENTIMOS" when it follows "EUROS" within 150 characters of the
                         // start, so "MIL EUROS CON CINCUENTA CENTIMOS" stays whole.
-                        if (pText.IndexOf("CENTIMOS", j) != -1 && pText.IndexOf("CENTIMOS", j) - i < 150) {
+                        if (pText.IndexOf("CENTIMOS", j) != -1 && pText.IndexOf("CENTIMOS", j) - i < LongitudMaximaImporte) {
                             j = pText.IndexOf("CENTIMOS", j);
                             j += "CENTIMOS".Length;
                         }
@@ -3174,7 +3174,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Amounts longer than 150 characters usually include surrounding prose. Only the
                 // trailing upper-case words (the amount in words) are kept. Example: "... la suma
                 // de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (strCapital.Length > 150) {
+                if (strCapital.Length > LongitudMaximaImporte) {
                     string[] strAux = strCapital.Split(' ');
                     string result = string.Empty;
                     for (int i = strAux.Length - 1; i >= 0; i--) {
@@ -3479,7 +3479,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Line breaks were already turned into spaces, so the "\n" search never
                     // matches. A name over 36 characters is shortened only when one of the listed
                     // Brivetro spellings appears.
-                    if (strBanco.Length > 36) {
+                    if (strBanco.Length > LongitudMaximaDescripcionBanco) {
                         y = pText.IndexOf("\n", i);
                         if (y != -1)
                             strBanco = pText.Substring(i, y - i);

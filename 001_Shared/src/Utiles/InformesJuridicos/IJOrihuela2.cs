@@ -2267,16 +2267,16 @@ namespace Shared.Utiles.InformesJuridicos
                     int posInicio = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     posInicio += "don ".Length;
                     int posFin = pText.IndexOf(",", posInicio);
-                    if (posFin == -1 || (posFin - posInicio) > 35)
+                    if (posFin == -1 || (posFin - posInicio) > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posInicio);
                     if (posFin == -1 || (pText.IndexOf("- INSCRIPCIÓN") != -1 && posFin > pText.IndexOf("- INSCRIPCIÓN")))
                         posFin = pText.IndexOf("- INSCRIPCIÓN", posInicio);
                     // 35 here is an absolute index into the text, used when no end marker was
                     // found.
-                    if (posFin == -1 && pText.Length > 35)
-                        posFin = 35;
+                    if (posFin == -1 && pText.Length > LongitudMaximaNotario)
+                        posFin = LongitudMaximaNotario;
                     notario = pText.Substring(posInicio, posFin - posInicio);
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         posInicio = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, posInicio);
@@ -2296,7 +2296,7 @@ namespace Shared.Utiles.InformesJuridicos
                     notario = pText.Substring(posInicio, posFin - posInicio);
                     if (notario.Contains(" de las"))
                         notario = notario.Replace(" de las", "");
-                    if ((posFin - posInicio) > 35)
+                    if ((posFin - posInicio) > LongitudMaximaNotario)
                     {
                         string[] tmp = notario.Split(' ');
                         // Long names are cut to their first three words.
@@ -2324,7 +2324,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         if (notario.IndexOf("y") != -1)
                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -2477,7 +2477,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf("EUROS", posInicio, StringComparison.CurrentCultureIgnoreCase);
                     if (posFin != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posInicio < 150)
+                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posInicio < LongitudMaximaImporte)
                         {
                             posFin = pText.IndexOf("CENTIMOS", posFin);
                             posFin += "CENTIMOS".Length;
@@ -2678,7 +2678,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // An amount longer than 150 characters is cut down to its trailing run of
                 // all-uppercase words. For example "...la cantidad de CIEN MIL EUROS" becomes
                 // "CIEN MIL EUROS".
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] tmp = capital.Split(' ');
                     string tmp2 = string.Empty;
@@ -2972,7 +2972,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posInicio = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     int posFin = pText.IndexOf(",", posInicio);
                     banc = pText.Substring(posInicio, posFin - posInicio);
-                    if (banc.Length > 36)
+                    if (banc.Length > LongitudMaximaDescripcionBanco)
                     {
                         posFin = pText.IndexOf("\n", posInicio);
                         if (posFin != -1)

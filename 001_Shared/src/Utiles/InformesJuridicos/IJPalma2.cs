@@ -1288,7 +1288,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name longer than 36 characters is shortened. It is cut at ". " when that
                     // comes before any line break. Otherwise it is cut at the line break, and the
                     // remaining branches run only when there is no line break.
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         if (entidad.IndexOf(". ") != -1 && (entidad.IndexOf("\n") == -1 ||
                             entidad.IndexOf("\n") > entidad.IndexOf(". ")))

@@ -2862,13 +2862,13 @@ namespace Shared.Utiles.InformesJuridicos
 					vFin = pText.IndexOf(",", vInicio);
 					// A name longer than 35 characters is treated as overrun. It is cut at the
 					// full stop, and if still too long, at the last " el ".
-					if(vFin == -1 || vFin - vInicio > 35)
+					if(vFin == -1 || vFin - vInicio > LongitudMaximaNotario)
 						vFin = pText.IndexOf(".", vInicio);
-					if (vFin == -1 && pText.Length > 35)
-						vFin = 35;
+					if (vFin == -1 && pText.Length > LongitudMaximaNotario)
+						vFin = LongitudMaximaNotario;
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 					// caso de viladecans 3:
-					if (vResultado.Length > 35)
+					if (vResultado.Length > LongitudMaximaNotario)
 					{
 						vFin =	vResultado.LastIndexOf(" el ");
 						vResultado = vResultado.Substring(0, vFin);
@@ -2890,7 +2890,7 @@ namespace Shared.Utiles.InformesJuridicos
 						vResultado = vResultado.Replace(" de las","");
 						
 					// Past 35 characters only the first three words are kept.
-					if (vFin - vInicio > 35) // caso manlleu , yo creo que no merecerian cambiare el "35"...
+					if (vFin - vInicio > LongitudMaximaNotario) // caso manlleu , yo creo que no merecerian cambiare el "35"...
 					{
 						var vResultadoTmp = vResultado.Split(new char[]{' '});
 						vResultado = string.Format("{0} {1} {2}", vResultadoTmp[0], vResultadoTmp[1], vResultadoTmp[2]);
@@ -2921,7 +2921,7 @@ namespace Shared.Utiles.InformesJuridicos
 					vResultado = vResultado.Replace("BRIVETRO", "")
 						                           .Replace("BARCELONA", "")
 						                           .Replace("TERRASSA", "");
-				   if (vResultado.Length > 35) // nos indica que se nos ha escapado algo (indj)
+				   if (vResultado.Length > LongitudMaximaNotario) // nos indica que se nos ha escapado algo (indj)
 						if (vResultado.IndexOf("y") != -1)
 							vResultado = vResultado.Substring(0, vResultado.IndexOf("y"));
 				}
@@ -3068,7 +3068,7 @@ namespace Shared.Utiles.InformesJuridicos
 					if (vFin != -1) {
 						// "CENTIMOS" within 150 characters of the start is included, so cents
 						// written out in words are kept.
-						if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vInicio < 150)
+						if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vInicio < LongitudMaximaImporte)
 						{
 							vFin = pText.IndexOf("CENTIMOS", vFin);
 							vFin += "CENTIMOS".Length;
@@ -3236,7 +3236,7 @@ namespace Shared.Utiles.InformesJuridicos
 				
 				// An amount longer than 150 characters has overrun into interest and costs. Only
 				// the trailing run of upper-case words is kept.
-				if (vResultado.Length > 150) // nos indica que se nos ha escapado algo
+				if (vResultado.Length > LongitudMaximaImporte) // nos indica que se nos ha escapado algo
 				{	// esto se da en casos donde se comprarte tanto el capital como los interéses como las costas
 					string[] vSplitCapital = vResultado.Split(new[] { ' ' });
 					string vResultadoTmp = string.Empty;
@@ -3468,7 +3468,7 @@ namespace Shared.Utiles.InformesJuridicos
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 					// A name over 36 characters has overrun. It is cut at a line break, but line
 					// breaks were replaced earlier, so that search finds none.
-					if (vResultado.Length > 36) // caso de montcada los bancos no mandan tan sencilla su palabra..
+					if (vResultado.Length > LongitudMaximaDescripcionBanco) // caso de montcada los bancos no mandan tan sencilla su palabra..
 					{
 						vFin = pText.IndexOf("\n", vInicio);
 						if(vFin != -1)

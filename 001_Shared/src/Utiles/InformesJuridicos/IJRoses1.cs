@@ -1276,7 +1276,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 						// Long captures are cut at the first "y", meant for "name y ..."
 						// continuations. This also cuts at a "y" inside a word.
-						if (text.Length > 35)
+						if (text.Length > LongitudMaximaNotario)
 						{
 							if (text.IndexOf("y") != -1)
 							{
@@ -1477,7 +1477,7 @@ namespace Shared.Utiles.InformesJuridicos
 					{
 						// "CENTIMOS" is included only when it lies less than 150 characters after
 						// the start, so that another amount further on is not captured.
-						if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < 150)
+						if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < LongitudMaximaImporte)
 						{
 							num2 = pText.IndexOf("CENTIMOS", num2);
 							num2 += "CENTIMOS".Length;
@@ -1783,7 +1783,7 @@ namespace Shared.Utiles.InformesJuridicos
 				}
 				// Over-long captures keep only the trailing run of all-capital words. Example:
 				// "... sin interés CIEN MIL EUROS" gives "CIEN MIL EUROS".
-				if (text.Length > 150)
+				if (text.Length > LongitudMaximaImporte)
 				{
 					string[] array = text.Split(new char[]
 					{
@@ -1994,7 +1994,7 @@ namespace Shared.Utiles.InformesJuridicos
 					text = pText.Substring(num, num2 - num);
 					// A name longer than 36 characters is assumed to have run past the entity. It
 					// is replaced by a known full name or by the text up to a line break.
-					if (text.Length > 36)
+					if (text.Length > LongitudMaximaDescripcionBanco)
 					{
 						num2 = pText.IndexOf("\n", num);
 						if (pText.Contains("BANCO HIPOTECARIO DE ESPAÑA"))

@@ -1262,7 +1262,7 @@ namespace Shared.Utiles.InformesJuridicos
                         sRetval = sRetval.Substring(sRetval.IndexOf("CASTELLAR DEL VALLÉS", StringComparison.CurrentCultureIgnoreCase) + "Castellar del Valles".Length);
                     // A result over 35 characters is cut at its first lowercase "y", wherever that
                     // falls.
-                    if (sRetval.Length > 35)
+                    if (sRetval.Length > LongitudMaximaNotario)
                     {
                         if (sRetval.IndexOf("y") != -1)
                             sRetval = sRetval.Substring(0, sRetval.IndexOf("y"));
@@ -1409,7 +1409,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // "CENTIMOS" is included only when it lies within 150 characters of the
                         // start of the amount. Otherwise the amount ends at "EUROS". Without
                         // either word, it ends at "PESETAS".
-                        if (pText.IndexOf("CENTIMOS", iLength) != -1 && pText.IndexOf("CENTIMOS", iLength) - iPosInitial < 150)
+                        if (pText.IndexOf("CENTIMOS", iLength) != -1 && pText.IndexOf("CENTIMOS", iLength) - iPosInitial < LongitudMaximaImporte)
                         {
                             iLength = pText.IndexOf("CENTIMOS", iLength);
                             iLength = iLength + "CENTIMOS".Length;
@@ -1616,7 +1616,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // When the capital runs past 150 characters, a sentence was probably captured
                 // instead of an amount. Only the trailing run of all-caps words is kept. For
                 // example, "...por importe de CIEN MIL EUROS" keeps "CIEN MIL EUROS".
-                if (sRetval.Length > 150)
+                if (sRetval.Length > LongitudMaximaImporte)
                 {
                     var arrayProvisional = sRetval.Split(' ');
                     var retvalProvisional = string.Empty;
@@ -1811,7 +1811,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name over 36 characters is replaced by a known full name or by the text up
                     // to a line break. Newlines were already flattened, so the line-break search
                     // finds nothing. If no known name matches either, the long text is kept.
-                    if (sRetval.Length > 36)
+                    if (sRetval.Length > LongitudMaximaDescripcionBanco)
                     {
                         iLength = pText.IndexOf("\n", iPosInitial);
                         if (pText.Contains("BANCO HIPOTECARIO DE ESPAÑA"))

@@ -1105,7 +1105,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Written-out cents are included only when "CENTIMOS" lies within 150
                         // characters of the amount's start. Otherwise the amount ends at "EUROS".
                         // Without "EUROS", the end is "PESETAS".
-                        if (pText.IndexOf("CENTIMOS", posfin) != -1 && pText.IndexOf("CENTIMOS", posfin) - posini < 150)
+                        if (pText.IndexOf("CENTIMOS", posfin) != -1 && pText.IndexOf("CENTIMOS", posfin) - posini < LongitudMaximaImporte)
                         {
                             posfin = pText.IndexOf("CENTIMOS", posfin);
                             posfin = posfin + "CENTIMOS".Length;
@@ -1435,7 +1435,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // trailing run of all-uppercase words is kept, since amounts are written in
                 // capitals. For example, "... la cantidad de CIEN MIL EUROS" gives "CIEN MIL
                 // EUROS".
-                if (sMoneyCapital.Length > 150)
+                if (sMoneyCapital.Length > LongitudMaximaImporte)
                 {
                     string[] palabrasCapital = sMoneyCapital.Split(' ');
                     string sCapital = string.Empty;

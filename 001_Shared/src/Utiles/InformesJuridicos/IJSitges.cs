@@ -2924,18 +2924,18 @@ namespace Shared.Utiles.InformesJuridicos
 
                     fin = pText.IndexOf(",", inicio);
 
-                    if (fin == -1 || fin - inicio > 35)
+                    if (fin == -1 || fin - inicio > LongitudMaximaNotario)
                         fin = pText.IndexOf(".", inicio);
 
                     // With no end at all, the first 35 characters are used as the end point.
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
 
                     notario = pText.Substring(inicio, fin - inicio);
 
                     // A name over 35 characters is cut at its last " el ". If " el " is missing,
                     // Substring(0, -1) throws and the error text is returned.
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         inicio = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, inicio);
@@ -2962,7 +2962,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.IndexOf(" del", StringComparison.CurrentCultureIgnoreCase) != -1)
                         notario = notario.Replace(" del", "").Replace(" DEL", "");
 
-                    if ((fin - inicio) > 35)
+                    if ((fin - inicio) > LongitudMaximaNotario)
                     {
                         string[] notarios = notario.Split(' ');
                         // A long match keeps only the first three words. Fewer than three words
@@ -3020,7 +3020,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         if (notario.IndexOf("y") != -1)
                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -3218,7 +3218,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (fin != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -3447,7 +3447,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An overlong capital usually holds prose. Only the trailing run of all-capital
                 // words, where the amount is written in letters, is kept.
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] vect = capital.Split(' ');
                     string tmp = string.Empty;
@@ -3815,7 +3815,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     banco = pText.Substring(inicio, fin - inicio);
 
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

@@ -2872,12 +2872,12 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", posIni);
                     // A name longer than 35 characters is cut at the dot, and then before the last
                     // " el ".
-                    if (posFin == -1 || posFin - posIni > 35)
+                    if (posFin == -1 || posFin - posIni > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posIni);
-                    if (posFin == -1 && pText.Length > 35)
-                        posFin = 35;
+                    if (posFin == -1 && pText.Length > LongitudMaximaNotario)
+                        posFin = LongitudMaximaNotario;
                     notario = pText.Substring(posIni, posFin - posIni);
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         posIni = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, posIni);
@@ -2902,7 +2902,7 @@ namespace Shared.Utiles.InformesJuridicos
                         notario = notario.Replace(" de las", "");
 
                     // A long "doña" match is cut to its first three words.
-                    if (posFin - posIni > 35)
+                    if (posFin - posIni > LongitudMaximaNotario)
                     {
                         var prueba = notario.Split(' ');
                         notario = string.Format("{0} {1} {2}", prueba[0], prueba[1], prueba[2]);
@@ -2934,7 +2934,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Town names that appear next to the notary's name are removed.
                     notario = notario.Replace("BRIVETRO","").Replace("BARCELONA","").Replace("TERRASSA","");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         //por si tiene y , que le quite el resto
                         if (notario.IndexOf("y") != -1)
@@ -3088,7 +3088,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" is included only when it lies within 150 characters of the
                         // start, so a later amount does not stretch the value.
-                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posIni < 150)
+                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posIni < LongitudMaximaImporte)
                         {
                             posFin = pText.IndexOf("CENTIMOS", posFin);
                             posFin = posFin + "CENTIMOS".Length;
@@ -3305,7 +3305,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An overlong capital keeps only its trailing upper-case words. Example: "… por la
                 // suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     var prueba = capital.Split(' ');
                     string hh = string.Empty;
@@ -3534,7 +3534,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posIni = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     posFin = pText.IndexOf(",", posIni);
                     banco = pText.Substring(posIni, posFin - posIni);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         posFin = pText.IndexOf("\n", posIni);
                         if (posFin != -1)

@@ -2875,13 +2875,13 @@ namespace Shared.Utiles.InformesJuridicos
                     pos2 = pText.IndexOf(",", pos1);
                     // A comma more than 35 characters away means the name runs to a point. With no
                     // point either, a text longer than 35 characters is cut at 35.
-                    if(pos2 == -1 || pos2 - pos1 > 35)
+                    if(pos2 == -1 || pos2 - pos1 > LongitudMaximaNotario)
                         pos2 = pText.IndexOf(".", pos1);
-                    if(pos2 == -1 && pText.Length > 35)
-                        pos2 = 35;
+                    if(pos2 == -1 && pText.Length > LongitudMaximaNotario)
+                        pos2 = LongitudMaximaNotario;
                     notario = pText.Substring(pos1, pos2 - pos1);
 
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         pos1 = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, pos1);
@@ -2903,7 +2903,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.Contains(" de las"))
                         notario = notario.Replace(" de las", "");
 
-                    if (pos2 - pos1 > 35)
+                    if (pos2 - pos1 > LongitudMaximaNotario)
                     {
                         string[] notarioTemp = notario.Split(' ');
                         // A long capture keeps the first three words, the usual given name plus
@@ -2970,7 +2970,7 @@ namespace Shared.Utiles.InformesJuridicos
                     
                     // Town names that follow "notario de" are removed from the result.
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         if (notario.IndexOf("y") != -1)
                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -3091,7 +3091,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Céntimos written within 150 characters of the start are kept with the
                         // amount.
-                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos1 < 150)
+                        if (pText.IndexOf("CENTIMOS", pos2) != -1 && pText.IndexOf("CENTIMOS", pos2) - pos1 < LongitudMaximaImporte)
                         {
                             pos2 = pText.IndexOf("CENTIMOS", pos2);
                             pos2 += "CENTIMOS".Length;
@@ -3237,7 +3237,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // Example: "…intereses de CIEN MIL EUROS" with the capital run keeps "CIEN MIL
                 // EUROS".
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] capArray = capital.Split(' ');
                     string capitalFormateado = string.Empty;
@@ -3470,7 +3470,7 @@ namespace Shared.Utiles.InformesJuridicos
                         pos1 = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     pos2 = pText.IndexOf(",", pos1);
                     banco = pText.Substring(pos1, pos2 - pos1);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         pos2 = pText.IndexOf("\n", pos1);
                         if (pos2 != -1)

@@ -2911,19 +2911,19 @@ namespace Shared.Utiles.InformesJuridicos
                     _init = _init + "don ".Length;
                     _end = pText.IndexOf(",", _init);
 
-                    if (_end == -1 || _end - _init > 35)
+                    if (_end == -1 || _end - _init > LongitudMaximaNotario)
                         _end = pText.IndexOf(".", _init);
 
                     // With no comma or period, the name is cut at a fixed position 35. That index
                     // is absolute, so it only works when "don " is near the start.
-                    if (_end == -1 && pText.Length > 35)
-                        _end = 35;
+                    if (_end == -1 && pText.Length > LongitudMaximaNotario)
+                        _end = LongitudMaximaNotario;
 
 
                     _valor = pText.Substring(_init, _end - _init);
 
                     // A name longer than 35 characters is cut before its last " el ".
-                    if (_valor.Length > 35)
+                    if (_valor.Length > LongitudMaximaNotario)
                     {
                         _init = _valor.LastIndexOf(" el ");
                         _valor = _valor.Substring(0, _init);
@@ -2949,7 +2949,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (_valor.Contains(" de las"))
                         _valor = _valor.Replace(" de las", "");
 
-                    if (_end - _init > 35)
+                    if (_end - _init > LongitudMaximaNotario)
                     {
                         String[] _auxStr = _valor.Split(new Char[] { ' ' });
                         // A long name keeps its first three words. This throws when it has fewer
@@ -2987,7 +2987,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Known town names are removed so only the person remains.
                     _valor = _valor.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 
-                    if (_valor.Length > 35)
+                    if (_valor.Length > LongitudMaximaNotario)
                     {
                         if (_valor.IndexOf("y") != -1)
                             _valor = _valor.Substring(0, _valor.IndexOf("y"));
@@ -3160,7 +3160,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // The céntimos are included when they appear within 150 characters of the
                         // start.
-                        if (pText.IndexOf("CENTIMOS", _end) != -1 && pText.IndexOf("CENTIMOS", _end) - _init < 150)
+                        if (pText.IndexOf("CENTIMOS", _end) != -1 && pText.IndexOf("CENTIMOS", _end) - _init < LongitudMaximaImporte)
                         {
                             _end = pText.IndexOf("CENTIMOS", _end);
                             _end = _end + "CENTIMOS".Length;
@@ -3312,7 +3312,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // For example, "... que garantiza la devolución de CIENTO VEINTE MIL EUROS"
                 // reduced from the end gives "CIENTO VEINTE MIL EUROS".
-                if (_valor.Length > 150)
+                if (_valor.Length > LongitudMaximaImporte)
                 {
                     String[] _auxStr = _valor.Split(new Char[] { ' ' });
                     String _auxStrTmp = String.Empty;
@@ -3567,7 +3567,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // For names over 36 characters, the "\n" search never matches because line
                     // breaks were flattened above. Only the fixed Brivetro name can replace the
                     // value.
-                    if(_valor.Length > 36)
+                    if(_valor.Length > LongitudMaximaDescripcionBanco)
                     {
                         _end = pText.IndexOf("\n", _init);
                         if(_end != -1)

@@ -2657,14 +2657,14 @@ namespace Shared.Utiles.InformesJuridicos
                     // The name ends at a comma within 35 characters, else at a dot. With neither
                     // and a text longer than 35 characters, pFin is 35, so the cut only works if
                     // "don " comes before that.
-                    if (pFin == -1 || pFin - pInicio > 35)
+                    if (pFin == -1 || pFin - pInicio > LongitudMaximaNotario)
                         pFin = pText.IndexOf(".", pInicio);
-                    if (pFin == -1 && pText.Length > 35)
-                        pFin = 35;
+                    if (pFin == -1 && pText.Length > LongitudMaximaNotario)
+                        pFin = LongitudMaximaNotario;
                     valor = pText.Substring(pInicio, pFin - pInicio);
                     // A name over 35 characters is cut at its last " el ", e.g. "Luis Gómez el día
                     // 3" gives "Luis Gómez".
-                    if (valor.Length > 35)
+                    if (valor.Length > LongitudMaximaNotario)
                     {
                         pInicio = valor.LastIndexOf(" el ");
                         valor = valor.Substring(0, pInicio);
@@ -2686,7 +2686,7 @@ namespace Shared.Utiles.InformesJuridicos
                         valor = valor.Replace(" de las", "");
                     // A long match keeps its first three words. Fewer than three words would
                     // throw, returning the error text.
-                    if (pFin - pInicio > 35)
+                    if (pFin - pInicio > LongitudMaximaNotario)
                     {
                         string[] auxx = valor.Split(' ');
                         valor = String.Format("{0} {1} {2}", auxx[0], auxx[1], auxx[2]);
@@ -2716,7 +2716,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Known city names are removed, so when only a city was found the value
                     // becomes empty or blank.
                     valor = valor.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (valor.Length > 35)
+                    if (valor.Length > LongitudMaximaNotario)
                     {
                         if (valor.IndexOf("y") != -1)
                             valor = valor.Substring(0, valor.IndexOf("y"));
@@ -2842,7 +2842,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // "CENTIMOS" is included when it comes less than 150 characters after the
                         // start, e.g. "... EUROS CON VEINTE CENTIMOS".
                         if (pText.IndexOf("CENTIMOS", pFin) != -1 &&
-                            pText.IndexOf("CENTIMOS", pFin) - pInicio < 150)
+                            pText.IndexOf("CENTIMOS", pFin) - pInicio < LongitudMaximaImporte)
                         {
                             pFin = pText.IndexOf("CENTIMOS", pFin);
                             pFin += "CENTIMOS".Length;
@@ -2987,7 +2987,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Over 150 characters means too much text was taken. Only the trailing run of
                 // upper-case words is kept, the amount usually being written in capitals, e.g.
                 // "... por un importe de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (valor.Length > 150)
+                if (valor.Length > LongitudMaximaImporte)
                 {
                     string[] aux = valor.Split(' ');
                     var valorTmpAux = string.Empty;
@@ -3212,7 +3212,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Longer than 36 characters: the code tries a line break, but line breaks were
                     // already turned into spaces above, so only the Brivetro fixed name can change
                     // the value here.
-                    if (valor.Length > 36)
+                    if (valor.Length > LongitudMaximaDescripcionBanco)
                     {
                         pFin = pText.IndexOf("\n", pInicio);
                         if (pFin != -1)

@@ -2947,10 +2947,10 @@ namespace Shared.Utiles.InformesJuridicos
 					intPosicionFinal = pText.IndexOf(",", intPosicionBloque);
 					// A name longer than 35 characters is taken as overrun and cut at the period
 					// instead. With neither mark, the end is position 35 of the text.
-					if (intPosicionFinal == -1 || intPosicionFinal - intPosicionBloque > 35) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
-                    if (intPosicionFinal == -1 && pText.Length > 35) intPosicionFinal = 35;
+					if (intPosicionFinal == -1 || intPosicionFinal - intPosicionBloque > LongitudMaximaNotario) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
+                    if (intPosicionFinal == -1 && pText.Length > LongitudMaximaNotario) intPosicionFinal = LongitudMaximaNotario;
 					NotarioCarga = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
-					if (NotarioCarga.Length > 35)
+					if (NotarioCarga.Length > LongitudMaximaNotario)
 					{
 						// A name still longer than 35 characters is cut at its last " el ".
 						// Without " el " the index is -1 and Substring throws.
@@ -2969,7 +2969,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (intPosicionFinal == -1) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
                     NotarioCarga = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
 					if (NotarioCarga.Contains(" de las")) NotarioCarga = NotarioCarga.Replace(" de las", ""); 
-					if (intPosicionFinal - intPosicionBloque > 35)
+					if (intPosicionFinal - intPosicionBloque > LongitudMaximaNotario)
 					{
 						var indice = NotarioCarga.Split(' ');
 						// Names longer than 35 characters keep only their first three words. A
@@ -3014,7 +3014,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}		
 					// Known town names that run into the name are removed.
 					NotarioCarga = NotarioCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-					if (NotarioCarga.Length > 35)
+					if (NotarioCarga.Length > LongitudMaximaNotario)
 					{
 						if (NotarioCarga.IndexOf("y") != -1) NotarioCarga = NotarioCarga.Substring(0, NotarioCarga.IndexOf("y"));
 					}
@@ -3197,7 +3197,7 @@ namespace Shared.Utiles.InformesJuridicos
 						// The amount is extended to "CENTIMOS" when that word lies within 150
 						// characters of the start; otherwise it ends after "EUROS". Without
 						// "EUROS", it ends after "PESETAS".
-						if (pText.IndexOf("CENTIMOS", intPosicionFinal) != -1 && pText.IndexOf("CENTIMOS", intPosicionFinal) - intPosicionBloque < 150)
+						if (pText.IndexOf("CENTIMOS", intPosicionFinal) != -1 && pText.IndexOf("CENTIMOS", intPosicionFinal) - intPosicionBloque < LongitudMaximaImporte)
 						{
 							intPosicionFinal = pText.IndexOf("CENTIMOS", intPosicionFinal);
 							intPosicionFinal += "CENTIMOS".Length;
@@ -3397,7 +3397,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A long match has overrun into prose. Only the trailing run of upper-case words
                 // is kept, since amounts are written in capitals, for example "CIEN MIL EUROS".
-                if (Capital.Length > 150)
+                if (Capital.Length > LongitudMaximaImporte)
                 {
                 	var arreglo = Capital.Split(' ');
 
@@ -3710,7 +3710,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (intPosicionBloque == -1) intPosicionBloque = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);					
                     intPosicionFinal = pText.IndexOf(",", intPosicionBloque);
                     banco = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
 						// Newlines were replaced with spaces at the start of the method, so this
 						// search never finds "\n". The fixed names on the next line are the

@@ -2956,12 +2956,12 @@ namespace Shared.Utiles.InformesJuridicos
 						pos1 = pText.IndexOf(",", pos0);
 						// A comma more than 35 characters away is not trusted, so the dot is used.
 						// A name still longer than 35 characters is cut at its last " el ".
-						if (pos1 == -1 || pos1 - pos0 > 35)
+						if (pos1 == -1 || pos1 - pos0 > LongitudMaximaNotario)
 							pos1 = pText.IndexOf(".", pos0);
-						if (pos1 == -1 && pText.Length > 35)
-							pos1 = 35;
+						if (pos1 == -1 && pText.Length > LongitudMaximaNotario)
+							pos1 = LongitudMaximaNotario;
 						str = pText.Substring(pos0, pos1 - pos0);
-						if (str.Length > 35)
+						if (str.Length > LongitudMaximaNotario)
 						{
 							pos0 = str.LastIndexOf(" el ");
 							str = str.Substring(0, pos0);
@@ -2984,7 +2984,7 @@ namespace Shared.Utiles.InformesJuridicos
 							str = pText.Substring(pos0, pos1 - pos0);
 							if(str.Contains(" de las"))
 								str = str.Replace(" de las","");
-							if (pos1 - pos0 > 35)
+							if (pos1 - pos0 > LongitudMaximaNotario)
 							{
 								valores = str.Split(' ');
 								// A name running over 35 characters is reduced to its first three
@@ -3018,7 +3018,7 @@ namespace Shared.Utiles.InformesJuridicos
 									}
 								}
 								str = str.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-								if (str.Length > 35)
+								if (str.Length > LongitudMaximaNotario)
 								{
 									if (str.IndexOf("y") != -1)
 										str = str.Substring(0, str.IndexOf("y"));
@@ -3190,7 +3190,7 @@ namespace Shared.Utiles.InformesJuridicos
 					{
 						// "CENTIMOS" within 150 characters is included, e.g. "CIEN MIL EUROS CON
 						// DIEZ CENTIMOS".
-						if (pText.IndexOf("CENTIMOS", pos1) != -1 && pText.IndexOf("CENTIMOS", pos1) - pos0 < 150)
+						if (pText.IndexOf("CENTIMOS", pos1) != -1 && pText.IndexOf("CENTIMOS", pos1) - pos0 < LongitudMaximaImporte)
 						{
 							pos1 = pText.IndexOf("CENTIMOS", pos1);
 							pos1 = pos1 + "CENTIMOS".Length;
@@ -3362,7 +3362,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}
 				}
 
-				if (str.Length > 150) // En el caso de que tomase una cantidad errronea. Descartar texto que no sea mayuscula.
+				if (str.Length > LongitudMaximaImporte) // En el caso de que tomase una cantidad errronea. Descartar texto que no sea mayuscula.
 				{
 					var vectorTmp = str.Split(' ');
 					var strFinal = string.Empty;
@@ -3612,7 +3612,7 @@ namespace Shared.Utiles.InformesJuridicos
 						pos0 = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
 					pos1 = pText.IndexOf(",", pos0);
 					str = pText.Substring(pos0, pos1 - pos0);
-					if (str.Length > 36)
+					if (str.Length > LongitudMaximaDescripcionBanco)
 					{
 						pos1 = pText.IndexOf("\n", pos0);
 						if (pos1 != -1)

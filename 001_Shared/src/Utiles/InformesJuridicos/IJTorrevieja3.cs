@@ -2387,14 +2387,14 @@ namespace Shared.Utiles.InformesJuridicos
 					indiceInicio = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
 					indiceInicio = indiceInicio + "don ".Length;
 					indiceFin = pText.IndexOf(",", indiceInicio);
-					if (indiceFin == -1 || indiceFin - indiceInicio > 35)
+					if (indiceFin == -1 || indiceFin - indiceInicio > LongitudMaximaNotario)
 						indiceFin = pText.IndexOf(".", indiceInicio);
 					// With no period or comma, the end is the absolute position 35, not 35
 					// characters after the start.
-					if (indiceFin == -1 && pText.Length > 35)
-						indiceFin = 35;
+					if (indiceFin == -1 && pText.Length > LongitudMaximaNotario)
+						indiceFin = LongitudMaximaNotario;
 					Resultado = pText.Substring(indiceInicio, indiceFin - indiceInicio);
-					if (Resultado.Length > 35)
+					if (Resultado.Length > LongitudMaximaNotario)
 					{
 						indiceInicio = Resultado.LastIndexOf(" el ");
 						Resultado = Resultado.Substring(0, indiceInicio);
@@ -2417,7 +2417,7 @@ namespace Shared.Utiles.InformesJuridicos
 					if(Resultado.Contains(" de las"))
 						Resultado = Resultado.Replace(" de las","");
 
-					if (indiceFin - indiceInicio > 35)
+					if (indiceFin - indiceInicio > LongitudMaximaNotario)
 					{
 						string[] datos = Resultado.Split(' ');
 						// Long names are cut to three words. This assumes at least three tokens.
@@ -2463,7 +2463,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 					}
 					Resultado = Resultado.Replace("BRIVETRO","").Replace("BARCELONA","").Replace("TERRASSA","");
-					if (Resultado.Length > 35)
+					if (Resultado.Length > LongitudMaximaNotario)
 					{
 						if (Resultado.IndexOf("y") != -1)
 							Resultado = Resultado.Substring(0, Resultado.IndexOf("y"));
@@ -2639,7 +2639,7 @@ namespace Shared.Utiles.InformesJuridicos
 					{
 						// The cents are included only if "CENTIMOS" ends the amount within 150
 						// characters of its start. A later, unrelated "CENTIMOS" is ignored.
-						if(pText.IndexOf("CENTIMOS",posFin)!=-1 && pText.IndexOf("CENTIMOS",posFin)-posIni<150)
+						if(pText.IndexOf("CENTIMOS",posFin)!=-1 && pText.IndexOf("CENTIMOS",posFin)-posIni<LongitudMaximaImporte)
 						{
 							posFin = pText.IndexOf("CENTIMOS",posFin);
 							posFin = posFin + "CENTIMOS".Length;
@@ -2844,7 +2844,7 @@ namespace Shared.Utiles.InformesJuridicos
 						Resultado = pText.Substring(posIni, posFin - posIni).Trim();
 				}
 
-				if (Resultado.Length > 150)
+				if (Resultado.Length > LongitudMaximaImporte)
 				{
 					string[] datos = Resultado.Split(' ');
 					string nombre = string.Empty;
@@ -3170,7 +3170,7 @@ namespace Shared.Utiles.InformesJuridicos
 						posIni = pText.IndexOf("BANCA", StringComparison.CurrentCultureIgnoreCase);
 					posFin = pText.IndexOf(",", posIni);
 					Resultado = pText.Substring(posIni, posFin - posIni);
-					if (Resultado.Length > 36)
+					if (Resultado.Length > LongitudMaximaDescripcionBanco)
 					{
 						// Newlines were already turned into spaces above, so this search always
 						// fails. Long names then depend on the Brivetro check below.

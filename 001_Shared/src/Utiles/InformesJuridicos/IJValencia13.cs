@@ -3056,13 +3056,13 @@ namespace Shared.Utiles.InformesJuridicos
                     var indexIni = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     indexIni += "don ".Length;
                     var indexFin = pText.IndexOf(",", indexIni);
-                    if (indexFin == -1 || indexFin - indexIni > 35) indexFin = pText.IndexOf(".", indexIni);
+                    if (indexFin == -1 || indexFin - indexIni > LongitudMaximaNotario) indexFin = pText.IndexOf(".", indexIni);
 
-                    if (indexFin == -1 && pText.Length > 35) indexFin = 35;
+                    if (indexFin == -1 && pText.Length > LongitudMaximaNotario) indexFin = LongitudMaximaNotario;
 
                     s_Notario = pText.Substring(indexIni, indexFin - indexIni);
 
-                    if (s_Notario.Length > 35)
+                    if (s_Notario.Length > LongitudMaximaNotario)
                     {
                         indexIni = s_Notario.LastIndexOf(" el ");
                         s_Notario = s_Notario.Substring(0, indexIni);
@@ -3083,7 +3083,7 @@ namespace Shared.Utiles.InformesJuridicos
                     s_Notario = pText.Substring(indexIni, indexFin - indexIni);
 
                     if (s_Notario.Contains(" de las")) s_Notario = s_Notario.Replace(" de las", "");
-                    if (indexFin - indexIni > 35)
+                    if (indexFin - indexIni > LongitudMaximaNotario)
                     {
                         var v_notario = s_Notario.Split(' ');
                         // A name longer than 35 characters is cut to its first three words. Fewer
@@ -3116,7 +3116,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // City names printed next to the notary are removed from the name.
                     s_Notario = s_Notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (s_Notario.Length > 35)
+                    if (s_Notario.Length > LongitudMaximaNotario)
                     {
                         if (s_Notario.IndexOf("y") != -1)
                             s_Notario = s_Notario.Substring(0, s_Notario.IndexOf("y"));
@@ -3281,7 +3281,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // CENTIMOS is included when it lies within 150 characters of the start, so
                         // amounts such as "... EUROS CON X CENTIMOS" are kept whole.
-                        if (pText.IndexOf("CENTIMOS", indexFin) != -1 && pText.IndexOf("CENTIMOS", indexFin) - indexIni < 150)
+                        if (pText.IndexOf("CENTIMOS", indexFin) != -1 && pText.IndexOf("CENTIMOS", indexFin) - indexIni < LongitudMaximaImporte)
                         {
                             indexFin = pText.IndexOf("CENTIMOS", indexFin);
                             indexFin += "CENTIMOS".Length;
@@ -3477,7 +3477,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (indexIni < indexFin)
                         s_Capital = pText.Substring(indexIni, indexFin - indexIni).Trim();
                 }
-                if (s_Capital.Length > 150)
+                if (s_Capital.Length > LongitudMaximaImporte)
                 {
                     var v_Capital = s_Capital.Split(' ');
                     var capitaltmp = string.Empty;
@@ -3791,7 +3791,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Breaks were flattened to spaces above, so the "\n" search never finds
                     // anything here. Long names fall through to the fixed Brivetro name or stay as
                     // they are.
-                    if (s_banco.Length > 36)
+                    if (s_banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         indexFin = pText.IndexOf("\n", indexIni);
                         if (indexFin != -1)

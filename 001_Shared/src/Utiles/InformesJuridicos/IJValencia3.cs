@@ -3200,11 +3200,11 @@ namespace Shared.Utiles.InformesJuridicos
                         intTerm2 = pText.IndexOf(",", intTerm);
                         // Names longer than 35 characters are cut at the period, or the text is
                         // cut at character 35. They are then shortened before the last " el ".
-                        if (intTerm2 == -1 || intTerm2 - intTerm > 35) intTerm2 = pText.IndexOf(".", intTerm);
-                        if (intTerm2 == -1 && pText.Length > 35) intTerm2 = 35;
+                        if (intTerm2 == -1 || intTerm2 - intTerm > LongitudMaximaNotario) intTerm2 = pText.IndexOf(".", intTerm);
+                        if (intTerm2 == -1 && pText.Length > LongitudMaximaNotario) intTerm2 = LongitudMaximaNotario;
                         var notario = pText.Substring(intTerm, intTerm2 - intTerm);
                         stResult = notario;
-                        if (stResult.Length > 35)
+                        if (stResult.Length > LongitudMaximaNotario)
                         {
                             intTerm = stResult.LastIndexOf(" el ");
                             stResult = stResult.Substring(0, intTerm);
@@ -3223,7 +3223,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (intTerm2 == -1) intTerm2 = pText.IndexOf(".", intTerm);
                             stResult = pText.Substring(intTerm, intTerm2 - intTerm);
                             if (stResult.Contains(" de las")) stResult = stResult.Replace(" de las", "");
-                            if (intTerm2 - intTerm > 35)
+                            if (intTerm2 - intTerm > LongitudMaximaNotario)
                             {
                                 var strNombre = stResult.Split(new char[] { ' ' });
                                 // Long "doña" slices keep the first three words only. This needs
@@ -3272,7 +3272,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // Town names that can follow the notary are removed from the
                                     // result.
                                     stResult = stResult.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                    if (stResult.Length > 35)
+                                    if (stResult.Length > LongitudMaximaNotario)
                                     {
                                         intTerm3 = stResult.IndexOf("y");
                                         if (intTerm3 != -1) stResult = stResult.Substring(0, intTerm3);
@@ -3450,7 +3450,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             // The céntimos part is included only when it lies within 150
                             // characters of the start.
-                            if (pText.IndexOf("CENTIMOS", intTerm2) != -1 && pText.IndexOf("CENTIMOS", intTerm2) - intTerm < 150)
+                            if (pText.IndexOf("CENTIMOS", intTerm2) != -1 && pText.IndexOf("CENTIMOS", intTerm2) - intTerm < LongitudMaximaImporte)
                             {
                                 intTerm2 = pText.IndexOf("CENTIMOS", intTerm2);
                                 intTerm2 += "CENTIMOS".Length;
@@ -3687,7 +3687,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // Example: "… la suma de CIEN MIL EUROS" longer than 150 characters becomes "CIEN
                 // MIL EUROS", scanning words from the end until a word is not in capitals.
-                if (stResult.Length > 150)
+                if (stResult.Length > LongitudMaximaImporte)
                 {
                     var strParts = stResult.Split(new char[] { ' ' });
                     string strTemp = string.Empty;
@@ -4078,7 +4078,7 @@ namespace Shared.Utiles.InformesJuridicos
                     stResult = pText.Substring(intTerm, intTerm2 - intTerm);
                     // Line breaks were already turned into spaces above, so this line-end search
                     // only finds -1.
-                    if (stResult.Length > 36)
+                    if (stResult.Length > LongitudMaximaDescripcionBanco)
                     {
                         intTerm2 = pText.IndexOf("\n", intTerm);
                         if (intTerm2 != -1) stResult = pText.Substring(intTerm, intTerm2 - intTerm);

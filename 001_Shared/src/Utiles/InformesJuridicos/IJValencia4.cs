@@ -3143,14 +3143,14 @@ namespace Shared.Utiles.InformesJuridicos
                         indexFirst = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                         indexFirst = indexFirst + "don ".Length;
                         indexLast = pText.IndexOf(",", indexFirst);
-                        if (indexLast == -1 || indexLast - indexFirst > 35)
+                        if (indexLast == -1 || indexLast - indexFirst > LongitudMaximaNotario)
                             indexLast = pText.IndexOf(".", indexFirst);
                         // With no comma or period, the cut is at 35 characters. When indexFirst is
                         // already past 35, Substring throws and the catch returns the error text.
-                        if (indexLast == -1 && pText.Length > 35)
-                            indexLast = 35;
+                        if (indexLast == -1 && pText.Length > LongitudMaximaNotario)
+                            indexLast = LongitudMaximaNotario;
                         notario = pText.Substring(indexFirst, indexLast - indexFirst);
-                        if (notario.Length > 35)
+                        if (notario.Length > LongitudMaximaNotario)
                         {
                             indexFirst = notario.LastIndexOf(" el ");
                             notario = notario.Substring(0, indexFirst);
@@ -3173,7 +3173,7 @@ namespace Shared.Utiles.InformesJuridicos
                             notario = pText.Substring(indexFirst, indexLast - indexFirst);
                             if (notario.Contains(" de las"))
                                 notario = notario.Replace(" de las", "");
-                            if (indexLast - indexFirst > 35)
+                            if (indexLast - indexFirst > LongitudMaximaNotario)
                             {
                                 string[] tmp = notario.Split(' ');
                                 // Long "doña" matches are reduced to the first three words. Fewer
@@ -3225,7 +3225,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         }
                                     }
                                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                    if (notario.Length > 35)
+                                    if (notario.Length > LongitudMaximaNotario)
                                     {
                                         if (notario.IndexOf("y") != -1)
                                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -3406,7 +3406,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // CENTIMOS is included only when it comes within 150 characters of the
                         // start.
-                        if (pText.IndexOf("CENTIMOS", indexLast) != -1 && pText.IndexOf("CENTIMOS", indexLast) - indexFirst < 150)
+                        if (pText.IndexOf("CENTIMOS", indexLast) != -1 && pText.IndexOf("CENTIMOS", indexLast) - indexFirst < LongitudMaximaImporte)
                         {
                             indexLast = pText.IndexOf("CENTIMOS", indexLast);
                             indexLast = indexLast + "CENTIMOS".Length;
@@ -3596,7 +3596,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // Over 150 characters means the cut went too far. Only the trailing run of
                 // uppercase words, where the amount in words usually sits, is kept.
-                if(capital.Length > 150)
+                if(capital.Length > LongitudMaximaImporte)
                 {
                     string[] tmp = capital.Split(' ');
                     string palabrasMayusculas = String.Empty;
@@ -3881,7 +3881,7 @@ namespace Shared.Utiles.InformesJuridicos
                         indexFirst = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     indexLast = pText.IndexOf(",", indexFirst);
                     banco = pText.Substring(indexFirst, indexLast - indexFirst);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText was already flattened, so this newline search finds nothing and
                         // the fixed-name check below is what runs.

@@ -3174,12 +3174,12 @@ namespace Shared.Utiles.InformesJuridicos
                             num = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                             num += "don ".Length;
                             num2 = pText.IndexOf(",", num);
-                            if (num2 == -1 || (num2 - num) > 35)
+                            if (num2 == -1 || (num2 - num) > LongitudMaximaNotario)
                                 num2 = pText.IndexOf(".", num);
-                            if (num2 == -1 && pText.Length > 35)
-                                num2 = 35;
+                            if (num2 == -1 && pText.Length > LongitudMaximaNotario)
+                                num2 = LongitudMaximaNotario;
                             result = pText.Substring(num, num2 - num);
-                            if (result.Length > 35)
+                            if (result.Length > LongitudMaximaNotario)
                             {
                                 num = result.LastIndexOf(" el ");
                                 result = result.Substring(0, num);
@@ -3199,7 +3199,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 result = pText.Substring(num, num2 - num);
                                 if (result.Contains(" de las"))
                                     result = result.Replace(" de las", "");
-                                if ((num2 - num) > 35)
+                                if ((num2 - num) > LongitudMaximaNotario)
                                 {
                                     string[] s = result.Split(' ');
                                     result = string.Format("{0} {1} {2}", s[0], s[1], s[2]);
@@ -3247,7 +3247,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             }
                                         }
                                         result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                        if (result.Length > 35)
+                                        if (result.Length > LongitudMaximaNotario)
                                         {
                                             if (result.IndexOf("y") != -1)
                                                 result = result.Substring(0, result.IndexOf("y"));
@@ -3437,7 +3437,7 @@ namespace Shared.Utiles.InformesJuridicos
                         num2 = pText.IndexOf("EUROS", num, StringComparison.CurrentCultureIgnoreCase);
                         if (num2 != -1)
                         {
-                            if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < 150)
+                            if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < LongitudMaximaImporte)
                             {
                                 num2 = pText.IndexOf("CENTIMOS", num2);
                                 num2 += "CENTIMOS".Length;
@@ -3677,7 +3677,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                 }
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] t = result.Split(new char[] {
                         ' '
@@ -4047,7 +4047,7 @@ namespace Shared.Utiles.InformesJuridicos
                         num = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     num2 = pText.IndexOf(",", num);
                     result = pText.Substring(num, num2 - num);
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         num2 = pText.IndexOf("\n", num);
                         if (num2 != -1)

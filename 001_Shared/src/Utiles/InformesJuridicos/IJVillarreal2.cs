@@ -3094,17 +3094,17 @@ namespace Shared.Utiles.InformesJuridicos
                     inicio += "don ".Length;
 
                     fin = pText.IndexOf(",", inicio);
-                    if (fin == -1 || (fin - inicio) > 35)
+                    if (fin == -1 || (fin - inicio) > LongitudMaximaNotario)
                         fin = pText.IndexOf(".", inicio);
                     // Without any comma or period, a fixed end of 35 characters is used.
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
 
                     n = pText.Substring(inicio, fin - inicio);
 
                     // A name longer than 35 characters is cut at its last " el ", which removes a
                     // trailing phrase like "el día ...".
-                    if (n.Length > 35)
+                    if (n.Length > LongitudMaximaNotario)
                     {
                         inicio = n.LastIndexOf(" el ");
                         n = n.Substring(0, inicio);
@@ -3129,7 +3129,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A name longer than 35 characters keeps its first three words. Fewer than
                     // three words makes the array access throw, and the error text is returned.
-                    if ((fin - inicio) > 35)
+                    if ((fin - inicio) > LongitudMaximaNotario)
                     {
                         string[] a = n.Split(' ');
                         n = String.Format("{0} {1} {2}", a[0], a[1], a[2]);
@@ -3160,7 +3160,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // These town names are removed when they remain in the value.
                     n = n.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (n.Length > 35)
+                    if (n.Length > LongitudMaximaNotario)
                     {
                         if (n.IndexOf("y") != -1)
                             n = n.Substring(0, n.IndexOf("y"));
@@ -3342,7 +3342,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" is within 150 characters of the
                         // start. Otherwise the amount ends after "EUROS".
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && (pText.IndexOf("CENTIMOS", fin) - inicio) < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && (pText.IndexOf("CENTIMOS", fin) - inicio) < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -3564,7 +3564,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // An amount longer than 150 characters keeps only the run of upper-case words at
                 // its end, for example the amount written in words.
-                if (c.Length > 150)
+                if (c.Length > LongitudMaximaImporte)
                 {
                     string[] s = c.Split(new char[] { ' ' });
                     string c1 = String.Empty;
@@ -3899,7 +3899,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The newline search always gives -1 here, because line breaks were turned
                     // into spaces above. So a lender name longer than 36 characters is kept as it
                     // is, unless one of the listed spellings appears in the text.
-                    if (retorno.Length > 36)
+                    if (retorno.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

@@ -2651,12 +2651,12 @@ namespace Shared.Utiles.InformesJuridicos
 					Indice2 = pText.IndexOf(",", Indice1);
 					// A comma more than 35 characters away is not taken as the end of the name.
 					// The period is used instead, or position 35 when there is no period.
-					if (Indice2 == -1 || Indice2 - Indice1 > 35) Indice2 = pText.IndexOf(".", Indice1);
-					if (Indice2 == -1 && pText.Length > 35) Indice2 = 35;
+					if (Indice2 == -1 || Indice2 - Indice1 > LongitudMaximaNotario) Indice2 = pText.IndexOf(".", Indice1);
+					if (Indice2 == -1 && pText.Length > LongitudMaximaNotario) Indice2 = LongitudMaximaNotario;
 					Notario = pText.Substring(Indice1, Indice2 - Indice1);
 					// A result over 35 characters is cut at its last " el ", which separates the
 					// name from a following date.
-					if (Notario.Length > 35)
+					if (Notario.Length > LongitudMaximaNotario)
 					{
 						Indice1 = Notario.LastIndexOf(" el ");
 						Notario = Notario.Substring(0, Indice1);
@@ -2678,7 +2678,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (Notario.Contains(" de las")) Notario = Notario.Replace(" de las", "");
 					// A name more than 35 characters long keeps its first three words. Fewer than
 					// three words makes the index fail, and the error text is returned.
-					if (Indice2 - Indice1 > 35)
+					if (Indice2 - Indice1 > LongitudMaximaNotario)
 					{
 						string[] partesnombre = Notario.Split(' ');
 						Notario = String.Format("{0} {1} {2}",partesnombre[0], partesnombre[1],partesnombre[2]);
@@ -2709,7 +2709,7 @@ namespace Shared.Utiles.InformesJuridicos
 					//Eliminar algunas localidades que se añaden al nombre del notario
 					Notario = Notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 					//excepciones
-					if (Notario.Length > 35)
+					if (Notario.Length > LongitudMaximaNotario)
 					{
 						//caso => el notario de una localidad, seguido del nombre del notario y del resto de la frase
 						if(Notario.IndexOf("y") != -1)
@@ -2896,7 +2896,7 @@ namespace Shared.Utiles.InformesJuridicos
 					if (Indice2 != -1)
 					{
 						//arreglo extraño que pasaba con alguna escritura que trabajaba las cifras y acababa metiendo céntimo.
-						if (pText.IndexOf("CENTIMOS", Indice2) != -1 && pText.IndexOf("CENTIMOS", Indice2) - Indice1 <150)
+						if (pText.IndexOf("CENTIMOS", Indice2) != -1 && pText.IndexOf("CENTIMOS", Indice2) - Indice1 <LongitudMaximaImporte)
 						{
 							Indice2 = pText.IndexOf("CENTIMOS", Indice2);
 							Indice2 += "CENTIMOS".Length;
@@ -3124,7 +3124,7 @@ namespace Shared.Utiles.InformesJuridicos
 				// An amount over 150 characters keeps only its trailing run of all-capital words.
 				// For example "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS". Digits count
 				// as capitals.
-				if (Capital.Length > 150)
+				if (Capital.Length > LongitudMaximaImporte)
 				{
 					string[] palabras = Capital.Split(' ');
 					string Cap = string.Empty;
@@ -3471,7 +3471,7 @@ namespace Shared.Utiles.InformesJuridicos
 					// A name over 36 characters is cut at a line end. Line breaks were flattened
 					// above, so that search only fails, and the fixed name is used when one of the
 					// known spellings appears.
-					if (Banco.Length > 36)
+					if (Banco.Length > LongitudMaximaDescripcionBanco)
 					{
 						Indice2 = pText.IndexOf("\n", Indice1); //checkear si lo lee bien con \n lee un bloque de caracteres
 						if (Indice2 != -1)

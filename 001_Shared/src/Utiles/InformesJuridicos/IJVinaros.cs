@@ -2973,15 +2973,15 @@ namespace Shared.Utiles.InformesJuridicos
                     p1 = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     p1 += "don ".Length;
                     p2 = pText.IndexOf(",", p1);
-                    if (p2 == -1 || p2 - p1 > 35)
+                    if (p2 == -1 || p2 - p1 > LongitudMaximaNotario)
                         p2 = pText.IndexOf(".", p1);
                     // When neither a comma nor a full stop follows, the end is fixed at 35. Cut
                     // lengths differ by branch and are kept to 35 where text follows "don".
-                    if (p2 == -1 && pText.Length > 35)
-                        p2 = 35;
+                    if (p2 == -1 && pText.Length > LongitudMaximaNotario)
+                        p2 = LongitudMaximaNotario;
                     texto = pText.Substring(p1, p2 - p1);
 
-                    if (texto.Length > 35)
+                    if (texto.Length > LongitudMaximaNotario)
                     {
                         p1 = texto.LastIndexOf(" el ");
                         texto = texto.Substring(0, p1);
@@ -3003,7 +3003,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (texto.Contains(" de las"))
                         texto = texto.Replace(" de las", "");
 
-                    if (p2 - p1 > 35)
+                    if (p2 - p1 > LongitudMaximaNotario)
                     {
                         String[] palabras = texto.Split(' ');
                         // Long names are shortened to their first three words. This needs at least
@@ -3049,7 +3049,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     texto = texto.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (texto.Length > 35)
+                    if (texto.Length > LongitudMaximaNotario)
                     {
                         if (texto.IndexOf("y") != -1)
                             texto = texto.Substring(0, texto.IndexOf("y"));
@@ -3216,7 +3216,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" follows within 150 characters of
                         // the amount start.
-                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < 150)
+                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < LongitudMaximaImporte)
                         {
                             p2 = pText.IndexOf("CENTIMOS", p2);
                             p2 += "CENTIMOS".Length;
@@ -3423,7 +3423,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Longer than 150 characters means the cut failed. Only the trailing run of
                 // all-upper-case words is kept, since amounts are written in capitals. Example:
                 // "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (texto.Length > 150)
+                if (texto.Length > LongitudMaximaImporte)
                 {
                     String[] palabras = texto.Split(' ');
                     String palabrasMayusculas = String.Empty;
@@ -3709,7 +3709,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // applies.
                     p2 = pText.IndexOf(",", p1);
                     texto = pText.Substring(p1, p2 - p1);
-                    if (texto.Length > 36)
+                    if (texto.Length > LongitudMaximaDescripcionBanco)
                     {
                         p2 = pText.IndexOf("\n", p1);
                         if (p2 != -1)
