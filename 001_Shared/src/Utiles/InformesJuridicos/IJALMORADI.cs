@@ -184,7 +184,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Still longer than 15 characters after that: only the first word is kept. For
                     // example "5678 de Almoradí" gives "5678".
-                    if (result.Length > 15)
+                    if (result.Length > LongitudMaximaNumFinca)
                     {
                         posicionFinal = result.IndexOf(" ");
                         if(posicionFinal != -1)

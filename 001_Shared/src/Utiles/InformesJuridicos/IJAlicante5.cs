@@ -203,7 +203,7 @@ namespace Shared.Utiles.InformesJuridicos
                             resultado = resultado.Substring(0, resultado.IndexOf("\n"));
                     }
                     //Si el número es demasiado largo, coger hasta el primer espacio.
-                    if (resultado.Length > 15)
+                    if (resultado.Length > LongitudMaximaNumFinca)
                     {
                         posicionFinal = resultado.IndexOf(" ");
                         if (posicionFinal != -1)

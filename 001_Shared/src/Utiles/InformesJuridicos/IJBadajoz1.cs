@@ -197,7 +197,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     // A value still longer than 15 characters keeps only its first word.
-                    if (numfinca.Length > 15) // si el numero no lleva prefijo BIS  el numero es muy largo( es un error de extracción)
+                    if (numfinca.Length > LongitudMaximaNumFinca) // si el numero no lleva prefijo BIS  el numero es muy largo( es un error de extracción)
                     {
                         fin = numfinca.IndexOf(" ");
                         if (fin != -1)

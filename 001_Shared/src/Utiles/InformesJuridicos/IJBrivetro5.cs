@@ -186,7 +186,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 lNumeroFinca = lNumeroFinca.Substring(0, lNumeroFinca.IndexOf("\n"));
                         }
                     }
-                    if (lNumeroFinca.Length > 15)
+                    if (lNumeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         lPos2 = lNumeroFinca.IndexOf(" ");
                         if (lPos2 != -1)

@@ -211,7 +211,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 					}
                     // Anything still longer than 15 characters keeps only its first word.
-                    if (lValorFinal.Length > 15)
+                    if (lValorFinal.Length > LongitudMaximaNumFinca)
                     {
                         lPos2 = lValorFinal.IndexOf(" ");
                         if (lPos2 != -1)

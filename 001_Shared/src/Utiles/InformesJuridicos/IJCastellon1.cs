@@ -194,7 +194,7 @@ namespace Shared.Utiles.InformesJuridicos
                             resultado = resultado.Substring(0, resultado.IndexOf("\n"));
                     }
                     // A value still over 15 characters keeps only its first word.
-                    if (resultado.Length > 15)
+                    if (resultado.Length > LongitudMaximaNumFinca)
                     {
                         fin = resultado.IndexOf(" ");
                         if (fin != -1)

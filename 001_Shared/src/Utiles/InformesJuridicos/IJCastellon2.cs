@@ -201,7 +201,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // After the cuts above, a value still longer than 15 characters is reduced to
                     // its first word.
-                    if (numeroFinca.Length > 15)
+                    if (numeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         selectEnd = numeroFinca.IndexOf(" ");
                         if (selectEnd != -1) numeroFinca = numeroFinca.Substring(0, selectEnd);

@@ -165,7 +165,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     // A value still longer than 15 characters is cut at the first space.
-                    if (retorno.Length > 15)
+                    if (retorno.Length > LongitudMaximaNumFinca)
                     {
                         end = retorno.IndexOf(" ");
                         if (end != -1)

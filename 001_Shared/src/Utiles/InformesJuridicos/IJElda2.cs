@@ -226,7 +226,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Anything still longer than 15 characters is cut at the first space, keeping
                     // only the first token.
-                    if (numeroFinca.Length > 15)
+                    if (numeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         p2 = numeroFinca.IndexOf(" ");
                         if (p2 != -1)

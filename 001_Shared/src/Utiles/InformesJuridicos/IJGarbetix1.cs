@@ -182,7 +182,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // 15 characters is the upper bound for a plausible number. Longer values are
                     // cut at the first space, and left as they are when there is no space.
-                    if (numeroFinca.Length > 15)
+                    if (numeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         //Si aún así es mayor que 15 no se encuentra el fin del numero, ponemos el primer espacio
                         posFin = numeroFinca.IndexOf(" ");

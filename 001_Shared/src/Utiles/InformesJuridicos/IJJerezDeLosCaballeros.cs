@@ -209,7 +209,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}
 					// Above 15 characters the value is cut at the first space, e.g. "1234 de la
 					// sección..." becomes "1234".
-					if (numFinca.Length > 15)
+					if (numFinca.Length > LongitudMaximaNumFinca)
 					{
 						indexFin = numFinca.IndexOf(" ");
 						if (indexFin != -1)

@@ -195,7 +195,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Anything still longer than 15 characters is cut at its first space, so only
                     // the first token is kept.
-                    if (resultado.Length > 15)
+                    if (resultado.Length > LongitudMaximaNumFinca)
                     {
                         posFin = resultado.IndexOf(" ");
                         if (posFin != -1)

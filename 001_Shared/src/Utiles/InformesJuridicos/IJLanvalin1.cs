@@ -200,7 +200,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     // Anything still longer than fifteen characters keeps only its first word.
-                    if (val.Length > 15)
+                    if (val.Length > LongitudMaximaNumFinca)
                     {
                         fin = val.IndexOf(" ");
                         if (fin != -1)

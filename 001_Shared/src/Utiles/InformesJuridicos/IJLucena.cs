@@ -195,7 +195,7 @@ namespace Shared.Utiles.InformesJuridicos
                         
                     }
                     // A value longer than 15 characters keeps only its first word.
-                    if (NFinca.Length > 15)
+                    if (NFinca.Length > LongitudMaximaNumFinca)
                     {
                         indexFin = NFinca.IndexOf(" ");
                         if (indexFin != -1)

@@ -178,7 +178,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // A value still over fifteen characters is cut at its first space, so for
                     // "1234 de Majadahonda y otros" only "1234" is kept.
-                    if (resultado.Length > 15)
+                    if (resultado.Length > LongitudMaximaNumFinca)
                     {
                         indexFinal = resultado.IndexOf(" ");
                         if (indexFinal != -1)

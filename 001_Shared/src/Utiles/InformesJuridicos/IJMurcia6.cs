@@ -190,7 +190,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Anything still over 15 characters keeps only its first word. Example:
                     // "1234/B de Murcia" becomes "1234/B".
-                    if (r.Length > 15)
+                    if (r.Length > LongitudMaximaNumFinca)
                     {
                         pos2 = r.IndexOf(" ");
                         if (pos2 != -1)

@@ -203,7 +203,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     // Anything still longer than 15 characters is cut at its first space.
-                    if (strNumeroFinca.Length > 15) {
+                    if (strNumeroFinca.Length > LongitudMaximaNumFinca) {
                         y = strNumeroFinca.IndexOf(" ");
                         if (y != -1)
                             strNumeroFinca = strNumeroFinca.Substring(0, y);

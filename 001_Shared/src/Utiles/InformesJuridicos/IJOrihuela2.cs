@@ -185,7 +185,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (nfinca.IndexOf("\n") != -1)
                             nfinca = nfinca.Substring(0, nfinca.IndexOf("\n"));
                     // A value still longer than 15 characters keeps only its first word.
-                    if (nfinca.Length > 15)
+                    if (nfinca.Length > LongitudMaximaNumFinca)
                     {
                         ipos2 = nfinca.IndexOf(" ");
                         if (ipos2 != -1)

@@ -214,7 +214,7 @@ namespace Shared.Utiles.InformesJuridicos
                             numeroFinca = numeroFinca.Substring(0, numeroFinca.IndexOf("\n"));
                     }
                     //En el caso de que contenga espacios, puede darse el caso en que tome parte de la dirección de la finca
-                    if (numeroFinca.Length > 15)
+                    if (numeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         iLength = numeroFinca.IndexOf(" ");
                         if (iLength != -1)

@@ -189,7 +189,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 					}
 					// Anything still over 15 characters is cut at its first space.
-					if (vResultado.Length > 15) { // en caso no esté implementado en alguno de las anteriores:
+					if (vResultado.Length > LongitudMaximaNumFinca) { // en caso no esté implementado en alguno de las anteriores:
 						vFin = vResultado.IndexOf(" ");
 						if (vFin   != -1)
 							vResultado = vResultado.Substring(0,vFin);

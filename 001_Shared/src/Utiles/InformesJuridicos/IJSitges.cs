@@ -136,7 +136,7 @@ namespace Shared.Utiles.InformesJuridicos
                             finca = finca.Substring(0, finca.IndexOf("\n"));
                     }
 
-                    if( finca.Length > 15)
+                    if( finca.Length > LongitudMaximaNumFinca)
                     {
                         fin = finca.IndexOf(" ");
                         if (fin != -1)

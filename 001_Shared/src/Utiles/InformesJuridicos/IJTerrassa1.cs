@@ -185,7 +185,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (numero.IndexOf("\n") != -1)
                             numero = numero.Substring(0, numero.IndexOf("\n"));
                     }
-                    if (numero.Length > 15)
+                    if (numero.Length > LongitudMaximaNumFinca)
                     {
                         posFin = numero.IndexOf(" ");
                         if (posFin != -1)

@@ -175,7 +175,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     // A result still over 15 characters is cut to its first word.
-                    if (numFinca.Length > 15)
+                    if (numFinca.Length > LongitudMaximaNumFinca)
                     {
                         pos2 = numFinca.IndexOf(" ");
                         if (pos2 != -1)

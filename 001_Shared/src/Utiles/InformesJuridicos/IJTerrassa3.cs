@@ -234,7 +234,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // A value still longer than 15 characters is cut at its first space. For
                     // example, "4567 de Terrassa" becomes "4567".
-                    if (_valor.Length > 15)
+                    if (_valor.Length > LongitudMaximaNumFinca)
                     {
                         _end = _valor.IndexOf(" ");
                         if(_end != -1)

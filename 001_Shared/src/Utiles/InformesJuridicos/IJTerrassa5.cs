@@ -212,7 +212,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     // When still longer than 15 characters, only the first word is kept.
-                    if (valor.Length > 15)
+                    if (valor.Length > LongitudMaximaNumFinca)
                     {
                         pFin = valor.IndexOf(" ");
                         if (pFin != -1)

@@ -232,7 +232,7 @@ namespace Shared.Utiles.InformesJuridicos
 
 					// A value still longer than 15 characters is cut at its first space, keeping
 					// only the first word. For example, "4567 de Brivetro" becomes "4567".
-					if (strNumFinca.Length > 15)
+					if (strNumFinca.Length > LongitudMaximaNumFinca)
 					{
 						intPosicionFinal = strNumFinca.IndexOf(" ");
 						if (intPosicionFinal != -1) strNumFinca = strNumFinca.Substring(0, intPosicionFinal);

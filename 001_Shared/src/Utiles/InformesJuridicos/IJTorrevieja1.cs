@@ -211,7 +211,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         // If the value is still longer than 15 characters, only the first word is
                         // kept.
-                        if (str.Length > 15)
+                        if (str.Length > LongitudMaximaNumFinca)
                         {
                             pos1 = str.IndexOf(" ");
                             if (pos1 != -1)

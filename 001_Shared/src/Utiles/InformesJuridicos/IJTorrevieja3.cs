@@ -178,7 +178,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}				
 					// Over 15 characters still means leftover words, so only the first token is
 					// kept.
-					if(Resultado.Length>15)
+					if(Resultado.Length>LongitudMaximaNumFinca)
 					{
 						indexFin = Resultado.IndexOf(" ");
 						if(indexFin!=-1)

@@ -204,7 +204,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // As a last guard, anything still longer than 15 characters is cut at its
                     // first space.
-                    if (s_NumeroFinca.Length > 15)
+                    if (s_NumeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         indexFin = s_NumeroFinca.IndexOf(" ");
                         if (indexFin != -1)

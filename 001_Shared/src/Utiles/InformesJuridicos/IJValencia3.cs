@@ -170,7 +170,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else if (stResult.IndexOf("\n") != -1) stResult = stResult.Substring(0, stResult.IndexOf("\n"));
                         }
                         // Anything still longer than 15 characters keeps only its first word.
-                        if (stResult.Length > 15)
+                        if (stResult.Length > LongitudMaximaNumFinca)
                         {
                             iIndiceFin = stResult.IndexOf(" ");
                             if (iIndiceFin != -1) stResult = stResult.Substring(0, iIndiceFin);

@@ -196,7 +196,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         // A value still longer than 15 characters is cut at its first space. For
                         // example, "12345 de Valencia" becomes "12345".
-                        if (number.Length > 15)
+                        if (number.Length > LongitudMaximaNumFinca)
                         {
                             indexLast = number.IndexOf(" ");
                             if (indexLast != -1)

@@ -157,7 +157,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else if (numFincaTmp.IndexOf("\n") != -1)
                                 numFincaTmp = numFincaTmp.Substring(0, numFincaTmp.IndexOf("\n"));
                         }
-                        if (numFincaTmp.Length > 15)
+                        if (numFincaTmp.Length > LongitudMaximaNumFinca)
                         {
                             num2 = numFincaTmp.IndexOf(" ");
                             if (num2 != -1)

@@ -201,7 +201,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A value still longer than 15 characters keeps only its first word. For
                     // example, "08279281 Código Registral..." becomes "08279281".
-                    if (retorno.Length > 15)
+                    if (retorno.Length > LongitudMaximaNumFinca)
                     { //problema por ej. "Nº: 08279281 Código Registral Único C.R.U.: 08035000243" => Número de finca registral
                         fin = retorno.IndexOf(" ");
                         if (fin != -1)

@@ -204,7 +204,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}
 
 					// If more than 15 characters remain, only the first word is kept.
-					if (nFinca.Length > 15)
+					if (nFinca.Length > LongitudMaximaNumFinca)
 					{
 						index2 = nFinca.IndexOf(" ");
 						if (index2 != -1)

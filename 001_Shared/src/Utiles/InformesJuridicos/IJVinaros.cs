@@ -179,7 +179,7 @@ namespace Shared.Utiles.InformesJuridicos
                             texto = texto.Substring(0, texto.IndexOf("\n"));
                         }
                     }
-                    if (texto.Length > 15)
+                    if (texto.Length > LongitudMaximaNumFinca)
                     {
                         p2 = texto.IndexOf(" ");
                         if (p2 != -1)
