@@ -1,9 +1,7 @@
 namespace Shared.Tipos.Inmuebles
 {
-    public enum TipoAccionFacturacion { ActualizarPropuesta, Facturar_Abonar_Diferencia, Abonar_Gestión_y_Crear_Nueva_factura }
-
-    public enum TipoEstadoFacturaInmueble
-    {
-        Propuesta, Facturado
-    }
+    /// <summary>
+    /// Values are not in member order: OficinaSuministro_Servicio is 2 and Promocion is 3.
+    /// </summary>
+    public enum TipoGestion { Inmueble, Comunidad, Promocion = 3, OficinaSuministro_Servicio = 2 }
 }
