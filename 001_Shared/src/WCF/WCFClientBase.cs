@@ -60,10 +60,10 @@ namespace Shared.WCF
             var certs = UtilesCertificado.findCert(StoreName.My, StoreLocation.LocalMachine, OpenFlags.ReadOnly, X509FindType.FindBySerialNumber, SerialCertificado, true);
             if (certs.Count == 0)
                 throw new Exception("El equipo no tiene conexión a los servicios debido a que ha imposible encontrar el certificado necesario instalado en la máquina");
-            certificado = (X509Certificate2)certs[0];
+            certificado = certs[0];
 
             mProxy = new ChannelProxy<T>();
-            mChannel= mProxy.GetChannel(ServiceName, (string)BindingConfigName.ToString(), BindingType, certificado, certificado, user, password,RecieveTimeOut);
+            mChannel= mProxy.GetChannel(ServiceName, BindingConfigName.ToString(), BindingType, certificado, certificado, user, password,RecieveTimeOut);
         }
 
 
