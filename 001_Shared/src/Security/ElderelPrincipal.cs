@@ -105,7 +105,7 @@ namespace Shared.Security
         /// </summary>
         public bool IsInRole(TipoAccionSeguridad pTipoAccion)
         {
-            return ((List<EntGrupoAccionModel>)(ListGrupoAccion.Cast<EntGrupoAccionModel>().Where(o => o.AccionID.Equals((long)pTipoAccion.GetHashCode()) && o.Permiso.Equals(1)).ToList())).Count > 0;
+            return ListGrupoAccion.Cast<EntGrupoAccionModel>().Where(o => o.AccionID.Equals((long)pTipoAccion.GetHashCode()) && o.Permiso.Equals(1)).ToList().Count > 0;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Shared.Security
         /// </summary>
         public bool IsInRole(TipoEntidadSeguridad pTipoEntidad)
         {
-            return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && (o.Crear.Equals(1) || o.Editar.Equals(1) || o.Eliminar.Equals(1) || o.GestionarDocumentos.Equals(1) || o.Imprimir.Equals(1) || o.Listar.Equals(1) || o.Modificar.Equals(1))).ToList())).Count > 0;
+            return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && (o.Crear.Equals(1) || o.Editar.Equals(1) || o.Eliminar.Equals(1) || o.GestionarDocumentos.Equals(1) || o.Imprimir.Equals(1) || o.Listar.Equals(1) || o.Modificar.Equals(1))).ToList().Count > 0;
         }
         
         /// <summary>
@@ -126,19 +126,19 @@ namespace Shared.Security
             switch (pTipoEntidadAccion)
             {
                 case TipoEntidadAccionSeguridad.Crear:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Crear.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Crear.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.Editar:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Editar.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Editar.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.Eliminar:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Eliminar.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Eliminar.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.GestionarDocumentos:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.GestionarDocumentos.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.GestionarDocumentos.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.Imprimir:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Imprimir.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Imprimir.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.Listar:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Listar.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Listar.Equals(1)).ToList().Count > 0;
                 case TipoEntidadAccionSeguridad.Modificar:
-                    return ((List<EntGrupoEntidadModel>)(ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Modificar.Equals(1)).ToList())).Count > 0;
+                    return ListGrupoEntidad.Cast<EntGrupoEntidadModel>().Where(o => o.EntidadId.Equals((long)pTipoEntidad.GetHashCode()) && o.Modificar.Equals(1)).ToList().Count > 0;
                 default:
                     return false;
             }
@@ -149,7 +149,7 @@ namespace Shared.Security
         /// </summary>
         public bool IsInRole(TipoAcceso pTipoAcceso)
         {
-            return ((List<EntGrupoAccesoModel>)(ListGrupoAcceso.Cast<EntGrupoAccesoModel>().Where(o => o.CodigoAcceso.Equals((long)pTipoAcceso.GetHashCode()) && o.TienePermiso.Equals(1)).ToList())).Count > 0;
+            return ListGrupoAcceso.Cast<EntGrupoAccesoModel>().Where(o => o.CodigoAcceso.Equals((long)pTipoAcceso.GetHashCode()) && o.TienePermiso.Equals(1)).ToList().Count > 0;
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Shared.Security
         /// </summary>
         public override bool IsInRole(string pPaginaAcceso)
         {
-            return ((List<EntGrupoAccesoModel>)(ListGrupoAcceso.Cast<EntGrupoAccesoModel>().Where(o => o.Acceso.Equals(pPaginaAcceso) && o.TienePermiso.Equals(1)).ToList())).Count > 0;
+            return ListGrupoAcceso.Cast<EntGrupoAccesoModel>().Where(o => o.Acceso.Equals(pPaginaAcceso) && o.TienePermiso.Equals(1)).ToList().Count > 0;
         }
         
         /// <summary>
