@@ -95,7 +95,7 @@ namespace Shared.Controles
           // The path is shown before the read. If the read fails, this text names the new file
           // while BinaryFile keeps its previous content.
           this.txtPathFichero.Text = openFileDialog1.FileName.ToString();
-          this.mBinaryFile = UtilesFichero.FileToByte((string)openFileDialog1.FileName, FileAccess.Read);
+          this.mBinaryFile = UtilesFichero.FileToByte(openFileDialog1.FileName, FileAccess.Read);
           // Overwrites any typed description with the bare file name, e.g. "C:\docs\auto.pdf"
           // gives "auto.pdf".
           this.txtDescripcion.Text = Path.GetFileName(openFileDialog1.FileName);
