@@ -8,15 +8,11 @@ namespace ServiceCorpme {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public class Datos_TGSS {
         
-        /// <summary>
-        /// The field names are generic, but each one backs one named element below. They are not
-        /// interchangeable.
-        /// </summary>
-        private Confirmacion_MinutaType item;
+        private Confirmacion_MinutaType confirmacion_MinutaField;
         
-        private Confirmacion_Pago_FacturasType item1;
+        private Confirmacion_Pago_FacturasType confirmacion_PagoField;
 
-        private Datos_TGSSEnvio_Tramite item2;
+        private Datos_TGSSEnvio_Tramite envio_TramiteField;
 
         private string versionField;
         
@@ -27,30 +23,30 @@ namespace ServiceCorpme {
         [System.Xml.Serialization.XmlElementAttribute("Confirmacion_Minuta", typeof(Confirmacion_MinutaType))]
         public Confirmacion_MinutaType Confirmacion_Minuta {
             get {
-                return this.item;
+                return this.confirmacion_MinutaField;
             }
             set {
-                this.item = value;
+                this.confirmacion_MinutaField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute("Confirmacion_Pago", typeof(Confirmacion_Pago_FacturasType))]
         public Confirmacion_Pago_FacturasType Confirmacion_Pago {
             get {
-                return this.item1;
+                return this.confirmacion_PagoField;
             }
             set {
-                this.item1 = value;
+                this.confirmacion_PagoField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute("Envio_Tramite", typeof(Datos_TGSSEnvio_Tramite))]
         public Datos_TGSSEnvio_Tramite Envio_Tramite {
             get {
-                return this.item2;
+                return this.envio_TramiteField;
             }
             set {
-                this.item2 = value;
+                this.envio_TramiteField = value;
             }
         }
 
