@@ -39,14 +39,12 @@ namespace Shared.Tipos
             List<String> colSol = new List<String>();
             try
             {
-                FieldInfo fieldInfo;
                 string str;
 
                 // Constants are static fields, so GetValue ignores t. A non-string field would
                 // make the cast throw.
-                foreach (FieldInfo fieldInfo_loopVariable in t.GetType().GetFields())
+                foreach (FieldInfo fieldInfo in t.GetType().GetFields())
                 {
-                    fieldInfo = fieldInfo_loopVariable;
                     str = (string)fieldInfo.GetValue(t);
                     colSol.Add(str);
                 }
@@ -85,14 +83,12 @@ namespace Shared.Tipos
             List<String> colSol = new List<String>();
             try
             {
-                FieldInfo fieldInfo;
                 string str;
 
                 // Names follow the same field order as GetValues, which lets GetDictionary pair
                 // them by index.
-                foreach (FieldInfo fieldInfo_loopVariable in t.GetType().GetFields())
+                foreach (FieldInfo fieldInfo in t.GetType().GetFields())
                 {
-                    fieldInfo = fieldInfo_loopVariable;
                     str = fieldInfo.Name;
                     colSol.Add(str);
                 }
@@ -129,12 +125,10 @@ namespace Shared.Tipos
 
             try
             {
-                FieldInfo fieldInfo;
                 // If two fields share a value, the last one found wins. A null field value throws
                 // on ToString.
-                foreach (FieldInfo fieldInfo_loopVariable in pTipo.GetFields())
+                foreach (FieldInfo fieldInfo in pTipo.GetFields())
                 {
-                    fieldInfo = fieldInfo_loopVariable;
                     if (fieldInfo.GetValue(pTipo).ToString() == pString)
                         strSol = fieldInfo.Name;
                 }
@@ -179,10 +173,8 @@ namespace Shared.Tipos
 
             try
             {
-                FieldInfo fieldInfo;
-                foreach (FieldInfo fieldInfo_loopVariable in pTipo.GetFields())
+                foreach (FieldInfo fieldInfo in pTipo.GetFields())
                 {
-                    fieldInfo = fieldInfo_loopVariable;
                     // Name match is exact and case-sensitive.
                     if (fieldInfo.Name == pString)
                         strSol = fieldInfo.GetValue(pTipo).ToString();
