@@ -80,9 +80,6 @@ namespace Shared.ServiceContracts.Nacional.Contabilidad.HojaGastos
         List<EntResumenProcesoPagoModel> EndGetResumenProcesoGastos(IAsyncResult asyncResult);
 
 
-        /// <summary>
-        /// Like the other Begin methods, this one carries an OperationContract attribute.
-        /// </summary>
         [OperationContract(AsyncPattern = true)]
         IAsyncResult BeginProcesoPago(int pCodigoEmpresa, bool pRegistrarDynamics, List<EntResumenProcesoPagoModel> pLineas, string pImporteTotal, AsyncCallback callback, object state);
 
