@@ -27,7 +27,7 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API.Principal
             {
                 // An access value of zero or less needs only a logged-in user, with no specific
                 // right.
-                if (_access > 0 && !operarioPrincipal.ListAccesos.Contains((long)_access))
+                if (_access > 0 && !operarioPrincipal.ListAccesos.Contains(_access))
                 {
                     validateAction = new AuthenticationResult { Result = AuthenticationResult.AuthenticationResultType.SIN_PERMISOS };
                     return false;
