@@ -65,7 +65,7 @@ namespace Shared.Utiles
 
                 linea.Append(tf.Valor);
                 // A null Valor throws NullReferenceException here.
-                posicionAnterior = tf.Posicion + tf.Valor.ToString().Length;
+                posicionAnterior = tf.Posicion + tf.Valor.Length;
             }
             //Si la longitud de la última posición del campo no es igual a la configuración de la linea rellenamos
             if (_LongitudObligatoriaLinea != null)

@@ -164,7 +164,7 @@ namespace Shared.Utiles.Brivetro
                 sLineaDocumento = sLineaDocumento + "S";
 
                 //Sacamos a parte, para que coincida en Brivetro/SelreZa.
-                string sNombreSinPrefijo = pValue.Fichero.ToString().Replace(" ", "-");
+                string sNombreSinPrefijo = pValue.Fichero.Replace(" ", "-");
                 // The class "a-zA-Z0-9--" keeps letters, digits and '-'.
                 sNombreSinPrefijo = System.Text.RegularExpressions.Regex.Replace(sNombreSinPrefijo, "[^a-zA-Z0-9--]", "");
 

@@ -648,7 +648,7 @@ namespace Shared.Utiles.DraveTro
                         {
                             // Date and decimal parsing use the current culture, so the separators
                             // expected in the file follow the machine's settings.
-                            reg.fecha = Convert.ToDateTime(campo[0].ToString());
+                            reg.fecha = Convert.ToDateTime(campo[0]);
                             reg.gestor = campo[1].Trim();
                             reg.oficina = campo[2].Trim();
                             reg.entidad = campo[3].Trim();
