@@ -59,8 +59,7 @@ namespace Generic.REST
         /// </summary>
         public List<T> Get()
         {
-            string json = Send("GET", null, null);
-            JToken token = JToken.Parse(json);
+            JToken token = JToken.Parse(Send("GET", null, null));
             if (token.Type == JTokenType.Array)
                 return token.ToObject<List<T>>();
             return new List<T>() { token.ToObject<T>() };
