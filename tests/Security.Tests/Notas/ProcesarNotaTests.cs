@@ -433,7 +433,6 @@ namespace Security.Tests.Notas
             Assert.Equal("85 metros", nota.DatosFinca.Superficie);
         }
 
-        // issue 27, group A
         [Fact]
         public void Rubi2_PrestamoEnMayusculaYCostasEnLaUltimaLinea()
         {
@@ -471,7 +470,6 @@ namespace Security.Tests.Notas
             Assert.Empty(nota.Cargas);
         }
 
-        // issue 27, group B
         [Fact]
         public void Terrassa2_TitularesUnidosPorYYCargasAlFinalDeLaNota()
         {
@@ -507,7 +505,6 @@ namespace Security.Tests.Notas
             Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
         }
 
-        // issue 27, group C
         [Fact]
         public void Valencia12_DosTitularesSinComaTrasElSegundoYTomoConDosPuntos()
         {
@@ -542,7 +539,6 @@ namespace Security.Tests.Notas
             Assert.StartsWith("SERVIDUMBRE", nota.Cargas[2].Descripcion);
         }
 
-        // issue 27, group D
         [Fact]
         public void Vera_ConstitucionDeComplejoTrasOtraCarga_EsUnaCargaAparte()
         {
@@ -585,7 +581,6 @@ namespace Security.Tests.Notas
             Assert.Equal("2345/678/91", nota.Titularidad.Tomo + "/" + nota.Titularidad.Libro + "/" + nota.Titularidad.Folio);
         }
 
-        // issue 27, group E
         [Fact]
         public void TablaDeTitularesConColumnasRellenas_LeeTomoLibroYFolio()
         {

@@ -165,7 +165,6 @@ namespace Security.Tests.SecurityLib
             Assert.Equal(challengeAndReason, response.RedirectLocation);
         }
 
-        // issue 27, group F
         [Theory]
         [InlineData("expired ticket", null, 0)]
         [InlineData("user without access_token claim, bearer", "mgarcia", 1)]
