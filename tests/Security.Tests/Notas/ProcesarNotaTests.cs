@@ -129,11 +129,11 @@ namespace Security.Tests.Notas
             // "de fecha" stands before the registration line only (UtilesProcesarNotas.9.cs).
             string texto =
                 "Datos de la nota\n" +
-                Notas.A + "\nCARGAS\n" + Notas.A + "\n" +
-                Notas.C + "\n" +
+                Notas.RayaApartado + "\nCARGAS\n" + Notas.RayaApartado + "\n" +
+                Notas.RayaCarga + "\n" +
                 "- SERVIDUMBRE de paso, constituida en escritura de fecha 3 de marzo de 2001 ante el Notario Don Luis Mora Paz,\n" +
                 "Inscripción 3ª de 12 de abril de 2001.\n" +
-                Notas.A + "\n";
+                Notas.RayaApartado + "\n";
 
             NotaSimple nota = Procesar(texto);
 
@@ -480,7 +480,7 @@ namespace Security.Tests.Notas
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERRASSA 2\nFinca: 5678 de Terrassa\n" +
                 new string('_', 17) + " TITULARIDADES " + new string('_', 18) + "\n" +
                 "Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X\n" +
-                banda + " CARGAS " + banda + "\n" + Notas.C + "\n" +
+                banda + " CARGAS " + banda + "\n" + Notas.RayaCarga + "\n" +
                 "- HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros de principal, intereses de demora, y de 15.000,50 euros para costas y gastos.\n");
 
             Assert.Equal("JUAN GARCIA LOPEZ; ANA MARTI PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
