@@ -76,6 +76,8 @@ namespace Security.Tests.SecurityLib
     {
         public int Status;
         public string RedirectLocation;
+        /// <summary>Web API: the WWW-Authenticate challenge and the reason phrase, joined by "|".</summary>
+        public string ChallengeAndReason;
         public string Body;
         /// <summary>The forms-ticket cookie the request set, if any.</summary>
         public string FormsCookie;
@@ -164,7 +166,7 @@ namespace Security.Tests.SecurityLib
                     {
                         Status = (int)response.StatusCode,
                         Body = response.Content == null ? null : response.Content.ReadAsStringAsync().Result,
-                        RedirectLocation = string.Join(" ", response.Headers.WwwAuthenticate) + "|" + response.ReasonPhrase,
+                        ChallengeAndReason = string.Join(" ", response.Headers.WwwAuthenticate) + "|" + response.ReasonPhrase,
                     };
                 }
             }

@@ -162,7 +162,7 @@ namespace Security.Tests.SecurityLib
 
             Assert.Equal(status, response.Status);
             Assert.Equal(body, response.Body);
-            Assert.Equal(challengeAndReason, response.RedirectLocation);
+            Assert.Equal(challengeAndReason, response.ChallengeAndReason);
         }
 
         [Theory]
