@@ -153,8 +153,7 @@ namespace Security.Tests.SecurityLib
         /// <summary>Web API: an in-memory HttpServer with SecurityLibPrincipalApiController, inside this request.</summary>
         public HostedResponse CallWebApi(HostedRequest request, string action)
         {
-            var output = new StringWriter();
-            HttpContext context = Begin(request, output);
+            Begin(request, new StringWriter());
             try
             {
                 var config = new HttpConfiguration();
@@ -178,8 +177,7 @@ namespace Security.Tests.SecurityLib
 
         public HostedUser GetLoggedUser(HostedRequest request)
         {
-            var output = new StringWriter();
-            HttpContext context = Begin(request, output);
+            HttpContext context = Begin(request, new StringWriter());
             try
             {
                 CustomPrincipal user = CustomPrincipal.GetLoggedUser();
