@@ -114,8 +114,6 @@ namespace Security.Tests.SecurityLib
             ELDEREL.Security.Shared.Services.Manager.DoubleCheckService = passedUsers == null ? null : new ListDoubleCheckService(passedUsers);
         }
 
-        public string FormsCookieName() { return FormsAuthentication.FormsCookieName; }
-
         public string EncryptTicket(string name, string userData, int minutes = 30)
         {
             return FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, name, DateTime.Now, DateTime.Now.AddMinutes(minutes), false, userData));
