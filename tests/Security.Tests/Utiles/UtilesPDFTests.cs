@@ -124,7 +124,7 @@ namespace Security.Tests.Utiles
                 AcroFields fields = reader.AcroFields;
                 var names = fields.GetSignatureNames();
                 Assert.Single(names);
-                string name = names[0].ToString();
+                string name = names[0];
                 Assert.Equal("/adbe.pkcs7.detached", fields.GetSignatureDictionary(name).GetAsName(PdfName.Subfilter).ToString());
                 var pkcs7 = fields.VerifySignature(name);
                 Assert.True(pkcs7.Verify());
