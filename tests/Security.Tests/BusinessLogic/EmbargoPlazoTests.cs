@@ -4,6 +4,7 @@ using Shared.BusinessLogic.Embargos;
 using Shared.BusinessLogic.Nacional.Maestros;
 using Shared.Tipos;
 using Shared.Tipos.RecuperacionPosesion;
+using ELDEREL.Shared.Tipos.Inmuebles;
 using Xunit;
 
 namespace Security.Tests.BusinessLogic
@@ -14,11 +15,11 @@ namespace Security.Tests.BusinessLogic
     /// </summary>
     public class EmbargoPlazoTests
     {
-        private static EntEmbargoGrupoServicioProcedenciaRequest Grupo(int plazo, int tipoPlazo, int procedencia = 12)
+        private static EntEmbargoGrupoServicioProcedenciaRequest Grupo(int plazo, TipoPlazoGSP tipoPlazo, int procedencia = 12)
         {
             var request = new EntEmbargoGrupoServicioProcedenciaRequest();
             request.PlazoServicio.Value = plazo;
-            request.TipoPlazo.Value = tipoPlazo;
+            request.TipoPlazo.Value = (int)tipoPlazo;
             request.IdProcedencia.Value = procedencia;
             return request;
         }
@@ -32,12 +33,12 @@ namespace Security.Tests.BusinessLogic
 
         [Theory]
         // Friday 5 Dec 2025 + 5 natural days.
-        [InlineData(0, 5, "2025-12-10")]
+        [InlineData(TipoPlazoGSP.Naturales, 5, "2025-12-10")]
         // + 5 working days skips the weekend and the 8 Dec holiday.
-        [InlineData(1, 5, "2025-12-15")]
+        [InlineData(TipoPlazoGSP.Laborables, 5, "2025-12-15")]
         // Working days counting Saturdays.
-        [InlineData(2, 5, "2025-12-12")]
-        public void DeadlineCountsTheTermFromTheStart(int tipoPlazo, int plazo, string esperada)
+        [InlineData(TipoPlazoGSP.LaborablesConSabados, 5, "2025-12-12")]
+        public void DeadlineCountsTheTermFromTheStart(TipoPlazoGSP tipoPlazo, int plazo, string esperada)
         {
             DateTime? limite = Grupo(plazo, tipoPlazo).GetFechaLimite(new DateTime(2025, 12, 5), Festivos(new DateTime(2025, 12, 8)));
 
@@ -48,7 +49,7 @@ namespace Security.Tests.BusinessLogic
         public void HolidaysDatedLongBeforeTheStartAreNotCounted()
         {
             // The 8 Dec entry of a year before falls outside the 31 days before the start.
-            DateTime? limite = Grupo(5, 1).GetFechaLimite(new DateTime(2025, 12, 5), Festivos(new DateTime(2024, 12, 8)));
+            DateTime? limite = Grupo(5, TipoPlazoGSP.Laborables).GetFechaLimite(new DateTime(2025, 12, 5), Festivos(new DateTime(2024, 12, 8)));
 
             Assert.Equal(new DateTime(2025, 12, 12), limite);
         }
@@ -58,7 +59,7 @@ namespace Security.Tests.BusinessLogic
         {
             // 3 natural days from Thursday 4 Dec 2025 land on Sunday 7; VELVIRA moves it on to
             // Tuesday 9, as Monday 8 is a holiday.
-            DateTime? limite = Grupo(3, 0, (int)TipoProcedencia.VELVIRARecuperacionPosesion)
+            DateTime? limite = Grupo(3, TipoPlazoGSP.Naturales, (int)TipoProcedencia.VELVIRARecuperacionPosesion)
                 .GetFechaLimite(new DateTime(2025, 12, 4), Festivos(new DateTime(2025, 12, 8)));
 
             Assert.Equal(new DateTime(2025, 12, 9), limite);
@@ -70,20 +71,20 @@ namespace Security.Tests.BusinessLogic
             var config = new ConfiguracionServicioFechaLimite.ServicioConfiguracion { ValidarFestivos = true };
 
             // Launch on Friday 12 Dec 2025 + 2 natural days is Sunday 14: back to Friday 12.
-            DateTime? limite = Grupo(2, 0).GetFechaLimite(new DateTime(2025, 12, 1), null, new DateTime(2025, 12, 12), config);
+            DateTime? limite = Grupo(2, TipoPlazoGSP.Naturales).GetFechaLimite(new DateTime(2025, 12, 1), null, new DateTime(2025, 12, 12), config);
             Assert.Equal(new DateTime(2025, 12, 12), limite);
 
             // Without holiday checking the counted date stands.
             config.ValidarFestivos = false;
-            limite = Grupo(2, 0).GetFechaLimite(new DateTime(2025, 12, 1), null, new DateTime(2025, 12, 12), config);
+            limite = Grupo(2, TipoPlazoGSP.Naturales).GetFechaLimite(new DateTime(2025, 12, 1), null, new DateTime(2025, 12, 12), config);
             Assert.Equal(new DateTime(2025, 12, 14), limite);
         }
 
         [Fact]
         public void NoDeadlineWithoutStartOrTerm()
         {
-            Assert.Null(Grupo(5, 0).GetFechaLimite(DateTime.MinValue, null));
-            Assert.Null(Grupo(0, 0).GetFechaLimite(new DateTime(2025, 12, 5), null));
+            Assert.Null(Grupo(5, TipoPlazoGSP.Naturales).GetFechaLimite(DateTime.MinValue, null));
+            Assert.Null(Grupo(0, TipoPlazoGSP.Naturales).GetFechaLimite(new DateTime(2025, 12, 5), null));
         }
     }
 }

@@ -8,6 +8,7 @@ using EntGestionParametroRequest = Shared.BusinessLogic.Inmuebles.EntGestionPara
 using EntGestionRequest = Shared.BusinessLogic.Inmuebles.EntGestionRequest;
 using Shared.Tipos;
 using Shared.Tipos.Inmuebles;
+using ELDEREL.Shared.Tipos.Inmuebles;
 using Xunit;
 
 namespace Security.Tests.BusinessLogic
@@ -35,7 +36,7 @@ namespace Security.Tests.BusinessLogic
                 TipoMedida = (int)TipoMedida.Ingreso_TarifaVariable,
                 Servicio = "Informe ocupacional",
                 Plazo = 10,
-                TipoPlazo = 0,
+                TipoPlazo = (int)TipoPlazoGSP.Naturales,
             };
             grupo.GrupoServicioTarifaVariable = new List<EntGrupoServicioTarifaVariableModel>
             {
