@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.BusinessLogic.Nacional.Tramitaciones.NS;
@@ -8,6 +6,7 @@ using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
 using Shared.BusinessLogic.Portugal.BPIWS;
 using Shared.BusinessLogic.Portugal.Solicitadoria;
 using Shared.BusinessLogic.Seguridad;
+using Security.Tests.Permisos;
 using Xunit;
 
 namespace Security.Tests.Generic
@@ -17,17 +16,6 @@ namespace Security.Tests.Generic
     /// </summary>
     public class GenericModelSerializationTests
     {
-        private static T RoundTrip<T>(T model)
-        {
-            DataContractSerializer serializer = new DataContractSerializer(typeof(T));
-            using (MemoryStream stream = new MemoryStream())
-            {
-                serializer.WriteObject(stream, model);
-                stream.Position = 0;
-                return (T)serializer.ReadObject(stream);
-            }
-        }
-
         [Fact]
         public void Request_keeps_its_field_values_through_a_formatter()
         {
@@ -36,7 +24,7 @@ namespace Security.Tests.Generic
             request.CodigoFase.Value = "F1";
             request.FechaInicio.Value = new DateTime(2024, 5, 6);
 
-            EntPedidoSolicitadoriaRequest copy = RoundTrip(request);
+            EntPedidoSolicitadoriaRequest copy = PermisosTests.RoundTrip(request);
 
             Assert.NotSame(request, copy);
             Assert.Equal(42, copy.Codigo.Value);
@@ -54,7 +42,7 @@ namespace Security.Tests.Generic
             EntFicheroModel model = new EntFicheroModel();
             model.Categorias.Add(new CategoriaAuxiliar { Tipologia = "Escritura", Nota = "Copia simple" });
 
-            EntFicheroModel copy = RoundTrip(model);
+            EntFicheroModel copy = PermisosTests.RoundTrip(model);
 
             Assert.Equal("Escritura", copy.Categorias[0].Tipologia);
             Assert.Equal("Copia simple", copy.Categorias[0].Nota);
@@ -65,7 +53,7 @@ namespace Security.Tests.Generic
         {
             EntPeticionNotaSimpleModel model = new EntPeticionNotaSimpleModel { NombreUsuario = "Ana", ApellidosUsuario = null };
 
-            Assert.Equal("Ana", RoundTrip(model).NombreUsuario);
+            Assert.Equal("Ana", PermisosTests.RoundTrip(model).NombreUsuario);
         }
 
         [Fact]
@@ -74,7 +62,7 @@ namespace Security.Tests.Generic
             EntTestamentariaModel model = new EntTestamentariaModel();
             model.NotasExpediente.Add(new EntObservacionModel { Descripcion = "Llamar al notario" });
 
-            EntTestamentariaModel copy = RoundTrip(model);
+            EntTestamentariaModel copy = PermisosTests.RoundTrip(model);
 
             Assert.Equal("Llamar al notario", Assert.Single(copy.NotasExpediente).Descripcion);
         }
@@ -82,7 +70,7 @@ namespace Security.Tests.Generic
         [Fact]
         public void Search_request_keeps_its_filters_through_a_formatter()
         {
-            PedidoBusqueda copy = RoundTrip(new PedidoBusqueda { CodigoColaborador = 7, PedidoId = 1234, NUC = "N-1" });
+            PedidoBusqueda copy = PermisosTests.RoundTrip(new PedidoBusqueda { CodigoColaborador = 7, PedidoId = 1234, NUC = "N-1" });
 
             Assert.Equal(7, copy.CodigoColaborador);
             Assert.Equal(1234, copy.PedidoId);
@@ -92,7 +80,7 @@ namespace Security.Tests.Generic
         [Fact]
         public void Group_entity_batch_keeps_its_credentials_through_a_formatter()
         {
-            EntGrupoEntidadStreamRequest copy = RoundTrip(new EntGrupoEntidadStreamRequest { Username = "ana", Password = "clave" });
+            EntGrupoEntidadStreamRequest copy = PermisosTests.RoundTrip(new EntGrupoEntidadStreamRequest { Username = "ana", Password = "clave" });
 
             Assert.Equal("ana", copy.Username);
             Assert.Equal("clave", copy.Password);
