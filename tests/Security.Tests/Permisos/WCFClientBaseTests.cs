@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IdentityModel.Selectors;
 using System.IdentityModel.Tokens;
 using System.IO;
@@ -15,6 +14,7 @@ using System.Threading;
 using Shared.BusinessLogic.Seguridad;
 using Shared.Security;
 using Shared.WCF;
+using Security.Tests.SecurityLib;
 using Xunit;
 
 namespace Security.Tests.Permisos
@@ -75,15 +75,15 @@ namespace Security.Tests.Permisos
         {
             Directory.CreateDirectory(_dir);
             string key = Path.Combine(_dir, "key.pem"), cert = Path.Combine(_dir, "cert.pem"), pfx = Path.Combine(_dir, "cert.pfx");
-            OpenSsl("req -x509 -newkey rsa:2048 -nodes -sha256 -days 2 -subj /CN=perm-servicios-" + Guid.NewGuid().ToString("N") + " -keyout " + key + " -out " + cert);
-            OpenSsl("pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -passout pass:test -inkey " + key + " -in " + cert + " -out " + pfx);
+            IdentityCertificateFixture.OpenSsl("req -x509 -newkey rsa:2048 -nodes -sha256 -days 2 -subj /CN=perm-servicios-" + Guid.NewGuid().ToString("N") + " -keyout " + key + " -out " + cert);
+            IdentityCertificateFixture.OpenSsl("pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -passout pass:test -inkey " + key + " -in " + cert + " -out " + pfx);
             var withKey = new X509Certificate2(pfx, "test", X509KeyStorageFlags.Exportable);
             Certificate = new X509Certificate2(withKey.Export(X509ContentType.Cert));
             Change(StoreName.My, (store, c) => store.Add(c));
             Change(StoreName.Root, (store, c) => store.Add(c));
             string trust = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ".mono", "new-certs", "Trust");
             Directory.CreateDirectory(trust);
-            _trustFile = Path.Combine(trust, OpenSsl("x509 -hash -noout -in " + cert).Trim() + ".0");
+            _trustFile = Path.Combine(trust, IdentityCertificateFixture.OpenSsl("x509 -hash -noout -in " + cert).Trim() + ".0");
             File.Copy(cert, _trustFile, true);
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -118,18 +118,6 @@ namespace Security.Tests.Permisos
             store.Open(OpenFlags.ReadWrite);
             change(store, Certificate);
             store.Close();
-        }
-
-        private static string OpenSsl(string arguments)
-        {
-            var info = new ProcessStartInfo("openssl", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process process = Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                string error = process.StandardError.ReadToEnd();
-                if (!process.WaitForExit(60000) || process.ExitCode != 0) throw new InvalidOperationException("openssl " + arguments + ": " + error);
-                return output;
-            }
         }
 
         /// <summary>The user name of the last message whose password was right.</summary>

@@ -66,7 +66,7 @@ namespace Security.Tests.SecurityLib
             store.Close();
         }
 
-        private static string OpenSsl(string arguments)
+        internal static string OpenSsl(string arguments)
         {
             var info = new ProcessStartInfo("openssl", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process process = Process.Start(info))
