@@ -38,14 +38,14 @@ namespace Security.Tests.Notas
             Assert.Equal("calle Mayor número 12", nota.DatosFinca.Direccion);
             Assert.Equal("95,40 metros", nota.DatosFinca.Superficie);
             Assert.Equal("4,250 por ciento", nota.DatosFinca.Coeficiente);
-            // A description found under the first dashed banner is kept (UtilesProcesarNotas.3.cs).
+            // A description found under the first dashed banner is kept (UtilesProcesarNotas.DescripcionFinca.cs).
             Assert.Contains("URBANA: VIVIENDA en calle Mayor", nota.DatosFinca.DescripcionFinca);
 
             Assert.Equal("GARCIA LOPEZ JUAN; MARTINEZ RUIZ ANA", nota.Titularidad.Titulares);
             Assert.Equal("COMPRAVENTA", nota.Titularidad.Titulo);
             Assert.Equal("10 de mayo de 2015", nota.Titularidad.Fecha);
             Assert.Equal("Pedro Sanz Gil", nota.Titularidad.Notario);
-            // The holders table of the dashed TITULARIDADES block (UtilesProcesarNotas.4.cs).
+            // The holders table of the dashed TITULARIDADES block (UtilesProcesarNotas.Titularidades.cs).
             Assert.Equal("2345", nota.Titularidad.Tomo);
             Assert.Equal("678", nota.Titularidad.Libro);
             Assert.Equal("90", nota.Titularidad.Folio);
@@ -114,9 +114,9 @@ namespace Security.Tests.Notas
         }
 
         [Theory]
-        // "Finca:" without the space after the colon (UtilesProcesarNotas.2.cs).
+        // "Finca:" without the space after the colon (UtilesProcesarNotas.ExtraccionYDatosFinca.cs).
         [InlineData("Datos de la nota\nFinca:5678 de Teruel\n", "5678")]
-        // "Datos Registrales Finca número" without "Tomo" after it (UtilesProcesarNotas.2.cs).
+        // "Datos Registrales Finca número" without "Tomo" after it (UtilesProcesarNotas.ExtraccionYDatosFinca.cs).
         [InlineData("Datos de la nota\nDatos Registrales Finca número 777\n", "")]
         public void NumeroDeFinca(string texto, string numero)
         {
@@ -126,7 +126,7 @@ namespace Security.Tests.Notas
         [Fact]
         public void FechaDeInscripcion_SeBuscaDesdeLaLineaDeInscripcion()
         {
-            // "de fecha" stands before the registration line only (UtilesProcesarNotas.9.cs).
+            // "de fecha" stands before the registration line only (UtilesProcesarNotas.BancoYFechasCarga.cs).
             string texto =
                 "Datos de la nota\n" +
                 Notas.RayaApartado + "\nCARGAS\n" + Notas.RayaApartado + "\n" +
@@ -335,7 +335,7 @@ namespace Security.Tests.Notas
         [Fact]
         public void Lanvalin1_AfeccionesFiscalesSinAsientos_ConservaLasCargas()
         {
-            // The fiscal-liens sentence closes the charges when "SIN ASIENTOS" is missing (IJLanvalin1.5.cs).
+            // The fiscal-liens sentence closes the charges when "SIN ASIENTOS" is missing (IJLanvalin1.TomoLibroYBloqueCargas.cs).
             NotaSimple nota = Procesar(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nLANVALIN 1\n" +
                 "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros de principal.\n" +
@@ -509,7 +509,8 @@ namespace Security.Tests.Notas
         public void Valencia12_DosTitularesSinComaTrasElSegundoYTomoConDosPuntos()
         {
             // A "y " after the first DNI/NIF with no ", " later used to send the owner loop back
-            // to the start forever (IJValencia12.2.cs); "Tomo : " gave ":" (IJValencia12.3.cs).
+            // to the start forever (IJValencia12.DatosFincaYTitularidades.cs); "Tomo : " gave ":"
+            // (IJValencia12.DatosTitularidadYBloqueCargas.cs).
             string texto =
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nVALENCIA 12\nFinca 1234\nTITULARES\n" +
                 "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X\nTomo : 1.234\n" +
@@ -525,8 +526,8 @@ namespace Security.Tests.Notas
         {
             // The own-charges title scan went on from the offset reached in the longer origin
             // section, threw and lost every charge, and a rescan must not cut the charge at the
-            // EMBARGO inside its title (IJValencia12.4.cs); "Préstamo de" was looked up
-            // case-sensitively, so the capital was cut from the wrong place (IJValencia12.5.cs).
+            // EMBARGO inside its title (IJValencia12.SepararBloqueCargas.cs); "Préstamo de" was looked up
+            // case-sensitively, so the capital was cut from the wrong place (IJValencia12.DatosCarga.cs).
             NotaSimple nota = Procesar(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nVALENCIA 12\nFinca 1234\nCARGAS DE LA FINCA\n" +
                 "CARGAS POR PROCEDENCIA:\nANOTACIÓN PREVENTIVA DE EMBARGO a favor de HACIENDA, por 3.000,00 euros.\n" +
@@ -584,7 +585,7 @@ namespace Security.Tests.Notas
         [Fact]
         public void TablaDeTitularesConColumnasRellenas_LeeTomoLibroYFolio()
         {
-            // The row is padded to the header's column widths (UtilesProcesarNotas.5.cs, .6.cs).
+            // The row is padded to the header's column widths (UtilesProcesarNotas.DatosTitularidad.cs, .TomoLibroYBloqueCargas.cs).
             NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace(
                 "GARCIA LOPEZ JUAN 12345678Z 2345 678 90 3\n",
                 "GARCIA LOPEZ JUAN                             12345678Z    2345   678   90    3   \n"));
@@ -597,7 +598,7 @@ namespace Security.Tests.Notas
         [Fact]
         public void CargasHastaLasAfeccionesFiscalesSinAsientos_ProcesoGenerico()
         {
-            // Without "SIN ASIENTOS" the fiscal-liens sentence ends the block (UtilesProcesarNotas.6.cs).
+            // Without "SIN ASIENTOS" the fiscal-liens sentence ends the block (UtilesProcesarNotas.TomoLibroYBloqueCargas.cs).
             NotaSimple nota = Procesar(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERUEL 1\nFinca 1234\n" +
                 "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros de principal.\n" +
@@ -616,7 +617,7 @@ namespace Security.Tests.Notas
             "DISTRIBUCION: se distribuye de la siguiente manera:\nfinca 1, 50.000 euros.\n")]
         public void SepararBloqueCargas_NoPierdeLasCargas(string cargas)
         {
-            // UtilesProcesarNotas.7.cs: none of these loses every charge of the block.
+            // UtilesProcesarNotas.SepararBloqueCargas.cs: none of these loses every charge of the block.
             NotaSimple nota = Procesar(
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nTERUEL 1\nFinca 1234\nCARGAS VIGENTES\n" + cargas + "SIN MAS CARGAS\n");
             Assert.Equal(2, nota.Cargas.Count);
@@ -625,7 +626,7 @@ namespace Security.Tests.Notas
         [Fact]
         public void CapitalTrasPrestamoConMayuscula()
         {
-            // "Préstamo de" with a capital letter (UtilesProcesarNotas.8.cs).
+            // "Préstamo de" with a capital letter (UtilesProcesarNotas.DatosCarga.cs).
             NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace("un préstamo de 120.000,00", "un Préstamo de 120.000,00"));
             Assert.Equal("120.000,00 euros", nota.Cargas[0].Capital);
         }
