@@ -29,7 +29,7 @@ namespace Shared.Utiles
                 // here.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] delimiters = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    string[] delimiters = new string[] { "----------------------------------------------------------------------\n" };
                     // RemoveEmptyEntries drops the empty piece before a leading rule, so the first
                     // entry is the first real charge.
                     result = pText.Split(delimiters, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -291,7 +291,7 @@ namespace Shared.Utiles
                             // Drops the header line and splits the own-charges block on its longer
                             // dashed rule.
                             listaBloquesTmp2 = listaBloquesTmp2.Replace("CARGAS PROPIAS \n", "");
-                            string[] delimiters = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            string[] delimiters = new string[] { "------------------------------------------------------------------------------------" };
                             result = listaBloquesTmp2.Split(delimiters, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -358,7 +358,7 @@ namespace Shared.Utiles
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    string[] delimiters = new string[] { ".\n".ToString() };
+                    string[] delimiters = new string[] { ".\n" };
                     // Before splitting on ".\n", decimal commas in numbers written before " año"
                     // or " euro" are turned into points. Otherwise a comma would remain in the
                     // amount, and the ".\n" split would cut inside numbers that break across
@@ -507,7 +507,7 @@ namespace Shared.Utiles
                 {
                     // "-\n" ends each entry. Amount lines ending in "CENTIMOS-" or "PESETAS-" are
                     // rewritten first so they do not split an entry.
-                    string[] delimiters = new string[] { "-\n".ToString() };
+                    string[] delimiters = new string[] { "-\n" };
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS")
                          .Replace("PESETAS-\n", "PESETAS-");
                     pText = pText.Replace("\nNO hay cargas registradas\n", "");
@@ -697,7 +697,7 @@ namespace Shared.Utiles
                             // up to and including its first '.', which ends the label phrase.
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                string[] delimitersTmp = new string[] { "- Carga de procedencia por".ToString() };
+                                string[] delimitersTmp = new string[] { "- Carga de procedencia por" };
                                 listaBloquesCargasTmp = pText.Split(delimitersTmp, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>()
                                                                             .Where(carga => carga != "-\n")
@@ -764,7 +764,7 @@ namespace Shared.Utiles
                             else
                             {
                                 // Entries end at a line-ending '.' or ','.
-                                string[] delimitersSecond = new string[] { ".\n".ToString(), ",\n" };
+                                string[] delimitersSecond = new string[] { ".\n", ",\n" };
 
                                 listaBloquesCargasTmp = pText.Split(delimitersSecond, StringSplitOptions.RemoveEmptyEntries).ToList();
 

@@ -1610,7 +1610,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 List<int> cortes = new List<int>();
                 // The main split marker is a hyphen at a line end.
-                string[] separador = { @"-" + "\n".ToString() };
+                string[] separador = { @"-" + "\n" };
 
                 #region Reemplazar textos erroneos
                 // A line-end hyphen after CENTIMOS or PESETAS belongs to an amount, not to a
@@ -1780,7 +1780,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // phrase. The text up to the first period of each piece is dropped.
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
-                            separador = new string[] { @"- Carga de procedencia por" + "".ToString() };
+                            separador = new string[] { @"- Carga de procedencia por" + "" };
                             listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                             listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().ToList().Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
                             foreach (string itemCarga in listaBloquesCargasTmp)
@@ -1840,7 +1840,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             // Last resort: split at sentence ends or commas that fall at line
                             // ends.
-                            separador = new string[] { @".\n".ToString(), @",\n".ToString() };
+                            separador = new string[] { @".\n", @",\n" };
                             listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                             foreach (string carga in listaBloquesCargasTmp)

@@ -1320,7 +1320,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // charge. A dashed line on its own does not select this split.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] separador = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] separador = { "----------------------------------------------------------------------\n" };
                     ret = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                 }
                 else
@@ -1442,7 +1442,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else if (textoCargasPropias.Contains("CARGAS PROPIAS"))
                             {
                                 textoCargasPropias = textoCargasPropias.Replace("CARGAS PROPIAS \n", "");
-                                string[] separador = { "------------------------------------------------------------------------------------".ToString() };
+                                string[] separador = { "------------------------------------------------------------------------------------" };
                                 // This assignment replaces any charges already collected from the
                                 // inherited section.
                                 ret = textoCargasPropias.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList<string>();//El caso anterior no ha funcionado y buscamos por otro medio.
@@ -1451,7 +1451,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else
                     {
-                        string[] separador = { "-\n".ToString() };
+                        string[] separador = { "-\n" };
                         // A "-\n" right after CENTIMOS or PESETAS ends an amount, not a charge,
                         // and is folded so the "-\n" split does not cut there.
                         pText = pText.Replace("CENTIMOS-\n", "CENTIMOS")
@@ -1624,7 +1624,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // text up to its first period, which names the origin.
                                 if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                                 {
-                                    string[] separador2 = { "- Carga de procedencia por".ToString() };
+                                    string[] separador2 = { "- Carga de procedencia por" };
                                     listaBloquesCargasTmp = pText.Split(separador2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                     listaBloquesCargasTmp = listaBloquesCargasTmp.Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
 
@@ -1701,7 +1701,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // Fallback layout: sentences end with ".\n" or ",\n", and each
                                     // sentence that contains a title (upper case) may start one or
                                     // more charges.
-                                    string[] separador2 = { ".\n".ToString(), ",\n".ToString() };
+                                    string[] separador2 = { ".\n", ",\n" };
                                     listaBloquesCargasTmp = pText.Split(separador2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                     foreach (string carga in listaBloquesCargasTmp)
                                     {

@@ -1144,7 +1144,7 @@ namespace    Shared.Utiles.InformesJuridicos
 
                 if (pText.StartsWith("- Carga de procedencia por"))
                 {
-                    string[] sep = { "- Carga de procedencia por".ToString() };
+                    string[] sep = { "- Carga de procedencia por" };
 
                     List<string> textosCargasTmp = pText.Split(sep, StringSplitOptions.RemoveEmptyEntries).ToList();
                     // The leftover "-\n" pieces between separators are discarded. Each piece then
@@ -1221,7 +1221,7 @@ namespace    Shared.Utiles.InformesJuridicos
                             // the last entry rather than added. This needs at least one charge
                             // already in the list. If there is none, the index -1 throws and the
                             // method returns an empty list.
-                            string[] sepDescripcion = { ".\n".ToString() };
+                            string[] sepDescripcion = { ".\n" };
                             List<string> cargasDescripcionTmp = cargaTxt.Split(sepDescripcion, StringSplitOptions.RemoveEmptyEntries).ToList();
                             foreach (string cargaDesc in cargasDescripcionTmp)
                             {
@@ -1256,7 +1256,7 @@ namespace    Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    string[] sep = { ".\n".ToString() };
+                    string[] sep = { ".\n" };
                     cargas = pText.Split(sep, StringSplitOptions.RemoveEmptyEntries).ToList();
                     foreach (string carga in cargas)
                     {

@@ -1275,7 +1275,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("-\n-", "-");
                 if(pText.StartsWith("- Carga de procedencia por"))
                 {
-                    string[] s = {"- Carga de procedencia por".ToString()};
+                    string[] s = {"- Carga de procedencia por"};
                 // Each piece after the split begins with the reason text, "segregación." and so
                 // on. The Select below drops everything up to the first dot.
                 vSepBloqueCargas = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -1348,7 +1348,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                     {
                         // Pieces are split at every ".\n", a sentence ending its line.
-                        string[] vSeparadorPuntos = { ".\n".ToString() };
+                        string[] vSeparadorPuntos = { ".\n" };
                         List<string> vCargasSeparadasPuntos = vCarga.Split(vSeparadorPuntos, StringSplitOptions.RemoveEmptyEntries).ToList();
                         foreach (var vCargasSeparacionPuntos in vCargasSeparadasPuntos)
                         {
@@ -1405,7 +1405,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // This path handles blocks that do not start with a procedence marker. The
                     // text is cut into sentences ending a line, then each sentence is cut again
                     // where a known title starts a line.
-                    string[] s = { ".\n".ToString() };
+                    string[] s = { ".\n" };
                     List<string> vCargasSeparadasPuntos = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                     foreach (var vCargasSeparacionPuntos in vCargasSeparadasPuntos)
                     {

@@ -2042,12 +2042,12 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] stringSeparators2 = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    string[] stringSeparators2 = new string[] { "----------------------------------------------------------------------\n" };
                     lResultado = pText.Split(stringSeparators2, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else
                 {
-                    string[] stringSeparators2 = new string[] { "-\n".ToString() };
+                    string[] stringSeparators2 = new string[] { "-\n" };
                     // Joins amounts whose words carry a trailing dash, so that "-\n" below does
                     // not split a charge in the middle of its amount. For example, "CIEN EUROS CON
                     // DIEZ CENTIMOS-\n" stays in one piece.
@@ -2215,7 +2215,7 @@ namespace Shared.Utiles.InformesJuridicos
                             //Cuando carga empieza por -
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                string[] stringSeparators = new string[] { "- Carga de procedencia por".ToString() };
+                                string[] stringSeparators = new string[] { "- Carga de procedencia por" };
                                 // Splits on the origin marker. Each part then loses everything up
                                 // to its first ".", which removes the rest of the marker sentence.
                                 listaBloquesCargasTmp = pText.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -2281,7 +2281,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // The last fallback splits on line ends that come after "." or
                                 // ",". Each part is then either split further by title or merged
                                 // into the previous charge.
-                                stringSeparators2 = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                stringSeparators2 = new string[] { ".\n", ",\n" };
                                 listaBloquesCargasTmp = pText.Split(stringSeparators2, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 foreach (string carga in listaBloquesCargasTmp)
                                 {

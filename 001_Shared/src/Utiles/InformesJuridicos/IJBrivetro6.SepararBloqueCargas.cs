@@ -37,7 +37,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Splitting on the dash line plus its newline leaves the leading dash of the
                     // next block in each piece. RemoveEmptyEntries drops what falls between two
                     // adjacent separators.
-                    string[] separador = { "----------------------------------------------------------------------\n".ToString()};
+                    string[] separador = { "----------------------------------------------------------------------\n"};
                     listaCargas = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -291,7 +291,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // Removes the short heading, including the space before its newline.
                             // Each piece between the long dash rules is then taken as one charge.
                             cargasPropias = cargasPropias.Replace("CARGAS PROPIAS \n", "");
-                            string[] separador = { "------------------------------------------------------------------------------------".ToString() };
+                            string[] separador = { "------------------------------------------------------------------------------------" };
                             listaCargas = cargasPropias.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -364,7 +364,7 @@ namespace Shared.Utiles.InformesJuridicos
                     //Estemos consiguiendo los separadores
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] separadorNueva = { ".\n".ToString() };
+                        string[] separadorNueva = { ".\n" };
 
                         // Amounts followed by " año" or " euro", or by the same word after a line
                         // break, have their decimal comma swapped for a dot. For example, "1500,25
@@ -512,7 +512,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else
                     {
-                        string[] separador = { "-\n".ToString()};
+                        string[] separador = { "-\n"};
                         // Joins amounts that carry a dash before their line break, so the split on
                         // "-\n" below does not cut them. Note that the PESETAS case keeps its
                         // dash.
@@ -693,7 +693,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                                 {
-                                    string[] separador3 = { "- Carga de procedencia por".ToString() };
+                                    string[] separador3 = { "- Carga de procedencia por" };
 
                                     listaBloquesCargasTmp = pText.Split(separador3, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -764,7 +764,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 else
                                 {
                                     // Sentences end at ".\n" or ",\n" in this layout.
-                                    string[] separadorPtosSaltoLinea = { ".\n".ToString(), ",\n".ToString() };
+                                    string[] separadorPtosSaltoLinea = { ".\n", ",\n" };
 
                                     listaBloquesCargasTmp = pText.Split(separadorPtosSaltoLinea, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     

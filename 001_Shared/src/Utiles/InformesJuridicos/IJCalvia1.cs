@@ -1442,7 +1442,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // rules, so the text is split on the rule.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] delimitador = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] delimitador = { "----------------------------------------------------------------------\n" };
                     resultado = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -1660,7 +1660,7 @@ namespace Shared.Utiles.InformesJuridicos
                             //Los bloques de cargas de vienen al sacarlas por el bloque separador ya vienen limpios, no se utilizan los split de divisiones
                             bloqueCargasPropiasTmp = bloqueCargasPropiasTmp.Replace("CARGAS PROPIAS \n", "");
 
-                            string[] delimitador = { "------------------------------------------------------------------------------------".ToString() };
+                            string[] delimitador = { "------------------------------------------------------------------------------------" };
 
                             resultado = bloqueCargasPropiasTmp.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
@@ -1720,7 +1720,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    string[] delimitador = { ".\n".ToString() };
+                    string[] delimitador = { ".\n" };
                     string[] delimitadorCaracter2 = { " año", " euro", "\neuro", "\naño" };
                     #region "Quitamos las comas decimales cuando se utilizan en los importes"
                     // Decimal commas in amounts followed by " año" or " euro" are turned into
@@ -1854,7 +1854,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
 
 
-                    string[] delimitador = { "-\n".ToString() };
+                    string[] delimitador = { "-\n" };
 
                     #region "Correcciones"
                     // Corrections before the "-\n" split. Headings, notices and "Por razón de la
@@ -2002,7 +2002,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
 
-                            string[] delimitador10 = { "- Carga de procedencia por".ToString() };
+                            string[] delimitador10 = { "- Carga de procedencia por" };
 
                             listaBloquesCargasTmp = pText.Split(delimitador10, StringSplitOptions.RemoveEmptyEntries).ToList();
                             // Each "- Carga de procedencia por" piece drops its text up to the
@@ -2069,8 +2069,8 @@ namespace Shared.Utiles.InformesJuridicos
                             // unless they start a new one with "- ", an "Al margen" note or "Esta
                             // finca queda afecta".
                             delimitador = new string[2];
-                            delimitador[0] = ".\n".ToString();
-                            delimitador[1] = ",\n".ToString();
+                            delimitador[0] = ".\n";
+                            delimitador[1] = ",\n";
                             listaBloquesCargasTmp = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                             foreach (string carga in listaBloquesCargasTmp)
                             {

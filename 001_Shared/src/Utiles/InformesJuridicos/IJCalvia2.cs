@@ -1337,7 +1337,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // charge, and RemoveEmptyEntries drops the empty piece before the first rule.
                 if (pText.Contains("----------------------------------------------------------------------\n-"))
                 {
-                    String[] separator = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    String[] separator = new string[] { "----------------------------------------------------------------------\n" };
                     resultado = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -1557,7 +1557,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (AuxTextoPropias.Contains("CARGAS PROPIAS"))
                         {
                             AuxTextoPropias = AuxTextoPropias.Replace("CARGAS PROPIAS \n", "");
-                            String[] separator = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            String[] separator = new string[] { "------------------------------------------------------------------------------------" };
                             resultado = AuxTextoPropias.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1615,7 +1615,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    String[] separator = new string[] { "-\n".ToString() };
+                    String[] separator = new string[] { "-\n" };
                     // This keeps "-\n" after amounts from splitting the text: "CENTIMOS-\n" loses
                     // both the dash and the break, while "PESETAS-\n" keeps its dash and loses
                     // only the break.
@@ -1752,7 +1752,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                String[] separatorA = new string[] { "- Carga de procedencia por".ToString() };
+                                String[] separatorA = new string[] { "- Carga de procedencia por" };
                                 listaBloquesCargasTmp = pText.Split(separatorA, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 // Each piece starts after its first full stop, dropping the
                                 // "origin by ..." label sentence.
@@ -1806,7 +1806,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 // Sentences ending at ".\n" or ",\n" are the units; a unit
                                 // mentioning any title in capitals starts a charge.
-                                String[] separatorB = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                String[] separatorB = new string[] { ".\n", ",\n" };
                                 listaBloquesCargasTmp = pText.Split(separatorB, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 foreach (String carga in listaBloquesCargasTmp)
                                 {

@@ -2038,7 +2038,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // Own charges separated by a row of dashes are split on that exact
                             // row. Empty parts are dropped.
                             CargasPropias = CargasPropias.Replace("CARGAS PROPIAS \n", "");     // Solo se usa en notas de agente o gestor. Esto quita una línea inservible
-                            resultado = CargasPropias.Split(new string[] { "------------------------------------------------------------------------------------".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            resultado = CargasPropias.Split(new string[] { "------------------------------------------------------------------------------------" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
                 }// Carga por procedencia, no era la estructura habitual.
@@ -2087,7 +2087,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // The main layout ends each charge with "-\n". Two or more parts means the
                     // split worked; otherwise the line-by-line fallback below is used.
-                    listaBloquesCargasSeparados = pText.Split(new string[] { "-\n".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasSeparados = pText.Split(new string[] { "-\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     if (listaBloquesCargasSeparados.Count > 1)
                     {
                         int inicio, fin;
@@ -2279,7 +2279,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // Remaining layout: split on sentence ends at line breaks (".\n"
                                 // and ",\n"), because each charge usually starts on a new line
                                 // with its title.
-                                listaBloquesCargasSeparados = pText.Split(new string[] { ".\n".ToString(), ",\n".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();     // Se tiene que descartar .\n  y la ,  porque la siguiente carga suele venir encabezada por un título
+                                listaBloquesCargasSeparados = pText.Split(new string[] { ".\n", ",\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();     // Se tiene que descartar .\n  y la ,  porque la siguiente carga suele venir encabezada por un título
                                 foreach (string carga in listaBloquesCargasSeparados)
                                 {
                                     // A sentence counts as a new clause when it contains any title

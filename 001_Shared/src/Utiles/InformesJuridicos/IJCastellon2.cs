@@ -1761,7 +1761,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // its newline, and RemoveEmptyEntries drops the empty piece before the first rule.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    separator = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    separator = new string[] { "----------------------------------------------------------------------\n" };
 
                     listaBloquesCargas = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2004,7 +2004,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (cPropias.Contains("CARGAS PROPIAS"))
                         {
                             cPropias = cPropias.Replace("CARGAS PROPIAS \n", "");
-                            separator = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            separator = new string[] { "------------------------------------------------------------------------------------" };
 
                             listaBloquesCargas = cPropias.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
@@ -2071,7 +2071,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    separator = new string[] { ".\n".ToString() };
+                    separator = new string[] { ".\n" };
                     var posibles = new string[] { " año", " euro", "\neuro", "\naño" };
 
                     // Before splitting on ".\n", decimal commas in front of " año" or " euro" are
@@ -2240,7 +2240,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // below first remove captions and notes so they are not mistaken for charges.
                     // The "CENTIMOS-" and "PESETAS-" joins keep an amount that ends a line from
                     // being taken as a charge boundary.
-                    separator = new string[] { "-\n".ToString() };
+                    separator = new string[] { "-\n" };
 
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                     pText = pText.Replace("\nNO hay cargas registradas\n", "");
@@ -2398,7 +2398,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                separator = new string[] { "- Carga de procedencia por".ToString() };
+                                separator = new string[] { "- Carga de procedencia por" };
 
                                 listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -2471,7 +2471,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // any title (upper-cased, ordinal) is split at line-start titles.
                                 // Pieces without a title are attached to the previous charge
                                 // unless they look like the start of one.
-                                separator = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                separator = new string[] { ".\n", ",\n" };
 
                                 listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
 

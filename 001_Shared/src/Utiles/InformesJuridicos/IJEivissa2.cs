@@ -1201,7 +1201,7 @@ namespace Shared.Utiles.InformesJuridicos
                 List<string> listaCargasPostProcedencia = new List<string>();
                 List<int> listaPosicionesSeparacionBloques = new List<int>();
 
-                string[] textoSeparadorRegistros = { "-\n".ToString() };
+                string[] textoSeparadorRegistros = { "-\n" };
 
                 // Joins amounts that the layout breaks after "CENTIMOS-" or "PESETAS-", so the
                 // line break does not split an amount across two blocks.
@@ -1384,7 +1384,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
-                            string[] textoSeparador = { "- Carga de procedencia por".ToString() };
+                            string[] textoSeparador = { "- Carga de procedencia por" };
                             listaBloquesCargasTmp = pText.Split(textoSeparador, StringSplitOptions.RemoveEmptyEntries).ToList();
                             // Drops everything up to the first period in each origin piece, which
                             // removes the origin header sentence and keeps the charge text.
@@ -1468,7 +1468,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             // In this layout charges are separated by a period at the end of a
                             // line, so ".\n" is used as the block separator.
-                            string[] textoSeparador = { ".\n".ToString() };
+                            string[] textoSeparador = { ".\n" };
 
                             //Insertamos aquí las cargas obtenidas al principio del todo de las Cargas de Procedencia
                             retorno.AddRange(listaCargasPostProcedencia);

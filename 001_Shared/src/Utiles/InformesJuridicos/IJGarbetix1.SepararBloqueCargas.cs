@@ -67,7 +67,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
                     // This splitter is declared but never used below.
-                    string[] splitter = { @"-" + "\n".ToString() };
+                    string[] splitter = { @"-" + "\n" };
 
                     // Dando forma de cara la nota simple.
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
@@ -364,7 +364,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // Pieces end at a line ending in a period or comma, or at a blank
                                 // line. The separators themselves are lost, which is why a period
                                 // is added back below.
-                                string[] splitterTmp = { ".\n".ToString(), ",\n".ToString(), "\n\n".ToString() };
+                                string[] splitterTmp = { ".\n", ",\n", "\n\n" };
                                 listaBloquesCargasTmp = pText.Split(splitterTmp, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 foreach (String carga in listaBloquesCargasTmp)
                                 {

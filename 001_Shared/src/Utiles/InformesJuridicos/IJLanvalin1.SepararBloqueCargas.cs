@@ -351,7 +351,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else
                             {
                                 //SE CARGAN REGISTROS SUELTO QUE COMIENZAN CON COMA O PUNTO
-                                stringTitulo = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                stringTitulo = new string[] { ".\n", ",\n" };
                                 // Splits on lines ending in a period or a comma, so each fragment
                                 // is one sentence. A fragment that continues an earlier charge is
                                 // merged back into that charge further down.

@@ -1904,7 +1904,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // charges, numbered "1).-", numbered "1)", and then the text-based layouts.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] separador = new string[1] { "----------------------------------------------------------------------\n".ToString() };
+                    string[] separador = new string[1] { "----------------------------------------------------------------------\n" };
                     listaBloquesCargas =
                         (pText.Split(separador, System.StringSplitOptions.RemoveEmptyEntries)).ToList();
                 }
@@ -2131,7 +2131,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (cargasPropias.Contains("CARGAS PROPIAS"))
                         {
                             cargasPropias = cargasPropias.Replace("CARGAS PROPIAS \n", "");
-                            string[] separador = new string[1] { "------------------------------------------------------------------------------------".ToString() };
+                            string[] separador = new string[1] { "------------------------------------------------------------------------------------" };
                             listaBloquesCargas =
                                 (cargasPropias.Split(separador, System.StringSplitOptions.RemoveEmptyEntries)).ToList();
                         }
@@ -2204,7 +2204,7 @@ namespace Shared.Utiles.InformesJuridicos
                     /// -- Además de las citadas anteriormente
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] separador = new string[1] { ".\n".ToString() };
+                        string[] separador = new string[1] { ".\n" };
 
                         #region Arreglar formato dinero
                         /// Arreglamos el formato en que se encuentran algunas expresiones numéricas dentro del
@@ -2340,7 +2340,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                     {
                         /// Variante normal de separar un bloque de cargas.
-                        string[] separador = new string[1] { "-\n".ToString() };
+                        string[] separador = new string[1] { "-\n" };
 
                         // Amounts that end with "-\n" would be taken as charge separators, so
                         // those line ends are joined first.
@@ -2510,7 +2510,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                                 {
-                                    separador = new string[1] { "- Carga de procedencia por".ToString() };
+                                    separador = new string[1] { "- Carga de procedencia por" };
                                     listaBloquesCargasTmp = pText.Split(separador, System.StringSplitOptions.RemoveEmptyEntries).ToList();
                                     listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().ToList()
                                         .Where(carga => carga != "-\n")
@@ -2571,7 +2571,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 }
                                 else
                                 {
-                                    separador = new string[2] { ".\n".ToString(), ",\n".ToString() };
+                                    separador = new string[2] { ".\n", ",\n" };
                                     listaBloquesCargasTmp = pText.Split(separador, System.StringSplitOptions.RemoveEmptyEntries).ToList();
                                     foreach (var carga in listaBloquesCargasTmp)
                                     {

@@ -619,7 +619,7 @@ namespace Shared.Utiles.InformesJuridicos {
                 List<string> listaBloquesCargasTmp = new List<string>();
 
                 // A line ending in "-" is the first-choice separator between charges.
-                string[] vSeparador = { "-\n".ToString() };
+                string[] vSeparador = { "-\n" };
 
 
                 // Dropping these origin headers comes before the split, so they do not become
@@ -789,7 +789,7 @@ namespace Shared.Utiles.InformesJuridicos {
                         // por". The block is split on that phrase, and everything up to the first
                         // "." of each piece (the origin type) is cut away.
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por")) {
-                            string[] vSeparador2 = { "- Carga de procedencia por".ToString() };
+                            string[] vSeparador2 = { "- Carga de procedencia por" };
                             listaBloquesCargasTmp = pText.Split(vSeparador2, StringSplitOptions.RemoveEmptyEntries).ToList();
                             listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
 
@@ -847,7 +847,7 @@ namespace Shared.Utiles.InformesJuridicos {
                         } else {
                             // Strategy 4, the default, splits on a line that ends in "." or ",",
                             // and adds "." back to every piece.
-                            string[] vSeparador3 = { ".\n".ToString(), ",\n".ToString(), ".\r\n".ToString() };
+                            string[] vSeparador3 = { ".\n", ",\n", ".\r\n" };
                             listaBloquesCargasTmp = pText.Split(vSeparador3, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                             foreach (string carga in listaBloquesCargasTmp) {

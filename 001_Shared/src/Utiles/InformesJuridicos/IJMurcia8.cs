@@ -1554,7 +1554,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // becomes one charge.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    var arr = new[] { "----------------------------------------------------------------------\n".ToString() };
+                    var arr = new[] { "----------------------------------------------------------------------\n" };
                     lstTokenCargas = pText.Split(arr, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -1812,7 +1812,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // Plain "CARGAS PROPIAS" layout: charges are separated by an 84-dash
                             // rule.
                             aux2 = aux2.Replace("CARGAS PROPIAS \n", "");
-                            var arr = new[] { "------------------------------------------------------------------------------------".ToString() };
+                            var arr = new[] { "------------------------------------------------------------------------------------" };
                             lstTokenCargas = aux2.Split(arr, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1884,7 +1884,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
 
-                    var arr = new String[] { ".\n".ToString() };
+                    var arr = new String[] { ".\n" };
 
                     // Los importes con coma decimal situados delante de "año" o "euro" se pasan a punto decimal,
                     // de forma que la separación de bloques por ".\n" no rompa el importe.
@@ -2045,7 +2045,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
 
-                    var arr = new[] { "-\n".ToString() };
+                    var arr = new[] { "-\n" };
 
                     // Preparation for the generic splitter: known headings and reference lines are
                     // removed so that each line left starts or continues a charge.
@@ -2142,7 +2142,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // starts with a title.
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
-                            var arrPuntos = new[] { "- Carga de procedencia por".ToString() };
+                            var arrPuntos = new[] { "- Carga de procedencia por" };
 
                             listaBloquesCargasTmp = pText.Split(arrPuntos, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -2215,7 +2215,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             //la función del arrayPunto obj es la separación de los segmentos de carga incluidas pero sus partes integradas en los keyword se mantienen, insistiendo el salto de línea la rotura
-                            var arrPuntos = new[] { ".\n".ToString(), ",\n".ToString() };
+                            var arrPuntos = new[] { ".\n", ",\n" };
 
                             // Splits at line ends after a full stop or a comma, so a charge whose
                             // sentence wraps after a comma is split and must be rejoined below.

@@ -1676,7 +1676,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Dashed layout: a ruler line followed by "-" separates charges.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] strs = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] strs = { "----------------------------------------------------------------------\n" };
                     strBloqueCargas = pText.Split(strs, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1) {
@@ -1901,7 +1901,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (strBlCargasPropias.Contains("CARGAS PROPIAS")) {
                             strBlCargasPropias = strBlCargasPropias.Replace("CARGAS PROPIAS \n", "");
 
-                            string[] strs3 = { "------------------------------------------------------------------------------------".ToString() };
+                            string[] strs3 = { "------------------------------------------------------------------------------------" };
                             strBloqueCargas = strBlCargasPropias.Split(strs3, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1962,7 +1962,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else {
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas")) {
 
-                        string[] strs2 = { ".\n".ToString() };
+                        string[] strs2 = { ".\n" };
 
                         // Decimal commas in amounts ("1.234,56 euros", "2,5 años") are turned into
                         // full stops so that splitting on ".\n" later is not confused by line
@@ -2101,7 +2101,7 @@ namespace Shared.Utiles.InformesJuridicos
                         strBloqueCargas.Add(strAux);
                     }
                     else {
-                        string[] strs2 = { "-\n".ToString() };
+                        string[] strs2 = { "-\n" };
 
                         // Free-text layout. The separator "-\n" is protected where it follows
                         // currency words, and known headings and notes are removed before
@@ -2334,7 +2334,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // Fallback: lines ending in "." or "," end a fragment.
                                     // Fragments with a title start charges; the rest are appended
                                     // to the previous charge with a line break.
-                                    string[] strs5 = { ".\n".ToString(), ",\n".ToString(), };
+                                    string[] strs5 = { ".\n", ",\n", };
                                     listaBloquesCargasTmp = pText.Split(strs5, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     foreach (string carga in listaBloquesCargasTmp)
                                     {

@@ -1792,7 +1792,7 @@ namespace Shared.Utiles.InformesJuridicos
 				{
 					string[] vDelimitadoresNuevoCargasIndj = new[]
 					{
-						"----------------------------------------------------------------------\n".ToString()
+						"----------------------------------------------------------------------\n"
 					};
 					
 					listaBloquesCargasTmp = pText.Split(vDelimitadoresNuevoCargasIndj, StringSplitOptions.RemoveEmptyEntries);
@@ -2087,7 +2087,7 @@ namespace Shared.Utiles.InformesJuridicos
 					// turned into points first.
 					if(pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
 					{
-						string[] vStrTmp = new[] {".\n".ToString()};
+						string[] vStrTmp = new[] {".\n"};
 
 						string[] vListaTrozosIfTmp = {" año", " euro", "\neuro", "\naño"};
 						// Para tener que modificar lo menor posible lo que se me ha pedido, tenemos que definir esto
@@ -2210,7 +2210,7 @@ namespace Shared.Utiles.InformesJuridicos
 						result.Add(vBloqueStrTmp);
 						
 					}else {
-						string[] vStringTmp = new[] { "-\n".ToString() };
+						string[] vStringTmp = new[] { "-\n" };
 
 						// Default layout, split on "-\n". Amount lines ending in "CENTIMOS-\n" and
 						// "PESETAS-\n" are joined first, so the split does not cut a charge in the
@@ -2367,7 +2367,7 @@ namespace Shared.Utiles.InformesJuridicos
 								// procedence detail, is dropped from each chunk.
 								if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
 								{
-									string[] vListStrTmp = new[] { "- Carga de procedencia por".ToString() };
+									string[] vListStrTmp = new[] { "- Carga de procedencia por" };
 									listaBloquesCargasTmp = pText.Split(vListStrTmp, StringSplitOptions.RemoveEmptyEntries);
 									listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().Where(carga => carga != "-\n")
 										.Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToArray();
@@ -2428,7 +2428,7 @@ namespace Shared.Utiles.InformesJuridicos
 									// break. Each sentence that holds an upper-case title is cut
 									// at titles starting a line, except where the line break
 									// follows "DE LA", which is part of a longer heading.
-									string[] vListStrTmp = new[] { ".\n".ToString(), ",\n".ToString() };
+									string[] vListStrTmp = new[] { ".\n", ",\n" };
 									listaBloquesCargasTmp = pText.Split(vListStrTmp, StringSplitOptions.RemoveEmptyEntries);
 									foreach (var vBloqueCarga in listaBloquesCargasTmp)
 									{

@@ -1126,7 +1126,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("====== CARGAS PROPIAS ======", "");
                 if (pText.IndexOf("------------------------------------------------------------------------------------") != -1)
                 {
-                    String[] splitter = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                    String[] splitter = new string[] { "------------------------------------------------------------------------------------" };
                     sRetval = pText.Split(splitter, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                 }
                 return sRetval;

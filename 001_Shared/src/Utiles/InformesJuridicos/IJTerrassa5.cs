@@ -1576,7 +1576,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // dash-separated layout.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] bloques = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] bloques = { "----------------------------------------------------------------------\n" };
                     cargas = pText.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 ||
@@ -1789,7 +1789,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // "CARGAS PROPIAS" without "DE LA FINCA"/"DE ESTA FINCA": the charges
                             // are separated by an 84-dash line.
                             pPropiasDeLaFinca = pPropiasDeLaFinca.Replace("CARGAS PROPIAS \n", "");
-                            string[] bloques = {"------------------------------------------------------------------------------------".ToString() };
+                            string[] bloques = {"------------------------------------------------------------------------------------" };
                             cargas = pPropiasDeLaFinca.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1860,7 +1860,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // end in ".\n".
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] aux0 = { ".\n".ToString() };
+                        string[] aux0 = { ".\n" };
                         // Before splitting on ".\n", decimal commas before " año"/" euro" are
                         // changed to dots. A number that parses as a double, e.g. "3,5 años",
                         // becomes "3.5 años". The replacement is global, so every equal occurrence
@@ -1985,7 +1985,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else
                     {
-                        string[] bloques0 = {"-\n".ToString() };
+                        string[] bloques0 = {"-\n" };
                         // Default layout: charges separated by "-\n". Currency words ending in
                         // "-\n" are rejoined first so they do not cause a split, and fixed
                         // headings and "no charges" lines are removed.
@@ -2140,7 +2140,7 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                             else if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por")) //formato standard
                             {
-                                string[] bloques = { "- Carga de procedencia por".ToString() };
+                                string[] bloques = { "- Carga de procedencia por" };
                                 listaBloquesCargasTmp = pText.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 // Each piece from "- Carga de procedencia por" keeps only the text
                                 // after its first dot, i.e. after the origin reference.
@@ -2198,7 +2198,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 // Fallback: split on ".\n" and ",\n". A piece naming a known title
                                 // (in upper case) may start or hold several charges.
-                                string[] bs = {".\n".ToString(),",\n".ToString()};
+                                string[] bs = {".\n",",\n"};
                                 listaBloquesCargasTmp = pText.Split(bs, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 foreach (var carga in listaBloquesCargasTmp)
                                 {

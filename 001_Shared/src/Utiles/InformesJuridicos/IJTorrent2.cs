@@ -1869,7 +1869,7 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
                     separador = new string[] {
-						"----------------------------------------------------------------------\n".ToString()
+						"----------------------------------------------------------------------\n"
 					};
                     ListaBloquesCargas = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2098,7 +2098,7 @@ namespace Shared.Utiles.InformesJuridicos
                             CargasPropiasFinca = CargasPropiasFinca.Replace("CARGAS PROPIAS \n", "");
                             
                             separador = new string[] {
-								"------------------------------------------------------------------------------------".ToString()
+								"------------------------------------------------------------------------------------"
 							};
 
                             ListaBloquesCargas = CargasPropiasFinca.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -2175,7 +2175,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
                         separador = new string[] {
-	                        ".\n".ToString()
+	                        ".\n"
                         };
 
                         //Si la carga contiene algún número que en realidad no es un valor, lo agrega a la cadena para evitar que se rompa al hacer el split
@@ -2315,7 +2315,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Default format: items separated by "-\n". The fixed phrases below are
                         // removed first so they do not become charges.
                         separador = new string[] {
-							"-\n".ToString()
+							"-\n"
 						};
 						
 						// Amount lines ending "CENTIMOS-\n" or "PESETAS-\n" would split in the
@@ -2469,7 +2469,7 @@ namespace Shared.Utiles.InformesJuridicos
 								if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
 								{
 									separador = new string[] {
-										"- Carga de procedencia por".ToString()
+										"- Carga de procedencia por"
 									};
 									listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
 									listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
@@ -2529,8 +2529,8 @@ namespace Shared.Utiles.InformesJuridicos
 									// newline. Pieces are then sorted into new charges or
 									// continuations of the previous one.
 									separador = new string[] {
-										".\n".ToString(),
-										",\n".ToString()
+										".\n",
+										",\n"
 									};
 									
 									listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();

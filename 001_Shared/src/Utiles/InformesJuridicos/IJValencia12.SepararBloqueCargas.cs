@@ -453,7 +453,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Before splitting on ".\n", decimal commas in amounts are changed to points.
                     // Otherwise the sentence split and later steps could break numbers such as
                     // "1.234,56 euros".
-                    string[] vTit = new[] { ".\n".ToString() };
+                    string[] vTit = new[] { ".\n" };
                     string[] delInt = new[] { " año", " euro", "\neuro", "\naño" };
                     foreach (var delTmp in delInt.ToList())
                     {
@@ -565,7 +565,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(pText, "INSCRIPCIÓN: \\d+ª / TOMO: \\d+ / LIBRO: \\d+ / FOLIO: \\d+ / FECHA: \\w+."))
                 {
-                    string[] vCar = new[] { ".\n".ToString() };
+                    string[] vCar = new[] { ".\n" };
                     string[] vCar2 = pText.Split(vCar, StringSplitOptions.RemoveEmptyEntries);
 
                     var cargaAct = "";
@@ -582,7 +582,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         else
                         {
-                            string[] vCarAux = new[] { "\n".ToString() };
+                            string[] vCarAux = new[] { "\n" };
                             string[] vCar2Aux = str.Split(vCarAux, StringSplitOptions.RemoveEmptyEntries);
                             foreach (string strsub in vCar2Aux)
                             {
@@ -603,7 +603,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // Fallback layout: headings and notes are removed first, then the text is
                     // split on "-\n" separators.
-                    string[] vTit = new[] { "-\n".ToString() };
+                    string[] vTit = new[] { "-\n" };
                     // A "-\n" after an amount only wraps the line and must not split a charge, so
                     // it is removed here before the split.
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
@@ -801,7 +801,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // period, which is the origin header, is dropped from each block.
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                string[] vSep2 = new[] { "- Carga de procedencia por".ToString() };
+                                string[] vSep2 = new[] { "- Carga de procedencia por" };
                                 listaBloquesCargasTmp = pText.Split(vSep2, StringSplitOptions.RemoveEmptyEntries)
                                     .ToList();
                                 listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>()
@@ -879,7 +879,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 // Otherwise the text is split at sentence or clause ends that fall
                                 // at line ends, and each piece gets a period added at its end.
-                                string[] vSep2 = new[] { ".\n".ToString(), ",\n".ToString() };
+                                string[] vSep2 = new[] { ".\n", ",\n" };
                                 listaBloquesCargasTmp = pText.Split(vSep2, StringSplitOptions.RemoveEmptyEntries)
                                     .ToList();
                                 foreach (string carga in listaBloquesCargasTmp)

@@ -2405,7 +2405,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // figures. double.TryParse uses the current culture.
                                 if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                                 {
-                                    string[] sSplitter = new string[] { ".\n".ToString() };
+                                    string[] sSplitter = new string[] { ".\n" };
                                     string[] arrFind = new string[] { " año", " euro", "\neuro", "\naño" };
                                     foreach (var finBloque in arrFind.ToList<string>())
                                     {

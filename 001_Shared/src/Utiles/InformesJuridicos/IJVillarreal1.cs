@@ -2032,7 +2032,7 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
                     string[] separator = new string[] {
-                        "----------------------------------------------------------------------\n".ToString()
+                        "----------------------------------------------------------------------\n"
                     };
                     listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2225,7 +2225,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     {
                                         text2 = text2.Replace("CARGAS PROPIAS \n", "");
                                         string[] separator2 = new string[] {
-                                        "------------------------------------------------------------------------------------".ToString()
+                                        "------------------------------------------------------------------------------------"
                                         };
                                         listaBloquesCargasTmp = text2.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                     }
@@ -2294,7 +2294,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                                 {
                                     string[] separator = new string[] {
-                                    ".\n".ToString()
+                                    ".\n"
                                     };
                                     string[] source = new string[] {
                                     " año",
@@ -2391,7 +2391,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             string text12 = pText.Replace("\n", " ");
                                             string[] separator;
                                             string[] array = separator = new string[] {
-                                            ".\n".ToString()
+                                            ".\n"
                                             };
                                             string[] array4 = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                                             string text13 = "";
@@ -2407,7 +2407,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 else
                                                 {
                                                     array = (separator = new string[] {
-                                                    "\n".ToString()
+                                                    "\n"
                                                     });
                                                     string[] array6 = str.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                                                     string[] array7 = array6;
@@ -2430,7 +2430,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         {
                                             string[] separator;
                                             string[] array = separator = new string[] {
-                                            "-\n".ToString()
+                                            "-\n"
                                             };
                                             pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                                             pText = pText.Replace("\nNO hay cargas registradas\n", "");
@@ -2567,7 +2567,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                     if (listaSeparadaTmp[0].StartsWith("- Carga de procedencia por"))
                                                     {
                                                         string[] separator2 = new string[] {
-                                                        "- Carga de procedencia por".ToString()
+                                                        "- Carga de procedencia por"
                                                         };
                                                         listaSeparadaTmp = pText.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                                         listaSeparadaTmp = (from carga in listaSeparadaTmp.Cast<string>()
@@ -2622,8 +2622,8 @@ namespace Shared.Utiles.InformesJuridicos
                                                     else
                                                     {
                                                         string[] separator2 = new string[] {
-                                                        ".\n".ToString(),
-                                                        ",\n".ToString()
+                                                        ".\n",
+                                                        ",\n"
                                                         };
                                                         listaSeparadaTmp = pText.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                                         foreach (string carga in listaSeparadaTmp)

@@ -2064,7 +2064,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // is detected by a dash starting the next line.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] separator = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    string[] separator = new string[] { "----------------------------------------------------------------------\n" };
                     string[] a = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                     cargas = a.ToList();
                 }
@@ -2278,7 +2278,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (seg.Contains("CARGAS PROPIAS"))
                         {
                             seg = seg.Replace("CARGAS PROPIAS \n", "");
-                            string[] separator = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            string[] separator = new string[] { "------------------------------------------------------------------------------------" };
                             string[] a = seg.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                             cargas = a.ToList();
                         }
@@ -2344,7 +2344,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // split at ".\n", after decimal commas in amounts are changed to periods.
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] separator = new string[] { ".\n".ToString() };
+                        string[] separator = new string[] { ".\n" };
                         // Before splitting at ".\n", a number with a decimal comma right before "
                         // año" or " euro" is rewritten with a period, for example "3,5 euros"
                         // becomes "3.5 euros". double.TryParse uses the current culture, so
@@ -2462,7 +2462,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Default layout: charges are separated by "-\n". Amount lines ending in
                         // "CENTIMOS-" or "PESETAS-" are joined first so they do not split a
                         // charge.
-                        string[] separator = new string[] { "-\n".ToString() };
+                        string[] separator = new string[] { "-\n" };
                         pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                         pText = pText.Replace("\nNO hay cargas registradas\n", "");
                         pText = pText.Replace("(Carga de PROCEDENCIA por SEGREGACIÓN)\n", "");
@@ -2607,7 +2607,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // cut again where a title starts a line.
                                 if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                                 {
-                                    string[] s = new string[] { "- Carga de procedencia por".ToString() };
+                                    string[] s = new string[] { "- Carga de procedencia por" };
                                     listaBloquesCargasTmp = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().ToList().Where(carga => carga != "-\n").ToList().Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
                                     foreach (string carga in listaBloquesCargasTmp)
@@ -2664,7 +2664,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // known upper-case title are cut at each title that starts a
                                     // line. Other pieces are attached to the previous charge
                                     // unless they start a new one.
-                                    string[] s = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                    string[] s = new string[] { ".\n", ",\n" };
                                     listaBloquesCargasTmp = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     foreach (string carga in listaBloquesCargasTmp)
                                     {

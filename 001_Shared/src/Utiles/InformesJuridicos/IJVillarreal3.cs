@@ -2022,7 +2022,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
 			{
 
-				var Delimitadores1 = new[] { "-\n".ToString() };
+				var Delimitadores1 = new[] { "-\n" };
                 //los de arriba estan mal, ej: hay ptas-\n, las dejaba desvinculadas de la class
                 pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                 //hay bloques que no tienen carga, las quito antes de dividir el string para evitar mirarlo todo el tiempo
@@ -2105,7 +2105,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // text up to the first period of each part is the origin and is dropped.
                     if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                     {
-                        var Delimitadores = new[] { "- Carga de procedencia por".ToString() };
+                        var Delimitadores = new[] { "- Carga de procedencia por" };
                         listaBloquesCargasTmp = pText.Split(Delimitadores, StringSplitOptions.RemoveEmptyEntries).ToList();
                         listaBloquesCargasTmp = listaBloquesCargasTmp.ToList().Cast<string>()
                             .Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim())

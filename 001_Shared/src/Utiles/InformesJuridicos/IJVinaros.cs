@@ -1871,7 +1871,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // charge sits between rules, so a plain split on the rule is enough.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    String[] separadores = new[] { "----------------------------------------------------------------------\n".ToString() };
+                    String[] separadores = new[] { "----------------------------------------------------------------------\n" };
                     listaBloquesCargas = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -2313,7 +2313,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    String[] tanta = new[] { "-\n".ToString() };
+                    String[] tanta = new[] { "-\n" };
                     // Money amounts ending in "-\n" are rejoined first so the split on "-\n" below
                     // does not cut an amount in two.
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
