@@ -271,8 +271,8 @@ namespace Shared.Utiles
                                                     // for the last heading.
                                                     listaIni = item.LastIndexOf("\n", item.IndexOf("manera:", matches[i].Index - 1));
                                                     int listaFinManera = i + 1 < matches.Count ? item.IndexOf(matches[i + 1].Value, listaIni) : item.Length;
-                                                    string loquequiero = item.Substring(listaIni, listaFinManera - listaIni);
-                                                    result.Add(loquequiero);
+                                                    string bloqueManera = item.Substring(listaIni, listaFinManera - listaIni);
+                                                    result.Add(bloqueManera);
 
                                                     listaBloqueTmp = "";
                                                 }
@@ -363,9 +363,9 @@ namespace Shared.Utiles
                     // or " euro" are turned into points. Otherwise a comma would remain in the
                     // amount, and the ".\n" split would cut inside numbers that break across
                     // lines.
-                    string[] delimitersyear = new string[] { " año", " euro", "\neuro", "\naño" };
+                    string[] unidades = new string[] { " año", " euro", "\neuro", "\naño" };
 
-                    foreach (String item in delimitersyear.ToList())
+                    foreach (String item in unidades.ToList())
                     {
                         int PosIni = 0;
                         while (pText.IndexOf(item, PosIni) != -1)
@@ -374,9 +374,9 @@ namespace Shared.Utiles
                             string substring = pText.Substring(PosIni, PosIniTmp - PosIni);
 
                             // Keeps only the last word before the unit, i.e. the number.
-                            int estaenestelugar = substring.LastIndexOf(' ');
-                            if (estaenestelugar != -1)
-                                substring = substring.Substring(estaenestelugar);
+                            int posUltimoEspacio = substring.LastIndexOf(' ');
+                            if (posUltimoEspacio != -1)
+                                substring = substring.Substring(posUltimoEspacio);
 
                             if (substring.IndexOf("\n") != -1)
                                 substring = substring.Split('\n')[1];
@@ -404,45 +404,45 @@ namespace Shared.Utiles
                     listaBloquesCargasTmp = pText.Split(delimiters, StringSplitOptions.RemoveEmptyEntries).ToList();
                     foreach (string item in listaBloquesCargasTmp)
                     {
-                        string itemprue = item;
+                        string cargaTmp = item;
                         // Strips the "- Arrastra cargas" line from the entry; if no newline
                         // follows it, IndexOf returns -1 and Remove throws.
-                        if (itemprue.IndexOf("- Arrastra cargas") != -1)
+                        if (cargaTmp.IndexOf("- Arrastra cargas") != -1)
                         {
-                            int posfin = itemprue.IndexOf("- Arrastra cargas");
-                            itemprue = itemprue.Remove(itemprue.IndexOf("- Arrastra cargas"), itemprue.IndexOf("\n", posfin) - posfin);
+                            int posfin = cargaTmp.IndexOf("- Arrastra cargas");
+                            cargaTmp = cargaTmp.Remove(cargaTmp.IndexOf("- Arrastra cargas"), cargaTmp.IndexOf("\n", posfin) - posfin);
                         }
-                        if (itemprue.IndexOf("-- Además") != -1)
+                        if (cargaTmp.IndexOf("-- Además") != -1)
                         {
-                            int posfin = itemprue.IndexOf("-- Además");
-                            itemprue = itemprue.Remove(itemprue.IndexOf("-- Además"), itemprue.IndexOf("\n", posfin) - posfin);
+                            int posfin = cargaTmp.IndexOf("-- Además");
+                            cargaTmp = cargaTmp.Remove(cargaTmp.IndexOf("-- Además"), cargaTmp.IndexOf("\n", posfin) - posfin);
                         }
                         foreach (String titulo in DefinicionTitulos.ToList())
                         {
                             // Entries that contain no title are dropped. Each entry is added once,
                             // on the first title it matches.
-                            if (itemprue.ToUpperInvariant().Contains(titulo.ToUpperInvariant()))
+                            if (cargaTmp.ToUpperInvariant().Contains(titulo.ToUpperInvariant()))
                             {
                                 // An ordinal ending a line (º or ª) marks the end of a leading
                                 // part, which is split off as its own entry. For ª the cut is one
                                 // character later than for º.
-                                if (itemprue.IndexOf("º\n") != -1 || itemprue.IndexOf("ª\n") != -1)
+                                if (cargaTmp.IndexOf("º\n") != -1 || cargaTmp.IndexOf("ª\n") != -1)
                                 {
-                                    int posIni = itemprue.IndexOf("º\n");
+                                    int posIni = cargaTmp.IndexOf("º\n");
                                     if (posIni == -1)
-                                        posIni = itemprue.IndexOf("ª\n") + 1;
+                                        posIni = cargaTmp.IndexOf("ª\n") + 1;
 
-                                    result.Add(itemprue.Substring(0, posIni));
-                                    itemprue = itemprue.Remove(0, posIni);
+                                    result.Add(cargaTmp.Substring(0, posIni));
+                                    cargaTmp = cargaTmp.Remove(0, posIni);
                                 }
-                                else if (itemprue.LastIndexOf("\nEl derecho objeto") > 0)
+                                else if (cargaTmp.LastIndexOf("\nEl derecho objeto") > 0)
                                 {
-                                    int posIni = itemprue.LastIndexOf("\nEl derecho objeto");
-                                    result.Add(itemprue.Substring(posIni));
-                                    itemprue = itemprue.Remove(posIni);
+                                    int posIni = cargaTmp.LastIndexOf("\nEl derecho objeto");
+                                    result.Add(cargaTmp.Substring(posIni));
+                                    cargaTmp = cargaTmp.Remove(posIni);
                                 }
 
-                                result.Add(itemprue);
+                                result.Add(cargaTmp);
                                 break;
                             }
                         }
@@ -524,8 +524,8 @@ namespace Shared.Utiles
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         int listaInit = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        string numeromartiz = pText.Substring(listaInit, pText.IndexOf("\n", listaInit) - listaInit);
-                        pText = pText.Replace("- Por razón de la matriz " + numeromartiz, "");
+                        string referenciaMatriz = pText.Substring(listaInit, pText.IndexOf("\n", listaInit) - listaInit);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
 
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
