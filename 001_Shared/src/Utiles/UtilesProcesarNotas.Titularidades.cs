@@ -184,7 +184,7 @@ namespace Shared.Utiles
         /// </summary>
         private string ObtenerTitulares(string pText)
         {
-            string users = "";
+            string titulares = "";
             try
             {
                 int inicio;
@@ -196,7 +196,7 @@ namespace Shared.Utiles
                     inicio += "--------------------------------------------- ------------ ------ ----- ----- ----".Length;
                     pText = pText.Substring(inicio);
                     var lines = pText.Split(new string[1]{ "\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> posibleUsers = new List<string>();
+                    List<string> posiblesTitulares = new List<string>();
                     foreach (var item in lines)
                     {
                         string line = item;
@@ -226,22 +226,22 @@ namespace Shared.Utiles
                             // the token before them. For example, "JUAN PEREZ X 1 2 3 4" has 7
                             // tokens, so the first 2 give "JUAN PEREZ".
                             int count = (wordSplit.Count() - 5);
-                            string user = "";
+                            string titular = "";
                             for (int i = 0; i < count; i++)
-                                user += wordSplit[i] + " ";
+                                titular += wordSplit[i] + " ";
 
                             // Names are compared after trimming, so the same owner on several rows
                             // is listed once.
-                            if (!posibleUsers.Contains(user.Trim()))
-                                posibleUsers.Add(user.Trim());
+                            if (!posiblesTitulares.Contains(titular.Trim()))
+                                posiblesTitulares.Add(titular.Trim());
                         }
                     }
-                    foreach (var word in posibleUsers)
+                    foreach (var word in posiblesTitulares)
                     {
                         string dat = word;
-                        users += dat + "; ";
+                        titulares += dat + "; ";
                     }
-                    users = users.Trim();
+                    titulares = titulares.Trim();
                 }
                 else if (pText.IndexOf("\n------------------------------------------ ------------ ------ ----- ----- ----\n") != -1)
                 {
@@ -263,12 +263,12 @@ namespace Shared.Utiles
                             match = Regex.Match(line, @"[A-Za-z][0-9]{8}");
 
                         if (match.Success)
-                            users += line.Substring(0, match.Index) + "; ";
+                            titulares += line.Substring(0, match.Index) + "; ";
                     }
 
                     // Removes only the last "; " separator.
-                    if (users.LastIndexOf("; ") != -1)
-                        users = users.Remove(users.LastIndexOf("; "));
+                    if (titulares.LastIndexOf("; ") != -1)
+                        titulares = titulares.Remove(titulares.LastIndexOf("; "));
                 }
                 else if (pText.IndexOf("------------------------------------- ------------ ------ ----- ----- ----") != -1 || 
                     pText.IndexOf("---------------------- ---------- ------ ----- ----- ----") != -1)
@@ -284,7 +284,7 @@ namespace Shared.Utiles
 
                     pText = pText.Substring(inicio);
                     var lines = pText.Split(new string[1] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> posibleUsers = new List<string>();
+                    List<string> posiblesTitulares = new List<string>();
 
                     // Only the first line of each record is read: the first line after the
                     // heading, and then the line after each line equal to separadorC.
@@ -311,8 +311,8 @@ namespace Shared.Utiles
                                     title = string.Format("{0} {1}", title, wordSplit[i]);
                                 }
 
-                                if (!posibleUsers.Contains(title))
-                                    posibleUsers.Add(title);
+                                if (!posiblesTitulares.Contains(title))
+                                    posiblesTitulares.Add(title);
                             }
 
                             parsear = false;
@@ -324,12 +324,12 @@ namespace Shared.Utiles
                         }
                     }
 
-                    foreach (var word in posibleUsers)
+                    foreach (var word in posiblesTitulares)
                     {
                         string dat = word;
-                        users += dat + "; ";
+                        titulares += dat + "; ";
                     }
-                    users = users.Trim();
+                    titulares = titulares.Trim();
                 }
                 else if (pText.IndexOf("--------------------------------- ------------ --------------------------") != -1)
                 {
@@ -337,7 +337,7 @@ namespace Shared.Utiles
                     inicio += "--------------------------------- ------------ --------------------------".Length;
                     pText = pText.Substring(inicio);
                     var lines = pText.Split(new string[1] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> posibleUsers = new List<string>();
+                    List<string> posiblesTitulares = new List<string>();
 
                     bool parsear = true;
 
@@ -350,7 +350,7 @@ namespace Shared.Utiles
                         // line without a comma throws, which yields the error text.
                         if (parsear)
                         {
-                            posibleUsers.Add(line.Substring(0, line.IndexOf(",")));
+                            posiblesTitulares.Add(line.Substring(0, line.IndexOf(",")));
                             parsear = false;
                         }
                         else
@@ -360,35 +360,35 @@ namespace Shared.Utiles
                         }
                     }
 
-                    foreach (var word in posibleUsers)
+                    foreach (var word in posiblesTitulares)
                     {
                         string dat = word;
-                        users += dat + "; ";
+                        titulares += dat + "; ";
                     }
-                    users = users.Trim();
+                    titulares = titulares.Trim();
                 }
                 else if (pText.IndexOf("con N.I.F.") != -1)
                 {
                     // Records end in "-\n". The name is the text before the first comma, with "Don
                     // " removed.
                     var lines = pText.Split(new string[1] { "-\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    List<string> posibleUsers = new List<string>();
+                    List<string> posiblesTitulares = new List<string>();
 
                     foreach (var item in lines)
                     {
                         string line = item;
 
                         if (line.Contains("con N.I.F."))
-                            if (!posibleUsers.Contains(line.Substring(0, line.IndexOf(","))))
-                                posibleUsers.Add(line.Substring(0, line.IndexOf(",")).Replace("Don ", ""));
+                            if (!posiblesTitulares.Contains(line.Substring(0, line.IndexOf(","))))
+                                posiblesTitulares.Add(line.Substring(0, line.IndexOf(",")).Replace("Don ", ""));
                     }
 
-                    foreach (var word in posibleUsers)
+                    foreach (var word in posiblesTitulares)
                     {
                         string dat = word;
-                        users += dat + "; ";
+                        titulares += dat + "; ";
                     }
-                    users = users.Trim();
+                    titulares = titulares.Trim();
                 }
                 else if (pText.IndexOf("-- T I T U L A R E S D E L A F I N C A --") != -1)
                 {
@@ -412,14 +412,14 @@ namespace Shared.Utiles
                             {
                                 for (int i = 0; i < count; i++)
                                 {
-                                    users += " " + lines[i];
+                                    titulares += " " + lines[i];
                                 }
                                 break;
                             }
                             count++;
                         }
 
-                        users = users.Replace("\n", " ");
+                        titulares = titulares.Replace("\n", " ");
                     }
                 }
                 else if (pText.IndexOf("---------------------------------------- ---------- --------- ---------- ---------") != -1)
@@ -434,9 +434,9 @@ namespace Shared.Utiles
                     Regex regex = new Regex(@"[a-zA-Z]\d{8}");
                     parts = regex.Split(text);
                     if (parts.Length > 0)
-                        users = parts[0];
+                        titulares = parts[0];
 
-                    users = users.Replace("\n", " ");
+                    titulares = titulares.Replace("\n", " ");
                 }
                 else if (pText.IndexOf("\n-------------------------------------------------- -------------- ------ ----- ----- ----\n") != -1)
                 {
@@ -467,22 +467,22 @@ namespace Shared.Utiles
                         Regex regex = new Regex(patter);
                         parts = regex.Split(text);
                         if (parts.Length > 0)
-                            users += "; " + parts[0];
+                            titulares += "; " + parts[0];
                     }
 
                     // Only the ";" is removed here. The leading space it leaves is trimmed at the
                     // end.
-                    if (users.StartsWith(";"))
-                        users = users.Remove(0, 1);
+                    if (titulares.StartsWith(";"))
+                        titulares = titulares.Remove(0, 1);
 
-                    users = users.Replace("\n", " ");
+                    titulares = titulares.Replace("\n", " ");
                 }
                 else if (pText.IndexOf("titular del pleno dominio") != -1)
                 {
                     // Everything before the phrase is taken as the owner text.
                     final = pText.IndexOf("titular del pleno dominio");
 
-                    users = pText.Substring(0, final);
+                    titulares = pText.Substring(0, final);
                 }
                 else if (pText.IndexOf(@"LA ENTIDAD " + "\"") != -1)
                 {
@@ -492,7 +492,7 @@ namespace Shared.Utiles
                     inicio += (@"LA ENTIDAD " + "\"").Length;
 
                     final = pText.IndexOf(@"""", inicio);
-                    users = pText.Substring(inicio, final - inicio);
+                    titulares = pText.Substring(inicio, final - inicio);
                 }
                 else if (pText.IndexOf("LA ENTIDAD", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
@@ -500,7 +500,7 @@ namespace Shared.Utiles
                     inicio += "LA ENTIDAD".Length;
 
                     final = pText.IndexOf(",", inicio);
-                    users = pText.Substring(inicio, final - inicio);
+                    titulares = pText.Substring(inicio, final - inicio);
                 }
                 else if (pText.IndexOf("a favor de ") != -1)
                 {
@@ -508,8 +508,8 @@ namespace Shared.Utiles
                     inicio += "a favor de ".Length;
 
                     final = pText.IndexOf(",", inicio);
-                    users = pText.Substring(inicio, final - inicio);
-                    users = users.Replace("DON ", "");
+                    titulares = pText.Substring(inicio, final - inicio);
+                    titulares = titulares.Replace("DON ", "");
                 }
                 else if (pText.IndexOf("TITULARIDAD\n") != -1 && pText.IndexOf(":", pText.IndexOf("TITULARIDAD\n")) != -1)
                 {
@@ -517,7 +517,7 @@ namespace Shared.Utiles
                     inicio += "TITULARIDAD\n".Length;
 
                     final = pText.IndexOf(":", inicio);
-                    users = pText.Substring(inicio, final - inicio);
+                    titulares = pText.Substring(inicio, final - inicio);
                 }
                 else if (Regex.IsMatch(pText, @"(^D.|^DÑA.) (\w+(\s*)){3,7}, en cuanto a"))
                 {
@@ -540,9 +540,9 @@ namespace Shared.Utiles
                             inicio += "DÑA.".Length;
                         }
                         final = pText.IndexOf(",", inicio);
-                        var usr = pText.Substring(inicio, final - inicio);
-                        if (!users.Contains(usr))
-                            users = usr + "; " + users;
+                        var titular = pText.Substring(inicio, final - inicio);
+                        if (!titulares.Contains(titular))
+                            titulares = titular + "; " + titulares;
                     }
                 }
                 else if (pText.IndexOf(", con D.N.I. número") != -1)
@@ -553,7 +553,7 @@ namespace Shared.Utiles
                         string line = item;
 
                         if (line.Contains(", con D.N.I. número"))
-                            users += line.Substring(0, line.IndexOf(", con D.N.I. número")) + "; ";
+                            titulares += line.Substring(0, line.IndexOf(", con D.N.I. número")) + "; ";
                     }
                 }
                 else if (Regex.IsMatch(pText, @"(?<=Nombre(\.){10,14} \:).*?(?=\n)", RegexOptions.Compiled | RegexOptions.Singleline))
@@ -563,11 +563,11 @@ namespace Shared.Utiles
                     var MC = Regex.Matches(pText, @"(?<=Nombre(\.){10,14} \:).*?(?=\n)", RegexOptions.Compiled | RegexOptions.Singleline);
                     foreach (Match item in MC)
                     {
-                        var usr = item.Value.Replace("\n", " ").Trim();
-                        if (!users.Contains(usr))
-                            users += usr + "; ";
+                        var titular = item.Value.Replace("\n", " ").Trim();
+                        if (!titulares.Contains(titular))
+                            titulares += titular + "; ";
                     }
-                    users = users.Replace("Doña ", "").Replace("Don ", "").Replace("doña", "").Replace("don", "");
+                    titulares = titulares.Replace("Doña ", "").Replace("Don ", "").Replace("doña", "").Replace("don", "");
                 }
                 else if (pText.IndexOf(",") != -1)
                 {
@@ -598,16 +598,16 @@ namespace Shared.Utiles
                             if (part.EndsWith(","))
                                 part = part.Substring(0, part.Length - 1);
 
-                            if(!users.Contains(part))
-                                users += part + "; ";
+                            if(!titulares.Contains(part))
+                                titulares += part + "; ";
 
                             // After an owner, the next segment starts after the next separadorC.
                             // Without one, it starts after the "y " or ", " that follows the next
                             // ID label, whichever comes first. Parsing stops when no further ID
                             // label exists.
-                            var separador210 = pText.IndexOf(separadorC, final);
+                            var posSeparadorC = pText.IndexOf(separadorC, final);
 
-                            if (separador210 == -1)
+                            if (posSeparadorC == -1)
                             {
                                 // Uses "DNI/NIF" when it is present anywhere in the text, and
                                 // "DNI/CIF" otherwise.
@@ -636,7 +636,7 @@ namespace Shared.Utiles
                                 else parseando = false;
                             }
                             else
-                                inicio = separador210 + separadorC.Length;
+                                inicio = posSeparadorC + separadorC.Length;
                         }
                         else parseando = false;
                     }
@@ -654,10 +654,10 @@ namespace Shared.Utiles
                         if (pText.IndexOf("\n", inicio) != -1)
                             final = pText.IndexOf("\n", inicio);
 
-                        // Zero means no line end was found, so users stays empty instead of
+                        // Zero means no line end was found, so titulares stays empty instead of
                         // throwing.
                         if (final != 0)
-                            users = pText.Substring(inicio, final - inicio);
+                            titulares = pText.Substring(inicio, final - inicio);
                     }
                     else if (pText.IndexOf("Nombre ...........:") != -1)
                     {
@@ -678,9 +678,9 @@ namespace Shared.Utiles
                             final = pText.IndexOf("\n", inicio);
 
                         if (final != 0)
-                            users = pText.Substring(inicio, final - inicio);
+                            titulares = pText.Substring(inicio, final - inicio);
 
-                        users = users.Replace("Doña ", "").Replace("Don ", "");
+                        titulares = titulares.Replace("Doña ", "").Replace("Don ", "");
                     }
                     else if (Regex.IsMatch(pText, @"Nombre............(.| ):"))
                     {
@@ -695,28 +695,28 @@ namespace Shared.Utiles
                             inicio += MC.Value.Length;
                             final = pText.IndexOf("\n", inicio);
 
-                            if(!users.Contains(pText.Substring(inicio, final - inicio)))
-                                users += pText.Substring(inicio, final - inicio) + "; ";
+                            if(!titulares.Contains(pText.Substring(inicio, final - inicio)))
+                                titulares += pText.Substring(inicio, final - inicio) + "; ";
                         }
-                        users = users.Replace("Doña ", "").Replace("Don ", "").Replace("doña", "").Replace("don", "");
+                        titulares = titulares.Replace("Doña ", "").Replace("Don ", "").Replace("doña", "").Replace("don", "");
                     }
                 }
 
                 // Shared clean-up for all layouts. It trims white space, then drops one trailing
                 // ";" and then one trailing ",".
-                users = users.TrimEnd(new char[] { }).TrimStart(new char[] { });
+                titulares = titulares.TrimEnd(new char[] { }).TrimStart(new char[] { });
 
-                if (users.EndsWith(";"))
-                    users = users.Substring(0, users.LastIndexOf(";"));
+                if (titulares.EndsWith(";"))
+                    titulares = titulares.Substring(0, titulares.LastIndexOf(";"));
 
-                if (users.EndsWith(","))
-                    users = users.Substring(0, users.LastIndexOf(","));
+                if (titulares.EndsWith(","))
+                    titulares = titulares.Substring(0, titulares.LastIndexOf(","));
 
                 // Everything from "en cuanto a" on is cut off, for any layout.
-                if (users.IndexOf("en cuanto a") != -1)
-                    users = users.Substring(0, users.IndexOf("en cuanto a"));
+                if (titulares.IndexOf("en cuanto a") != -1)
+                    titulares = titulares.Substring(0, titulares.IndexOf("en cuanto a"));
 
-                return users;
+                return titulares;
             }
             catch(Exception) { return "Error al obtener los titulares"; }
         }
