@@ -45,12 +45,12 @@ namespace Shared.Utiles {
         }
 
         private void ExtraerCargas(NotaSimple pNota, string pNotarioTitular) {
-            string loQueAhoraSeLlamaCargas = ObtenerBloqueCargas(pNota.TextoCompleto);
-            loQueAhoraSeLlamaCargas = loQueAhoraSeLlamaCargas.Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
+            string bloqueCargas = ObtenerBloqueCargas(pNota.TextoCompleto);
+            bloqueCargas = bloqueCargas.Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
 
-            pNota.BloqueCompletoCargas = loQueAhoraSeLlamaCargas;
+            pNota.BloqueCompletoCargas = bloqueCargas;
             pNota.Cargas = new List<Cargas>();
-            if (loQueAhoraSeLlamaCargas == DatoNoHallado) {
+            if (bloqueCargas == DatoNoHallado) {
                 pNota.Cargas.Add(new Cargas {
                     Entidad = DatoNoHallado,
                     FechaEscritura = DatoNoHallado,
@@ -59,10 +59,10 @@ namespace Shared.Utiles {
                     Titulo = DatoNoHallado,
                     Descripcion = DatoNoHallado
                 });
-            } else if (loQueAhoraSeLlamaCargas == FincaLibreCargas || loQueAhoraSeLlamaCargas.ToUpperInvariant() == NoHayCargasRegistradas.ToUpperInvariant()) {
+            } else if (bloqueCargas == FincaLibreCargas || bloqueCargas.ToUpperInvariant() == NoHayCargasRegistradas.ToUpperInvariant()) {
                 //No hacemos absolutamente nada
             } else {
-                List<string> listadoCargas = SepararBloqueCargas(loQueAhoraSeLlamaCargas);
+                List<string> listadoCargas = SepararBloqueCargas(bloqueCargas);
                 foreach (string unaCarga in listadoCargas) {
                     pNota.Cargas.Add(new Cargas {
                         Hipoteca = CargaEsHipoteca(unaCarga),
