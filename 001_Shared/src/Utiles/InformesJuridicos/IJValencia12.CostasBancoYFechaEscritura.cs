@@ -178,11 +178,11 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(tex, @"por (\d+(|.|,)){1,} euros para costas"))
                 {
-                    Match mae = Regex.Match(tex, @"por (\d+(|.|,)){1,} euros para costas");
+                    Match coincidenciaCostas = Regex.Match(tex, @"por (\d+(|.|,)){1,} euros para costas");
                     // Replace also removes every "por" inside the match, not only the leading one.
                     // The amount is made of digits and separators, so here that affects only the
                     // prefix.
-                    razon = mae.Value.Replace("por", "").Replace(" euros para costas", "");
+                    razon = coincidenciaCostas.Value.Replace("por", "").Replace(" euros para costas", "");
                 }
                 else if (tex.IndexOf("para costas") != -1)
                 {

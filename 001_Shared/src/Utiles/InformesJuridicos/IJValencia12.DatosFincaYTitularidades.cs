@@ -446,8 +446,8 @@ namespace Shared.Utiles.InformesJuridicos {
                         // Inside each match, names are runs of capitals, spaces or line breaks
                         // after DON/DOÑA, ending before a space or comma. This part is
                         // case-sensitive, so names written in lower case are skipped.
-                        MatchCollection nombresms = Regex.Matches(m.Value, @"(?<=(DON|DOÑA)) (\b[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛ\n ]{1,}\b)(?= |\,)", RegexOptions.Compiled | RegexOptions.Singleline);
-                        foreach (Match nm in nombresms) {
+                        MatchCollection coincidenciasNombre = Regex.Matches(m.Value, @"(?<=(DON|DOÑA)) (\b[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛ\n ]{1,}\b)(?= |\,)", RegexOptions.Compiled | RegexOptions.Singleline);
+                        foreach (Match nm in coincidenciasNombre) {
                             string texto = nm.Value.Replace("\n", " ").Trim();
                             // A name already contained in the list, even as part of a longer name,
                             // is not added again.

@@ -610,11 +610,11 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (System.Text.RegularExpressions.Regex.IsMatch(pText, @"hasta( |\n)el( |\n)día"))
                 {
-                    Match us_autofecha2015 = System.Text.RegularExpressions.Regex.Match(pText, @"hasta( |\n)el( |\n)día");
+                    Match hastaElDia = System.Text.RegularExpressions.Regex.Match(pText, @"hasta( |\n)el( |\n)día");
                     // The end position is found by searching for the matched text, which gives the
                     // same place as the match's own index because both find the first occurrence.
-                    intIndiceInicio = pText.IndexOf(us_autofecha2015.Value);
-                    intIndiceInicio += us_autofecha2015.Value.Length;
+                    intIndiceInicio = pText.IndexOf(hastaElDia.Value);
+                    intIndiceInicio += hastaElDia.Value.Length;
                     intIndiceFin = pText.IndexOf(";", intIndiceInicio);
 
                     if (intIndiceFin == -1 || (pText.IndexOf(".", intIndiceInicio) != -1 && pText.IndexOf(".", intIndiceInicio) < intIndiceFin))

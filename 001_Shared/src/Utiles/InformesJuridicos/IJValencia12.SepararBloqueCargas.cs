@@ -473,10 +473,10 @@ namespace Shared.Utiles.InformesJuridicos
 
                             if (transDec.Contains(","))
                             {
-                                var Trans = 0.0;
+                                var valor = 0.0;
                                 // double.TryParse uses the current culture, so what counts as a
                                 // comma decimal here depends on that culture.
-                                if (double.TryParse(transDec, out Trans))
+                                if (double.TryParse(transDec, out valor))
                                 {
                                     var prevTrans = transDec;
                                     transDec = transDec.Replace(",", ".");
@@ -1088,46 +1088,46 @@ namespace Shared.Utiles.InformesJuridicos
                         carga = carga.Replace("- AFECCIÓN.", string.Empty).Trim();
                     else if (carga.Contains("- DISTRIBUCION HIPOTECA."))
                     {
-                        string[] strDeldist = new[] { "DISTRIBUCION HIPOTECA" };
+                        string[] separadorTitulo = new[] { "DISTRIBUCION HIPOTECA" };
                         // When the label occurs more than once (more than two split parts), the "-
                         // " label is removed. Otherwise it is kept without its dash as the charge
                         // heading. The same rule applies to the branches below.
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- MODIFICACION HIPOTECA."))
                     {
-                        string[] strDeldist = new[] { "MODIFICACION HIPOTECA" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = new[] { "MODIFICACION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- HIPOTECA."))
                     {
-                        string[] strDeldist = new[] { "HIPOTECA" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = new[] { "HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("SERVIDUMBRE:"))
                     {
-                        string[] strDeldist = new[] { "SERVIDUMBRE" };
+                        string[] separadorTitulo = new[] { "SERVIDUMBRE" };
                         // This split leaves two parts even when the text holds a single
                         // "SERVIDUMBRE:" that is not at the start, so the colon form is removed in
                         // that case too.
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
                             carga = carga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (carga.Contains("AFECCION:"))
                     {
-                        string[] strDeldist = new[] { "AFECCION:" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = new[] { "AFECCION:" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
                         else
                             if (carga.Contains(": Afección"))
@@ -1144,20 +1144,20 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.StartsWith("Afección"))
                     {
-                        string[] strDeldist = new[] { "Afección" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = new[] { "Afección" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Afección".Length).Trim();
                     }
                     else if (carga.StartsWith("Hipoteca"))
                     {
-                        string[] strDeldist = new[] { "Hipoteca" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = new[] { "Hipoteca" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (carga.StartsWith("Servidumbre"))
                     {
-                        string[] strDeldist = new[] { "Servidumbre" };
-                        if (carga.Split(strDeldist, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = new[] { "Servidumbre" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Servidumbre".Length).Trim();
                     }
                     else
