@@ -480,35 +480,35 @@ namespace Shared.Utiles.InformesJuridicos
                         string[] separadorPtosSaltoLinea = { ".\n" };
 
                         string[] stringSeparados = pText.Split(separadorPtosSaltoLinea, StringSplitOptions.RemoveEmptyEntries);
-                        var formatOK = "";                                               
+                        var cargaActual = "";                                               
                         foreach (string subpar in stringSeparados)
                         {
                             if (DefinicionTitulos.Where(titulo => subpar.Contains(titulo)).Count() > 0)
                             {
                                 // The first title found adds the still empty accumulator. The
                                 // filters below discard that empty string.
-                                listaCargas.Add(formatOK);
-                                formatOK = subpar;
+                                listaCargas.Add(cargaActual);
+                                cargaActual = subpar;
                             }
                             else
                             {   
                                 string[] separadorSaltoLinea = { "\n" };
 
-                                string[] linecaraSello = subpar.Split(separadorSaltoLinea, StringSplitOptions.RemoveEmptyEntries);
+                                string[] lineas = subpar.Split(separadorSaltoLinea, StringSplitOptions.RemoveEmptyEntries);
 
-                                foreach (string caraSello in linecaraSello)
+                                foreach (string linea in lineas)
                                 { 
-                                    if (DefinicionTitulos.Where(titulo => caraSello.Contains(titulo)).Count() > 0)
+                                    if (DefinicionTitulos.Where(titulo => linea.Contains(titulo)).Count() > 0)
                                     {
-                                        listaCargas.Add(formatOK);
-                                        formatOK = caraSello;
+                                        listaCargas.Add(cargaActual);
+                                        cargaActual = linea;
                                     }
                                     else
-                                        formatOK = formatOK + " " + caraSello;
+                                        cargaActual = cargaActual + " " + linea;
                                 }
                             }
                         }
-                        listaCargas.Add(formatOK);
+                        listaCargas.Add(cargaActual);
                     }
                     else
                     {
@@ -990,44 +990,44 @@ namespace Shared.Utiles.InformesJuridicos
                         cargaTmp = cargaTmp.Replace("- AFECCIÓN.", String.Empty).Trim();
                     else if (cargaTmp.Contains("- DISTRIBUCION HIPOTECA."))
                     {
-                        string[] separadorShorter = { "DISTRIBUCION HIPOTECA" };
+                        string[] separadorTitulo = { "DISTRIBUCION HIPOTECA" };
                         //Esto es para el caso de "#- DISTRIBUCION HIPOTECA.- Se procede a distribuir la responsabilidad hipotecaria de la presente garantía.- .#"
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             cargaTmp = cargaTmp.Replace("- DISTRIBUCION HIPOTECA.", String.Empty).Trim();
                         else
                             cargaTmp = cargaTmp.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
                     }
                     else if (cargaTmp.Contains("- MODIFICACION HIPOTECA.")) //Esto es para el caso de S1-2017-046804t, solo saca el parrafo "A la HIPOTECA" pero no el "- MODIFICACION HIPOTECA." - Con la replace, nos quitamos el "- MODIFICACION HIPOTECA." del principio
                     {
-                        string[] separadorShorter = { "MODIFICACION HIPOTECA" };
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "MODIFICACION HIPOTECA" };
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             cargaTmp = cargaTmp.Replace("- MODIFICACION HIPOTECA.", String.Empty).Trim();
                         else
                             cargaTmp = cargaTmp.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (cargaTmp.Contains("- HIPOTECA."))
                     {
-                        string[] separadorShorter = { "HIPOTECA" };
+                        string[] separadorTitulo = { "HIPOTECA" };
                         //Esto es para el caso de "S1-2017-046804t" que tiene un solo "HIPOTECA"
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 2)                        
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)                        
                             cargaTmp = cargaTmp.Replace("- HIPOTECA.", String.Empty).Trim();
                         else
                             cargaTmp = cargaTmp.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
                     }
                     else if (cargaTmp.Contains("SERVIDUMBRE:")) // Esto es para el caso de "5160099165850"
                     {
-                        string[] separadorShorter = { "SERVIDUMBRE" };
+                        string[] separadorTitulo = { "SERVIDUMBRE" };
                         // A threshold of 1 rather than 2 means one occurrence that is not at the
                         // very start is enough for the label to be removed.
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             cargaTmp = cargaTmp.Replace("SERVIDUMBRE:", String.Empty).Trim();
                         else
                             cargaTmp = cargaTmp.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (cargaTmp.Contains("AFECCION:")) //Esto es para el caso de "#AFECCION: 1a REFERENCIA: \nEs carga procedente de la Finca Matriz 4762 Tomo 2105 Libro 164 Folio 80") y se este repitiendo
                     {
-                        string[] separadorShorter = { "AFECCION:" };
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "AFECCION:" };
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             cargaTmp = cargaTmp.Replace("AFECCION:", String.Empty).Trim();
                         else if (cargaTmp.Contains(": Afección"))
                             cargaTmp = cargaTmp.Replace("AFECCION:", String.Empty).Trim();
@@ -1043,22 +1043,22 @@ namespace Shared.Utiles.InformesJuridicos
                     //Aqui los eliminamos del principio del string ya que los habre metido encima de la anterior y lo he hecho partir en dos
                     else if (cargaTmp.StartsWith("Afección"))
                     {
-                        string[] separadorShorter = { "Afección" };
+                        string[] separadorTitulo = { "Afección" };
                         // Removes the leading word only if it appears again later, so a lone
                         // "Afección ..." entry keeps it.
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             cargaTmp = cargaTmp.Remove(0, "Afección".Length).Trim();
                     }
                     else if (cargaTmp.StartsWith("Hipoteca"))
                     {
-                        string[] separadorShorter = { "Hipoteca" };
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = { "Hipoteca" };
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             cargaTmp = cargaTmp.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (cargaTmp.StartsWith("Servidumbre"))
                     {
-                        string[] separadorShorter = { "Servidumbre" };
-                        if (cargaTmp.Split(separadorShorter, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = { "Servidumbre" };
+                        if (cargaTmp.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             cargaTmp = cargaTmp.Remove(0, "Servidumbre".Length).Trim();
                     }
                     else //Para la eliminacion de carga final
