@@ -85,12 +85,12 @@ namespace Shared.Utiles.InformesJuridicos
                         inicio += "con fecha ".Length;
                     }
                     fin = pText.IndexOf(".", inicio);
-                    string barreja = pText.Substring(inicio, fin - inicio);
+                    string textoFecha = pText.Substring(inicio, fin - inicio);
                     // If the last word before the period is a single character, the period is
                     // taken to be inside the value, as in a year written "2.010". The end then
                     // moves to the next period. For example, "3 de mayo de 2" is extended to "3 de
                     // mayo de 2.010".
-                    if (barreja.LastIndexOf(" ") != -1 && barreja.Substring(barreja.LastIndexOf(" ")).Trim().Length < 2)
+                    if (textoFecha.LastIndexOf(" ") != -1 && textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                     {
                         if (pText.Length >= (fin + 1))
                             fin = pText.IndexOf(".", fin + 1);
@@ -181,13 +181,13 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (fin == -1 || (fin > pText.IndexOf(",", inicio) && pText.IndexOf(",", inicio) != -1)) fin = pText.IndexOf(",", inicio);
                                 if (fin != -1)
                                 {
-                                    string barreja = pText.Substring(inicio, fin - inicio);
+                                    string textoFecha = pText.Substring(inicio, fin - inicio);
                                     // Line breaks become spaces so that the last-word test below
                                     // sees the words separated.
-                                    barreja = barreja.Replace("\n", " ");
+                                    textoFecha = textoFecha.Replace("\n", " ");
                                     // Same rule as above: a one-character last word means the cut
                                     // landed inside the value, so the end is moved further on.
-                                    if (barreja.LastIndexOf(" ") != -1 && barreja.Substring(barreja.LastIndexOf(" ")).Trim().Length < 2)
+                                    if (textoFecha.LastIndexOf(" ") != -1 && textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                     {
                                         if (pText.Length >= (fin + 1))
                                             if (pText.IndexOf("\n", fin) != -1)
@@ -307,10 +307,10 @@ namespace Shared.Utiles.InformesJuridicos
                                         aux = aux + "fecha".Length;
                                         fin = pText.IndexOf(",", aux);
                                         if (fin == -1) fin = pText.IndexOf(".", aux);
-                                        string barreixa = pText.Substring(aux, fin - aux);
+                                        string textoFecha = pText.Substring(aux, fin - aux);
                                         // Same single-character last-word rule, but here the end
                                         // moves to the next line break.
-                                        if (barreixa.Substring(barreixa.LastIndexOf(" ")).Trim().Length < 2)
+                                        if (textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                         {
                                             if (pText.Length >= (fin + 1))
                                                 fin = pText.IndexOf("\n", fin);
@@ -406,10 +406,10 @@ namespace Shared.Utiles.InformesJuridicos
                         fin = pText.IndexOf(".", inicio);
                         if (fin != -1)
                         {
-                            string barreixa = pText.Substring(inicio, fin - inicio);
+                            string textoFecha = pText.Substring(inicio, fin - inicio);
                             // A one-character last word means the period split a number, so the
                             // end moves to the next period.
-                            if (barreixa.LastIndexOf(" ") != -1 && barreixa.Substring(barreixa.LastIndexOf(" ")).Trim().Length < 2)
+                            if (textoFecha.LastIndexOf(" ") != -1 && textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                             {
                                 if (pText.Length >= (fin + 1))
                                     fin = pText.IndexOf(".", fin + 1);
