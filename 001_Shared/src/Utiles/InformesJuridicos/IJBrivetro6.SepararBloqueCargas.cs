@@ -271,8 +271,8 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // from the line before "manera:" up to the next
                                                     // heading.
                                                     posicion = pText.LastIndexOf("\n", pText.IndexOf("manera:",mc[i].Index-1));
-                                                    var cargaPrueba = pText.Substring(posicion, pText.IndexOf(mc[i + 1].Value, posicion) - posicion);
-                                                    listaCargas.Add(cargaPrueba);
+                                                    var bloqueManera = pText.Substring(posicion, pText.IndexOf(mc[i + 1].Value, posicion) - posicion);
+                                                    listaCargas.Add(bloqueManera);
                                                     posicionCarga = "";
                                                 }
                                                 else if (cargaTmp.IndexOf("PLAZO:") != -1 && listaCargas.Count() > 0)
