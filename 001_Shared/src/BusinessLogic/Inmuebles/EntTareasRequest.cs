@@ -72,59 +72,59 @@ namespace Shared.BusinessLogic.Inmuebles
             : base()
         {
             // Tareas
-            List<Condition> ecgs = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODGIN", TipoTablaBD.DGTINMGES + ".INGCODIGO") };
+            List<Condition> condicionesGestion = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODGIN", TipoTablaBD.DGTINMGES + ".INGCODIGO") };
             // The relations form a chain that starts at the task table. Each later relation's left
             // table is one already reached: GES, then GSP, then SER, and GES again for the
             // property. Keep this order when inserting joins.
-            Relation ecr = new Relation(TipoTablaBD.DGTINMTAR, TipoTablaBD.DGTINMGES, RelationType.INNER, ecgs);
-            this.RelationList.Add(ecr);
+            Relation relacionGestion = new Relation(TipoTablaBD.DGTINMTAR, TipoTablaBD.DGTINMGES, RelationType.INNER, condicionesGestion);
+            this.RelationList.Add(relacionGestion);
 
             // Gestiones-Servicio Procedencia
-            List<Condition> gg = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGES + ".INGCODGSP", TipoTablaBD.DGTINMGSP + ".GSPCODIGO") };
+            List<Condition> condicionesGrupoServicio = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGES + ".INGCODGSP", TipoTablaBD.DGTINMGSP + ".GSPCODIGO") };
             // The service is reached only through the case's service-group link (INGCODGSP to
             // GSPCODIGO). A case whose group has no service row is excluded.
-            Relation gr = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMGSP, RelationType.INNER, gg);
-            this.RelationList.Add(gr);
+            Relation relacionGrupoServicio = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMGSP, RelationType.INNER, condicionesGrupoServicio);
+            this.RelationList.Add(relacionGrupoServicio);
 
             // Servicio Procedencia-Servicio
-            List<Condition> cgss = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGSP + ".GSPCODSER", TipoTablaBD.DGTINMSER + ".SERCODIGO") };
+            List<Condition> condicionesServicio = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGSP + ".GSPCODSER", TipoTablaBD.DGTINMSER + ".SERCODIGO") };
 
-            Relation csr = new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTINMSER, RelationType.INNER, cgss);
-            this.RelationList.Add(csr);
+            Relation relacionServicio = new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTINMSER, RelationType.INNER, condicionesServicio);
+            this.RelationList.Add(relacionServicio);
 
             // Tarea-Empleado
-            List<Condition> ce = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODUSU", "EMP.EMLCODUSU") };
+            List<Condition> condicionesEmpleado = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODUSU", "EMP.EMLCODUSU") };
             // The employee table is joined under the alias EMP, not its table name. Both the
             // condition above and the Usuario field refer to EMP, so renaming the alias means
             // changing all three.
-            Relation ce1 = new Relation(TipoTablaBD.DGTINMTAR, string.Format("{0} {1}", TipoTablaBD.INTEMPLEA, "EMP"), RelationType.INNER, ce);
-            this.RelationList.Add(ce1);
+            Relation relacionEmpleado = new Relation(TipoTablaBD.DGTINMTAR, string.Format("{0} {1}", TipoTablaBD.INTEMPLEA, "EMP"), RelationType.INNER, condicionesEmpleado);
+            this.RelationList.Add(relacionEmpleado);
 
 
             // Gestiones-Inmueble
-            List<Condition> ig = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGES + ".INGCODINM", TipoTablaBD.DGTINMUEB + ".INMCODIGO") };
+            List<Condition> condicionesInmueble = new List<Condition>() { new Condition(TipoTablaBD.DGTINMGES + ".INGCODINM", TipoTablaBD.DGTINMUEB + ".INMCODIGO") };
             // The property comes from the case, not the task, so every task shows the property of
             // its case.
-            Relation ir = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMUEB, RelationType.INNER, ig);
-            this.RelationList.Add(ir);
+            Relation relacionInmueble = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTINMUEB, RelationType.INNER, condicionesInmueble);
+            this.RelationList.Add(relacionInmueble);
 
             // Inmueble-Provincia
-            List<Condition> io = new List<Condition>() { new Condition(TipoTablaBD.DGTINMUEB + ".INMCODPRO", TipoTablaBD.INTPROVIN + ".PROCODIGO") };
+            List<Condition> condicionesProvincia = new List<Condition>() { new Condition(TipoTablaBD.DGTINMUEB + ".INMCODPRO", TipoTablaBD.INTPROVIN + ".PROCODIGO") };
             // Province and municipality are both joined from the property. The _Inmueble address
             // expression reads PRONOMBRE and MUNNOMBRE from these two tables.
-            Relation ire = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTPROVIN, RelationType.INNER, io);
-            this.RelationList.Add(ire);
+            Relation relacionProvincia = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTPROVIN, RelationType.INNER, condicionesProvincia);
+            this.RelationList.Add(relacionProvincia);
 
             // Inmueble-Municipio
-            List<Condition> inm = new List<Condition>() { new Condition(TipoTablaBD.DGTINMUEB + ".INMCODMUN", TipoTablaBD.INTMUNICI + ".MUNCODIGO") };
-            Relation irn = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTMUNICI, RelationType.INNER, inm);
-            this.RelationList.Add(irn);
+            List<Condition> condicionesMunicipio = new List<Condition>() { new Condition(TipoTablaBD.DGTINMUEB + ".INMCODMUN", TipoTablaBD.INTMUNICI + ".MUNCODIGO") };
+            Relation relacionMunicipio = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTMUNICI, RelationType.INNER, condicionesMunicipio);
+            this.RelationList.Add(relacionMunicipio);
 
             // Tareas-Tipo Tarea
-            List<Condition> tartta = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODTTA", TipoTablaBD.DGTINMTTA + ".TTACODIGO") };
+            List<Condition> condicionesTipoTarea = new List<Condition>() { new Condition(TipoTablaBD.DGTINMTAR + ".TARCODTTA", TipoTablaBD.DGTINMTTA + ".TTACODIGO") };
             // TTANOMBRE for the TipoTarea field comes from this join, keyed by TARCODTTA.
-            Relation tttrel = new Relation(TipoTablaBD.DGTINMTAR, TipoTablaBD.DGTINMTTA, RelationType.INNER, tartta);
-            this.RelationList.Add(tttrel);
+            Relation relacionTipoTarea = new Relation(TipoTablaBD.DGTINMTAR, TipoTablaBD.DGTINMTTA, RelationType.INNER, condicionesTipoTarea);
+            this.RelationList.Add(relacionTipoTarea);
         }
 
         #region DataMemeber
