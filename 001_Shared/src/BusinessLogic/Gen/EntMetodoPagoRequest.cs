@@ -54,8 +54,8 @@ namespace Shared.BusinessLogic.Gen
             conds.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.MetodoPago, "IdEmpresa"), String.Format("{0}.{1}", TipoTablaBD.Empresa, "Id")));
             // Left join keeps payment methods whose company row is missing; Empresa is then empty
             // for them.
-            Relation fafra = new Relation(TipoTablaBD.MetodoPago, TipoTablaBD.Empresa, RelationType.LeftJoin, conds);
-            this.RelationList.Add(fafra);
+            Relation relationEmpresa = new Relation(TipoTablaBD.MetodoPago, TipoTablaBD.Empresa, RelationType.LeftJoin, conds);
+            this.RelationList.Add(relationEmpresa);
         }
         #endregion
 

@@ -55,8 +55,8 @@ namespace Shared.BusinessLogic.Gen
             // Join condition PlazoPago.IdEmpresa = Empresa.Id, built from the TipoTablaBD names.
             conds.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.PlazoPago, "IdEmpresa"), String.Format("{0}.{1}", TipoTablaBD.Empresa, "Id")));
             // Left join keeps terms whose company row is missing; Empresa is then empty.
-            Relation fafra = new Relation(TipoTablaBD.PlazoPago, TipoTablaBD.Empresa, RelationType.LeftJoin, conds);
-            this.RelationList.Add(fafra);
+            Relation relationEmpresa = new Relation(TipoTablaBD.PlazoPago, TipoTablaBD.Empresa, RelationType.LeftJoin, conds);
+            this.RelationList.Add(relationEmpresa);
         }
         #endregion
 
