@@ -164,14 +164,14 @@ namespace Shared.BusinessLogic.Git
             // then ParentescoRegion to Parentesco.
             List<Condition> conditionsParentescoRegion = new List<Condition>();
             conditionsParentescoRegion.Add(new Condition(TipoTablaBD.Bonificacion + "." + "IdParentescoRegion", TipoTablaBD.ParentescoRegion + "." + "Id"));
-            Relation relationAltaBiz = new Relation(TipoTablaBD.Bonificacion, TipoTablaBD.ParentescoRegion, RelationType.LeftInner, conditionsParentescoRegion);
-            RelationList.Add(relationAltaBiz);
+            Relation relationParentescoRegion = new Relation(TipoTablaBD.Bonificacion, TipoTablaBD.ParentescoRegion, RelationType.LeftInner, conditionsParentescoRegion);
+            RelationList.Add(relationParentescoRegion);
 
             // Starts from ParentescoRegion, so it depends on the relation added just above.
             List<Condition> conditionsParentesco = new List<Condition>();
             conditionsParentesco.Add(new Condition(TipoTablaBD.ParentescoRegion + "." + "IdParentesco", TipoTablaBD.Parentesco + "." + "Id"));
-            Relation relationAltaBizBis = new Relation(TipoTablaBD.ParentescoRegion, TipoTablaBD.Parentesco, RelationType.LeftInner, conditionsParentesco);
-            RelationList.Add(relationAltaBizBis);
+            Relation relationParentesco = new Relation(TipoTablaBD.ParentescoRegion, TipoTablaBD.Parentesco, RelationType.LeftInner, conditionsParentesco);
+            RelationList.Add(relationParentesco);
         }
         #endregion
 
