@@ -25,17 +25,17 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
         /// would let a deed match cases from other branches that share the same code.
         /// </summary>
         public EntProtocoloRequest() {
-            List<Condition> cdtnsArt = new List<Condition>();
+            List<Condition> cdtnsExpediente = new List<Condition>();
             // The join conditions take the column name from the field instance. This constructor
             // reads _CodigoExpediente, _Delegacion and _CodigoDocumento, which are declared
             // further down the class. That works because C# runs all field initializers before any
             // constructor body, whatever their order in the source.
-            cdtnsArt.Add(new Condition(this._CodigoExpediente.DbFieldName, "EXPCODINT"));
-            cdtnsArt.Add(new Condition(this._Delegacion.DbFieldName, "EXPDELEGA"));
+            cdtnsExpediente.Add(new Condition(this._CodigoExpediente.DbFieldName, "EXPCODINT"));
+            cdtnsExpediente.Add(new Condition(this._Delegacion.DbFieldName, "EXPDELEGA"));
             // The record and the case are joined with an inner join. A deed whose case row is
             // missing will not come back from queries built on this relation list.
-            Relation rltnArt = new Relation("DGTPROTOC", "DGTEXPEDI", RelationType.INNERJOIN, cdtnsArt);
-            base.RelationList.Add(rltnArt);
+            Relation rltnExpediente = new Relation("DGTPROTOC", "DGTEXPEDI", RelationType.INNERJOIN, cdtnsExpediente);
+            base.RelationList.Add(rltnExpediente);
 
             List<Condition> cdtnsDocuments = new List<Condition>();
             cdtnsDocuments.Add(new Condition(this._CodigoDocumento.DbFieldName, "DOCCODIGO"));
