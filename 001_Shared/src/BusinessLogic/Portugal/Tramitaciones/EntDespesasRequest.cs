@@ -188,8 +188,8 @@ namespace Shared.BusinessLogic.Portugal.Tramitaciones
             List<Condition> l = new List<Condition>();
             l.Add(new Condition("PDGDESPRO.DPRCODDES", Tipos.TipoTablaBD.DGTCODIFI + ".CODCODIGO"));
             l.Add(new Condition("CODCODFAM", Tipos.TipoFamiliaCodificador.TipoDespesaProceso));
-            Relation _leftpediso = new Relation("PDGDESPRO", Tipos.TipoTablaBD.DGTCODIFI, RelationType.LEFT, l);
-            RelationList.Add(_leftpediso);
+            Relation relacionTipoDespesa = new Relation("PDGDESPRO", Tipos.TipoTablaBD.DGTCODIFI, RelationType.LEFT, l);
+            RelationList.Add(relacionTipoDespesa);
         }
         /// <summary>
         /// Deserialization constructor. It restores the field values through the base class; the
