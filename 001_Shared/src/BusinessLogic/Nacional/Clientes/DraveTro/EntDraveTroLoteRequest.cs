@@ -47,8 +47,8 @@ namespace Shared.BusinessLogic.Nacional.Clientes.DraveTro
             // origin row, leaving the name empty instead of dropping the batch.
             List<Condition> lc = new List<Condition>();
             lc.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTAGSLOT, "LOTCODPRO"), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, "PROCODIGO")));
-            Relation newRelatinoDGTPROdcedimiento = new Relation(TipoTablaBD.DGTAGSLOT, TipoTablaBD.DGTPROCED, RelationType.LeftJoin, lc);
-            this.RelationList.Add(newRelatinoDGTPROdcedimiento);
+            Relation relationProcedencia = new Relation(TipoTablaBD.DGTAGSLOT, TipoTablaBD.DGTPROCED, RelationType.LeftJoin, lc);
+            this.RelationList.Add(relationProcedencia);
 
         }
         #region Propiedades

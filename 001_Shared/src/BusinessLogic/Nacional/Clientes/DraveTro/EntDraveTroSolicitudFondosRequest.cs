@@ -52,8 +52,8 @@ namespace Shared.BusinessLogic.Nacional.Clientes.DraveTro
             // still load, with an empty name.
             List<Condition> lc = new List<Condition>();
             lc.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTAGSSFO, "AGSCODPRO"), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, "PROCODIGO")));
-            Relation newRelatinoDGTPROdcedimiento = new Relation(TipoTablaBD.DGTAGSSFO, TipoTablaBD.DGTPROCED, RelationType.LeftJoin, lc);
-            this.RelationList.Add(newRelatinoDGTPROdcedimiento);
+            Relation relationProcedencia = new Relation(TipoTablaBD.DGTAGSSFO, TipoTablaBD.DGTPROCED, RelationType.LeftJoin, lc);
+            this.RelationList.Add(relationProcedencia);
         }
         #region Propiedades
         [DataMember]
