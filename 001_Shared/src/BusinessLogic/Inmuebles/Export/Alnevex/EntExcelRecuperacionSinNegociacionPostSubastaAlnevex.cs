@@ -69,15 +69,15 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
         {
             // Picks the group 1142 management with the earliest FechaInicio, because of the
             // descending order followed by LastOrDefault. Properties without one produce no cells.
-            EntGestionModel gestionSinNegociacionPreSubasta = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_SinNegociacionPostSubasta).OrderByDescending(c => c.FechaInicio).LastOrDefault();
+            EntGestionModel gestionSinNegociacionPostSubasta = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_SinNegociacionPostSubasta).OrderByDescending(c => c.FechaInicio).LastOrDefault();
 
-            if (gestionSinNegociacionPreSubasta != null)
+            if (gestionSinNegociacionPostSubasta != null)
             {
                 // AÑADIMOS CADA LINEA
                 AddRow();
 
                 // FILTRACION DE PARAMETROS
-                Row.GestionesParametro = Row.GestionesParametro.Where(c => c.CodigoGestion == gestionSinNegociacionPreSubasta.Codigo).ToList();
+                Row.GestionesParametro = Row.GestionesParametro.Where(c => c.CodigoGestion == gestionSinNegociacionPostSubasta.Codigo).ToList();
 
                 // COLUMNAS
                 AddColumn(Row.Inmueble.CodigoActivo != "" ? Row.Inmueble.CodigoActivo : string.Empty);
@@ -100,9 +100,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 AddColumn(documento);
 
                 // Address fields come from the management, not from the property record.
-                AddColumn(gestionSinNegociacionPreSubasta.DireccionInmueble);
-                AddColumn(gestionSinNegociacionPreSubasta.MunicipioInmueble);
-                AddColumn(gestionSinNegociacionPreSubasta.ProvinciaInmueble);
+                AddColumn(gestionSinNegociacionPostSubasta.DireccionInmueble);
+                AddColumn(gestionSinNegociacionPostSubasta.MunicipioInmueble);
+                AddColumn(gestionSinNegociacionPostSubasta.ProvinciaInmueble);
 
                 string telefono = "";
                 foreach (EntInmuebleDeudorModel deudor in Row.Deudores)
@@ -113,10 +113,10 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                 AddColumn(GetValorParametro(Row.GestionesParametro, "AcuerdoRedactado"));
                 // Only "General" notes visible to everyone are included, oldest first, one per
                 // line. The enum's hash code is its integer value.
-                AddColumn(string.Join(Environment.NewLine, Row.GestionesSeguimiento.Where(c => c.CodigoGestion == gestionSinNegociacionPreSubasta.Codigo && c.TipoSeguimiento == "General" && c.TipoVisibilidad == TipoVisibilidad.Todos.GetHashCode()).OrderBy(c => c.Fecha).Select(c => c.Fecha.ToShortDateString() + ": " + c.Descripcion)));
-                AddColumn(gestionSinNegociacionPreSubasta.Tutor);
-                AddColumn(gestionSinNegociacionPreSubasta.Cliente);
-                AddColumn(gestionSinNegociacionPreSubasta.Estado);
+                AddColumn(string.Join(Environment.NewLine, Row.GestionesSeguimiento.Where(c => c.CodigoGestion == gestionSinNegociacionPostSubasta.Codigo && c.TipoSeguimiento == "General" && c.TipoVisibilidad == TipoVisibilidad.Todos.GetHashCode()).OrderBy(c => c.Fecha).Select(c => c.Fecha.ToShortDateString() + ": " + c.Descripcion)));
+                AddColumn(gestionSinNegociacionPostSubasta.Tutor);
+                AddColumn(gestionSinNegociacionPostSubasta.Cliente);
+                AddColumn(gestionSinNegociacionPostSubasta.Estado);
             }
         }
     }
