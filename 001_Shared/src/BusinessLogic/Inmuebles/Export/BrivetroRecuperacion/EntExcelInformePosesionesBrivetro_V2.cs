@@ -106,12 +106,12 @@ namespace Shared.BusinessLogic.Inmuebles.Export.BrivetroRecuperacion
         /// </summary>
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
-            List<EntGestionModel> gesionesInformePose = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_InformeOcupacional && c.GestionOrigen != 1).OrderByDescending(c => c.FechaInicio).ToList();
+            List<EntGestionModel> gestionesInformeOcupacional = Row.Gestiones.Where(c => c.CodigoGrupoServicioProcedencia == GSP_InformeOcupacional && c.GestionOrigen != 1).OrderByDescending(c => c.FechaInicio).ToList();
             // All parameters are kept aside because Row.GestionesParametro is overwritten on every
             // loop pass and must be refiltered from the full set each time.
             List<EntGestionParametroModel> lParametrosTodos = Row.GestionesParametro;
 
-            foreach (EntGestionModel gestionInformeOcupacional in gesionesInformePose)
+            foreach (EntGestionModel gestionInformeOcupacional in gestionesInformeOcupacional)
             {
                 EntGestionModel gestionRecuperacion = null;
                 EntGestionModel gestionRecuperacionFecha = null;
