@@ -79,9 +79,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             // A left join keeps TESBENEFI as the driving table, so a missing TESCAUHAB row never
             // drops a beneficiary.
-            Relation relationDatFinCatDet = new Relation(TipoTablaBD.TESBENEFI, TipoTablaBD.TESCAUHAB
+            Relation relationCausaHabiente = new Relation(TipoTablaBD.TESBENEFI, TipoTablaBD.TESCAUHAB
                                                                 , RelationType.LeftJoin, relationConditionList);
-            this.RelationList.Add(relationDatFinCatDet);
+            this.RelationList.Add(relationCausaHabiente);
         }
 
         #endregion

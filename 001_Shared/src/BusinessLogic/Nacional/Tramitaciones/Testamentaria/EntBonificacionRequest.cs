@@ -169,35 +169,35 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             // A left join keeps every relief. Autonomous communities with no relief are not
             // returned.
-            Relation relationDatFinCatDet = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.INTCOMAUT
+            Relation relationComunidadAutonoma = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.INTCOMAUT
                                                                 , RelationType.LeftJoin, relationConditionList);
-            this.RelationList.Add(relationDatFinCatDet);
+            this.RelationList.Add(relationComunidadAutonoma);
 
             List<Condition> relationConditionList2 = new List<Condition>();
             relationConditionList2.Add(new Condition(TipoTablaBD.TESBONIFI + ".BONCODPRV", TipoTablaBD.INTPROVIN + ".PROCODIGO"));
 
             // The province is optional, so a left join keeps reliefs that have no province code.
-            Relation relationDatFinCatDet2 = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.INTPROVIN
+            Relation relationProvincia = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.INTPROVIN
                                                                 , RelationType.LeftJoin, relationConditionList2);
-            this.RelationList.Add(relationDatFinCatDet2);
+            this.RelationList.Add(relationProvincia);
 
             List<Condition> relationConditionList3 = new List<Condition>();
             relationConditionList3.Add(new Condition(TipoTablaBD.TESBONIFI + ".BONCODGRP", TipoTablaBD.TESGRUCAU + ".GPCCODIGO"));
 
             // This leads from the relief to the regional kinship group, and its GPCCODGRP column
             // feeds the next join.
-            Relation relationDatFinCatDet3 = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.TESGRUCAU
+            Relation relationGrupoParentescoRegion = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.TESGRUCAU
                                                                 , RelationType.LeftJoin, relationConditionList3);
-            this.RelationList.Add(relationDatFinCatDet3);
+            this.RelationList.Add(relationGrupoParentescoRegion);
 
             List<Condition> relationConditionList4 = new List<Condition>();
             relationConditionList4.Add(new Condition(TipoTablaBD.TESGRUCAU+ ".GPCCODGRP", TipoTablaBD.TESGRUPAR + ".GRPCODIGO"));
 
             // This depends on TESGRUCAU having been joined above. It resolves GRPDESCRI for the
             // GrupoParentesco field.
-            Relation relationDatFinCatDet4 = new Relation(TipoTablaBD.TESGRUCAU, TipoTablaBD.TESGRUPAR
+            Relation relationGrupoParentesco = new Relation(TipoTablaBD.TESGRUCAU, TipoTablaBD.TESGRUPAR
                                                                 , RelationType.LeftJoin, relationConditionList4);
-            this.RelationList.Add(relationDatFinCatDet4);
+            this.RelationList.Add(relationGrupoParentesco);
 
 
             List<Condition> relationConditionList5 = new List<Condition>();
@@ -205,18 +205,18 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             // This leads from the relief to the regional kinship row, and its PACCODPAR column
             // feeds the next join.
-            Relation relationDatFinCatDet5 = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.TESPARCAU
+            Relation relationParentescoRegion = new Relation(TipoTablaBD.TESBONIFI, TipoTablaBD.TESPARCAU
                                                                 , RelationType.LeftJoin, relationConditionList5);
-            this.RelationList.Add(relationDatFinCatDet5);
+            this.RelationList.Add(relationParentescoRegion);
 
             List<Condition> relationConditionList6 = new List<Condition>();
             relationConditionList6.Add(new Condition(TipoTablaBD.TESPARCAU + ".PACCODPAR", TipoTablaBD.TESPARENT + ".PARCODIGO"));
 
             // This depends on TESPARCAU having been joined above. It resolves PARDESCRI for the
             // Parentesco field.
-            Relation relationDatFinCatDet6 = new Relation(TipoTablaBD.TESPARCAU, TipoTablaBD.TESPARENT
+            Relation relationParentesco = new Relation(TipoTablaBD.TESPARCAU, TipoTablaBD.TESPARENT
                                                                 , RelationType.LeftJoin, relationConditionList6);
-            this.RelationList.Add(relationDatFinCatDet6);
+            this.RelationList.Add(relationParentesco);
         }
         #endregion
     }
