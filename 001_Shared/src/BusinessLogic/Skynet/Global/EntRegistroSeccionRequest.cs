@@ -40,20 +40,20 @@ namespace Shared.BusinessLogic.Skynet.Global
             FechaBaja.Auditar = true;
 
             // Registro Seccion - Registro
-            List<Condition> ArgumentsUnidadPoblacional = new List<Condition>();
+            List<Condition> ArgumentsRegistro = new List<Condition>();
             // Registro is joined on IdRegistroSeccion, not IdRegistro, so NombreRegistroSeccion is
             // the name of the section registry.
-            ArgumentsUnidadPoblacional.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.RegistroSeccion, "IdRegistroSeccion"), string.Format("{0}.{1}", TipoTablaBD.Registro, "Id")));
-            Relation unidadPoblacional = new Relation(TipoTablaBD.RegistroSeccion, TipoTablaBD.Registro, RelationType.Left, ArgumentsUnidadPoblacional);
-            RelationList.Add(unidadPoblacional);
+            ArgumentsRegistro.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.RegistroSeccion, "IdRegistroSeccion"), string.Format("{0}.{1}", TipoTablaBD.Registro, "Id")));
+            Relation registro = new Relation(TipoTablaBD.RegistroSeccion, TipoTablaBD.Registro, RelationType.Left, ArgumentsRegistro);
+            RelationList.Add(registro);
 
             // Registro - Seccion Tipo Registro
-            List<Condition> ArgumentsMunicipio = new List<Condition>();
+            List<Condition> ArgumentsSeccionTipoRegistro = new List<Condition>();
             // This join starts from Registro, not RegistroSeccion, so it must be added after the
             // Registro join above or SeccionTipoRegistro has nothing to attach to.
-            ArgumentsMunicipio.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Registro, "IdSeccionTipoRegistro"), string.Format("{0}.{1}", TipoTablaBD.SeccionTipoRegistro, "Id")));
-            Relation municipio = new Relation(TipoTablaBD.Registro, TipoTablaBD.SeccionTipoRegistro, RelationType.Left, ArgumentsMunicipio);
-            RelationList.Add(municipio);
+            ArgumentsSeccionTipoRegistro.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.Registro, "IdSeccionTipoRegistro"), string.Format("{0}.{1}", TipoTablaBD.SeccionTipoRegistro, "Id")));
+            Relation seccionTipoRegistro = new Relation(TipoTablaBD.Registro, TipoTablaBD.SeccionTipoRegistro, RelationType.Left, ArgumentsSeccionTipoRegistro);
+            RelationList.Add(seccionTipoRegistro);
         }
         #endregion
 
