@@ -130,13 +130,13 @@ namespace Shared.BusinessLogic.Inmuebles
         public EntGestionValoracionContactoRequest()
             : base()
         {
-            List<Condition> conditionsListTablaIdioma = new List<Condition>();
+            List<Condition> conditionsListEmpleado = new List<Condition>();
             // Join condition: DGTINMGVC.GVCCODUSU = INTEMPLEA.EMLCODUSU.
-            conditionsListTablaIdioma.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGVC, "GVCCODUSU"), string.Format("{0}.{1}", TipoTablaBD.INTEMPLEA, "EMLCODUSU")));
+            conditionsListEmpleado.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGVC, "GVCCODUSU"), string.Format("{0}.{1}", TipoTablaBD.INTEMPLEA, "EMLCODUSU")));
             // Inner join, so a valuation whose GVCCODUSU has no matching employee row is left out
             // of the results altogether. It does not come back with an empty name.
-            Relation relationTablaIdioma = new Relation(TipoTablaBD.DGTINMGVC, TipoTablaBD.INTEMPLEA, RelationType.Inner, conditionsListTablaIdioma);
-            this.RelationList.Add(relationTablaIdioma);
+            Relation relationEmpleado = new Relation(TipoTablaBD.DGTINMGVC, TipoTablaBD.INTEMPLEA, RelationType.Inner, conditionsListEmpleado);
+            this.RelationList.Add(relationEmpleado);
         }
 
         #region Propiedades
