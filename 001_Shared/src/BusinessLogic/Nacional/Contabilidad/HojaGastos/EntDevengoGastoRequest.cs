@@ -34,8 +34,8 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.HojaGastos
             // no matching company, so those rows never appear in the results.
             var Conditions = new System.Collections.Generic.List<Condition>();
             Conditions.Add(new Condition(Shared.Tipos.TipoTablaBD.DGTDEVGAS + ".DECCODEMP", Shared.Tipos.TipoTablaBD.INTEMPRES + ".EMPCODIGO"));
-            Relation RTrabajador = new Relation(Shared.Tipos.TipoTablaBD.DGTDEVGAS, Shared.Tipos.TipoTablaBD.INTEMPRES, RelationType.inner, Conditions);
-            this.RelationList.Add(RTrabajador);
+            Relation REmpresa = new Relation(Shared.Tipos.TipoTablaBD.DGTDEVGAS, Shared.Tipos.TipoTablaBD.INTEMPRES, RelationType.inner, Conditions);
+            this.RelationList.Add(REmpresa);
         }
 
         [DataMember]
