@@ -44,8 +44,8 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             // are separate variables holding separate conditions.
             List<Condition> ConditionList = new List<Condition>();
             ConditionList.Add(new Condition(Shared.Tipos.TipoTablaBD.DGTAMBORG + "." + "ACOINEPRO", Shared.Tipos.TipoTablaBD.INTPROVIN + "." + "PROCODINE"));         
-            Relation exchangeRelation = new Relation(Shared.Tipos.TipoTablaBD.DGTAMBORG, Shared.Tipos.TipoTablaBD.INTPROVIN, RelationType.Inner, ConditionList);
-            this.RelationList.Add(exchangeRelation);
+            Relation relationProvincia = new Relation(Shared.Tipos.TipoTablaBD.DGTAMBORG, Shared.Tipos.TipoTablaBD.INTPROVIN, RelationType.Inner, ConditionList);
+            this.RelationList.Add(relationProvincia);
         }
 
         /// <summary>
