@@ -223,10 +223,10 @@ namespace Shared.BusinessLogic.Nacional.RecuperacionPosesion
             // MUNCODINE alone could pair a court with a town of the same code in another province.
             Conditions5.Add(new Condition(TipoTablaBD.DGTJUZGAD + "." + "JUZINEPOB", TipoTablaBD.INTMUNICI + "." + "MUNCODINE"));
             Conditions5.Add(new Condition(TipoTablaBD.DGTJUZGAD + "." + "JUZINEPRO", TipoTablaBD.INTMUNICI + "." + "MUNCODPRV"));
-            // Despite its name, this relation links the court to its municipality. The
+            // This relation links the court to its municipality. The
             // municipality name feeds LocalidadJuzgado.
-            Relation TASociedad = new Relation(TipoTablaBD.DGTJUZGAD, TipoTablaBD.INTMUNICI, RelationType.LeftJoin, Conditions5);
-            RelationList.Add(TASociedad);
+            Relation TALocalidadJuzgado = new Relation(TipoTablaBD.DGTJUZGAD, TipoTablaBD.INTMUNICI, RelationType.LeftJoin, Conditions5);
+            RelationList.Add(TALocalidadJuzgado);
 
             //Situación Negociación
             List<Condition> Conditions6 = new List<Condition>();
