@@ -28,9 +28,9 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 
             // With an inner join, policies whose TSETIPPRO has no product-type row are left out of
             // the query results.
-            Relation fixedFieldsRelation = new Relation("DGTTESSEG", TipoTablaBD.DGTINGTPF, RelationType.InnerJoin, listCondition);
+            Relation relationTipoProducto = new Relation("DGTTESSEG", TipoTablaBD.DGTINGTPF, RelationType.InnerJoin, listCondition);
 
-            RelationList.Add(fixedFieldsRelation);
+            RelationList.Add(relationTipoProducto);
         }
 
 		/// <summary>
