@@ -31,9 +31,9 @@ namespace Shared.BusinessLogic.Skynet.Global
             #region CodigoTarifaActo-Acto
             // Left join keeps a link row even when its act id matches no act, leaving the name
             // null.
-            List<Condition> ConditionsSiguientejoUsuarioAcceso = new List<Condition>();
-            ConditionsSiguientejoUsuarioAcceso.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.CodigoTarifaActo, "IdActo"), string.Format("{0}.{1}", TipoTablaBD.Acto, "Id")));
-            Relation relationActo = new Relation(TipoTablaBD.CodigoTarifaActo, TipoTablaBD.Acto, RelationType.LeftJoin, ConditionsSiguientejoUsuarioAcceso);
+            List<Condition> ConditionsActo = new List<Condition>();
+            ConditionsActo.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.CodigoTarifaActo, "IdActo"), string.Format("{0}.{1}", TipoTablaBD.Acto, "Id")));
+            Relation relationActo = new Relation(TipoTablaBD.CodigoTarifaActo, TipoTablaBD.Acto, RelationType.LeftJoin, ConditionsActo);
             RelationList.Add(relationActo);
             #endregion
         }
