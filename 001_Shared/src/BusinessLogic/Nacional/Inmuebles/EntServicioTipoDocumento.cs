@@ -162,8 +162,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             List<Condition> lstCondiciones1 = new List<Condition>();
 
             lstCondiciones1.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTD, "STDCODCAF"), string.Format("{0}.{1}", TipoTablaBD.DGTCATFIC, "CAFCODIGO")));
-            Relation relInmuebles_Procedencia1 = new Relation(TipoTablaBD.DGTINMSTD, TipoTablaBD.DGTCATFIC, RelationType.INNER, lstCondiciones1);
-            RelationList.Add(relInmuebles_Procedencia1);
+            Relation relCategoriaFichero = new Relation(TipoTablaBD.DGTINMSTD, TipoTablaBD.DGTCATFIC, RelationType.INNER, lstCondiciones1);
+            RelationList.Add(relCategoriaFichero);
         }
         #endregion
 

@@ -218,8 +218,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             List<Condition> lstCondiciones2 = new List<Condition>();
 
             lstCondiciones2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTP, "STPCODTPA"), string.Format("{0}.{1}", TipoTablaBD.DGTINMTPA, "TPACODIGO")));
-            Relation relInmuebles_Procedencia2 = new Relation(TipoTablaBD.DGTINMSTP, TipoTablaBD.DGTINMTPA, RelationType.INNER, lstCondiciones2);
-            RelationList.Add(relInmuebles_Procedencia2);
+            Relation relTipoParametro = new Relation(TipoTablaBD.DGTINMSTP, TipoTablaBD.DGTINMTPA, RelationType.INNER, lstCondiciones2);
+            RelationList.Add(relTipoParametro);
         }
         #endregion
 

@@ -156,8 +156,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             List<Condition> lstCondiciones2 = new List<Condition>();
 
             lstCondiciones2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTV, "STVCODTVI"), string.Format("{0}.{1}", TipoTablaBD.DGTINMTVI, "TVICODIGO")));
-            Relation relInmuebles_Procedencia2 = new Relation(TipoTablaBD.DGTINMSTV, TipoTablaBD.DGTINMTVI, RelationType.INNER, lstCondiciones2);
-            RelationList.Add(relInmuebles_Procedencia2);
+            Relation relTipoVisita = new Relation(TipoTablaBD.DGTINMSTV, TipoTablaBD.DGTINMTVI, RelationType.INNER, lstCondiciones2);
+            RelationList.Add(relTipoVisita);
         }
         #endregion
 

@@ -118,15 +118,15 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             // Both joins are INNER, so a link row whose service parameter or parameter type is
             // missing drops out of the result.
             lstCondiciones2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSVP, "SVPCODSTP"), string.Format("{0}.{1}", TipoTablaBD.DGTINMSTP, "STPCODIGO")));
-            Relation relInmuebles_Procedencia2 = new Relation(TipoTablaBD.DGTINMSVP, TipoTablaBD.DGTINMSTP, RelationType.INNER, lstCondiciones2);
-            RelationList.Add(relInmuebles_Procedencia2);
+            Relation relServicioTipoParametro = new Relation(TipoTablaBD.DGTINMSVP, TipoTablaBD.DGTINMSTP, RelationType.INNER, lstCondiciones2);
+            RelationList.Add(relServicioTipoParametro);
 
             //Condiciones DGTINMSTP;DGTINMTPA
             List<Condition> lstCondiciones3 = new List<Condition>();
 
             lstCondiciones3.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTP, "STPCODTPA"), string.Format("{0}.{1}", TipoTablaBD.DGTINMTPA, "TPACODIGO")));
-            Relation relInmuebles_Procedencia3 = new Relation(TipoTablaBD.DGTINMSTP, TipoTablaBD.DGTINMTPA, RelationType.INNER, lstCondiciones3);
-            RelationList.Add(relInmuebles_Procedencia3);
+            Relation relTipoParametro = new Relation(TipoTablaBD.DGTINMSTP, TipoTablaBD.DGTINMTPA, RelationType.INNER, lstCondiciones3);
+            RelationList.Add(relTipoParametro);
         }
         #endregion
 
