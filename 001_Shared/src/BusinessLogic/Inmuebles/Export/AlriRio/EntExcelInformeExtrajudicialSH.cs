@@ -159,10 +159,10 @@ namespace Shared.BusinessLogic.Inmuebles.Export.AlriRio
         /// </summary>
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
-            List<EntGestionModel> GestionesOfertables = new List<EntGestionModel>();
+            List<EntGestionModel> GestionesInformeExtrajudicial = new List<EntGestionModel>();
             // FechaFin equal to DateTime.MinValue marks an unfinished inspection, which is
             // skipped. Descending FechaInicio puts the most recent report first in the sheet.
-            GestionesOfertables = (from c in Row.Gestiones where c.CodigoGrupoServicioProcedencia == GSP_InformeExtrajudicial && c.FechaFin != DateTime.MinValue orderby c.FechaInicio descending select c).ToList();
+            GestionesInformeExtrajudicial = (from c in Row.Gestiones where c.CodigoGrupoServicioProcedencia == GSP_InformeExtrajudicial && c.FechaFin != DateTime.MinValue orderby c.FechaInicio descending select c).ToList();
 
             // A snapshot of all parameters is taken because Row.GestionesParametro is overwritten
             // on each pass. Without it, the second inspection would filter the first one's
@@ -170,7 +170,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.AlriRio
             // of the last, oldest inspection.
             var ListGestionParametros = Row.GestionesParametro.ToList();
 
-            foreach (EntGestionModel gestionInformeExtrajudicial in GestionesOfertables)
+            foreach (EntGestionModel gestionInformeExtrajudicial in GestionesInformeExtrajudicial)
             {
                 AddRow();
 

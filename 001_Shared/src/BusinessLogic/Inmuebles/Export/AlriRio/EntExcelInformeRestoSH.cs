@@ -157,17 +157,17 @@ namespace Shared.BusinessLogic.Inmuebles.Export.AlriRio
         /// </summary>
         public override void ExportRow(EntExportacionInmuebleRowModel Row)
         {
-            List<EntGestionModel> GestionesOfertables = new List<EntGestionModel>();
+            List<EntGestionModel> GestionesInformeResto = new List<EntGestionModel>();
             // An inspection with FechaFin equal to DateTime.MinValue counts as not finished and is
             // left out. Sorting on FechaInicio descending puts the newest report on top.
-            GestionesOfertables = (from c in Row.Gestiones where c.CodigoGrupoServicioProcedencia == GSP_InformeResto && c.FechaFin != DateTime.MinValue orderby c.FechaInicio descending select c).ToList();
+            GestionesInformeResto = (from c in Row.Gestiones where c.CodigoGrupoServicioProcedencia == GSP_InformeResto && c.FechaFin != DateTime.MinValue orderby c.FechaInicio descending select c).ToList();
 
             // The full parameter list is copied before the loop because Row.GestionesParametro is
             // replaced on every pass. Filtering the property itself instead would leave the second
             // inspection with only the first one's parameters, which all fail its code match. When
             // the method returns, Row holds only the parameters of the last, oldest inspection.
             var ListGestionParametros = Row.GestionesParametro.ToList();
-            foreach (EntGestionModel gestionInformeResto in GestionesOfertables)
+            foreach (EntGestionModel gestionInformeResto in GestionesInformeResto)
             {
                 AddRow();
 
