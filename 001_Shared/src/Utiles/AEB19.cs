@@ -259,15 +259,15 @@ namespace Shared.Utiles
         /// </summary>
         public long getNumeroLineasOrdenante()
         {
-            long lonlinea = 0;
-            long lontotal;
+            long lineas = 0;
+            long espacios;
             // i runs across all debtor lines of all debtors and is passed to GetLineText for each
             // one. It is never reset between debtors.
             int i = 1;
 
 
             //total lineas registros cabecera ordenante
-            lonlinea += RegistrosCabeceraOrdenante.Count;
+            lineas += RegistrosCabeceraOrdenante.Count;
             //total lineas registros individual
             i = 1;
             foreach (RegistrosOrdenante Ordenanterow in this.RegistrosOrdenante)
@@ -276,24 +276,24 @@ namespace Shared.Utiles
                 // records are left out of the count.
                 foreach (TextLine row in Ordenanterow.LineasOrdenante)
                 {
-                    lontotal = 0;
+                    espacios = 0;
                     string strCadena = row.GetLineText(i);
                     for (int x = 0; x < strCadena.Length; x++)
                     {
-                        char cara = strCadena[x];
-                        if (cara == ' ') lontotal++;
+                        char caracter = strCadena[x];
+                        if (caracter == ' ') espacios++;
                     }
                     // The line counts only when it contains at least one non-space character.
-                    if (lontotal != row.GetLineText(i).Length)
-                        lonlinea++;
+                    if (espacios != row.GetLineText(i).Length)
+                        lineas++;
                     i++;
                 }
 
             }
             // The totals line counts itself, so the figure already includes it when it is written
             // into that same line.
-            lonlinea += RegistrosTotalOrdenante.Count;
-            return lonlinea;
+            lineas += RegistrosTotalOrdenante.Count;
+            return lineas;
         }
 
         /// <summary>
@@ -304,17 +304,17 @@ namespace Shared.Utiles
         public double getImporteTotalOrdenante()
         {
             double dbsuma = 0, aux;
-            string longdouble;
+            string importeTexto;
             foreach (RegistrosOrdenante Ordenanterow in this.RegistrosOrdenante)
             {
                 // Field 9 of line 0 is the mandatory record's amount. If it was never set, the
                 // Substring calls below throw.
-                longdouble = Ordenanterow.LineasOrdenante[0].Campos[9].Valor.ToString();
+                importeTexto = Ordenanterow.LineasOrdenante[0].Campos[9].Valor.ToString();
                 // The first eight digits are the whole units and the last two are hundredths, e.g.
                 // "0000123450" -> 1234 + 50/100 = 1234.50. Text longer than ten digits loses
                 // everything after position 10.
-                aux = double.Parse(longdouble.Substring(0, 8));
-                aux += double.Parse(longdouble.Substring(8, 2)) / 100;
+                aux = double.Parse(importeTexto.Substring(0, 8));
+                aux += double.Parse(importeTexto.Substring(8, 2)) / 100;
                 // Accumulating in double can leave sub-cent rounding residue across many debtors.
                 // Format the result to two decimals before writing it out.
                 dbsuma += aux;
