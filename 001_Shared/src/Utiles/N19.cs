@@ -369,7 +369,7 @@ namespace Shared.Utiles
         {
             double importe = 0;
             double aux;
-            String auxx;
+            String importeTexto;
             foreach (Ordenante ordenante in Ordenantes)
             {
                 foreach (RegistrosOrdenante RegOrd in ordenante.RegistrosOrdenante)
@@ -378,9 +378,9 @@ namespace Shared.Utiles
                     // Every record needs at least one line, and that field must hold at least 10
                     // characters. Otherwise indexing or Substring throws. Non-digit text makes
                     // double.Parse throw.
-                    auxx = RegOrd.LineasOrdenante[0].Campos[9].Valor.ToString();
-                    aux = double.Parse(auxx.Substring(0, 8));
-                    aux += double.Parse(auxx.Substring(8, 2))/100;
+                    importeTexto = RegOrd.LineasOrdenante[0].Campos[9].Valor.ToString();
+                    aux = double.Parse(importeTexto.Substring(0, 8));
+                    aux += double.Parse(importeTexto.Substring(8, 2))/100;
                     importe += aux;
                 }
             }
