@@ -123,38 +123,38 @@ namespace Shared.Utiles.Brivetro
                 // Each call adds one second to the previous stamp, so consecutive documents never
                 // share a time. Only the time of day is stored, so from the second call on
                 // DateTime.Parse rebuilds it on today's date.
-                var datPR3 = DateTime.MinValue;
+                var fechaHoraDocumento = DateTime.MinValue;
                 //REQ44560 Comprobamos si la hora es igual a la anterior se pasa un segundo mas
                 if (m_sHoraLineDocAnterior.Length > 0)
-                    datPR3 = DateTime.Parse(m_sHoraLineDocAnterior).AddSeconds(1);
+                    fechaHoraDocumento = DateTime.Parse(m_sHoraLineDocAnterior).AddSeconds(1);
                 else
-                    datPR3 = DateTime.Now.AddSeconds(1);
+                    fechaHoraDocumento = DateTime.Now.AddSeconds(1);
 
-                m_sHoraLineDocAnterior = string.Format("{0}:{1}:{2}", datPR3.Hour.ToString("00"), datPR3.Minute.ToString("00"), datPR3.Second.ToString("00"));
+                m_sHoraLineDocAnterior = string.Format("{0}:{1}:{2}", fechaHoraDocumento.Hour.ToString("00"), fechaHoraDocumento.Minute.ToString("00"), fechaHoraDocumento.Second.ToString("00"));
 
                 // The date comes from ToShortDateString, so its format follows the current
                 // culture. This block is padded to 200 but not cut, so a longer value shifts the
                 // rest of the line.
-                sLineaDocumento = sLineaDocumento + string.Format("{0}|{1}|{2}{3}{4}", sExpBanco, datPR3.ToShortDateString(),
-                             datPR3.Hour.ToString("00"), datPR3.Minute.ToString("00"), datPR3.Second.ToString("00")).PadRight(200, ' ');
+                sLineaDocumento = sLineaDocumento + string.Format("{0}|{1}|{2}{3}{4}", sExpBanco, fechaHoraDocumento.ToShortDateString(),
+                             fechaHoraDocumento.Hour.ToString("00"), fechaHoraDocumento.Minute.ToString("00"), fechaHoraDocumento.Second.ToString("00")).PadRight(200, ' ');
 
                 // HHmmss of the same stamp written into the line, so the caller can match the
                 // document to its line.
-                pValue.OrdenEnvio = string.Format("{0}{1}{2}", datPR3.Hour.ToString("00"), datPR3.Minute.ToString("00"), datPR3.Second.ToString("00"));
+                pValue.OrdenEnvio = string.Format("{0}{1}{2}", fechaHoraDocumento.Hour.ToString("00"), fechaHoraDocumento.Minute.ToString("00"), fechaHoraDocumento.Second.ToString("00"));
 
-                string strPR2 = "";
+                string sTipoDocumento = "";
 
                 //"SOLICITUD","PRESUPUESTO_FIRMADO","DNI_SOL","DNI_FIADOR","VALOR_INMUEBLE","NOMINA"
                 //KT
                 if (pValue.Es_ContratoKT)
                 {
-                    strPR2 = pValue.TipoExpediente;
+                    sTipoDocumento = pValue.TipoExpediente;
                 }
                 else
                 {
-                    strPR2 = pValue.TipoDocumento;
+                    sTipoDocumento = pValue.TipoDocumento;
                 }
-                sLineaDocumento = sLineaDocumento + strPR2.PadRight(20, ' ');
+                sLineaDocumento = sLineaDocumento + sTipoDocumento.PadRight(20, ' ');
 
                 sLineaDocumento = sLineaDocumento + sValue_nul.PadLeft(10, '0');
 
