@@ -288,9 +288,7 @@ namespace Shared.Utiles.Brivetro
                 iCRC += i13 * Int32.Parse(sEntidadProcedenciaSABA.Substring(2, 1));
                 iCRC += i12t * Int32.Parse(sEntidadProcedenciaSABA.Substring(3, 1));
 
-                var intTemp3 = iCRC % 97;
-
-                return intTemp3;
+                return iCRC % 97;
             }
             catch (Exception ex)
             {
