@@ -624,7 +624,7 @@ namespace Shared.Utiles.DraveTro
             System.IO.StreamReader fichero = null;
             try
             {
-                List<AB> LR = new List<AB>();
+                List<AB> registros = new List<AB>();
                 int i = 0;
                 //leemos el fichero
                 string linea;
@@ -659,7 +659,7 @@ namespace Shared.Utiles.DraveTro
                             reg.fase = campo[8].Trim();
                             reg.@not = campo[9].Trim();
                             reg.importe = Convert.ToDecimal(campo[10].Trim());
-                            LR.Add(reg);
+                            registros.Add(reg);
                             i++;
                         }
                         else
@@ -673,7 +673,7 @@ namespace Shared.Utiles.DraveTro
                     }
                 }
                 fichero.Close();
-                return LR;
+                return registros;
             }
             catch (Exception e)
             {
