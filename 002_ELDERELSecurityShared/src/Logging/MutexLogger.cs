@@ -30,8 +30,8 @@ namespace ELDEREL.Security.Shared.Logging
 
         public static void Log(string mensaje, string tipo = "", [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
         {
-            string actorLog = Configuracion.GetItemValue("LogActive");
-            if (!String.IsNullOrEmpty(actorLog) && Convert.ToBoolean(actorLog) && !String.IsNullOrEmpty(Configuracion.GetItemValue("LogFile")))
+            string logActivo = Configuracion.GetItemValue("LogActive");
+            if (!String.IsNullOrEmpty(logActivo) && Convert.ToBoolean(logActivo) && !String.IsNullOrEmpty(Configuracion.GetItemValue("LogFile")))
             {
                 System.Threading.ThreadPool.QueueUserWorkItem((callback) =>
                 {
