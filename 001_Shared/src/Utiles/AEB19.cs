@@ -309,7 +309,7 @@ namespace Shared.Utiles
             {
                 // Field 9 of line 0 is the mandatory record's amount. If it was never set, the
                 // Substring calls below throw.
-                importeTexto = Ordenanterow.LineasOrdenante[0].Campos[9].Valor.ToString();
+                importeTexto = Ordenanterow.LineasOrdenante[0].Campos[9].Valor;
                 // The first eight digits are the whole units and the last two are hundredths, e.g.
                 // "0000123450" -> 1234 + 50/100 = 1234.50. Text longer than ten digits loses
                 // everything after position 10.

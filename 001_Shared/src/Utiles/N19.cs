@@ -378,7 +378,7 @@ namespace Shared.Utiles
                     // Every record needs at least one line, and that field must hold at least 10
                     // characters. Otherwise indexing or Substring throws. Non-digit text makes
                     // double.Parse throw.
-                    importeTexto = RegOrd.LineasOrdenante[0].Campos[9].Valor.ToString();
+                    importeTexto = RegOrd.LineasOrdenante[0].Campos[9].Valor;
                     aux = double.Parse(importeTexto.Substring(0, 8));
                     aux += double.Parse(importeTexto.Substring(8, 2))/100;
                     importe += aux;
