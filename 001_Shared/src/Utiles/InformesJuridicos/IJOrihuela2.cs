@@ -3736,7 +3736,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <returns>String asientos pendientes diario o mensaje de error</returns>
         private string ObtenerBloqueAsientosPendientesDiario(string pText)
         {
-            string dario = "";
+            string asientosPendientes = "";
             try
             {
                 int posInicio, posFin;
@@ -3745,52 +3745,52 @@ namespace Shared.Utiles.InformesJuridicos
                     posInicio = pText.IndexOf("-------------------------------------------------------------------------------\nDOCUMENTOS PRESENTADOS RELATIVOS A DICHA FINCA,\nCON ASIENTO DE PRESENTACIÓN VIGENTE\n-------------------------------------------------------------------------------");
                     posInicio += "-------------------------------------------------------------------------------\nDOCUMENTOS PRESENTADOS RELATIVOS A DICHA FINCA,\nCON ASIENTO DE PRESENTACIÓN VIGENTE\n-------------------------------------------------------------------------------".Length;
                     posFin = pText.IndexOf(separadorA, posInicio);
-                    dario = pText.Substring(posInicio, posFin - posInicio);
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                 }
                 else if (pText.IndexOf("Asientos pendientes de despacho:") != -1)
                 {
                     posInicio = pText.IndexOf("Asientos pendientes de despacho:");
                     posInicio += "Asientos pendientes de despacho:".Length;
                     posFin = pText.IndexOf("-\n", posInicio);
-                    dario = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
                 }
                 else if (pText.IndexOf("ASIENTOS PENDIENTES DE INSCRIPCION:") != -1)
                 {
                     posInicio = pText.IndexOf("ASIENTOS PENDIENTES DE INSCRIPCION:");
                     posInicio += "ASIENTOS PENDIENTES DE INSCRIPCION:".Length;
                     posFin = pText.IndexOf(".", posInicio) + 1;
-                    dario = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
                 }
                 else
                 {
                     if (pText.IndexOf("NO hay documentos pendientes de despacho") != -1)
                     {
-                        dario = "NO hay documentos pendientes de despacho.";
+                        asientosPendientes = "NO hay documentos pendientes de despacho.";
                     }
                     else if (pText.IndexOf("No existe documento presentado en el Libro Diario") != -1)
                     {
                         posInicio = pText.IndexOf("No existe documento presentado en el Libro Diario");
                         posFin = pText.IndexOf(".", posInicio);
-                        dario = pText.Substring(posInicio, posFin - posInicio);
+                        asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                     }
                     else if (pText.IndexOf("ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO") != -1)
                     {
                         posInicio = pText.IndexOf("ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO");
                         posInicio += "ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO".Length;
                         if (pText.IndexOf("SIN PENDES", posInicio) != -1)
-                            dario = SinAsientosPendientes;
+                            asientosPendientes = SinAsientosPendientes;
                         else if (pText.IndexOf("ADVERTENCIA:", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("ADVERTENCIA:", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("ADVERTENCIA:", posInicio) - posInicio);
                         else if (pText.IndexOf("\n_____________________________________________\n", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("\n_____________________________________________\n", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("\n_____________________________________________\n", posInicio) - posInicio);
                         else if (pText.IndexOf("AVISO:", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("AVISO:", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("AVISO:", posInicio) - posInicio);
                         else if (pText.IndexOf("Orihuela, a", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("Orihuela, a", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("Orihuela, a", posInicio) - posInicio);
                         // An empty pending section after the heading counts as
                         // SinAsientosPendientes.
-                        if (dario.Trim().Length == 0)
-                            dario = SinAsientosPendientes;
+                        if (asientosPendientes.Trim().Length == 0)
+                            asientosPendientes = SinAsientosPendientes;
                     }
                     else if (pText.IndexOf("\nDOCUMENTOS PRESENTADOS AL LIBRO DIARIO PENDIENTES DE DESPACHO\n", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
@@ -3799,18 +3799,18 @@ namespace Shared.Utiles.InformesJuridicos
                         if (pText.IndexOf("NO EXISTEN\n", posInicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
                             posFin = pText.IndexOf("\n", posInicio);
-                            dario = pText.Substring(posInicio, posFin - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                         }
                     }
                     else
                     {
                         if (pText.IndexOf("Sin asientos pendientes\n") != -1 || pText.IndexOf("SIN ASIENTOS PENDIENTES\n") != -1)
-                            dario = SinAsientosPendientes;
+                            asientosPendientes = SinAsientosPendientes;
                     }
                 }
                 // Anything still empty becomes DatoNoHallado.
-                if (dario.Length == 0) dario = DatoNoHallado;
-                return dario.TrimEnd().TrimStart();
+                if (asientosPendientes.Length == 0) asientosPendientes = DatoNoHallado;
+                return asientosPendientes.TrimEnd().TrimStart();
             }
             catch (Exception)
             {
