@@ -26,17 +26,17 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // The block keeps its line breaks. Each field extractor below replaces them with
                 // spaces before matching, so its phrase can still match across a line break.
-                string verb = ObtenerBloqueTitularidades(pNota.TextoCompleto);
+                string bloqueTitularidades = ObtenerBloqueTitularidades(pNota.TextoCompleto);
 
                 pNota.Titularidad = new Titularidad();
-                pNota.Titularidad.Bloque = verb;
-                pNota.Titularidad.Titulares = ExtraerTitulares(verb);
-                pNota.Titularidad.Titulo = ExtraerTitulo(verb);
-                pNota.Titularidad.Fecha = ExtraerFecha(verb);
-                pNota.Titularidad.Notario = ExtraerNotario(verb);
-                pNota.Titularidad.Folio = ExtraerFolio(verb);
-                pNota.Titularidad.Libro = ExtraerLibro(verb);
-                pNota.Titularidad.Tomo = ExtraerTomo(verb);
+                pNota.Titularidad.Bloque = bloqueTitularidades;
+                pNota.Titularidad.Titulares = ExtraerTitulares(bloqueTitularidades);
+                pNota.Titularidad.Titulo = ExtraerTitulo(bloqueTitularidades);
+                pNota.Titularidad.Fecha = ExtraerFecha(bloqueTitularidades);
+                pNota.Titularidad.Notario = ExtraerNotario(bloqueTitularidades);
+                pNota.Titularidad.Folio = ExtraerFolio(bloqueTitularidades);
+                pNota.Titularidad.Libro = ExtraerLibro(bloqueTitularidades);
+                pNota.Titularidad.Tomo = ExtraerTomo(bloqueTitularidades);
             }
             catch (Exception ex)
             {
@@ -49,15 +49,15 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 pNota.DatosFinca = new DatosFinca();
-                string verb = ExtraerDescripcionFinca(pNota.TextoCompleto);
+                string descripcionFinca = ExtraerDescripcionFinca(pNota.TextoCompleto);
 
-                pNota.DatosFinca.DescripcionFinca = verb;
-                pNota.DatosFinca.Coeficiente = ExtraerCoeficienteFinca(verb);
-                pNota.DatosFinca.Direccion = ExtraerDireccionFinca(verb);
+                pNota.DatosFinca.DescripcionFinca = descripcionFinca;
+                pNota.DatosFinca.Coeficiente = ExtraerCoeficienteFinca(descripcionFinca);
+                pNota.DatosFinca.Direccion = ExtraerDireccionFinca(descripcionFinca);
                 pNota.DatosFinca.NFinca = ExtraerNumeroFinca(pNota.TextoCompleto);
                 // This registry format gives no section, so it is always stored as empty.
                 pNota.DatosFinca.Seccion = "";
-                pNota.DatosFinca.Superficie = ExtraerSuperficieFinca(verb);
+                pNota.DatosFinca.Superficie = ExtraerSuperficieFinca(descripcionFinca);
                 pNota.DatosFinca.Idufir = ObtenerIdufir(pNota.DatosFinca.DescripcionFinca);
                 // The identifiers are usually inside the description. The full note is only
                 // searched when nothing was found there. An error text from the first call is not
@@ -136,13 +136,13 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string asientosPendientes = "";
                 // Ends at the "El n.º de -IDUFIR-" sentence. Newlines are turned into spaces first
                 // because this pattern has no Singleline option and "." would otherwise stop at a
                 // line break.
                 Regex r = new Regex(@"(?<=ASIENTOS PENDIENTES).*?(?=El n\.º de -IDUFIR-)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                verb = r.Match(pNota.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                asientosPendientes = r.Match(pNota.Replace('\n', ' ')).Value;
+                return asientosPendientes.Trim();
             }
             catch (Exception ex)
             {
@@ -175,10 +175,10 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string titulares = "";
                 Regex r = new Regex(@"(?<=a favor de).*?(?=, con)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                verb = r.Match(pTitularidad.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                titulares = r.Match(pTitularidad.Replace('\n', ' ')).Value;
+                return titulares.Trim();
             }
             catch (Exception ex)
             {
@@ -207,9 +207,9 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 Regex r = new Regex(@"(?<=expedido el d[ií]a |de fecha |otorgada el día).*?(?=, por el Juzgado|, expedida por la |, ante el notario)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pTexto.Replace('\n', ' ')).Value;
-                verb = verb.Trim();
-                return verb;
+                string fecha = r.Match(pTexto.Replace('\n', ' ')).Value;
+                fecha = fecha.Trim();
+                return fecha;
             }
             catch (Exception ex)
             {
@@ -222,8 +222,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 Regex r = new Regex(@"(?<=ante el notario de(.)*, ).*?(?=, bajo el número )", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pTexto.Replace("\n", " ")).Value;
-                return verb.Trim();
+                string notario = r.Match(pTexto.Replace("\n", " ")).Value;
+                return notario.Trim();
             }
             catch (Exception ex)
             {
@@ -235,9 +235,9 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = pTexto.Replace("\n", " ");
+                string textoSinSaltos = pTexto.Replace("\n", " ");
                 Regex r = new Regex("(?<=, al folio).*?(?=, del libro)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string resultado = r.Match(verb).Value;
+                string resultado = r.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception ex)
@@ -250,9 +250,9 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = pTexto.Replace("\n", " ");
+                string textoSinSaltos = pTexto.Replace("\n", " ");
                 Regex r = new Regex("(?<=del libro ).*?(?=, tomo)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string resultado = r.Match(verb).Value;
+                string resultado = r.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception ex)
@@ -265,11 +265,11 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = pTexto.Replace("\n", " ");
+                string textoSinSaltos = pTexto.Replace("\n", " ");
                 // Reads up to a final period at the end of the block, with an optional space
                 // before the end. A block that does not end that way gives no tomo.
                 Regex r = new Regex(@"(?<=, tomo ).*?(?=\.( )?$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string resultado = r.Match(verb).Value;
+                string resultado = r.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception ex)
@@ -297,8 +297,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 Regex r = new Regex(@"(?<=una cuota de participaci[óo]n de).*?(?=\.( )?REFERENCIA CATASTRAL)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pDatosFinca.Replace('\n', ' ')).ToString();
-                if (verb.Length == 0)
+                string coeficiente = r.Match(pDatosFinca.Replace('\n', ' ')).ToString();
+                if (coeficiente.Length == 0)
                 {
                     // When no single share phrase is found but "por ciento" appears at least once,
                     // the property carries several shares. DatoMultiple is returned in that case
@@ -310,7 +310,7 @@ namespace Shared.Utiles.InformesJuridicos
                     return "";
                 }
                 else
-                    return verb.Trim();
+                    return coeficiente.Trim();
             }
             catch (Exception ex)
             {
@@ -343,8 +343,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // the first heading is the one returned. IgnoreCase means "finca" anywhere earlier
                 // in the text also starts the match.
                 Regex r = new Regex("(?<=Finca ).*?(?=de )", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pDatosFinca).Value;
-                return verb.Trim();
+                string numeroFinca = r.Match(pDatosFinca).Value;
+                return numeroFinca.Trim();
             }
             catch (Exception ex)
             {
@@ -356,10 +356,10 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string superficie = "";
                 Regex r = new Regex(@"(?<=Ocupa una superficie de |Tiene una superficie).*?(?=, y [uú]til de |y una superficie [uú]til de|\. Linda)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                verb = r.Match(pDatosFinca.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                superficie = r.Match(pDatosFinca.Replace('\n', ' ')).Value;
+                return superficie.Trim();
             }
             catch (Exception ex)
             {
@@ -369,7 +369,7 @@ namespace Shared.Utiles.InformesJuridicos
 
         private string ObtenerIdufir(string pDatosFinca)
         {
-            string verb = "";
+            string idufir = "";
             try
             {
                 // The lookbehind accepts "-IDUFIR-" with optional dashes and spaces, or the
@@ -382,9 +382,9 @@ namespace Shared.Utiles.InformesJuridicos
                     , RegexOptions.IgnoreCase | RegexOptions.Singleline
                 );
                 if (x != null && x.Value.Length > 0)
-                    verb = x.Value;
+                    idufir = x.Value;
 
-                return verb.TrimEnd().TrimStart();
+                return idufir.TrimEnd().TrimStart();
             }
             catch
             {
@@ -394,7 +394,7 @@ namespace Shared.Utiles.InformesJuridicos
 
         private string ObtenerReferenciaCatastral(string pDatosFinca)
         {
-            string verb = "";
+            string referenciaCatastral = "";
             try
             {
                 // Captures 14 to 50 characters from digits, capital letters, "/" and "-" after the
@@ -406,9 +406,9 @@ namespace Shared.Utiles.InformesJuridicos
                     , RegexOptions.Singleline
                 );
                 if (x != null && x.Value.Length > 0)
-                    verb = x.Value;
+                    referenciaCatastral = x.Value;
 
-                return verb.TrimEnd().TrimStart();
+                return referenciaCatastral.TrimEnd().TrimStart();
             }
             catch
             {
@@ -437,15 +437,15 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string capital = "";
                 Regex r = new Regex(@"(?<=devoluci[óo]n del capital del pr[ée]stamo, de|reparcelaci[óo]n de|para responder de:).*?(?=; del pago de|seg[úu]n consta en|de principal;)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                verb = r.Match(pCarga.Replace('\n', ' ')).Value;
+                capital = r.Match(pCarga.Replace('\n', ' ')).Value;
                 // One of the lookbehind alternatives can leave the loan phrase inside the captured
                 // text, so it is blanked here. Only the amount is kept, for example "100.000
                 // euros".
-                if (verb.Contains("la devolución del capital del préstamo, de"))
-                    verb = verb.Replace("la devolución del capital del préstamo, de", " ");
-                return verb.Trim();
+                if (capital.Contains("la devolución del capital del préstamo, de"))
+                    capital = capital.Replace("la devolución del capital del préstamo, de", " ");
+                return capital.Trim();
             }
             catch (Exception ex)
             {
@@ -457,10 +457,10 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string costas = "";
                 Regex r = new Regex(@"(?<=; y para responder de |intereses de demora; ).*?(?=para costas, gastos y perjuicios|por costas y gastos)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                verb = r.Match(pCarga.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                costas = r.Match(pCarga.Replace('\n', ' ')).Value;
+                return costas.Trim();
             }
             catch (Exception ex)
             {
@@ -493,8 +493,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 Regex r = new Regex(@"(?<= favor de).*?(?=(, con c\.i\.f\. |, para responder de))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pText.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                string banco = r.Match(pText.Replace('\n', ' ')).Value;
+                return banco.Trim();
             }
             catch (Exception ex)
             {
@@ -509,8 +509,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // The greedy "(.)*" runs to the last "don"/"doña" after "notario de", so the name
                 // captured is the one after the final honorific.
                 Regex r = new Regex(@"(?<=(por el|del) [nN]otario de (.)* ([dD]on|[dD]oña)).*?(?=(, que, con fecha |\.( )?$))", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pText.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                string notario = r.Match(pText.Replace('\n', ' ')).Value;
+                return notario.Trim();
             }
             catch (Exception ex)
             {
@@ -522,10 +522,10 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = "";
+                string numeroInscripcion = "";
                 Regex r = new Regex(@"(?<=consta en su inscripci[óo]n|caus[óo] la inscripci[óo]n|[;,] por la inscripci[óo]n|seg[úu]n la inscripci[óo]n|al margen de la inscripci[óo]n).*?(?= de |de esta finca|(,)? de fecha|\.)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                verb = r.Match(pText.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                numeroInscripcion = r.Match(pText.Replace('\n', ' ')).Value;
+                return numeroInscripcion.Trim();
             }
             catch (Exception ex)
             {
@@ -549,11 +549,11 @@ namespace Shared.Utiles.InformesJuridicos
         {
             try
             {
-                string verb = pText.Replace('\n', ' ');
+                string textoSinSaltos = pText.Replace('\n', ' ');
                 string resultado = "";
                 // Several inscription dates can appear in one charge. The last match is kept as
                 // the inscription date. Unlike the other patterns, this one is case-sensitive.
-                MatchCollection r = Regex.Matches(verb, @"(?<=en su inscripci[óo]n (.)* de |, que con fecha|por la inscripci[óo]n (.)* de fecha|, que, con fecha).*?(?=(, motivada en virtud|, causó la inscripci[óo]n|; en virtud de|, practicada a favor|en cuanto al per[íi]odo de ))", RegexOptions.Compiled | RegexOptions.Singleline);
+                MatchCollection r = Regex.Matches(textoSinSaltos, @"(?<=en su inscripci[óo]n (.)* de |, que con fecha|por la inscripci[óo]n (.)* de fecha|, que, con fecha).*?(?=(, motivada en virtud|, causó la inscripci[óo]n|; en virtud de|, practicada a favor|en cuanto al per[íi]odo de ))", RegexOptions.Compiled | RegexOptions.Singleline);
                 if (r.Count > 0)
                     resultado = r[r.Count - 1].Value;
                 return resultado.Trim();
@@ -569,8 +569,8 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 Regex r = new Regex(@"(?<=por plazo hasta el d[íi]a|que ha sido fijado hasta el|siendo el plazo de amortizaci[óo]n hasta el d[íi]a|que ser[áa] hasta el d[íi]a|el plazo que es de hasta el|por plazo hasta el d[íi]a|; por plazo hasta el|respecto( )? al( )? plazo( )? que( )? es( )? de( )? el).*?(?=; en instancia,|; (seg[úu]n|por) la inscripci[óo]n|, y en cuanto a|; constitu[íi]da sobre las fincas)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-                string verb = r.Match(pText.Replace('\n', ' ')).Value;
-                return verb.Trim();
+                string fechaVencimiento = r.Match(pText.Replace('\n', ' ')).Value;
+                return fechaVencimiento.Trim();
             }
             catch (Exception ex)
             {
