@@ -276,85 +276,85 @@ namespace Shared.Utiles.InformesJuridicos
                         selectEnd = -1;
                         end1 = -1;
 
-                        var region = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
-                        if (region != -1 && (region < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
+                        var posCalle = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
+                        if (posCalle != -1 && (posCalle < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
                         {
-                            selectEnd = pText.IndexOf(",", region);
-                            end1 = pText.IndexOf(".", region);
+                            selectEnd = pText.IndexOf(",", posCalle);
+                            end1 = pText.IndexOf(".", posCalle);
                             // In "calle X, números 3 y 5, ..." the first comma belongs to the
                             // number list, so the end moves past the "y" to the next comma.
-                            if (pText.IndexOf(", números", region) != -1 && selectEnd == pText.IndexOf(", números", region))
+                            if (pText.IndexOf(", números", posCalle) != -1 && selectEnd == pText.IndexOf(", números", posCalle))
                             {
-                                if (pText.IndexOf(" y ", pText.IndexOf(", números", region) + ", números".Length) != -1)
+                                if (pText.IndexOf(" y ", pText.IndexOf(", números", posCalle) + ", números".Length) != -1)
                                 {
-                                    selectEnd = pText.IndexOf("y", pText.IndexOf(", números", region) + ", números".Length);
+                                    selectEnd = pText.IndexOf("y", pText.IndexOf(", números", posCalle) + ", números".Length);
                                     if (pText.IndexOf(",", selectEnd) != -1) selectEnd = pText.IndexOf(",", selectEnd);
                                 }
                             }
                             // In "calle X, número 3, ..." the comma before "número" is skipped, so
                             // the end is the comma after the number.
-                            if (pText.IndexOf(", número", region) != -1 && selectEnd == pText.IndexOf(", número", region))
-                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", region) + ", número".Length);
+                            if (pText.IndexOf(", número", posCalle) != -1 && selectEnd == pText.IndexOf(", número", posCalle))
+                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                         }
                         else
                         {
-                            region = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase);
-                            if (region != -1 && (region < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
+                            posCalle = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase);
+                            if (posCalle != -1 && (posCalle < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
                             {
-                                selectEnd = pText.IndexOf(",", region);
-                                end1 = pText.IndexOf(".", region);
+                                selectEnd = pText.IndexOf(",", posCalle);
+                                end1 = pText.IndexOf(".", posCalle);
                             }
                             else
                             {
-                                region = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase);
-                                if (region != -1)
+                                posCalle = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase);
+                                if (posCalle != -1)
                                 {
-                                    selectEnd = pText.IndexOf(",", region);
-                                    end1 = pText.IndexOf(".", region);
+                                    selectEnd = pText.IndexOf(",", posCalle);
+                                    end1 = pText.IndexOf(".", posCalle);
                                 }
                                 else
                                 {
-                                    region = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
-                                    if (region > selectIni && region != -1)
+                                    posCalle = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
+                                    if (posCalle > selectIni && posCalle != -1)
                                     {
-                                        selectEnd = pText.IndexOf(",", region);
-                                        end1 = pText.IndexOf(".", region);
+                                        selectEnd = pText.IndexOf(",", posCalle);
+                                        end1 = pText.IndexOf(".", posCalle);
                                     }
                                     else if (pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1)
+                                        posCalle = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1)
                                         {
-                                            selectEnd = pText.IndexOf(",", region);
-                                            end1 = pText.IndexOf(".", region);
-                                            if (pText.IndexOf(", número", region) != -1 && selectEnd == pText.IndexOf(", número", region))
-                                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", region) + ", número".Length);
+                                            selectEnd = pText.IndexOf(",", posCalle);
+                                            end1 = pText.IndexOf(".", posCalle);
+                                            if (pText.IndexOf(", número", posCalle) != -1 && selectEnd == pText.IndexOf(", número", posCalle))
+                                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                                         }
                                     }
                                     else if (pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1)
+                                        posCalle = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1)
                                         {
-                                            if (pText.IndexOf("Planta", region, StringComparison.CurrentCultureIgnoreCase) != -1)
+                                            if (pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1)
                                             {
-                                                selectEnd = pText.IndexOf("Planta", region, StringComparison.CurrentCultureIgnoreCase);
+                                                selectEnd = pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase);
 
-                                                if (pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase) != -1 && selectEnd != -1 && pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase) > selectEnd)
+                                                if (pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1 && selectEnd != -1 && pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) > selectEnd)
                                                 {
-                                                    selectEnd = pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase);
+                                                    selectEnd = pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                                     if (pText.IndexOf("\n", selectEnd) != -1)
                                                         selectEnd = pText.IndexOf("\n", selectEnd);
                                                 }
                                             }
                                             else
-                                                selectEnd = pText.IndexOf("\n", region, StringComparison.CurrentCultureIgnoreCase);
+                                                selectEnd = pText.IndexOf("\n", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                         }
                                     }
                                     else if (pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1) selectEnd = pText.IndexOf(".", region, StringComparison.CurrentCultureIgnoreCase);
+                                        posCalle = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1) selectEnd = pText.IndexOf(".", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                     }
                                 }
                             }
@@ -363,8 +363,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // With no street-type word, the address runs from "planta" to the next
                         // period. When the street word comes before "planta", the start moves back
                         // to the street word.
-                        if (region == -1) selectEnd = pText.IndexOf(".", selectIni);
-                        else if (region < selectIni) selectIni = region;
+                        if (posCalle == -1) selectEnd = pText.IndexOf(".", selectIni);
+                        else if (posCalle < selectIni) selectIni = posCalle;
 
                         // The nearer of the first period and the comma-based end is used.
                         if (end1 < selectEnd && end1 != -1) direccion = pText.Substring(selectIni, end1 - selectIni).Replace("\r\n", " ");
@@ -2085,29 +2085,29 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             var hastaX = pText.IndexOf(posibl, desdeX);
 
-                            var node = pText.Substring(desdeX, hastaX - desdeX);
+                            var numeroCandidato = pText.Substring(desdeX, hastaX - desdeX);
 
-                            var ultimoEspacio = node.LastIndexOf(' ');
+                            var ultimoEspacio = numeroCandidato.LastIndexOf(' ');
                             if (ultimoEspacio != -1)
-                                node = node.Substring(ultimoEspacio);
+                                numeroCandidato = numeroCandidato.Substring(ultimoEspacio);
 
-                            if (node.IndexOf("\n") != -1)
+                            if (numeroCandidato.IndexOf("\n") != -1)
                             {
                                 // When the token before the unit spans a line break, only the part
                                 // after the first newline is kept as the candidate number.
-                                node = node.Split('\n')[1];
+                                numeroCandidato = numeroCandidato.Split('\n')[1];
                             }
 
-                            if (node.Contains(","))
+                            if (numeroCandidato.Contains(","))
                             {
                                 double auxValDec = 0.0d;
-                                if (double.TryParse(node, out auxValDec))
+                                if (double.TryParse(numeroCandidato, out auxValDec))
                                 {
-                                    var auxValDecStr = node;
-                                    node = node.Replace(",", ".");
+                                    var auxValDecStr = numeroCandidato;
+                                    numeroCandidato = numeroCandidato.Replace(",", ".");
                                     // The replacement covers every copy of "number + unit" in the
                                     // text, not only the one at hastaX.
-                                    pText = pText.Replace(auxValDecStr + posibl, node + posibl);
+                                    pText = pText.Replace(auxValDecStr + posibl, numeroCandidato + posibl);
                                 }
                             }
 
@@ -3663,17 +3663,17 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (selectIni == -1 && pText.IndexOf("-FORMALIZADA") != -1) selectIni = pText.IndexOf("-FORMALIZADA");
                 if (selectIni != -1)
                 {
-                    bool yaEstaHa = true;
+                    bool hayDia = true;
 
                     var auxDia = -1;
                     if (pText.IndexOf("día", selectIni) != -1) auxDia = pText.IndexOf("día", selectIni);
                     else if (pText.IndexOf("dia", selectIni) != -1) auxDia = pText.IndexOf("dia", selectIni);
 
-                    if (auxDia == -1 || (auxDia - selectIni) > 100) yaEstaHa = false;
+                    if (auxDia == -1 || (auxDia - selectIni) > 100) hayDia = false;
                     else selectIni = auxDia;
 
 
-                    if (yaEstaHa)
+                    if (hayDia)
                     {
                         // Skips "día " (4 characters) even when the match was "dia"; both are 3
                         // letters plus a space.
