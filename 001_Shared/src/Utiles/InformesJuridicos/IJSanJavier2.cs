@@ -567,10 +567,10 @@ namespace Shared.Utiles.InformesJuridicos
                 MatchCollection titulos = Regex.Matches(pText, @"(?<=(por\s+t[ií]tulo\s+de|Adquirida\s+por\s+)).*?(?=(\,|(?!\,))\s+en\s+virtud|\.|(\,|(?!\,))\s+con\s+car|Formalizada|Consitu|\s+para\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 foreach (Match m in titulos)
                 {
-                    string such = m.Value.Replace("\n", " ").Trim();
+                    string titulo = m.Value.Replace("\n", " ").Trim();
                     // The dedup key includes the " , " separator, so a title is skipped only when
                     // it already appears as a whole entry rather than inside a longer one.
-                    if (!resultado.ToUpper().Contains(such.ToUpper() + " , ")) resultado += (such + " , ");
+                    if (!resultado.ToUpper().Contains(titulo.ToUpper() + " , ")) resultado += (titulo + " , ");
                 }
                 if (resultado.IndexOf(" , ") != -1) resultado = resultado.Substring(0, resultado.Length - " , ".Length);
                 resultado = resultado.Replace("\n", " ").Replace("\r", string.Empty);
