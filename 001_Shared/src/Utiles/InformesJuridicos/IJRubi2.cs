@@ -2078,9 +2078,9 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string returnname = pText.Substring(p1, p2 - p1);
                 returnname = returnname.Replace("\n", " ");
-                int swt = -1;
+                int ultimoNumero = -1;
 
-                if (int.TryParse(returnname.Split(' ').Last(), out swt))
+                if (int.TryParse(returnname.Split(' ').Last(), out ultimoNumero))
                 {
                     if (returnname.LastIndexOf(" ") != -1 && returnname.Substring(returnname.LastIndexOf(" ")).Trim().Length < 2)
                     {
