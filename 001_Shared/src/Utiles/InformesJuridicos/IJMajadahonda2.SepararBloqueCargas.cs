@@ -655,21 +655,21 @@ namespace Shared.Utiles.InformesJuridicos
         /// </summary>
         private bool CargaEsHipoteca(string pText)
         {
-            bool trueFalse = false;
+            bool esHipoteca = false;
 
             if (pText.ToUpper().IndexOf("HIPOTECA ") != -1)
-                trueFalse = true;
+                esHipoteca = true;
             else if (pText.ToUpper().IndexOf("HIPOTECA.") != -1)
-                trueFalse = true;
+                esHipoteca = true;
             else if (pText.ToUpper().IndexOf("HIPOTECA,") != -1)
-                trueFalse = true;
+                esHipoteca = true;
             else if (pText.ToLower().IndexOf("hipoteca constituída") != -1)
-                trueFalse = true;
+                esHipoteca = true;
             else if (pText.ToLower().IndexOf("hipoteca:") != -1)
-                trueFalse = true;
+                esHipoteca = true;
             else if (pText.ToUpper().IndexOf("HIPOTECA\n") != -1)
-                trueFalse = true;
-            return trueFalse;
+                esHipoteca = true;
+            return esHipoteca;
         }
         private string ObtenerTituloCarga(string pText)
         {
