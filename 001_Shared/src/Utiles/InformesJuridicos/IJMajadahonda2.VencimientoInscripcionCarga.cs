@@ -219,16 +219,16 @@ namespace Shared.Utiles.InformesJuridicos
                     i = pText.IndexOf("vencimiento", StringComparison.CurrentCultureIgnoreCase);
                     int iDia = pText.IndexOf("día", i);
                     int y = pText.IndexOf(",", i);
-                    int zt = pText.IndexOf(".", i);
+                    int posPunto = pText.IndexOf(".", i);
                     //Si el dia aparece
                     if (iDia != -1 && (iDia - i) < 100)
                     {
                         i = iDia + "día".Length;
                         y = pText.IndexOf(",", i);
-                        zt = pText.IndexOf(".", i);
+                        posPunto = pText.IndexOf(".", i);
                         // With no comma and no full stop after the label, the value stays empty.
-                        if (y != -1 && y < zt) fechaVencPrestamo = pText.Substring(i, y - i).Trim();
-                        else if (zt != -1) fechaVencPrestamo = pText.Substring(i, zt - i).Trim();
+                        if (y != -1 && y < posPunto) fechaVencPrestamo = pText.Substring(i, y - i).Trim();
+                        else if (posPunto != -1) fechaVencPrestamo = pText.Substring(i, posPunto - i).Trim();
                         if (fechaVencPrestamo.IndexOf("MESES", StringComparison.CurrentCultureIgnoreCase) != -1) fechaVencPrestamo = string.Empty;
                     }
                     //Si no aparece
