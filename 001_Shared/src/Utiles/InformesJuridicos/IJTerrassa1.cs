@@ -2023,24 +2023,24 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             int ini = pText.IndexOf(str, fin);
 
-                            string prueba = pText.Substring(fin, ini - fin);
-                            int posSepInt = prueba.LastIndexOf(' ');
+                            string numeroCandidato = pText.Substring(fin, ini - fin);
+                            int posSepInt = numeroCandidato.LastIndexOf(' ');
 
                             if(posSepInt != -1)
-                                prueba = prueba.Substring(posSepInt);
+                                numeroCandidato = numeroCandidato.Substring(posSepInt);
 
-                            if(prueba.IndexOf("\n") != -1)
-                                prueba = prueba.Split('\n')[1];
+                            if(numeroCandidato.IndexOf("\n") != -1)
+                                numeroCandidato = numeroCandidato.Split('\n')[1];
 
-                            if (prueba.Contains(","))
+                            if (numeroCandidato.Contains(","))
                             {
-                                double prueb = 0;
+                                double valorDecimal = 0;
 
-                                if (double.TryParse(prueba, out prueb))
+                                if (double.TryParse(numeroCandidato, out valorDecimal))
                                 {
-                                    string pruebaFinal = prueba;
-                                    prueba =  prueba.Replace(",", ".");
-                                    pText = pText.Replace(pruebaFinal + str, prueba + str);
+                                    string numeroOriginal = numeroCandidato;
+                                    numeroCandidato =  numeroCandidato.Replace(",", ".");
+                                    pText = pText.Replace(numeroOriginal + str, numeroCandidato + str);
                                 }
                             }
 
@@ -2904,8 +2904,8 @@ namespace Shared.Utiles.InformesJuridicos
                     // A long "doña" match is cut to its first three words.
                     if (posFin - posIni > LongitudMaximaNotario)
                     {
-                        var prueba = notario.Split(' ');
-                        notario = string.Format("{0} {1} {2}", prueba[0], prueba[1], prueba[2]);
+                        var palabras = notario.Split(' ');
+                        notario = string.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
 
                 }
@@ -3023,15 +3023,15 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     posIni = pText.IndexOf("notario,", StringComparison.CurrentCultureIgnoreCase);
                     posIni = posIni + "notario,".Length;
-                    var prueba = pText.Substring(posIni).Trim().Split(' ');
-                    notario = string.Format("{0} {1} {2}", prueba[0], prueba[1], prueba[2]);
+                    var palabras = pText.Substring(posIni).Trim().Split(' ');
+                    notario = string.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                 }
                 else if (pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
                     posIni = pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase);
                     posIni = posIni + "notari".Length;
-                    var prueba = pText.Substring(posIni).Trim().Split(' ');
-                    foreach(string str in prueba)
+                    var palabras = pText.Substring(posIni).Trim().Split(' ');
+                    foreach(string str in palabras)
                     {
                         // After "notari", the leading words that are all upper case are kept as
                         // the name.
@@ -3307,16 +3307,16 @@ namespace Shared.Utiles.InformesJuridicos
                 // suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
                 if (capital.Length > LongitudMaximaImporte)
                 {
-                    var prueba = capital.Split(' ');
-                    string hh = string.Empty;
-                    for (int i = prueba.Length - 1; i >= 0; i--)
+                    var palabras = capital.Split(' ');
+                    string palabrasMayusculas = string.Empty;
+                    for (int i = palabras.Length - 1; i >= 0; i--)
                     {
-                        if (prueba[i] == prueba[i].ToUpper())
-                            hh = string.Format("{0} {1}",prueba[i],hh);
+                        if (palabras[i] == palabras[i].ToUpper())
+                            palabrasMayusculas = string.Format("{0} {1}",palabras[i],palabrasMayusculas);
                         else
                             break;
                     }
-                    capital = hh.Trim();
+                    capital = palabrasMayusculas.Trim();
                 }
 
                 return capital.Replace("\n", " ");
