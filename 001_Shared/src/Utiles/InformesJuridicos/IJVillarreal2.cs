@@ -2435,9 +2435,9 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         string tmpText = pText.Replace("\n", " ");
                         string[] separador = new string[] { ".\n" };
-                        string[] aa = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries);
+                        string[] partes = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries);
                         string strTmp = "";
-                        foreach (string strTmp2 in aa)
+                        foreach (string strTmp2 in partes)
                         {
                             string strTmp3 = strTmp2;
                             if (DefinicionTitulos.Where(s => strTmp3.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 && strTmp3.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < strTmp3.IndexOf("\n")).Count() > 0)
