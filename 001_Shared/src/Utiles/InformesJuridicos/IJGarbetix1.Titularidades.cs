@@ -448,15 +448,15 @@ namespace Shared.Utiles.InformesJuridicos
                         // letter-then-eight-digits, then eight-digits-then-letter, then the
                         // hyphenated form. Text before the first match is the name, and an entry
                         // with no match is kept whole.
-                        string es = @"[a-zA-Z]\d{8}";
+                        string patronDni = @"[a-zA-Z]\d{8}";
                         if (!Regex.IsMatch(trozo, @"[a-zA-Z]\d{8}"))
                         {
                             if (Regex.IsMatch(trozo, @"\d{8}[a-zA-Z]"))
-                                es = @"\d{8}[a-zA-Z]";
+                                patronDni = @"\d{8}[a-zA-Z]";
                             else if (Regex.IsMatch(trozo, @"\d{8}-[a-zA-Z]"))
-                                es = @"\d{8}-[a-zA-Z]";
+                                patronDni = @"\d{8}-[a-zA-Z]";
                         }
-                        Regex reg1 = new Regex(es);
+                        Regex reg1 = new Regex(patronDni);
                         string[] titulares = reg1.Split(trozo);
                         if (titulares.Length > 0)
                             result += "; " + titulares[0];
