@@ -275,15 +275,15 @@ namespace Shared.Utiles.InformesJuridicos
                             // example, "PEREZ RUIZ ANA 12345678Z 1 100 2 3" has 8 tokens, so cual
                             // is 3 and the name is "PEREZ RUIZ ANA".
                             int cual = partes.Count() - 5;
-                            string unit = "";
-                            for (int x = 0; x < cual; x++) unit = unit + partes[x] + " ";
-                            if (!listaTitulares.Contains(unit.Trim())) listaTitulares.Add(unit.Trim());
+                            string titular = "";
+                            for (int x = 0; x < cual; x++) titular = titular + partes[x] + " ";
+                            if (!listaTitulares.Contains(titular.Trim())) listaTitulares.Add(titular.Trim());
                         }
                     }
                     foreach (string s in listaTitulares)
                     {
-                        string unit = s;
-                        titulares = titulares + unit + "; ";
+                        string titular = s;
+                        titulares = titulares + titular + "; ";
                     }
                     titulares = titulares.Trim();
                 }
@@ -359,8 +359,8 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     foreach (string s in listaTitulares)
                     {
-                        string unit = s;
-                        titulares = titulares + unit + "; ";
+                        string titular = s;
+                        titulares = titulares + titular + "; ";
                     }
                     titulares = titulares.Trim();
                 }
@@ -394,8 +394,8 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     foreach (string s in listaTitulares)
                     {
-                        string unit = s;
-                        titulares = titulares + unit + "; ";
+                        string titular = s;
+                        titulares = titulares + titular + "; ";
                     }
                     titulares = titulares.Trim();
                 }
@@ -415,8 +415,8 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     foreach (string s in listaTitulares)
                     {
-                        string unit = s;
-                        titulares = titulares + unit + "; ";
+                        string titular = s;
+                        titulares = titulares + titular + "; ";
                     }
                     titulares = titulares.Trim();
                 }
@@ -436,11 +436,11 @@ namespace Shared.Utiles.InformesJuridicos
                         int acumulado = 0;
                         foreach (string unitario in partes)
                         {
-                            string ex = unitario;
+                            string palabra = unitario;
                             if (
-                              System.Text.RegularExpressions.Regex.IsMatch(ex, "[0-9]{8}[A-Za-z]")
+                              System.Text.RegularExpressions.Regex.IsMatch(palabra, "[0-9]{8}[A-Za-z]")
                               ||
-                              System.Text.RegularExpressions.Regex.IsMatch(ex, "[A-Za-z][0-9]{8}")
+                              System.Text.RegularExpressions.Regex.IsMatch(palabra, "[A-Za-z][0-9]{8}")
                               )
                             {
                                 for (int x = 0; x < acumulado; x++)
@@ -488,11 +488,11 @@ namespace Shared.Utiles.InformesJuridicos
                         // Each piece chooses its own ID pattern, in this order: letter then 8
                         // digits, 8 digits then letter, then 8 digits, a hyphen and a letter. The
                         // text before the ID is the name.
-                        string filtra = @"[a-zA-Z]\d{8}";
+                        string patronDni = @"[a-zA-Z]\d{8}";
                         if (!System.Text.RegularExpressions.Regex.IsMatch(u, "[a-zA-Z]\\d{8}"))
-                            if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}[a-zA-Z]")) filtra = @"\d{8}[a-zA-Z]";
-                            else if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}-[a-zA-Z]")) filtra = @"\d{8}-[a-zA-Z]";
-                        System.Text.RegularExpressions.Regex regexDni = new System.Text.RegularExpressions.Regex(filtra);
+                            if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}[a-zA-Z]")) patronDni = @"\d{8}[a-zA-Z]";
+                            else if (System.Text.RegularExpressions.Regex.IsMatch(u, @"\d{8}-[a-zA-Z]")) patronDni = @"\d{8}-[a-zA-Z]";
+                        System.Text.RegularExpressions.Regex regexDni = new System.Text.RegularExpressions.Regex(patronDni);
                         string[] miembros = regexDni.Split(u);
                         if (miembros.Length > 0) titulares = titulares + "; " + miembros[0];
                     }
