@@ -248,9 +248,9 @@ namespace Shared.Utiles.InformesJuridicos {
                 // These searches are case-sensitive. The first text found decides which pattern
                 // set is used: "superficie construida" is checked first, then "metros cuadrados
                 // construidos", and otherwise a broader fallback.
-                int de = pDatosFinca.IndexOf("superficie construida");
-                int ia = pDatosFinca.IndexOf("metros cuadrados construidos");
-                if (de != -1) {
+                int posSuperficieConstruida = pDatosFinca.IndexOf("superficie construida");
+                int posMetrosConstruidos = pDatosFinca.IndexOf("metros cuadrados construidos");
+                if (posSuperficieConstruida != -1) {
                     Regex regex = new Regex("(?<=, de superf[ií]cie construida|una superf[ií]cie construida de|Navarcles, de\\nsuperf[ií]cie|con una superf[ií]cie de).*?(?=; y [úu]til|y [uú]til|, estando|; dentro)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                     foreach (Match match in regex.Matches(pDatosFinca)) {
@@ -261,7 +261,7 @@ namespace Shared.Utiles.InformesJuridicos {
                     // sends the catch to return "".
                     resultado = aux2.Remove(aux2.Length - 1);
                     resultado = resultado.Replace("\n", " ");
-                } else if (ia != -1) {
+                } else if (posMetrosConstruidos != -1) {
                     Regex regex = new Regex("(?<=mide|planta primera|planta segunda).*?(?=;|,|y la planta|\\. Todas)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                     foreach (Match match in regex.Matches(pDatosFinca)) {
                         aux = aux + match.ToString() + ";";
