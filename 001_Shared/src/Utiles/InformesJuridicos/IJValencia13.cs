@@ -2306,19 +2306,19 @@ namespace Shared.Utiles.InformesJuridicos
                         while (pText.IndexOf(s, indexàño) != -1)
                         {
                             var finIni = pText.IndexOf(s, indexàño);
-                            var precedent = pText.Substring(indexàño, finIni - indexàño);
-                            var ultimoSalto = precedent.LastIndexOf(' ');
+                            var numeroCandidato = pText.Substring(indexàño, finIni - indexàño);
+                            var ultimoSalto = numeroCandidato.LastIndexOf(' ');
                             if (ultimoSalto != -1)
-                                precedent = precedent.Substring(ultimoSalto);
-                            if (precedent.IndexOf("\n") != -1) precedent = precedent.Split('\n')[1];
-                            if (precedent.Contains(","))
+                                numeroCandidato = numeroCandidato.Substring(ultimoSalto);
+                            if (numeroCandidato.IndexOf("\n") != -1) numeroCandidato = numeroCandidato.Split('\n')[1];
+                            if (numeroCandidato.Contains(","))
                             {
                                 var d = 0.0;
-                                if (double.TryParse(precedent, out d))
+                                if (double.TryParse(numeroCandidato, out d))
                                 {
-                                    var importe = precedent;
-                                    precedent = precedent.Replace(",", ".");
-                                    pText = pText.Replace(importe + s, precedent + s);
+                                    var importe = numeroCandidato;
+                                    numeroCandidato = numeroCandidato.Replace(",", ".");
+                                    pText = pText.Replace(importe + s, numeroCandidato + s);
                                 }
                             }
                             indexàño = finIni + 1;
