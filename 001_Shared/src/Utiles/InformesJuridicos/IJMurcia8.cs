@@ -3368,9 +3368,9 @@ namespace Shared.Utiles.InformesJuridicos
                     if (strTmp.IndexOf("importe de", start, end - start, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
                         start = strTmp.IndexOf("importe de", start, end - start, StringComparison.CurrentCultureIgnoreCase) + "importe de".Length;
-                        int returnCarry = strTmp.IndexOf(", ", start, end - start);
-                        if (returnCarry != -1 && returnCarry < end)
-                            end = returnCarry;
+                        int posComa = strTmp.IndexOf(", ", start, end - start);
+                        if (posComa != -1 && posComa < end)
+                            end = posComa;
                         result = strTmp.Substring(start, end - start);
                     }
 
