@@ -2596,20 +2596,19 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // A piece holding an embedded "MODIFICACION DE LA
                                                     // HIPOTECA ... TERMINOS:" is split in two, so the
                                                     // modification becomes its own charge.
-                                                    int cark = listaBloquesCargas.Count - 1;
-                                                    String cark1 = cargaSinPuntos.Substring(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                    String modificacionHipoteca = cargaSinPuntos.Substring(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     cargaSinPuntos = cargaSinPuntos.Remove(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     listaBloquesCargas.Add(cargaSinPuntos);
-                                                    cargaSinPuntos = cark1;
+                                                    cargaSinPuntos = modificacionHipoteca;
                                                 }
                                                 else if (cargaSinPuntos.StartsWith("-CONSTITUIDA") || cargaSinPuntos.StartsWith("Constituida"))
                                                 {
                                                     // Pieces starting with "Constituida" are appended to
                                                     // the previous charge. This expects an earlier
                                                     // charge to exist.
-                                                    int cark = listaBloquesCargas.Count - 1;
+                                                    int indiceUltimaCarga = listaBloquesCargas.Count - 1;
 
-                                                    listaBloquesCargas[cark] = listaBloquesCargas[cark] + " " + cargaSinPuntos;
+                                                    listaBloquesCargas[indiceUltimaCarga] = listaBloquesCargas[indiceUltimaCarga] + " " + cargaSinPuntos;
 
                                                     cargaSinPuntos = string.Empty;
                                                     
