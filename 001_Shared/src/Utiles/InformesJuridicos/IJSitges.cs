@@ -163,7 +163,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                int inio; //Inicio en el Text
+                int inicio; //Inicio en el Text
                 int fin; // Fin en el Text
                 int finTemp;
 
@@ -178,59 +178,59 @@ namespace Shared.Utiles.InformesJuridicos
                     && (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) == -1
                     || (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) > pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase))))
                 {
-                    inio = pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "señalada con ".Length;
+                    inicio = pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "señalada con ".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
-                    if (fin == -1 || (fin != -1 && pText.IndexOf(".", inio) != -1 && pText.IndexOf(".", inio) < fin))
-                        fin = pText.IndexOf(".", inio);
+                    if (fin == -1 || (fin != -1 && pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < fin))
+                        fin = pText.IndexOf(".", inicio);
 
                     // When an area statement starts before the current end, the address ends at
                     // the last comma before it, so the area is left out.
-                    if (pText.IndexOf("superficie ", inio) != -1 && fin != -1 && fin > pText.IndexOf("superficie ", inio))
+                    if (pText.IndexOf("superficie ", inicio) != -1 && fin != -1 && fin > pText.IndexOf("superficie ", inicio))
                     {
-                        fin = pText.IndexOf("superficie ", inio);
+                        fin = pText.IndexOf("superficie ", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
-                    else if (pText.IndexOf("superfície ", inio) != -1 && fin != -1 && fin > pText.IndexOf("superfície ", inio))
+                    else if (pText.IndexOf("superfície ", inicio) != -1 && fin != -1 && fin > pText.IndexOf("superfície ", inicio))
                     {
-                        fin = pText.IndexOf("superfície ", inio);
+                        fin = pText.IndexOf("superfície ", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
 
-                    if (pText.IndexOf("que mide", inio) != -1 && fin != -1 && fin > pText.IndexOf("que mide", inio))
+                    if (pText.IndexOf("que mide", inicio) != -1 && fin != -1 && fin > pText.IndexOf("que mide", inicio))
                     {
-                        fin = pText.IndexOf("que mide", inio);
+                        fin = pText.IndexOf("que mide", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
 
                     if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if ((pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase) != -1 || pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase) != -1)
                     && (pText.IndexOf("sita en la planta", StringComparison.CurrentCultureIgnoreCase) == -1
                     || pText.IndexOf("sita en la planta", StringComparison.CurrentCultureIgnoreCase) != pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase)))
                 {
-                    inio = pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase);
 
-                    if (inio != -1)
-                        inio += "sita en".Length;
+                    if (inicio != -1)
+                        inicio += "sita en".Length;
                     else
                     {
-                        inio = pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase);
-                        inio += "sito en".Length;
+                        inicio = pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase);
+                        inicio += "sito en".Length;
                     }
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
                     
-                    if (fin == -1 || (pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase)))
-                        fin = pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (fin == -1 || (pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase)))
+                        fin = pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    if (fin == -1 || (pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase)))
-                        fin = pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (fin == -1 || (pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase)))
+                        fin = pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio).Trim();
+                    direccion = pText.Substring(inicio, fin - inicio).Trim();
 
                     if (direccion.IndexOf(", a ", StringComparison.CurrentCultureIgnoreCase) != -1)
                         direccion = direccion.Substring(0, direccion.IndexOf(", a ", StringComparison.CurrentCultureIgnoreCase));
@@ -240,38 +240,38 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    int f = pText.IndexOf(".", inio);
+                    int f = pText.IndexOf(".", inicio);
 
                     // COnsulta de los datos de la calle 
-                    if (pText.IndexOf("calle", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("calle", inio, StringComparison.CurrentCultureIgnoreCase);
-                    else if (pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (pText.IndexOf("calle", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("calle", inicio, StringComparison.CurrentCultureIgnoreCase);
+                    else if (pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase);
 
                     // With several street numbers ("números 3 y 5"), the end moves past the "y" to
                     // the next comma, so both numbers are kept.
-                    if (pText.IndexOf(" números", inio) != -1)
+                    if (pText.IndexOf(" números", inicio) != -1)
                     {
-                        if (pText.IndexOf(" y ", pText.IndexOf(" números", inio) + " números".Length) != -1)
+                        if (pText.IndexOf(" y ", pText.IndexOf(" números", inicio) + " números".Length) != -1)
                         {
-                            fin = pText.IndexOf("y", pText.IndexOf(" números", inio) + " números".Length);
+                            fin = pText.IndexOf("y", pText.IndexOf(" números", inicio) + " números".Length);
 
                             if (pText.IndexOf(",", fin) != -1)
                                 fin = pText.IndexOf(",", fin);
                         }
                     }
-                    else if (pText.IndexOf(" número", inio) != -1)
-                        fin = pText.IndexOf(",", pText.IndexOf(" número", inio) + " número".Length);
+                    else if (pText.IndexOf(" número", inicio) != -1)
+                        fin = pText.IndexOf(",", pText.IndexOf(" número", inicio) + " número".Length);
 
                     // A "." before the chosen comma ends the address earlier.
                     if (f < fin && f != -1)
-                        direccion = pText.Substring(inio, f - inio);
+                        direccion = pText.Substring(inicio, f - inicio);
                     else if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
 
                     if (direccion.IndexOf("SUPERFICIE") != -1)
                         direccion = direccion.Substring(0, direccion.IndexOf("SUPERFICIE"));
@@ -280,51 +280,51 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("- Vivienda identificada como", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("identificada como", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "identificada como".Length;
+                    inicio = pText.IndexOf("identificada como", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "identificada como".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
                     if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase) != -1
                     && (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) == -1 || (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) > pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase))))
                 {
-                    inio = pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "Vivienda situada ".Length;
+                    inicio = pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "Vivienda situada ".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
-                    if (fin == -1 && pText.IndexOf(".", inio) != -1)
-                        fin = pText.IndexOf(".", inio);
+                    if (fin == -1 && pText.IndexOf(".", inicio) != -1)
+                        fin = pText.IndexOf(".", inicio);
 
-                    if (fin != -1 && pText.IndexOf("Tiene una superficie ", inio) != -1 && fin > pText.IndexOf("Tiene una superficie ", inio))
-                        fin = pText.IndexOf("Tiene una superficie ", inio);
+                    if (fin != -1 && pText.IndexOf("Tiene una superficie ", inicio) != -1 && fin > pText.IndexOf("Tiene una superficie ", inicio))
+                        fin = pText.IndexOf("Tiene una superficie ", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio);
+                    direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase) != -1
                     && pText.IndexOf("situada en la planta") == -1)
                 {
-                    inio = pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "Situada en ".Length;
+                    inicio = pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "Situada en ".Length;
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
                     // A "." that belongs to the "AV." abbreviation is not taken as the sentence
                     // end.
-                    if (pText.IndexOf("AV.", inio) != -1 && pText.IndexOf("AV.", inio) + "AV".Length == fin)
+                    if (pText.IndexOf("AV.", inicio) != -1 && pText.IndexOf("AV.", inicio) + "AV".Length == fin)
                         fin = -1;
 
-                    if (fin == -1 || (fin != -1 && pText.IndexOf(" una superficie", inio) != -1 && fin > pText.IndexOf(" una superficie", inio)))
-                        fin = pText.IndexOf(" una superficie", inio);
+                    if (fin == -1 || (fin != -1 && pText.IndexOf(" una superficie", inicio) != -1 && fin > pText.IndexOf(" una superficie", inicio)))
+                        fin = pText.IndexOf(" una superficie", inicio);
 
                     // COnsulta de los datos de la calle 
-                    if (pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                    direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     // Removing " y" and " con" also removes them from inside longer words. The
                     // result is display text only.
                     direccion = direccion.Replace(" y", "");
@@ -336,20 +336,20 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase) != -1
                     && pText.IndexOf("Número de Propiedad Horizontal:", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase);
 
                     // If a "." comes before the end of the "URBANA:" line, the address starts
                     // after that dot. Otherwise it starts at "URBANA:" itself.
-                    if ((pText.IndexOf(".", inio) != -1 && pText.IndexOf(".", inio) < pText.IndexOf("\n", inio)) || pText.IndexOf("\n", inio) == -1)
-                        inio = pText.IndexOf(".", inio) + 1;
+                    if ((pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < pText.IndexOf("\n", inicio)) || pText.IndexOf("\n", inicio) == -1)
+                        inicio = pText.IndexOf(".", inicio) + 1;
 
-                    fin = pText.IndexOf("Número de Propiedad Horizontal:", inio, StringComparison.CurrentCultureIgnoreCase);
+                    fin = pText.IndexOf("Número de Propiedad Horizontal:", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio);
+                    direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
                     fin = -1;
                     finTemp = -1;
 
@@ -395,7 +395,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else
                             {
                                 calle = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
-                                if (calle > inio && calle != -1)
+                                if (calle > inicio && calle != -1)
                                 {
                                     fin = pText.IndexOf(",", calle);
                                     finTemp = pText.IndexOf(".", calle);
@@ -444,29 +444,29 @@ namespace Shared.Utiles.InformesJuridicos
                     // With no street keyword, the text up to the first ";" after "planta" is used.
                     // A street found before "planta" moves the start back to the street.
                     if (calle == -1)
-                        fin = pText.IndexOf(";", inio);
-                    else if (calle < inio)
-                        inio = calle;
+                        fin = pText.IndexOf(";", inicio);
+                    else if (calle < inicio)
+                        inicio = calle;
 
                     // Whichever of "." and "," comes first ends the address. DatoNoHallado is used
                     // when neither exists.
                     if (finTemp < fin && finTemp != -1)
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                     else if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
                         direccion = DatoNoHallado;
                 }
                 else if(pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
-                    fin = pText.IndexOf(".", inio);
-                    finTemp = pText.IndexOf(",", inio);
+                    inicio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
+                    fin = pText.IndexOf(".", inicio);
+                    finTemp = pText.IndexOf(",", inicio);
                     if(fin == -1)
                     {
-                        if (pText.IndexOf("número ", inio) != -1)
+                        if (pText.IndexOf("número ", inicio) != -1)
                         {
-                            fin = pText.IndexOf("número ", inio);
+                            fin = pText.IndexOf("número ", inicio);
                             if(pText.IndexOf(" ", fin + "número ".Length) != -1)
                                 fin = pText.IndexOf(" ", fin + "número ".Length);
                         }
@@ -476,13 +476,13 @@ namespace Shared.Utiles.InformesJuridicos
                         finTemp = pText.IndexOf(",", pText.IndexOf(", número") + ", número".Length);
 
                     if (finTemp < fin && finTemp != -1)
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                     else
                     {
-                        if (pText.Substring(inio, fin - inio).Contains("\n"))
-                            fin = pText.IndexOf("\n", inio);
+                        if (pText.Substring(inicio, fin - inicio).Contains("\n"))
+                            fin = pText.IndexOf("\n", inicio);
 
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
 
                         // A "domicilio profesional" after the charges heading would make this a
                         // notary's address, so the result is cleared.
@@ -494,49 +494,49 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    if (pText.Substring(inio, fin - inio).Contains("\n"))
-                        fin = pText.IndexOf("\n", inio);
+                    if (pText.Substring(inicio, fin - inicio).Contains("\n"))
+                        fin = pText.IndexOf("\n", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio).Trim();
+                    direccion = pText.Substring(inicio, fin - inicio).Trim();
                 }
                 else if (pText.IndexOf("acceso por el ") != -1)
                 {
-                    inio = pText.IndexOf("acceso por el ");
-                    inio += "acesso por el ".Length;
+                    inicio = pText.IndexOf("acceso por el ");
+                    inicio += "acesso por el ".Length;
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                    direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                 }
                 else if (pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("Carretera", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("Carretera", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
-                    finTemp = pText.IndexOf(",", inio);
+                    finTemp = pText.IndexOf(",", inicio);
 
                     if (fin != -1 && fin < finTemp)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                 }
                 else if (pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
-                    finTemp = pText.IndexOf(",", inio);
+                    finTemp = pText.IndexOf(",", inicio);
 
                     if (fin != -1 && fin < finTemp)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                 }
 
                 // Anything from an area heading on the next line is cut off.
