@@ -453,11 +453,11 @@ namespace Shared.Utiles.InformesJuridicos
              @"(?<=(^|\n)).*?(?<=((\,|)\s+en\s+cuanto|\.\n(?!(\,|)\s+en\s+cuanto)))",
                    RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    MatchCollection messages = Regex.Matches(pText,
+                    MatchCollection lineasTitulares = Regex.Matches(pText,
                    @"(?<=(^|\n)).*?(?<=((\,|)\s+en\s+cuanto|\.\n(?!(\,|)\s+en\s+cuanto)))",
                    RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
 
-                    foreach (Match m in messages)
+                    foreach (Match m in lineasTitulares)
                     {
                         if (Regex.IsMatch(m.ToString(),
                            @"(?<=(^|\n|Los\s+esposos\s+|\s+y\s+|casad[oa]\s+con\s+|Los\s+consortes\s+)(Don|Doña|D\.|(?!Don\s+|Doña\s+|D\.|Los\s+esposos|Los\s+consortes\s+))).*?(?=((\,\s+|\s+(?!\,))([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+)|(\,|)\s+en\s+cuanto(?!([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+))))",
