@@ -3114,14 +3114,14 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // More than 6 words means prose came along with the name. Only the leading run of
                 // upper-case words is kept.
-                string[] post = result.Split(' ');
-                if (post.Length > 6)
+                string[] palabras = result.Split(' ');
+                if (palabras.Length > 6)
                 {
                     result = string.Empty;
-                    for (int i = 0; i < post.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (post[i] == post[i].ToUpper())
-                            result = result + " " + post[i];
+                        if (palabras[i] == palabras[i].ToUpper())
+                            result = result + " " + palabras[i];
                         else
                             break;
                     }
