@@ -34,15 +34,15 @@ namespace Shared.Utiles.InformesJuridicos
             // The holders block lies between the TITULARIDAD(ES) banner and the CARGAS banner; if
             // either banner is missing the block is empty and every field that is read only from
             // it comes back empty.
-            string lBloqueINKA = ObtenerBloqueTitularidades(pNota.TextoCompleto);
+            string lBloqueTitularidades = ObtenerBloqueTitularidades(pNota.TextoCompleto);
             pNota.Titularidad = new Titularidad();
             // The flattened copy is kept for display and for the notary search; the other lookups
             // get the block with its line breaks, because their patterns anchor on "\n".
-            pNota.Titularidad.Bloque = lBloqueINKA.Replace("\n", " ").Replace("\r", "");
-            pNota.Titularidad.Titulares = ObtenerTitulares(lBloqueINKA);
-            pNota.Titularidad.Fecha = ObtenerFecha(lBloqueINKA);
+            pNota.Titularidad.Bloque = lBloqueTitularidades.Replace("\n", " ").Replace("\r", "");
+            pNota.Titularidad.Titulares = ObtenerTitulares(lBloqueTitularidades);
+            pNota.Titularidad.Fecha = ObtenerFecha(lBloqueTitularidades);
             pNota.Titularidad.Notario = ObtenerNotario(pNota.Titularidad.Bloque);
-            pNota.Titularidad.Titulo = ObtenerTitulo(lBloqueINKA);
+            pNota.Titularidad.Titulo = ObtenerTitulo(lBloqueTitularidades);
             // Folio, volume and book are read from the whole text, not the holders block, since
             // their patterns look for a line that ends in a row of numbers.
             pNota.Titularidad.Folio = ObtenerFolio(pNota.TextoCompleto);
