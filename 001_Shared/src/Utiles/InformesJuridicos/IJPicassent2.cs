@@ -1001,8 +1001,8 @@ namespace Shared.Utiles.InformesJuridicos
 					vFin = pText.IndexOf(":", vInicio);
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 				} else if (Regex.IsMatch(pText, "(^D.|^DÑA.) (\\w+(\\s*)){3,7}, en cuanto a")) { // Titulo de inicio:
-					Regex vRegTim = new Regex("(D.|DÑA.) (\\w+(\\s*)){3,7}, en cuanto a");
-					MatchCollection vMC = vRegTim.Matches(pText);
+					Regex vRegTitulares = new Regex("(D.|DÑA.) (\\w+(\\s*)){3,7}, en cuanto a");
+					MatchCollection vMC = vRegTitulares.Matches(pText);
 					foreach (Match vMatch in vMC)
 					{
 						vInicio = -1;
