@@ -301,8 +301,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string resultado = "";
                 Regex regFolio = new Regex(@"(?<=FOLIO).*?(?=FECHA)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                string testo = pTexto.Replace("\n", " ");
-                resultado = regFolio.Match(testo).Value;
+                string textoSinSaltos = pTexto.Replace("\n", " ");
+                resultado = regFolio.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception)
@@ -319,8 +319,8 @@ namespace Shared.Utiles.InformesJuridicos
                 string resultado = "";
                 //(?<=LIBRO).*?(?=FOLIO)
                 Regex regLibro = new Regex(@"(?<=LIBRO).*?(?=FOLIO)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                string testo = pTexto.Replace("\n", " ");
-                resultado = regLibro.Match(testo).Value;
+                string textoSinSaltos = pTexto.Replace("\n", " ");
+                resultado = regLibro.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception)
@@ -340,8 +340,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string resultado = "";
                 Regex regTomo = new Regex(@"(?<=TOMO).*?(?=LIBRO)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                string testo = pTexto.Replace("\n", " ");
-                resultado = regTomo.Match(testo).Value;
+                string textoSinSaltos = pTexto.Replace("\n", " ");
+                resultado = regTomo.Match(textoSinSaltos).Value;
                 return resultado.Trim();
             }
             catch (Exception)
