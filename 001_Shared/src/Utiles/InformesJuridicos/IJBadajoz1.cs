@@ -316,7 +316,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Presence is tested on the raw text for the first pattern, but counting and
                 // extraction use the newline-free copy. For the later patterns everything runs on
                 // that copy.
-                string notext = pText.Replace("\n", " ");
+                string textoSinSaltos = pText.Replace("\n", " ");
                 
                 // The patterns are tried from most to least specific: labelled built surface,
                 // built surface up to the end of a line, total built, useful surface, "Mide ...
@@ -326,8 +326,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // A surface is returned only when exactly one match exists. Two or more give
                     // DatoMultiple, so no single figure is reported for a note that lists several.
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=Superf(i|í)cie constru(i|í)da:).*?(?=,\n|\n)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
@@ -335,46 +335,46 @@ namespace Shared.Utiles.InformesJuridicos
                     superficie = Regex.Match(pText, @"(?<=Superf(i|í)cie constru(i|í)da:).*?(?=,\n|\n)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     superficie = superficie.Replace("\n", " ");
                 }
-                else if (Regex.IsMatch(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
                 superficie = superficie.Trim();
@@ -940,16 +940,16 @@ namespace Shared.Utiles.InformesJuridicos
                         // digit, or at the phrase "Esta finca queda afecta". Text in a segment
                         // before the first such marker is dropped. Each carga runs up to the next
                         // marker, and the last one runs to the end of the segment.
-                        MatchCollection mDudas = Regex.Matches(s, @"((\n |\n|^)(\-(?![0-9])|\- (?![0-9])).*?\n|Esta finca queda afecta)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
-                        if (mDudas.Count > 0)
+                        MatchCollection mInicioCargas = Regex.Matches(s, @"((\n |\n|^)(\-(?![0-9])|\- (?![0-9])).*?\n|Esta finca queda afecta)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
+                        if (mInicioCargas.Count > 0)
                         {
                             int i = 0;
-                            for (i = 0; i < mDudas.Count - 1; i++)
+                            for (i = 0; i < mInicioCargas.Count - 1; i++)
                             {
-                                string tmp = s.Substring(mDudas[i].Index, mDudas[i + 1].Index - mDudas[i].Index);
+                                string tmp = s.Substring(mInicioCargas[i].Index, mInicioCargas[i + 1].Index - mInicioCargas[i].Index);
                                 cargas.Add(tmp.Replace("\n", " ").Trim());
                             }
-                            string lastcarga = s.Substring(mDudas[i].Index);
+                            string lastcarga = s.Substring(mInicioCargas[i].Index);
                             cargas.Add(lastcarga.Replace("\n", " ").Trim());
                         }
                         else if (s.Length > 0)
@@ -1110,7 +1110,6 @@ namespace Shared.Utiles.InformesJuridicos
             string costas = "";
             try
             {
-                string notext = pText.Replace("\n", " ");
                 // Costs are taken only from the "Costas / Gastos:" label and end before the next
                 // capitalised word.
                 if (Regex.IsMatch(pText, @"(?<=Costas / Gastos:).*?(?=[A-Z][a-z])", RegexOptions.Compiled | RegexOptions.Singleline))
