@@ -140,8 +140,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // The block starts at the TITULARIDADES banner and stops just before the CARGAS
                 // banner. The underscore runs have to match the extract character for character,
                 // or Match returns "" and every field derived from the block ends up empty.
-                var sParent = @"(___________________________________ TITULARIDADES _____________________________________).*?(?=______________________________________ CARGAS ________________________________________)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(___________________________________ TITULARIDADES _____________________________________).*?(?=______________________________________ CARGAS ________________________________________)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sBloqueTitulares = regexp.Match(pTexto).ToString();
 
@@ -163,8 +163,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // runs from that header or from an earlier "; " split up to the next ", con". Once
                 // the "y" replacement has run, the header must still read the same for this to
                 // match.
-                var sParent = @"(?<=___________________________________ TITULARIDADES _____________________________________).*?(?=, con)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=___________________________________ TITULARIDADES _____________________________________).*?(?=, con)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 string sData = ""; string sTitulares = "";
                 // Newlines become spaces so that ", con" and the names still match when a line
@@ -208,8 +208,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // Only dates that sit between "escritura con fecha" and ", autorizada" are
                 // returned, joined with ";" and without repeats.
-                var sParent = @"(?<=escritura con fecha).*?(?=, autorizada)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=escritura con fecha).*?(?=, autorizada)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 string sData = "";
                 string sFecha = "";
@@ -240,8 +240,8 @@ namespace Shared.Utiles.InformesJuridicos
                 pTexto = pTexto.Replace("\n", " ");
                 // The folio is the text between "folio" and the next "con fecha", after newlines
                 // have been flattened.
-                var sParent = @"(?<=folio).*?(?=con fecha)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=folio).*?(?=con fecha)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sFolio = regexp.Match(pTexto).ToString();
 
@@ -256,8 +256,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string sLibro = "";
                 pTexto = pTexto.Replace("\n", " ");
-                var sParent = @"(?<=libro).*?(?=, folio)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=libro).*?(?=, folio)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sLibro = regexp.Match(pTexto.Replace('\n', ' ')).ToString();
 
@@ -272,8 +272,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string sTomo = "";
                 pTexto = pTexto.Replace("\n", " ");
-                var sParent = @"(?<=tomo).*?(?=, libro)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=tomo).*?(?=, libro)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 //Limpiar salto de linea
                 sTomo = regexp.Match(pTexto.Replace("\n", "")).ToString();
@@ -515,8 +515,8 @@ namespace Shared.Utiles.InformesJuridicos
                 string sBloqueCargas = "";
                 // The block runs from the CARGAS banner up to "Documentos relativos". If that
                 // phrase is missing, nothing matches and the list of charges comes out empty.
-                var sparent = @"(______________________________________ CARGAS ________________________________________).*?(?=Documentos relativos)";
-                var regexp = new Regex(sparent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(______________________________________ CARGAS ________________________________________).*?(?=Documentos relativos)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sBloqueCargas = regexp.Match(pTexto).ToString();
 
