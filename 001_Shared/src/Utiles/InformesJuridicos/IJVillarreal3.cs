@@ -1300,11 +1300,11 @@ namespace Shared.Utiles.InformesJuridicos
 								Indice2 = pText.IndexOf(".", Indice1);
 							if (Indice2 > Indice1)
 							{
-								string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-								dectest = dectest.Replace("\n", " ");
+								string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+								textoFecha = textoFecha.Replace("\n", " ");
 								//si el string no termina en 2 dígitos
-								if (dectest.LastIndexOf(" ") != -1 &&
-									dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+								if (textoFecha.LastIndexOf(" ") != -1 &&
+									textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 								{
 									if(pText.Length >= Indice2 + 1 &&
 										pText.IndexOf(".", Indice2 + 1) != -1)
@@ -1377,11 +1377,11 @@ namespace Shared.Utiles.InformesJuridicos
 						{
 							if (!Fechas.Contains(pText.Substring(Indice1, Indice3 - Indice1)))
 							{
-								string dectest = pText.Substring(Indice1, Indice3 - Indice1);
-								dectest = dectest.Replace("\n", " ");
+								string textoFecha = pText.Substring(Indice1, Indice3 - Indice1);
+								textoFecha = textoFecha.Replace("\n", " ");
 								//si el string no termina en 2 dígitos
-								if (dectest.LastIndexOf(" ") != -1 &&
-									dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+								if (textoFecha.LastIndexOf(" ") != -1 &&
+									textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 								{
 									if (pText.Length >= Indice3 + 1 &&
 										pText.IndexOf(".", Indice3 + 1) != -1)
@@ -2040,8 +2040,8 @@ namespace Shared.Utiles.InformesJuridicos
                 while (pText.IndexOf("- Por razón de la matriz ") != -1)
                 {
                     int Indice1 = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                    string Borrar = pText.Substring(Indice1, pText.IndexOf("\n", Indice1) - Indice1);
-                    pText = pText.Replace("- Por razón de la matriz " + Borrar, "");
+                    string textoMatriz = pText.Substring(Indice1, pText.IndexOf("\n", Indice1) - Indice1);
+                    pText = pText.Replace("- Por razón de la matriz " + textoMatriz, "");
                 }
                 pText = pText.Replace("\n SIN MAS CARGAS", "");
                 pText = pText.Replace("\nSIN MAS CARGAS", "");
@@ -3571,11 +3571,11 @@ namespace Shared.Utiles.InformesJuridicos
 						//significa que encontró la palabra "día" antes que acabara el primer parrafo, no existe ".\n"
 						Indice1 += "día ".Length;
 						int Indice2 = pText.IndexOf(".", Indice1);
-						string dectest = pText.Substring(Indice1, Indice2 - Indice1);
+						string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
 						// A one-character last word means the period was inside a year, as in "de
 						// 1.995". The end moves to the next period.
-						if (dectest.LastIndexOf(" ") != -1 &&
-							dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+						if (textoFecha.LastIndexOf(" ") != -1 &&
+							textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 						{
 							if (pText.Length >= Indice2 + 1)
 								Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3617,9 +3617,9 @@ namespace Shared.Utiles.InformesJuridicos
 							int Indice2 = pText.IndexOf(".", Indice1);
 							if (Indice2 > pText.IndexOf(",", Indice1))
 								Indice2 = pText.IndexOf(",", Indice1);
-							string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-							if (dectest.LastIndexOf(" ") != -1 &&
-								dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+							string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+							if (textoFecha.LastIndexOf(" ") != -1 &&
+								textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 							{
 								if (pText.Length >= Indice2 + 1)
 									Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3854,9 +3854,9 @@ namespace Shared.Utiles.InformesJuridicos
 							Indice1 += "con fecha ".Length;
 						}
 						Indice2 = pText.IndexOf(".", Indice1);
-						string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-						if (dectest.LastIndexOf(" ") != -1 &&
-							dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+						string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+						if (textoFecha.LastIndexOf(" ") != -1 &&
+							textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 						{
 							if (pText.Length >= Indice2 + 1)
 								Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3904,10 +3904,10 @@ namespace Shared.Utiles.InformesJuridicos
 													   pText.IndexOf(",", Indice1) != -1)) Indice2 = pText.IndexOf(",", Indice1);
 								if (Indice2 != -1)
 								{
-									string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-									dectest = dectest.Replace("\n", " ");
-									if (dectest.LastIndexOf(" ") != -1 &&
-										dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+									string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+									textoFecha = textoFecha.Replace("\n", " ");
+									if (textoFecha.LastIndexOf(" ") != -1 &&
+										textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 									{
 										if (pText.Length >= Indice2 + 1)
 										{
@@ -4005,8 +4005,8 @@ namespace Shared.Utiles.InformesJuridicos
                                     Indice2 = pText.IndexOf(",", IF);
                                     if (Indice2 == -1)
                                         Indice2 = pText.IndexOf(".", IF);
-                                    string dectest = pText.Substring(IF, Indice2 - IF);
-                                    if (dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+                                    string textoFecha = pText.Substring(IF, Indice2 - IF);
+                                    if (textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                     {
                                         if (pText.Length >= Indice2 + 1)
                                             Indice2 = pText.IndexOf("\n", Indice2);
@@ -4145,23 +4145,23 @@ namespace Shared.Utiles.InformesJuridicos
 		{
             try
             {
-                string dectest = pText.Substring(posIn, posFin - posIn);
-                dectest = dectest.Replace("\n", " ");
+                string textoFecha = pText.Substring(posIn, posFin - posIn);
+                textoFecha = textoFecha.Replace("\n", " ");
                 int test = -1;
                 // Only a whole-number last word triggers the extension, so a month name or "1995"
                 // ends the date as is.
-                string ultimaparte = dectest.Split(' ').Last();
+                string ultimaparte = textoFecha.Split(' ').Last();
                 if (Int32.TryParse(ultimaparte, out test))
                 {
-                    if (dectest.LastIndexOf(" ") != -1 &&
-                        dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+                    if (textoFecha.LastIndexOf(" ") != -1 &&
+                        textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                     {
                         if (pText.Length >= posFin + 1)
                             posFin = pText.IndexOf(".", posFin + 1);
-                        dectest = pText.Substring(posIn, posFin - posIn).Trim();
+                        textoFecha = pText.Substring(posIn, posFin - posIn).Trim();
                     }
                 }
-                return dectest;
+                return textoFecha;
             }
             catch (Exception ex)
             {
