@@ -1861,10 +1861,10 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // saved as one charge, and the modification becomes
                                                     // the next.
                                                     lastIndex = resultado.Count - 1;
-                                                    String sigCarg = carFinal.Substring(carFinal.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                    String modificacionHipoteca = carFinal.Substring(carFinal.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     carFinal = carFinal.Remove(carFinal.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     resultado.Add(carFinal);
-                                                    carFinal = sigCarg;
+                                                    carFinal = modificacionHipoteca;
                                                 }
                                                 else if (carFinal.StartsWith("-CONSTITUIDA") || carFinal.StartsWith("Constituida"))
                                                 {
