@@ -141,13 +141,13 @@ namespace Shared.Utiles.InformesJuridicos
                             index2 = pText.IndexOf(",", index);
                         if (index2 != -1)
                         {
-                            string entrante = pText.Substring(index, index2 - index);
+                            string textoFecha = pText.Substring(index, index2 - index);
                             // Control salvaguardo para 30/05/2016
-                            entrante = entrante.Replace("\n", " ");
+                            textoFecha = textoFecha.Replace("\n", " ");
 
                             // 14-07-2016: Control incidencia, estamos eliminando años (2016), así que mira si el texto obtenido acaba en espacio en vez de en punto, y en ese caso coge otro punto para completar la fecha.
                             // 29-07-2016 : Control para detectar un "a." o un " De." erroneo metido en la fecha
-                            if ((entrante.LastIndexOf(" ") != -1 && entrante.Substring(entrante.LastIndexOf(" ")).Trim().Length < 2))
+                            if ((textoFecha.LastIndexOf(" ") != -1 && textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2))
                                 if (pText.Length >= index2 + 1)
                                     if (pText.IndexOf("\n", index2) != -1)
                                         index2 = pText.IndexOf("\n", index2);
