@@ -751,15 +751,15 @@ namespace Shared.Utiles.InformesJuridicos
         {
             // Three passes add to one "; "-separated list with case-insensitive deduplication. The
             // pass order decides the order of names in the output.
-            string notYear = "";
+            string notarios = "";
             try
             {
                 //Estructura sacada de http://www.registradores.org ejemplo 1
                 MatchCollection regex = Regex.Matches(pText, @"(?<=((Autorizada|Constitu[ií]da|otorgada)\s+en\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\'\(\)]{0,90}(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.))|(Autorizada|Constitu[ií]da|otorgada)(\,|)\s+(por|ante)\s+((su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+|(?!(su|el|la|el\/la)\s+(notari[oa]|notario\/a)\s+))(Don/ña|Don|Doña|D\.|(?!Don/ña|Don|Doña|D\.)))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 foreach (Match item in regex)
                 {
-                    if (!notYear.ToUpper().Contains(item.Value.ToUpper().Trim()))
-                        notYear =notYear+ item.Value.Trim() + "; ";
+                    if (!notarios.ToUpper().Contains(item.Value.ToUpper().Trim()))
+                        notarios =notarios+ item.Value.Trim() + "; ";
                 }
 
                 // Pass 2: "otorgada en <PLACE>, <name>". There is no IgnoreCase outside the verb,
@@ -767,8 +767,8 @@ namespace Shared.Utiles.InformesJuridicos
                 regex = Regex.Matches(pText, @"(?<=((?i)(Autorizada|Constitu[ií]da|otorgada)\s+en\s+)[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ ]{1,}\,).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+|nº)", RegexOptions.Singleline);
                 foreach (Match item in regex)
                 {
-                    if (!notYear.ToUpper().Contains(item.Value.ToUpper().Trim()))
-                        notYear = notYear + item.Value.Trim() + "; ";
+                    if (!notarios.ToUpper().Contains(item.Value.ToUpper().Trim()))
+                        notarios = notarios + item.Value.Trim() + "; ";
                 }
 
                 // Pass 3: the verb followed by anything other than "en". This can pick up text
@@ -776,15 +776,15 @@ namespace Shared.Utiles.InformesJuridicos
                 regex = Regex.Matches(pText, @"(?<=((?i)(Autorizada|Constitu[ií]da|otorgada)\s+(?!en\s+))).*?(?=\,|\;|\-(\s+|)CONSTITU[IÍ]DA|inscripci[ó]n|\s+el\s+d[ií]a|sustituto|\s+el\s+\d+|(\,|(?!\,))\s+con\s+|nº)", RegexOptions.Singleline);
                 foreach (Match item in regex)
                 {
-                    if (!notYear.ToUpper().Contains(item.Value.ToUpper().Trim()))
-                        notYear = notYear + item.Value.Trim() + "; ";
+                    if (!notarios.ToUpper().Contains(item.Value.ToUpper().Trim()))
+                        notarios = notarios + item.Value.Trim() + "; ";
                 }
 
-                notYear = notYear.TrimEnd().TrimStart();
-                if (notYear.EndsWith(";")) 
-                    notYear = notYear.Substring(0, notYear.LastIndexOf(";"));
+                notarios = notarios.TrimEnd().TrimStart();
+                if (notarios.EndsWith(";")) 
+                    notarios = notarios.Substring(0, notarios.LastIndexOf(";"));
 
-                return notYear;
+                return notarios;
             }
             catch (Exception exp) { return "Error al obtener el Notario"; }
         }
