@@ -159,14 +159,14 @@ namespace Shared.Utiles.InformesJuridicos {
 
         private string ExtraerFecha(string pTexto) {
             try {
-                Regex rInlusiones = new Regex(@"(?<=INSCRIPCION:).*?(?=----)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                Regex rInscripcion = new Regex(@"(?<=INSCRIPCION:).*?(?=----)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 string fechas = "";
                 string res = "";
 
                 // Newlines are turned into spaces so that Singleline is not needed to cross lines.
                 // After that, "$" in rFecha means the end of each INSCRIPCION:…---- chunk.
                 pTexto = pTexto.Replace("\n", " ");
-                foreach (Match NextMatch in Regex.Matches(pTexto, rInlusiones.ToString(), RegexOptions.IgnoreCase)) {
+                foreach (Match NextMatch in Regex.Matches(pTexto, rInscripcion.ToString(), RegexOptions.IgnoreCase)) {
                     // Takes everything after the first "FECHA:" up to the end of the chunk, so any
                     // text after the date within that chunk is kept as well.
                     Regex rFecha = new Regex(@"(?<=FECHA:).*?(?=$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
@@ -228,14 +228,14 @@ namespace Shared.Utiles.InformesJuridicos {
 
         private string ExtraerNotario(string pTexto) {
             try {
-                Regex rInlusiones = new Regex(@"(?<=AUTORIZANTE:).*?(?=,)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                Regex rAutorizante = new Regex(@"(?<=AUTORIZANTE:).*?(?=,)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 # region Notario
                 string notarios = "";
                 string notario = "";
                 #endregion
                 pTexto = pTexto.Replace("\n", " ");
-                foreach (Match NextMatch in Regex.Matches(pTexto, rInlusiones.ToString(), RegexOptions.IgnoreCase)) {
+                foreach (Match NextMatch in Regex.Matches(pTexto, rAutorizante.ToString(), RegexOptions.IgnoreCase)) {
                     notario = NextMatch.ToString().Trim();
 
                     if (!notarios.Contains(notario + ";")) notarios = notarios + notario + ";";
@@ -252,7 +252,7 @@ namespace Shared.Utiles.InformesJuridicos {
 
         private string ExtraerTitulo(string pTexto) {
             try {
-                Regex rInlusiones = new Regex(@"(?<=TITULO:).*?(?=AUTORIZANTE:)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                Regex rTitulo = new Regex(@"(?<=TITULO:).*?(?=AUTORIZANTE:)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 # region Título
                 string titulos = "";
@@ -261,7 +261,7 @@ namespace Shared.Utiles.InformesJuridicos {
                 #endregion
 
                 pTexto = pTexto.Replace("\n", " ");
-                foreach (Match NextMatch in Regex.Matches(pTexto, rInlusiones.ToString(), RegexOptions.IgnoreCase)) {
+                foreach (Match NextMatch in Regex.Matches(pTexto, rTitulo.ToString(), RegexOptions.IgnoreCase)) {
                     titulo = NextMatch.ToString().Trim();
                     if (!titulos.Contains(titulo + ";")) titulos = titulos + titulo + ";";
                 }
