@@ -1965,8 +1965,8 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                             else
                             {
-                                string[] param3 = { "\n" };
-                                var strSubstring = str.Split(param3, StringSplitOptions.RemoveEmptyEntries);
+                                string[] separadorLinea = { "\n" };
+                                var strSubstring = str.Split(separadorLinea, StringSplitOptions.RemoveEmptyEntries);
                                 foreach (var strSub in strSubstring)
                                 {
                                     // The title position is compared with the first line break of
