@@ -292,9 +292,9 @@ namespace Shared.Utiles.InformesJuridicos
 
                 pTexto = pTexto.Replace("\n", " ");
                 //Extraer todas coincidencias, eliminando repetidos.
-                foreach (Match sNecesidades in Regex.Matches(pTexto, regexp.ToString(), RegexOptions.IgnoreCase))
+                foreach (Match notarioMatch in Regex.Matches(pTexto, regexp.ToString(), RegexOptions.IgnoreCase))
                 {
-                    sNotar = sNecesidades.ToString().Trim();
+                    sNotar = notarioMatch.ToString().Trim();
                     if (sNotarios.Contains(sNotar + ";") == false)
                         sNotarios = sNotarios + sNotar + ";";
                 }
