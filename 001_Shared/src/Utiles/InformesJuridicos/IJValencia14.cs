@@ -463,11 +463,11 @@ namespace Shared.Utiles.InformesJuridicos
                            @"(?<=(^|\n|Los\s+esposos\s+|\s+y\s+|casad[oa]\s+con\s+|Los\s+consortes\s+)(Don|Doña|D\.|(?!Don\s+|Doña\s+|D\.|Los\s+esposos|Los\s+consortes\s+))).*?(?=((\,\s+|\s+(?!\,))([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+)|(\,|)\s+en\s+cuanto(?!([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+))))",
                    RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                         {
-                            MatchCollection mensajes = Regex.Matches(m.ToString(),
+                            MatchCollection nombresTitulares = Regex.Matches(m.ToString(),
                                @"(?<=(^|\n|Los\s+esposos\s+|\s+y\s+|casad[oa]\s+con\s+|Los\s+consortes\s+)(Don|Doña|D\.|(?!Don\s+|Doña\s+|D\.|Los\s+esposos|Los\s+consortes\s+))).*?(?=((\,\s+|\s+(?!\,))([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+)|(\,|)\s+en\s+cuanto(?!([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+))))",
                                RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
 
-                            foreach (Match me in mensajes)
+                            foreach (Match me in nombresTitulares)
                             {
                                 string mTitular = me.Value.Replace("\n", " ").Trim();
                                 // A trailing comma left by the match is cut off before the
@@ -487,11 +487,11 @@ namespace Shared.Utiles.InformesJuridicos
                @"(?<=(^|(!A-Z])\n|\.\n|Los\s+esposos\s+|\s+y\s+|casad[oa]\s+con\s+)(Don|Doña|D\.|(?!Don\s+|Doña\s+|D\.|Los\s+esposos))).*?(?=((\,\s+|\s+(?!\,))([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+)|\,\s+en\s+cuanto(!([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+))))",
                    RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    MatchCollection mensajes = Regex.Matches(pText,
+                    MatchCollection nombresTitulares = Regex.Matches(pText,
                         @"(?<=(^|(!A-Z])\n|\.\n|Los\s+esposos\s+|\s+y\s+|casad[oa]\s+con\s+)(Don|Doña|D\.|(?!Don\s+|Doña\s+|D\.|Los\s+esposos))).*?(?=((\,\s+|\s+(?!\,))([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+)|\,\s+en\s+cuanto(!([CND]\.[NI]\.[IFE]|Pasaporte|\s+y\s+))))",
                         RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
 
-                    foreach (Match m in mensajes)
+                    foreach (Match m in nombresTitulares)
                     {
                         string mTitular = m.Value.Replace("\n", " ").Trim();
                         if (mTitular.EndsWith(","))
@@ -732,11 +732,11 @@ namespace Shared.Utiles.InformesJuridicos
                     // runs, lazily, to the next newline followed by a keyword, or to the end of
                     // the block. A new charge type that is not in both keyword lists is merged
                     // into the charge before it.
-                    MatchCollection mensajes = Regex.Matches(pText,
+                    MatchCollection inicioCargas = Regex.Matches(pText,
                         @"((^|\n|\n\s+)^|Hipoteca(\s+|\n)|La hipoteca|Afecci[oó]n|Anotaci[oó]n\n|Expedida|Salvo|De conformidad|HIPOTECA|SUBROGADA|MODIFICADA|AMPLIADA|Derecho|Prohibici[oó]|Servidumbre|Afecta|Novaci[oó]|Pendiente|La\s+finca\s+matriz|Condici[oó]n\s+resolutoria).*?(?=((\n|\n\s+)(Hipoteca(\s+|\n)|Afecci[oó]n|Anotaci[oó]n\n|Expedida|Salvo|De conformidad|HIPOTECA|SUBROGADA|MODIFICADA|AMPLIADA|La hipoteca|Derecho|Prohibici[oó]|Servidumbre|Afecta|Novaci[oó]|Pendiente|La\s+finca\s+matriz|Condici[oó]n\s+resolutoria)|$))",
                         RegexOptions.Singleline | RegexOptions.Compiled);
 
-                    foreach (Match m in mensajes)
+                    foreach (Match m in inicioCargas)
                     {
                         string CargaPorSeparar = m.Value.TrimStart().TrimEnd();
                         // Matches that are only whitespace are dropped, so blank lines between
@@ -830,10 +830,10 @@ namespace Shared.Utiles.InformesJuridicos
                    @"(?<=(Notari[oa](\:|\s+\:)|Modificada\s+ante)( Don| Doña| D\.|(?! Don| Doña|D\.))).*?(?=([\.\,\;]|FECHA|\s+EL\s+))",
                    RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled))
                 {
-                    MatchCollection mensajes = Regex.Matches(pText,
+                    MatchCollection notariosCarga = Regex.Matches(pText,
                    @"(?<=(Notari[oa](\:|\s+\:)|Modificada\s+ante)( Don| Doña| D\.|(?! Don| Doña|D\.))).*?(?=([\.\,\;]|FECHA|\s+EL\s+))",
                    RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
-                    foreach (Match m in mensajes)
+                    foreach (Match m in notariosCarga)
                     {
                         if (!pNotario.Contains(m.Value.Trim()))
                             pNotario += m.Value.Trim() + "; ";
@@ -846,11 +846,11 @@ namespace Shared.Utiles.InformesJuridicos
                    @"(?<=((ante|por)\s+(el|la)\s+Notari[oa](\s+)de\s+([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,20})\s+|Notari[oa]\s+(?!de\s+))(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=([,.;]|\s+que\s+|\s+de\s+|\s+en\s+|\s+por\s+))",
                    RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled))
                 {
-                    MatchCollection mensajes = Regex.Matches(pText,
+                    MatchCollection notariosCarga = Regex.Matches(pText,
                    @"(?<=((ante|por)\s+(el|la)\s+Notari[oa](\s+)de\s+([A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ \-\']{2,20})\s+|Notari[oa]\s+(?!de\s+))(Don|Doña|Dª|(?!Don|Doña|Dª))).*?(?=([,.;]|\s+que\s+|\s+de\s+|\s+en\s+|\s+por\s+))",
                    RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
-                    foreach (Match m in mensajes)
+                    foreach (Match m in notariosCarga)
                     {
                         if (!pNotario.Contains(m.Value.Trim()))
                             pNotario += m.Value.Trim() + "; ";
