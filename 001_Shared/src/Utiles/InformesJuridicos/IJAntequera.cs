@@ -1123,7 +1123,5 @@ namespace Shared.Utiles.InformesJuridicos
                 return "Error al obtener los asientos pendientes.";
             }
         }
-
-        private static Func<string, string> clt;
     }
 }

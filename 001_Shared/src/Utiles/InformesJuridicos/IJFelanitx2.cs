@@ -10,7 +10,6 @@ namespace Shared.Utiles.InformesJuridicos {
 	/// absent.
 	/// </summary>
 	public class IJFelanitx2 : UtilesProcesarNotas {
-        private static Func<String, String> cnx;
         public NotaSimple Procesar(NotaSimple pNota) {
             // Page footers are removed before any pattern runs, because a footer that falls inside
             // a block would end up in the captured owner, description or charge text. Only pages 1

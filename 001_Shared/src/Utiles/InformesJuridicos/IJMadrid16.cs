@@ -9,8 +9,6 @@ namespace Shared.Utiles.InformesJuridicos
     public class IJMadrid16 : UtilesProcesarNotas
     {
         #region Métodos Privados
-               
-        private static Func<string, string> cpt;
 
         /// <summary> Método para extraer las notas procesadas </summary>
         public NotaSimple Procesar(NotaSimple pNota)

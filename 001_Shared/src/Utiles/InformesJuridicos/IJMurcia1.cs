@@ -29,8 +29,6 @@ namespace Shared.Utiles.InformesJuridicos
             return pNota;
         }
 
-        private static Func<string, string> crn;
-
         /// <summary>
         /// The owner block is the text between the TITULARES and CARGAS DE LA FINCA headings.
         /// Folio, tomo and libro are looked up there first, and then in the whole text when the

@@ -7,8 +7,6 @@ using System.Data;
 
 namespace Shared.Utiles.InformesJuridicos {
     public class IJNules3 : UtilesProcesarNotas {
-        static Func<string, string> crp;
-
         public NotaSimple Procesar(NotaSimple pNota) {
             // The text still holds the page-footer lines for pages 1 to 6. If they were left in,
             // they would split fields that run across a page break, and the regexes that read one

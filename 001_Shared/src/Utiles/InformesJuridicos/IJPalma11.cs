@@ -13,7 +13,6 @@ namespace Shared.Utiles.InformesJuridicos
     /// </summary>
     public class IJPalma11 : UtilesProcesarNotas
     {
-        static Func<string, string> dmn;
         /// <summary>
         /// Fills the passed note in place and returns the same instance. Titularidades, finca and
         /// cargas are independent of each other; an exception from ExtraerDatosCarga,

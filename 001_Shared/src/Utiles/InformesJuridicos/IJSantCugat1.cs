@@ -725,8 +725,5 @@ namespace Shared.Utiles.InformesJuridicos
             }
         }
         #endregion
-        #region StaticVariables
-        private static Func<string, string> csp;
-        #endregion
     }
 }

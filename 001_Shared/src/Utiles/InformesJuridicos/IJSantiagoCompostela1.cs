@@ -9,7 +9,6 @@ namespace Shared.Utiles.InformesJuridicos
 {
     public class IJSantiagoCompostela1 : UtilesProcesarNotas
     {
-        private static Func<string, string> cst;
         //Método para procesar los datos de la nota simple(públicos)
         public NotaSimple Procesar(NotaSimple pNota)
         {
