@@ -1081,8 +1081,8 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf(", con D.N.I. número") != -1)
                 {
-                    String[] tegnakala = new[] { "\n" };
-                    String[] bloques = pText.Split(tegnakala, StringSplitOptions.RemoveEmptyEntries);
+                    String[] separadorLinea = new[] { "\n" };
+                    String[] bloques = pText.Split(separadorLinea, StringSplitOptions.RemoveEmptyEntries);
                     foreach (String bloque in bloques)
                     {
                         if (bloque.Contains(", con D.N.I. número"))
@@ -2115,9 +2115,9 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (cargasPropias.Contains("CARGAS PROPIAS"))
                         {
                             cargasPropias = cargasPropias.Replace("CARGAS PROPIAS \n", "");
-                            String[] tanta = new[] { "------------------------------------------------------------------------------------"
+                            String[] separadorRaya = new[] { "------------------------------------------------------------------------------------"
                                                         .ToString() };
-                            listaBloquesCargas = cargasPropias.Split(tanta, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            listaBloquesCargas = cargasPropias.Split(separadorRaya, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
 
@@ -2184,14 +2184,14 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    String[] tragamonedas = new[] { ".\n" };
+                    String[] separadorPuntoLinea = new[] { ".\n" };
 
-                    String[] cadenaOutlet = new[] { @" año", @" euro", "\neuro", "\naño" };
+                    String[] unidades = new[] { @" año", @" euro", "\neuro", "\naño" };
                     // Decimal commas directly before " año"/" euro" are turned into points before
                     // splitting on ".\n". Each word before the unit is tried as a number; only
                     // parseable ones are rewritten, in every place they occur. Example: "3,5 año"
                     // becomes "3.5 año".
-                    foreach (String s in cadenaOutlet.ToList())
+                    foreach (String s in unidades.ToList())
                     {
                         int p4s = 0;
                         while (pText.IndexOf(s, p4s) != -1)
@@ -2216,7 +2216,7 @@ namespace Shared.Utiles.InformesJuridicos
                             p4s = p1s + 1;
                         }
                     }
-                    listaBloquesCargasTmp = pText.Split(tragamonedas, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasTmp = pText.Split(separadorPuntoLinea, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                     foreach (String s in listaBloquesCargasTmp)
                     {
@@ -2313,7 +2313,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    String[] tanta = new[] { "-\n" };
+                    String[] separadorGuionLinea = new[] { "-\n" };
                     // Money amounts ending in "-\n" are rejoined first so the split on "-\n" below
                     // does not cut an amount in two.
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
@@ -2355,7 +2355,7 @@ namespace Shared.Utiles.InformesJuridicos
                         pText = pText.Replace(pText.Substring(posicionP, posicionFin - posicionP), String.Empty);
                     }
 
-                    listaBloquesCargasTmp = pText.Split(tanta, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasTmp = pText.Split(separadorGuionLinea, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                     #region Separamos las Cargas por Título
 
@@ -2484,9 +2484,9 @@ namespace Shared.Utiles.InformesJuridicos
                             //Carga por Procedencia de la Finca
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                String[] nada = new[] { "- Carga de procedencia por"
+                                String[] separadorProcedencia = new[] { "- Carga de procedencia por"
                                                             .ToString() };
-                                listaBloquesCargasTmp = pText.Split(nada, StringSplitOptions.RemoveEmptyEntries).ToList();
+                                listaBloquesCargasTmp = pText.Split(separadorProcedencia, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 listaBloquesCargasTmp =
                                     (from cadaCarga in listaBloquesCargasTmp.ToList().Cast<String>()
                                      where cadaCarga != "-\n"
@@ -2720,11 +2720,11 @@ namespace Shared.Utiles.InformesJuridicos
                         carga = carga.Replace("- AFECCIÓN.", string.Empty).Trim();
                     else if (carga.Contains("- DISTRIBUCION HIPOTECA."))
                     {
-                        String[] nata = new[] { "DISTRIBUCION HIPOTECA" };
+                        String[] separadorTitulo = new[] { "DISTRIBUCION HIPOTECA" };
                         // The split count tells whether the title occurs elsewhere. If it does,
                         // the dashed heading is dropped; if not, it is kept without the dash so
                         // the title stays.
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
@@ -2732,32 +2732,32 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (carga.Contains("- MODIFICACION HIPOTECA."))
                     {
 
-                        String[] nata = new[] { "MODIFICACION HIPOTECA" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "MODIFICACION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- HIPOTECA."))
                     {
-                        String[] nata = new[] { "HIPOTECA" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("SERVIDUMBRE:"))
                     {
-                        String[] nata = new[] { "SERVIDUMBRE" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "SERVIDUMBRE" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
                             carga = carga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (carga.Contains("AFECCION:"))
                     {
-                        String[] nata = new[] { "AFECCION:" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "AFECCION:" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
                         else if (carga.Contains(": Afección"))
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
@@ -2772,20 +2772,20 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.StartsWith("Afección"))
                     {
-                        String[] nata = new[] { "Afección" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Afección" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Afección".Length).Trim();
                     }
                     else if (carga.StartsWith("Hipoteca"))
                     {
-                        String[] nata = new[] { "Hipoteca" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Hipoteca" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (carga.StartsWith("Servidumbre"))
                     {
-                        String[] nata = new[] { "Servidumbre" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Servidumbre" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Servidumbre".Length).Trim();
                     }
                     else if (carga.Split(' ').Count() <= 1)
@@ -3744,15 +3744,15 @@ namespace Shared.Utiles.InformesJuridicos
                     texto = pText.Substring(p1, p2 - p1);
                 }
 
-                String[] pips = texto.Split(' ');
+                String[] palabras = texto.Split(' ');
                 // Names over six words keep only the leading run of upper-case words.
-                if (pips.Length > 6)
+                if (palabras.Length > 6)
                 {
                     texto = String.Empty;
-                    for (int i = 0; i < pips.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (pips[i] == pips[i].ToUpper())
-                            texto = texto + " " + pips[i];
+                        if (palabras[i] == palabras[i].ToUpper())
+                            texto = texto + " " + palabras[i];
                         else
                         {
                             break;
