@@ -382,75 +382,75 @@ namespace Shared.Utiles.InformesJuridicos
                         posInicio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
                         posFin = -1;
                         posPunto = -1; //Cuando solo existe el punto al final
-                        int local;
+                        int posCalle;
 
-                        if ((local = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase)) != -1
-                            && (local < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
+                        if ((posCalle = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase)) != -1
+                            && (posCalle < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
                         {
 
-                            posFin = pText.IndexOf(",", local);
-                            posPunto = pText.IndexOf(".", local);
+                            posFin = pText.IndexOf(",", posCalle);
+                            posPunto = pText.IndexOf(".", posCalle);
                             // A range of street numbers is kept through its "y" up to the comma
                             // after it. Example: "calle Mayor, números 3 y 5, planta 2ª" gives
                             // "calle Mayor, números 3 y 5".
-                            if (pText.IndexOf(", números", local) != -1 && posFin == pText.IndexOf(", números", local))
+                            if (pText.IndexOf(", números", posCalle) != -1 && posFin == pText.IndexOf(", números", posCalle))
                             {
-                                if (pText.IndexOf(" y ", pText.IndexOf(", números", local) + ", números".Length) != -1)
+                                if (pText.IndexOf(" y ", pText.IndexOf(", números", posCalle) + ", números".Length) != -1)
                                 {
-                                    posFin = pText.IndexOf("y", pText.IndexOf(", números", local) + ", números".Length);
+                                    posFin = pText.IndexOf("y", pText.IndexOf(", números", posCalle) + ", números".Length);
                                     if (pText.IndexOf(",", posFin) != -1) posFin = pText.IndexOf(",", posFin);
                                 }
                             }
                             // A single number is kept up to the comma after it. Example: "calle
                             // Real, número 7, planta" gives "calle Real, número 7".
-                            if (pText.IndexOf(", número", local) != -1 && posFin == pText.IndexOf(", número", local)) posFin = pText.IndexOf(",", pText.IndexOf(", número", local) + ", número".Length);
+                            if (pText.IndexOf(", número", posCalle) != -1 && posFin == pText.IndexOf(", número", posCalle)) posFin = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                         }
-                        else if ((local = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase)) != -1
-                            && (local < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
+                        else if ((posCalle = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase)) != -1
+                            && (posCalle < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
                         {
-                            posFin = pText.IndexOf(",", local);
-                            posPunto = pText.IndexOf(".", local);
+                            posFin = pText.IndexOf(",", posCalle);
+                            posPunto = pText.IndexOf(".", posCalle);
                         }
-                        else if ((local = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase)) != -1)
+                        else if ((posCalle = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase)) != -1)
                         {
-                            posFin = pText.IndexOf(",", local);
-                            posPunto = pText.IndexOf(".", local);
+                            posFin = pText.IndexOf(",", posCalle);
+                            posPunto = pText.IndexOf(".", posCalle);
                         }
-                        else if ((local = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase)) > posInicio && local != -1)
+                        else if ((posCalle = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase)) > posInicio && posCalle != -1)
                         {
-                            posFin = pText.IndexOf(",", local);
-                            posPunto = pText.IndexOf(".", local);
+                            posFin = pText.IndexOf(",", posCalle);
+                            posPunto = pText.IndexOf(".", posCalle);
                         }
-                        else if (pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase) != -1 && (local = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase)) != -1)
+                        else if (pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase) != -1 && (posCalle = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase)) != -1)
                         {
-                            posFin = pText.IndexOf(",", local);
-                            posPunto = pText.IndexOf(".", local);
-                            if(pText.IndexOf(", número", local) != -1 && posFin == pText.IndexOf(", número", local)) posFin = pText.IndexOf(",", pText.IndexOf(", número", local) + ", número".Length);
+                            posFin = pText.IndexOf(",", posCalle);
+                            posPunto = pText.IndexOf(".", posCalle);
+                            if(pText.IndexOf(", número", posCalle) != -1 && posFin == pText.IndexOf(", número", posCalle)) posFin = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                         }
-                        else if (pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase) != -1 && (local = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase)) != -1)
+                        else if (pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase) != -1 && (posCalle = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase)) != -1)
                         {
                             // For RONDA the address runs up to "Planta", or to the end of the
                             // "Puerta" line when that follows. Without "Planta" it runs to the end
                             // of the line.
-                            if (pText.IndexOf("Planta", local, StringComparison.CurrentCultureIgnoreCase) != -1)
+                            if (pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1)
                             {
-                                posFin = pText.IndexOf("Planta", local, StringComparison.CurrentCultureIgnoreCase);
-                                if (pText.IndexOf("Puerta", local, StringComparison.CurrentCultureIgnoreCase) != -1 && posFin != -1 && pText.IndexOf("Puerta", local, StringComparison.CurrentCultureIgnoreCase) > posFin)
+                                posFin = pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase);
+                                if (pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1 && posFin != -1 && pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) > posFin)
                                 {
-                                    posFin = pText.IndexOf("Puerta", local, StringComparison.CurrentCultureIgnoreCase);
+                                    posFin = pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                     if (pText.IndexOf("\n", posFin) != -1) posFin = pText.IndexOf("\n", posFin);
                                 }
                             }
-                            else posFin = pText.IndexOf("\n", local, StringComparison.CurrentCultureIgnoreCase);
+                            else posFin = pText.IndexOf("\n", posCalle, StringComparison.CurrentCultureIgnoreCase);
                         }
-                        else if (pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase) != -1 && (local = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase)) != -1)
+                        else if (pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase) != -1 && (posCalle = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase)) != -1)
                         {
-                            posFin = pText.IndexOf(".", local, StringComparison.CurrentCultureIgnoreCase);
+                            posFin = pText.IndexOf(".", posCalle, StringComparison.CurrentCultureIgnoreCase);
                         }
                         // With no keyword the text from "planta" to the next period is used. A
                         // keyword before "planta" becomes the start, so the street comes first.
-                        if (local == -1) posFin = pText.IndexOf(".", posInicio);
-                        else if (local < posInicio) posInicio = local;
+                        if (posCalle == -1) posFin = pText.IndexOf(".", posInicio);
+                        else if (posCalle < posInicio) posInicio = posCalle;
 
                         // A period before the comma ends the address sooner. If neither is found
                         // the result is DatoNoHallado.
