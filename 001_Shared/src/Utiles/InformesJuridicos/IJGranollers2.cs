@@ -889,11 +889,11 @@ namespace Shared.Utiles.InformesJuridicos
                 // or nothing. Dashes, spaces, a colon, one line break and an opening parenthesis
                 // are all allowed between the label and the digits. The digits must be followed by
                 // whitespace, a newline or ")", so a number that ends the text is not taken.
-                Match regexuuid = Regex.Match(pDatosFinca,
+                Match matchIdufir = Regex.Match(pDatosFinca,
                                  @"(?<=((\-|(?!\-))(\s+|(?!\s+))IDUFIR(\s+|(?!\s+))(\-|(?!\-))|Identificador\s+[UÚ]nico\s+(de\s+|(?!de\s+))Finca(s|(?!s))\s+Registral(es|(?!es))|Identificador\s+[UÚ]nico(\s+de\s+(la\s+|(?!la\s+))finca|(?!\s+de\s+(la\s+|(?!la\s+))finca))(\s+\((\s+|)Floti(\s+|)\)|(?!\s+\((\s+|)Floti(\s+|)\))))(\s+|)(\:|(?!\:))(\s+|(?!\s+))(\n|(?!\n))(\(|(?!\())(\s+|(?!\s+)))[0-9]{1,}(?=\s+|\n|\))",
                                  RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                if (regexuuid != null && regexuuid.Value.Length > 0)
-                    sResultado = regexuuid.Value;
+                if (matchIdufir != null && matchIdufir.Value.Length > 0)
+                    sResultado = matchIdufir.Value;
 
                 return sResultado.TrimEnd().TrimStart();
 
