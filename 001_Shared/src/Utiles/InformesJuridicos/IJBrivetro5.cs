@@ -1408,12 +1408,12 @@ namespace Shared.Utiles.InformesJuridicos
                                 pos2 = pText.IndexOf(".", pos);
                             if (pos2 > pos)
                             {
-                                string lPrueba = pText.Substring(pos, pos2 - pos);
-                                lPrueba = lPrueba.Replace("\n", " ");
+                                string lTextoFecha = pText.Substring(pos, pos2 - pos);
+                                lTextoFecha = lTextoFecha.Replace("\n", " ");
                                 // A last word of one character before the "." means the dot
                                 // belongs to an abbreviation or initial. The end moves on to the
                                 // next "." and then to the first "," after it.
-                                if (lPrueba.LastIndexOf(" ") != -1 && lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                                if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                 {
                                     if (pText.Length >= pos2 + 1 && pText.IndexOf(".", pos2 + 1) != -1)
                                         pos2 = pText.IndexOf(".", pos2 + 1);
@@ -1474,9 +1474,9 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             if (!lFechaTitularidad.Contains(pText.Substring(pos, pos3 - pos)))
                             {
-                                string lPrueba = pText.Substring(pos, pos3 - pos);
-                                lPrueba = lPrueba.Replace("\n", " ");
-                                if (lPrueba.LastIndexOf(" ") != -1 && lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                                string lTextoFecha = pText.Substring(pos, pos3 - pos);
+                                lTextoFecha = lTextoFecha.Replace("\n", " ");
+                                if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                 {
                                     if (pText.Length >= pos3 + 1 && pText.IndexOf(".", pos3 + 1) != -1)
                                     {
@@ -1806,8 +1806,8 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                         pos += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                         int pos2 = pText.IndexOf("\n", pos + 1);
-                        string prueba = pText.Substring(pos, pos2 - pos);
-                        string[] p = prueba.Split(' ');
+                        string lineaTabla = pText.Substring(pos, pos2 - pos);
+                        string[] p = lineaTabla.Split(' ');
                         // Takes the second-to-last space-separated field of the first table line.
                         // The table is read as "... tomo libro folio inscripción", so the fields
                         // from the end are 4 = tomo, 3 = libro and 2 = folio.
@@ -1869,8 +1869,8 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                         pos += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                         int pos2 = pText.IndexOf("\n", pos + 1);
-                        string prueba = pText.Substring(pos, pos2 - pos);
-                        string[] p = prueba.Split(' ');
+                        string lineaTabla = pText.Substring(pos, pos2 - pos);
+                        string[] p = lineaTabla.Split(' ');
                         lTomoTitu = p[p.Count() - 4];
                     }
                     else
@@ -1942,8 +1942,8 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                         pos += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                         int pos2 = pText.IndexOf("\n", pos + 1);
-                        string prueba = pText.Substring(pos, pos2 - pos);
-                        string[] p = prueba.Split(' ');
+                        string lineaTabla = pText.Substring(pos, pos2 - pos);
+                        string[] p = lineaTabla.Split(' ');
                         lLibroTitu = p[p.Count() - 3];
                     }
                     else
@@ -2416,147 +2416,147 @@ namespace Shared.Utiles.InformesJuridicos
                 int i2;
                 for (i2 = 0; i2 < lResultado.Count<string>(); i2++)
                 {
-                    string lPrueba = lResultado[i2].Trim();
-                    if (lPrueba.StartsWith("Por razón de su procedencia, la siguiente carga:"))
+                    string lCarga = lResultado[i2].Trim();
+                    if (lCarga.StartsWith("Por razón de su procedencia, la siguiente carga:"))
                     {
                         int lPos = "Por razón de su procedencia, la siguiente carga:".Length;
-                        lPrueba = lPrueba.Substring(lPos);
+                        lCarga = lCarga.Substring(lPos);
                         // When the text after the heading starts with "\n", two characters are
                         // dropped from the start of the rest.
-                        if (lPrueba.StartsWith("\n"))
-                            lPrueba = lPrueba.Substring(2).Trim();
-                        if (lPrueba.StartsWith(")"))
-                            lPrueba = lPrueba.Substring(1).Trim();
+                        if (lCarga.StartsWith("\n"))
+                            lCarga = lCarga.Substring(2).Trim();
+                        if (lCarga.StartsWith(")"))
+                            lCarga = lCarga.Substring(1).Trim();
                     }
-                    else if (lPrueba.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
-                        lPrueba = lResultado[i2].Substring(0, lResultado[i2].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (lPrueba.EndsWith(")"))
-                        lPrueba = lResultado[i2].Substring(0, lResultado[i2].LastIndexOf("."));
-                    else if (lPrueba.StartsWith("Según nota al margen") || lPrueba.StartsWith("hipoteca fue ") || lPrueba.StartsWith("En relación con el préstamo") || lPrueba.StartsWith("En relación al préstamo"))
+                    else if (lCarga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
+                        lCarga = lResultado[i2].Substring(0, lResultado[i2].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
+                    else if (lCarga.EndsWith(")"))
+                        lCarga = lResultado[i2].Substring(0, lResultado[i2].LastIndexOf("."));
+                    else if (lCarga.StartsWith("Según nota al margen") || lCarga.StartsWith("hipoteca fue ") || lCarga.StartsWith("En relación con el préstamo") || lCarga.StartsWith("En relación al préstamo"))
                     {
                         // A charge that starts like a note on an earlier loan is appended to the
                         // last result. This needs an earlier result; with none, the catch returns
                         // an empty list.
                         int lUltimo = listaResultado.Count - 1;
-                        listaResultado[lUltimo] = listaResultado[lUltimo] + lPrueba;
-                        lPrueba = string.Empty;
+                        listaResultado[lUltimo] = listaResultado[lUltimo] + lCarga;
+                        lCarga = string.Empty;
                     }
-                    else if (lPrueba.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
-                        lPrueba = string.Empty;
-                    else if (lPrueba.Contains("NO SE COMPRENDEN EN ESTA NOTA LOS ASIENTOS CADUCADOS."))
-                        lPrueba = lPrueba.Replace("NO SE COMPRENDEN EN ESTA NOTA LOS ASIENTOS CADUCADOS.", string.Empty);
-                    else if (lPrueba == "- cedula.")
-                        lPrueba = string.Empty;
-                    else if (lPrueba.Contains("- LIMITACION URBANISTICA."))
-                        lPrueba = lPrueba.Replace("- LIMITACION URBANISTICA.", string.Empty);
-                    else if (lPrueba.Contains("- SERVIDUMBRE."))
-                        lPrueba = lPrueba.Replace("- SERVIDUMBRE.", string.Empty).Trim();
-                    else if (lPrueba.Contains("- AFECCIÓN."))
-                        lPrueba = lPrueba.Replace("- AFECCIÓN.", string.Empty).Trim();
-                    else if (lPrueba.Contains("- DISTRIBUCION HIPOTECA."))
+                    else if (lCarga.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
+                        lCarga = string.Empty;
+                    else if (lCarga.Contains("NO SE COMPRENDEN EN ESTA NOTA LOS ASIENTOS CADUCADOS."))
+                        lCarga = lCarga.Replace("NO SE COMPRENDEN EN ESTA NOTA LOS ASIENTOS CADUCADOS.", string.Empty);
+                    else if (lCarga == "- cedula.")
+                        lCarga = string.Empty;
+                    else if (lCarga.Contains("- LIMITACION URBANISTICA."))
+                        lCarga = lCarga.Replace("- LIMITACION URBANISTICA.", string.Empty);
+                    else if (lCarga.Contains("- SERVIDUMBRE."))
+                        lCarga = lCarga.Replace("- SERVIDUMBRE.", string.Empty).Trim();
+                    else if (lCarga.Contains("- AFECCIÓN."))
+                        lCarga = lCarga.Replace("- AFECCIÓN.", string.Empty).Trim();
+                    else if (lCarga.Contains("- DISTRIBUCION HIPOTECA."))
                     {
                         // Splitting on the title gives more than 2 parts only when the title
                         // appears at least twice. The marker "- X." is then removed, because the
                         // title still appears elsewhere. Otherwise the marker is kept as "X.", so
                         // the charge keeps its title.
-                        if (lPrueba.Split(new string[] { "DISTRIBUCION HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
-                            lPrueba = lPrueba.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
+                        if (lCarga.Split(new string[] { "DISTRIBUCION HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                            lCarga = lCarga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
-                            lPrueba = lPrueba.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
+                            lCarga = lCarga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
                     }
-                    else if (lPrueba.Contains("- MODIFICACION HIPOTECA."))
+                    else if (lCarga.Contains("- MODIFICACION HIPOTECA."))
                     {
-                        if (lPrueba.Split(new string[] { "MODIFICACION HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
-                            lPrueba = lPrueba.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
+                        if (lCarga.Split(new string[] { "MODIFICACION HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                            lCarga = lCarga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
-                            lPrueba = lPrueba.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
+                            lCarga = lCarga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
-                    else if (lPrueba.Contains("- HIPOTECA."))
+                    else if (lCarga.Contains("- HIPOTECA."))
                     {
-                        if (lPrueba.Split(new string[] { "HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
-                            lPrueba = lPrueba.Replace("- HIPOTECA.", string.Empty).Trim();
+                        if (lCarga.Split(new string[] { "HIPOTECA" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                            lCarga = lCarga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
-                            lPrueba = lPrueba.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
+                            lCarga = lCarga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
                     }
-                    else if (lPrueba.Contains("SERVIDUMBRE:"))
+                    else if (lCarga.Contains("SERVIDUMBRE:"))
                     {
                         // The threshold here is 1, so any other text around "SERVIDUMBRE" is
                         // enough to drop the "SERVIDUMBRE:" prefix.
-                        if (lPrueba.Split(new string[] { "SERVIDUMBRE" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
-                            lPrueba = lPrueba.Replace("SERVIDUMBRE:", string.Empty).Trim();
+                        if (lCarga.Split(new string[] { "SERVIDUMBRE" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                            lCarga = lCarga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
-                            lPrueba = lPrueba.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
+                            lCarga = lCarga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
-                    else if (lPrueba.Contains("AFECCION:"))
+                    else if (lCarga.Contains("AFECCION:"))
                     {
-                        if (lPrueba.Split(new string[] { "AFECCION:" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
-                            lPrueba = lPrueba.Replace("AFECCION:", string.Empty).Trim();
-                        else if (lPrueba.Contains(": Afección"))
-                            lPrueba = lPrueba.Replace("AFECCION:", string.Empty).Trim();
+                        if (lCarga.Split(new string[] { "AFECCION:" }, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                            lCarga = lCarga.Replace("AFECCION:", string.Empty).Trim();
+                        else if (lCarga.Contains(": Afección"))
+                            lCarga = lCarga.Replace("AFECCION:", string.Empty).Trim();
                         else
-                            lPrueba = lPrueba.Replace("AFECCION:", "AFECCION").Trim();
+                            lCarga = lCarga.Replace("AFECCION:", "AFECCION").Trim();
                     }
-                    else if (lPrueba.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || lPrueba.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
+                    else if (lCarga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || lCarga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
                         int lUltimo = listaResultado.Count - 1;
-                        listaResultado[lUltimo] = listaResultado[lUltimo] + lPrueba;
-                        lPrueba = string.Empty;
+                        listaResultado[lUltimo] = listaResultado[lUltimo] + lCarga;
+                        lCarga = string.Empty;
                     }
-                    else if (lPrueba.StartsWith("Afección"))
+                    else if (lCarga.StartsWith("Afección"))
                     {
-                        if (lPrueba.Split(new string[] { "Afección" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
-                            lPrueba = lPrueba.Remove(0, "Afección".Length).Trim();
+                        if (lCarga.Split(new string[] { "Afección" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                            lCarga = lCarga.Remove(0, "Afección".Length).Trim();
                     }
-                    else if (lPrueba.StartsWith("Hipoteca"))
+                    else if (lCarga.StartsWith("Hipoteca"))
                     {
-                        if (lPrueba.Split(new string[] { "Hipoteca" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
-                            lPrueba = lPrueba.Remove(0, "Hipoteca".Length).Trim();
+                        if (lCarga.Split(new string[] { "Hipoteca" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                            lCarga = lCarga.Remove(0, "Hipoteca".Length).Trim();
                     }
-                    else if (lPrueba.StartsWith("Servidumbre"))
+                    else if (lCarga.StartsWith("Servidumbre"))
                     {
-                        if (lPrueba.Split(new string[] { "Servidumbre" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
-                            lPrueba = lPrueba.Remove(0, "Servidumbre".Length).Trim();
+                        if (lCarga.Split(new string[] { "Servidumbre" }, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                            lCarga = lCarga.Remove(0, "Servidumbre".Length).Trim();
                     }
                     else
                     {
                         // A charge of a single word carries no data and is dropped.
-                        if (lPrueba.Split(' ').Count() <= 1)
-                            lPrueba = string.Empty;
+                        if (lCarga.Split(' ').Count() <= 1)
+                            lCarga = string.Empty;
                     }
                     // A charge that starts with "- FORMALIZADA", "- CONSTITUIDA" or "-
                     // VENCIMIENTO" continues the previous one. With no previous result it is
                     // dropped.
-                    if (lPrueba.Length > 0 && (lPrueba.ToUpperInvariant().StartsWith("- FORMALIZADA") || lPrueba.ToUpperInvariant().StartsWith("- CONSTITUIDA") || lPrueba.ToUpperInvariant().StartsWith("- VENCIMIENTO")))
+                    if (lCarga.Length > 0 && (lCarga.ToUpperInvariant().StartsWith("- FORMALIZADA") || lCarga.ToUpperInvariant().StartsWith("- CONSTITUIDA") || lCarga.ToUpperInvariant().StartsWith("- VENCIMIENTO")))
                     {
                         if (listaResultado.LastOrDefault()!=null)
-                            listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lPrueba;
-                        lPrueba = string.Empty;
+                            listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lCarga;
+                        lCarga = string.Empty;
                     }
                     // When the last charge ends in the middle of a phrase ("esta", "sujeta a la",
                     // "de la siguiente manera:"), the current text completes that phrase and is
                     // joined to it.
                     if (listaResultado.Count > 0 && listaResultado[listaResultado.Count - 1].EndsWith(" esta"))
                     {
-                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lPrueba;
-                        lPrueba = string.Empty;
+                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lCarga;
+                        lCarga = string.Empty;
                     }
                     else if (listaResultado.Count > 0 && listaResultado[listaResultado.Count - 1].EndsWith("sujeta a la"))
                     {
-                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lPrueba;
-                        lPrueba = string.Empty;
+                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lCarga;
+                        lCarga = string.Empty;
                     }
                     else if (listaResultado.Count > 0 && listaResultado[listaResultado.Count - 1].EndsWith("de la siguiente manera:"))
                     {
-                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lPrueba;
-                        lPrueba = string.Empty;
+                        listaResultado[listaResultado.Count - 1] = listaResultado[listaResultado.Count - 1] + " " + lCarga;
+                        lCarga = string.Empty;
                     }
                     // Dash rules of different lengths are removed. The longer ones are removed
                     // first, so the 11-dash pass does not leave leftover pieces of them.
-                    lPrueba = lPrueba.Replace("---------------------------------------------------------------------------------", "");
-                    lPrueba = lPrueba.Replace("\n----------------------------------------------------------------------.", "");
-                    lPrueba = lPrueba.Replace("-----------", "");
-                    if (lPrueba.Length > 0)
-                        listaResultado.Add(lPrueba);
+                    lCarga = lCarga.Replace("---------------------------------------------------------------------------------", "");
+                    lCarga = lCarga.Replace("\n----------------------------------------------------------------------.", "");
+                    lCarga = lCarga.Replace("-----------", "");
+                    if (lCarga.Length > 0)
+                        listaResultado.Add(lCarga);
                 }
                 lResultado = listaResultado;
             }
@@ -2881,20 +2881,20 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         pos = pText.IndexOf("notario,", StringComparison.CurrentCultureIgnoreCase);
                         pos += "notario,".Length;
-                        string[] lPrueba = pText.Substring(pos).Trim().Split(' ');
-                        lTitNotarioCarga = string.Format("{0} {1} {2}", lPrueba[0], lPrueba[1], lPrueba[2]);
+                        string[] lPalabras = pText.Substring(pos).Trim().Split(' ');
+                        lTitNotarioCarga = string.Format("{0} {1} {2}", lPalabras[0], lPalabras[1], lPalabras[2]);
                     }
                     else if (pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
                         pos = pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase);
                         pos += "notari".Length;
-                        string[] lPrueba = pText.Substring(pos).Trim().Split(' ');
-                        foreach (string Pru in lPrueba)
+                        string[] lPalabras = pText.Substring(pos).Trim().Split(' ');
+                        foreach (string lPalabra in lPalabras)
                         {
                             // Collects the words after "notari" while they are all capitals, which
                             // is how the name is written. The first mixed-case word ends the name.
-                            if (Pru == Pru.ToUpper())
-                                lTitNotarioCarga += " " + Pru;
+                            if (lPalabra == lPalabra.ToUpper())
+                                lTitNotarioCarga += " " + lPalabra;
                             else
                                 break;
                         }
@@ -2902,8 +2902,8 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                     {
                         string[] stringSeparators = new string[] { " , " };
-                        List<string> lPrueba = pNotarioTitularidad.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries).ToList();
-                        foreach (string notario in lPrueba)
+                        List<string> lNotarios = pNotarioTitularidad.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries).ToList();
+                        foreach (string notario in lNotarios)
                         {
                             if (pText.Replace("\n", " ").IndexOf(notario) != -1)
                                 lTitNotarioCarga = notario;
@@ -3655,10 +3655,10 @@ namespace Shared.Utiles.InformesJuridicos
                         // the word.
                         pos += "día ".Length;
                         pos2 = pText.IndexOf(".", pos);
-                        string lPrueba2 = pText.Substring(pos, pos2 - pos);
+                        string lTextoFecha = pText.Substring(pos, pos2 - pos);
                         // A last word of one character before the "." means the dot is part of an
                         // abbreviation, so the next "." is used as the end.
-                        if (lPrueba2.LastIndexOf(" ") != -1 && lPrueba2.Substring(lPrueba2.LastIndexOf(" ")).Trim().Length < 2)
+                        if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                         {
                             if (pText.Length >= pos2 + 1)
                                 pos2 = pText.IndexOf(".", pos2 + 1);
@@ -3695,8 +3695,8 @@ namespace Shared.Utiles.InformesJuridicos
                         pos2 = pText.IndexOf(".", pos);
                         if (pos2 > pText.IndexOf(",", pos))
                             pos2 = pText.IndexOf(",", pos);
-                        string lPrueba = pText.Substring(pos, pos2 - pos);
-                        if (lPrueba.LastIndexOf(" ") != -1 && lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                        string lTextoFecha = pText.Substring(pos, pos2 - pos);
+                        if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                         {
                             if (pText.Length >= pos2 + 1)
                                 pos2 = pText.IndexOf(".", pos2 + 1);
@@ -3916,8 +3916,8 @@ namespace Shared.Utiles.InformesJuridicos
                             pos3 += "con fecha ".Length;
                         }
                         int pos4 = pText.IndexOf(".", pos3);
-                        string lPrue = pText.Substring(pos3, pos4 - pos3);
-                        if (lPrue.LastIndexOf(" ") != -1 && lPrue.Substring(lPrue.LastIndexOf(" ")).Trim().Length < 2)
+                        string lTextoFecha = pText.Substring(pos3, pos4 - pos3);
+                        if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                         {
                             if (pText.Length >= pos4 + 1)
                                 pos4 = pText.IndexOf(".", pos4 + 1);
@@ -3975,9 +3975,9 @@ namespace Shared.Utiles.InformesJuridicos
                                     pos3 = pText.IndexOf(",", pos2);
                                 if (pos3 != -1)
                                 {
-                                    string lPrueba = pText.Substring(pos2, pos3 - pos2);
-                                    lPrueba = lPrueba.Replace("\n", " ");
-                                    if (lPrueba.LastIndexOf(" ") != -1 && lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                                    string lTextoFecha = pText.Substring(pos2, pos3 - pos2);
+                                    lTextoFecha = lTextoFecha.Replace("\n", " ");
+                                    if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                     {
                                         if (pText.Length >= pos3 + 1)
                                         {
@@ -4073,8 +4073,8 @@ namespace Shared.Utiles.InformesJuridicos
                                         int pos4 = pText.IndexOf(",", pos3);
                                         if (pos4 == -1)
                                             pos4 = pText.IndexOf(".", pos3);
-                                        string lPrueba = pText.Substring(pos3, pos4 - pos3);
-                                        if (lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                                        string lTextoFecha = pText.Substring(pos3, pos4 - pos3);
+                                        if (lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                         {
                                             if (pText.Length >= pos4 + 1)
                                                 pos4 = pText.IndexOf("\n", pos4);
@@ -4156,8 +4156,8 @@ namespace Shared.Utiles.InformesJuridicos
                         pos2 = pText.IndexOf(".", pos);
                         if (pos2 != -1)
                         {
-                            string lPrueba = pText.Substring(pos, pos2 - pos);
-                            if (lPrueba.LastIndexOf(" ") != -1 && lPrueba.Substring(lPrueba.LastIndexOf(" ")).Trim().Length < 2)
+                            string lTextoFecha = pText.Substring(pos, pos2 - pos);
+                            if (lTextoFecha.LastIndexOf(" ") != -1 && lTextoFecha.Substring(lTextoFecha.LastIndexOf(" ")).Trim().Length < 2)
                             {
                                 if (pText.Length >= pos2 + 1)
                                     pos2 = pText.IndexOf(".", pos2 + 1);
