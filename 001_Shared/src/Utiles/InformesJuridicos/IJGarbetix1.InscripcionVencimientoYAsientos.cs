@@ -84,12 +84,12 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // 14-07-2016: Control incidencia, estamos eliminando años (2016), así que mira si el texto obtenido acaba en espacio en vez de en punto, y en ese caso coge otro punto para completar la fecha.
                     // 29-07-2016 : Control para detectar un "a." o un " De." erroneo metido en la fecha
-                    string pruTmp = pText.Substring(index, index2 - index);
+                    string textoFecha = pText.Substring(index, index2 - index);
                     // If the segment before the first dot ends in a one-character token, the dot
                     // is taken to fall inside the date, so the cut moves on to the next dot. For
                     // example, "9 de junio de 2015. Folio" keeps its year, while a stray "a."
                     // pushes the cut one dot further.
-                    if ((pruTmp.LastIndexOf(" ") != -1 && pruTmp.Substring(pruTmp.LastIndexOf(" ")).Trim().Length < 2))
+                    if ((textoFecha.LastIndexOf(" ") != -1 && textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2))
                         if (pText.Length >= index2 + 1)
                             index2 = pText.IndexOf(".", index2 + 1);
                     textoExtraido = pText.Substring(index, index2 - index).Trim();
@@ -263,11 +263,11 @@ namespace Shared.Utiles.InformesJuridicos
                                     index2 = pText.IndexOf(".", index1);
 
                                 // 14-07-2016: Control incidencia, estamos eliminando años (2016), así que mira si el texto obtenido acaba en espacio en vez de en punto, y en ese caso coge otro punto para completar la fecha.
-                                string pruTmp = pText.Substring(index1, index2 - index1);
+                                string textoFecha = pText.Substring(index1, index2 - index1);
                                 // Unlike the other branches, this assumes the slice contains a
                                 // space. Without one, LastIndexOf returns -1 and Substring throws
                                 // into the catch.
-                                if (pruTmp.Substring(pruTmp.LastIndexOf(" ")).Trim().Length < 2)
+                                if (textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                     if (pText.Length >= index2 + 1)
                                         index2 = pText.IndexOf("\n", index2);
                                 textoExtraido = pText.Substring(index1, index2 - index1);
@@ -362,9 +362,9 @@ namespace Shared.Utiles.InformesJuridicos
                         index2 = pText.IndexOf(".", index);
                         if (index2 != -1)
                         {
-                            string pruTmp = pText.Substring(index, index2 - index);
-                            if ((pruTmp.LastIndexOf(" ") != -1 &&
-                                        pruTmp.Substring(pruTmp.LastIndexOf(" ")).Trim().Length < 2))
+                            string textoFecha = pText.Substring(index, index2 - index);
+                            if ((textoFecha.LastIndexOf(" ") != -1 &&
+                                        textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2))
                                 if (pText.Length >= index2 + 1)
                                     index2 = pText.IndexOf(".", index2 + 1);
                         }
