@@ -508,8 +508,8 @@ namespace Shared.Utiles.InformesJuridicos
                         if (datoNota.IndexOf("NOTARIO DE", StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
                             mFin++;
-                            int mPruebaFinal = pText.IndexOf(",", mFin);
-                            datoNota = pText.Substring(mFin, mPruebaFinal - mFin);
+                            int posComa = pText.IndexOf(",", mFin);
+                            datoNota = pText.Substring(mFin, posComa - mFin);
                         }
                     }
                     // A generic "el/la notario/a … en" wording is reduced to the part between the

@@ -250,8 +250,8 @@ namespace Shared.Utiles.InformesJuridicos
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
-                        string[] partes = prueba.Split(' ');
+                        string fila = t;
+                        string[] partes = fila.Split(' ');
                         int numero = 0;
                         // A row counts as an owner row only if its last four space-separated
                         // tokens all parse as integers. On a row with fewer than four tokens, x
@@ -298,13 +298,13 @@ namespace Shared.Utiles.InformesJuridicos
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
+                        string fila = t;
                         // Looks first for 8 digits followed by a letter, then for a letter
                         // followed by 8 digits. For example, "LOPEZ ANA 12345678Z" gives "LOPEZ
                         // ANA ".
-                        Match c = Regex.Match(prueba, "[0-9]{8}[A-Za-z]");
-                        if (!c.Success) c = Regex.Match(prueba, "[A-Za-z][0-9]{8}");
-                        if (c.Success) titulares = titulares + prueba.Substring(0, c.Index) + "; ";
+                        Match c = Regex.Match(fila, "[0-9]{8}[A-Za-z]");
+                        if (!c.Success) c = Regex.Match(fila, "[A-Za-z][0-9]{8}");
+                        if (c.Success) titulares = titulares + fila.Substring(0, c.Index) + "; ";
                     }
                     // Removes the last "; " separator.
                     if (titulares.LastIndexOf("; ") != -1) titulares = titulares.Remove(titulares.LastIndexOf("; "));
@@ -330,10 +330,10 @@ namespace Shared.Utiles.InformesJuridicos
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
+                        string fila = t;
                         if (esprimero)
                         {
-                            string[] partes = prueba.Split(' ');
+                            string[] partes = fila.Split(' ');
                             string siguiente = string.Empty;
                             int ultimoNumero = 0;
                             // The row is taken only if its last token is an integer. The last five
@@ -353,7 +353,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         else
                         {
-                            if (prueba == separadorC)
+                            if (fila == separadorC)
                                 esprimero = true;
                         }
                     }
@@ -377,19 +377,19 @@ namespace Shared.Utiles.InformesJuridicos
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
+                        string fila = t;
                         if (esprimero)
                         {
                             // The name is the text before the first comma on the first line under
                             // each dashed ruler. A line with no comma makes Substring throw, and
                             // the method returns the error text.
-                            listaTitulares.Add(prueba.Substring(0, prueba.IndexOf(",")));
+                            listaTitulares.Add(fila.Substring(0, fila.IndexOf(",")));
                             esprimero = false;
                         }
                         else
                         {
                             // A repeated ruler line marks the start of the next owner's entry.
-                            if (prueba == "--------------------------------- ------------ --------------------------") esprimero = true;
+                            if (fila == "--------------------------------- ------------ --------------------------") esprimero = true;
                         }
                     }
                     foreach (string s in listaTitulares)
@@ -409,9 +409,9 @@ namespace Shared.Utiles.InformesJuridicos
                     // Nos quedamos únicamente con lo del titular.
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
-                        if (prueba.Contains("con N.I.F."))
-                            if (!listaTitulares.Contains(prueba.Substring(0, prueba.IndexOf(",")))) listaTitulares.Add(prueba.Substring(0, prueba.IndexOf(",")).Replace("Don ", ""));
+                        string fila = t;
+                        if (fila.Contains("con N.I.F."))
+                            if (!listaTitulares.Contains(fila.Substring(0, fila.IndexOf(",")))) listaTitulares.Add(fila.Substring(0, fila.IndexOf(",")).Replace("Don ", ""));
                     }
                     foreach (string s in listaTitulares)
                     {
@@ -583,10 +583,10 @@ namespace Shared.Utiles.InformesJuridicos
                     string[] titularidad = pText.Split(separa, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string t in titularidad)
                     {
-                        string prueba = t;
+                        string fila = t;
                         // From each line holding ", con D.N.I. número", the text before that
                         // phrase is kept.
-                        if (prueba.Contains(", con D.N.I. número")) titulares = titulares + prueba.Substring(0, prueba.IndexOf(", con D.N.I. número")) + "; ";
+                        if (fila.Contains(", con D.N.I. número")) titulares = titulares + fila.Substring(0, fila.IndexOf(", con D.N.I. número")) + "; ";
                     }
                 }
                 else if (pText.IndexOf(",") != -1)
