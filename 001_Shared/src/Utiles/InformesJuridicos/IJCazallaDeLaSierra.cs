@@ -123,9 +123,9 @@ namespace Shared.Utiles.InformesJuridicos
                 string strAux = "";
                 string strTitulares = "";
 
-                foreach (Match header in Regex.Matches(pTitularidad, regex_titulares.ToString(), RegexOptions.IgnoreCase))
+                foreach (Match titularMatch in Regex.Matches(pTitularidad, regex_titulares.ToString(), RegexOptions.IgnoreCase))
                 {
-                    if (!strAux.Contains(header.Value.ToString() + ";")) strAux += header.ToString() + ";";
+                    if (!strAux.Contains(titularMatch.Value.ToString() + ";")) strAux += titularMatch.ToString() + ";";
 
                 }
 
