@@ -476,10 +476,10 @@ namespace Shared.Utiles.InformesJuridicos
                 // The groups of the form (x|(?!x)) make each token optional. The value must be
                 // digits followed by whitespace, a newline, ")" or ".". A number at the very end
                 // of the text with nothing after it is not matched.
-                var regeximp = new Regex(@"(?<=((\-|(?!\-))(\s+|(?!\s+))IDUFIR(\s+|(?!\s+))(\-|(?!\-))|Identificador\s+[UÚ]nico\s+(de\s+|(?!de\s+))Finca(s|(?!s))\s+Registral(es|(?!es))|Identificador\s+[UÚ]nico(\s+de\s+(la\s+|(?!la\s+))finca|(?!\s+de\s+(la\s+|(?!la\s+))finca))(\s+\((\s+|)Floti(\s+|)\)|(?!\s+\((\s+|)Floti(\s+|)\))))(\s+|)(\:|(?!\:))(\s+|(?!\s+))(\n|(?!\n))(\(|(?!\())(\s+|(?!\s+)))[0-9]{1,}(?=\s+|\n|\)|\.)",
+                var regexIdufir = new Regex(@"(?<=((\-|(?!\-))(\s+|(?!\s+))IDUFIR(\s+|(?!\s+))(\-|(?!\-))|Identificador\s+[UÚ]nico\s+(de\s+|(?!de\s+))Finca(s|(?!s))\s+Registral(es|(?!es))|Identificador\s+[UÚ]nico(\s+de\s+(la\s+|(?!la\s+))finca|(?!\s+de\s+(la\s+|(?!la\s+))finca))(\s+\((\s+|)Floti(\s+|)\)|(?!\s+\((\s+|)Floti(\s+|)\))))(\s+|)(\:|(?!\:))(\s+|(?!\s+))(\n|(?!\n))(\(|(?!\())(\s+|(?!\s+)))[0-9]{1,}(?=\s+|\n|\)|\.)",
                                     RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-                var match = Regex.Match(pDatosFinca, regeximp.ToString(), regeximp.Options);
+                var match = Regex.Match(pDatosFinca, regexIdufir.ToString(), regexIdufir.Options);
                 if (match != null && match.Value.Length > 0) idufir = match.Value;
                 return idufir.TrimEnd().TrimStart();
             }
@@ -494,9 +494,9 @@ namespace Shared.Utiles.InformesJuridicos
                 // The reference is 14 to 50 characters from [0-9A-Z/-]. The case-insensitive flag
                 // applies only to the label part; the value and the capitalised-word lookahead
                 // stay case-sensitive.
-                var regexitmp = new Regex(@"(?<=((?i)Ref(er[eèé]ncia|\.)(\s+|)(\n|)(\s+|)ca[td](astral|\.)(\s+|\·|)(\n|)(\s+|\·|)(la|)(\s+|)(\n|)(n[uú]m(ero|(?!ero))|nº|)(\s+|\·|)(\n|)(\s+|\·|)(\:|)(\s+|\·|)(\n|)(\s+|\·|(?!\s+|\·))))[0-9A-Z/-]{14,50}(?=\.|\,|\;|\n|\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ][a-záéíóúàèìòùäëïöüâêîôûñç]|(\s+\d+){1,5}|(\·){1,20}|\s+y|$)",
+                var regexReferenciaCatastral = new Regex(@"(?<=((?i)Ref(er[eèé]ncia|\.)(\s+|)(\n|)(\s+|)ca[td](astral|\.)(\s+|\·|)(\n|)(\s+|\·|)(la|)(\s+|)(\n|)(n[uú]m(ero|(?!ero))|nº|)(\s+|\·|)(\n|)(\s+|\·|)(\:|)(\s+|\·|)(\n|)(\s+|\·|(?!\s+|\·))))[0-9A-Z/-]{14,50}(?=\.|\,|\;|\n|\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ][a-záéíóúàèìòùäëïöüâêîôûñç]|(\s+\d+){1,5}|(\·){1,20}|\s+y|$)",
                                     RegexOptions.Singleline);
-                var match = Regex.Match(pDatosFinca, regexitmp.ToString(), regexitmp.Options);
+                var match = Regex.Match(pDatosFinca, regexReferenciaCatastral.ToString(), regexReferenciaCatastral.Options);
                 if (match != null && match.Value.Length > 0) referenciaCat = match.Value;
                 return referenciaCat.TrimEnd().TrimStart();
             }
