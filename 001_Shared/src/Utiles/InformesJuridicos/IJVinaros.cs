@@ -2280,7 +2280,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     var separadores = new[] { ".\n" };
                     String[] valors = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries);
-                    String pg = "";
+                    String cargaActual = "";
                     foreach (String str in valors)
                     {
                         // A sentence whose first line contains a title starts a new charge. The
@@ -2289,8 +2289,8 @@ namespace Shared.Utiles.InformesJuridicos
                         if (DefinicionTitulos.Where(s => str.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 &&
                                      str.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < str.IndexOf("\n")).Count() > 0)
                         {
-                            listaBloquesCargas.Add(pg);
-                            pg = str;
+                            listaBloquesCargas.Add(cargaActual);
+                            cargaActual = str;
                         }
                         else
                         {
@@ -2301,15 +2301,15 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (DefinicionTitulos.Where(s => strSub.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 &&
                                            strSub.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < str.IndexOf("\n")).Count() > 0)
                                 {
-                                    listaBloquesCargas.Add(pg);
-                                    pg = strSub;
+                                    listaBloquesCargas.Add(cargaActual);
+                                    cargaActual = strSub;
                                 }
                                 else
-                                    pg = pg + " " + strSub;
+                                    cargaActual = cargaActual + " " + strSub;
                             }
                         }
                     }
-                    listaBloquesCargas.Add(pg);
+                    listaBloquesCargas.Add(cargaActual);
                 }
                 else
                 {
