@@ -433,10 +433,10 @@ namespace Shared.Utiles.InformesJuridicos
                 if (sep.Length > 6)
                 {
                     resultado = string.Empty;
-                    for (int substry = 0; substry < sep.Length; substry++)
+                    for (int i = 0; i < sep.Length; i++)
                     {
-                        if (sep[substry] == sep[substry].ToUpper())
-                            resultado = resultado + " " + sep[substry];
+                        if (sep[i] == sep[i].ToUpper())
+                            resultado = resultado + " " + sep[i];
                         else
                         {
                             break;
