@@ -2275,7 +2275,6 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                     {                        
-                        var lis = pText.Replace("\n", " ");
                         var separador2 = new string[] {
 	                       ".\n" 
                         };
