@@ -76,6 +76,8 @@ namespace Security.Tests.SecurityLib
     {
         public int Status;
         public string RedirectLocation;
+        /// <summary>Web API: the WWW-Authenticate challenge and the reason phrase, joined by "|".</summary>
+        public string ChallengeAndReason;
         public string Body;
         /// <summary>The forms-ticket cookie the request set, if any.</summary>
         public string FormsCookie;
@@ -111,8 +113,6 @@ namespace Security.Tests.SecurityLib
         {
             ELDEREL.Security.Shared.Services.Manager.DoubleCheckService = passedUsers == null ? null : new ListDoubleCheckService(passedUsers);
         }
-
-        public string FormsCookieName() { return FormsAuthentication.FormsCookieName; }
 
         public string EncryptTicket(string name, string userData, int minutes = 30)
         {
@@ -151,8 +151,7 @@ namespace Security.Tests.SecurityLib
         /// <summary>Web API: an in-memory HttpServer with SecurityLibPrincipalApiController, inside this request.</summary>
         public HostedResponse CallWebApi(HostedRequest request, string action)
         {
-            var output = new StringWriter();
-            HttpContext context = Begin(request, output);
+            Begin(request, new StringWriter());
             try
             {
                 var config = new HttpConfiguration();
@@ -164,7 +163,7 @@ namespace Security.Tests.SecurityLib
                     {
                         Status = (int)response.StatusCode,
                         Body = response.Content == null ? null : response.Content.ReadAsStringAsync().Result,
-                        RedirectLocation = string.Join(" ", response.Headers.WwwAuthenticate) + "|" + response.ReasonPhrase,
+                        ChallengeAndReason = string.Join(" ", response.Headers.WwwAuthenticate) + "|" + response.ReasonPhrase,
                     };
                 }
             }
@@ -176,8 +175,7 @@ namespace Security.Tests.SecurityLib
 
         public HostedUser GetLoggedUser(HostedRequest request)
         {
-            var output = new StringWriter();
-            HttpContext context = Begin(request, output);
+            HttpContext context = Begin(request, new StringWriter());
             try
             {
                 CustomPrincipal user = CustomPrincipal.GetLoggedUser();

@@ -162,10 +162,9 @@ namespace Security.Tests.SecurityLib
 
             Assert.Equal(status, response.Status);
             Assert.Equal(body, response.Body);
-            Assert.Equal(challengeAndReason, response.RedirectLocation);
+            Assert.Equal(challengeAndReason, response.ChallengeAndReason);
         }
 
-        // issue 27, group F
         [Theory]
         [InlineData("expired ticket", null, 0)]
         [InlineData("user without access_token claim, bearer", "mgarcia", 1)]

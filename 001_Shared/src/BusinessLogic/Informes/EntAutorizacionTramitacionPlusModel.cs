@@ -1,126 +1,91 @@
-using System;
-using System.Runtime.Serialization;
-
 namespace Shared.BusinessLogic.Informes
 {
+    using System;
+    using Generic.ModeledBusiness;
+    using System.Runtime.Serialization;
+
     /// <summary>
-    /// Filter for the direct-debit authorisation report. Only CodigoExpediente carries DataMember,
-    /// so under the data contract serializer Fecha and the three flags are not sent and arrive as
-    /// null or false on the other side.
+    /// Report row for the processing authorisation. Each property is filled from the result column
+    /// named in its DataTableColumnAssignation attribute, so renaming a column in the query means
+    /// changing the attribute string here as well.
     /// </summary>
-    [DataContract]
     [Serializable]
-    public class EntAutorizacionCargoPFFilter
+    [DataContract]
+    public class EntAutorizacionTramitacionPlusModel
     {
         /// <summary>
-        /// Nullable so that "no case selected" is distinct from case code 0.
+        /// Strings start as "" rather than null so that a fresh instance can be bound or printed
+        /// straight away. DataContractSerializer does not run field initialisers, so a deserialised
+        /// instance whose member was absent will hold null instead.
         /// </summary>
-        private int? _CodigoExpediente;
-        private DateTime? _Fecha;
-
+        private string _EXPNUMEXP = "";
         [DataMember]
-        public int? CodigoExpediente
-        {
-            get { return _CodigoExpediente; }
-            set { _CodigoExpediente = value; }
-        }
-        public DateTime? Fecha
-        {
-            get { return _Fecha; }
-            set { _Fecha = value; }
-        }
+        [DataTableColumnAssignation("EXPNUMEXP")]
+        public string EXPNUMEXP { get { return this._EXPNUMEXP; } set { this._EXPNUMEXP = value; } }
+
+        private string _EXPCLINOM = "";
+        [DataMember]
+        [DataTableColumnAssignation("EXPCLINOM")]
+        public string EXPCLINOM { get { return this._EXPCLINOM; } set { this._EXPCLINOM = value; } }
+
+        private string _EXPCLINIF = "";
+        [DataMember]
+        [DataTableColumnAssignation("EXPCLINIF")]
+        public string EXPCLINIF { get { return this._EXPCLINIF; } set { this._EXPCLINIF = value; } }
+
+        private string _EMPNOMBRE = "";
+        [DataMember]
+        [DataTableColumnAssignation("EMPNOMBRE")]
+        public string EMPNOMBRE { get { return this._EMPNOMBRE; } set { this._EMPNOMBRE = value; } }
+
+        private string _DELDIRECI = "";
+        [DataMember]
+        [DataTableColumnAssignation("DELDIRECI")]
+        public string DELDIRECI { get { return this._DELDIRECI; } set { this._DELDIRECI = value; } }
+
+        private string _DELPROVIN = "";
+        [DataMember]
+        [DataTableColumnAssignation("DELPROVIN")]
+        public string DELPROVIN { get { return this._DELPROVIN; } set { this._DELPROVIN = value; } }
+
+        private string _EMPNUMCIF = "";
+        [DataMember]
+        [DataTableColumnAssignation("EMPNUMCIF")]
+        public string EMPNUMCIF { get { return this._EMPNUMCIF; } set { this._EMPNUMCIF = value; } }
+
         /// <summary>
-        /// These auto-properties have no DataMember, so they keep their defaults (false) when the
-        /// filter is passed over a WCF contract.
+        /// DateTime.MinValue is the unset value. Code that prints this date should treat MinValue
+        /// as "no date" rather than as a real year-1 date.
         /// </summary>
-        public bool MostrarNombreEntidad { get; set; }
-        public bool MostrarADeudosSepa { get; set; }
-        public bool MostrarImportesRedondeados { get; set; }
-    }
-
-    /// <summary>
-    /// Filter for the simple-copy consent report: the case code and report date, both nullable and
-    /// both sent in the contract.
-    /// </summary>
-    [DataContract]
-    [Serializable]
-    public class EntAutorizacionEnvioCopiaSimpleFilter
-    {
-        private int? _CodigoExpediente;
-        private DateTime? _FechaInforme;
-
+        private DateTime _PROFECESC = DateTime.MinValue;
         [DataMember]
-        public int? CodigoExpediente
-        {
-            get { return _CodigoExpediente; }
-            set { _CodigoExpediente = value; }
-        }
-        [DataMember]
-        public DateTime? FechaInforme
-        {
-            get { return _FechaInforme; }
-            set { _FechaInforme = value; }
-        }
-    }
+        [DataTableColumnAssignation("PROFECESC")]
+        public DateTime PROFECESC { get { return this._PROFECESC; } set { this._PROFECESC = value; } }
 
-    /// <summary>
-    /// Filter for the handling authorisation report. EsPorOrden is a plain bool and defaults to
-    /// false when not set.
-    /// </summary>
-    [DataContract]
-    [Serializable]
-    public class EntAutorizacionTramitacionFilter
-    {
-        private int? _CodigoExpediente;
-        private DateTime? _FechaInforme;
-        private bool _EsPorOrden;
+        private string _PRONUMPRO = "";
+        [DataMember]
+        [DataTableColumnAssignation("PRONUMPRO")]
+        public string PRONUMPRO { get { return this._PRONUMPRO; } set { this._PRONUMPRO = value; } }
 
+        private string _DOCDESCRI = "";
         [DataMember]
-        public int? CodigoExpediente
-        {
-            get { return _CodigoExpediente; }
-            set { _CodigoExpediente = value; }
-        }
-        [DataMember]
-        public DateTime? FechaInforme
-        {
-            get { return _FechaInforme; }
-            set { _FechaInforme = value; }
-        }
-        [DataMember]
-        public bool EsPorOrden
-        {
-            get { return _EsPorOrden; }
-            set { _EsPorOrden = value; }
-        }
-    }
+        [DataTableColumnAssignation("DOCDESCRI")]
+        public string DOCDESCRI { get { return this._DOCDESCRI; } set { this._DOCDESCRI = value; } }
 
-    /// <summary>
-    /// Same shape as EntAutorizacionEnvioCopiaSimpleFilter but a separate contract type, so a
-    /// change to one does not carry over to the other.
-    /// </summary>
-    [DataContract]
-    [Serializable]
-    public class EntAutorizacionTramitacionPlusFilter
-    {
+        private string _DELPOBLAC = "";
+        [DataMember]
+        [DataTableColumnAssignation("DELPOBLAC")]
+        public string DELPOBLAC { get { return this._DELPOBLAC; } set { this._DELPOBLAC = value; } }
+
         /// <summary>
-        /// Null case code or date means the value was not chosen; any check for this happens
-        /// outside this class.
+        /// This is a separate column from EMPNOMBRE. Both are mapped, so the query may fill either
+        /// one or both.
         /// </summary>
-        private int? _CodigoExpediente;
-        private DateTime? _FechaInforme;
-
+        private string _NombreEmpresa = "";
         [DataMember]
-        public int? CodigoExpediente
-        {
-            get { return _CodigoExpediente; }
-            set { _CodigoExpediente = value; }
-        }
-        [DataMember]
-        public DateTime? FechaInforme
-        {
-            get { return _FechaInforme; }
-            set { _FechaInforme = value; }
-        }
+        [DataTableColumnAssignation("NombreEmpresa")]
+        public string NombreEmpresa { get { return this._NombreEmpresa; } set { this._NombreEmpresa = value; } }
     }
+
+
 }

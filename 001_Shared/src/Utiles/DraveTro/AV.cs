@@ -624,7 +624,7 @@ namespace Shared.Utiles.DraveTro
             System.IO.StreamReader fichero = null;
             try
             {
-                List<AB> LR = new List<AB>();
+                List<AB> registros = new List<AB>();
                 int i = 0;
                 //leemos el fichero
                 string linea;
@@ -648,7 +648,7 @@ namespace Shared.Utiles.DraveTro
                         {
                             // Date and decimal parsing use the current culture, so the separators
                             // expected in the file follow the machine's settings.
-                            reg.fecha = Convert.ToDateTime(campo[0].ToString());
+                            reg.fecha = Convert.ToDateTime(campo[0]);
                             reg.gestor = campo[1].Trim();
                             reg.oficina = campo[2].Trim();
                             reg.entidad = campo[3].Trim();
@@ -659,7 +659,7 @@ namespace Shared.Utiles.DraveTro
                             reg.fase = campo[8].Trim();
                             reg.@not = campo[9].Trim();
                             reg.importe = Convert.ToDecimal(campo[10].Trim());
-                            LR.Add(reg);
+                            registros.Add(reg);
                             i++;
                         }
                         else
@@ -673,7 +673,7 @@ namespace Shared.Utiles.DraveTro
                     }
                 }
                 fichero.Close();
-                return LR;
+                return registros;
             }
             catch (Exception e)
             {

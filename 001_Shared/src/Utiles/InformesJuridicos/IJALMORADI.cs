@@ -184,7 +184,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Still longer than 15 characters after that: only the first word is kept. For
                     // example "5678 de Almoradí" gives "5678".
-                    if (result.Length > 15)
+                    if (result.Length > LongitudMaximaNumFinca)
                     {
                         posicionFinal = result.IndexOf(" ");
                         if(posicionFinal != -1)
@@ -1610,7 +1610,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 List<int> cortes = new List<int>();
                 // The main split marker is a hyphen at a line end.
-                string[] separador = { @"-" + "\n".ToString() };
+                string[] separador = { @"-" + "\n" };
 
                 #region Reemplazar textos erroneos
                 // A line-end hyphen after CENTIMOS or PESETAS belongs to an amount, not to a
@@ -1780,7 +1780,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // phrase. The text up to the first period of each piece is dropped.
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
-                            separador = new string[] { @"- Carga de procedencia por" + "".ToString() };
+                            separador = new string[] { @"- Carga de procedencia por" + "" };
                             listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                             listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().ToList().Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
                             foreach (string itemCarga in listaBloquesCargasTmp)
@@ -1840,7 +1840,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             // Last resort: split at sentence ends or commas that fall at line
                             // ends.
-                            separador = new string[] { @".\n".ToString(), @",\n".ToString() };
+                            separador = new string[] { @".\n", @",\n" };
                             listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                             foreach (string carga in listaBloquesCargasTmp)
@@ -2304,12 +2304,12 @@ namespace Shared.Utiles.InformesJuridicos
                     // For a plain "don", the period is used when the comma is missing or more than
                     // 35 characters away. Names longer than 35 characters are cut at the last " el
                     // ".
-                    if (posicionFinal == -1 || posicionFinal - posicion > 35)
+                    if (posicionFinal == -1 || posicionFinal - posicion > LongitudMaximaNotario)
                         posicionFinal = pText.IndexOf(".", posicion);
-                    if (posicionFinal == -1 && pText.Length > 35)
-                        posicionFinal = 35;
+                    if (posicionFinal == -1 && pText.Length > LongitudMaximaNotario)
+                        posicionFinal = LongitudMaximaNotario;
                     result = pText.Substring(posicion, posicionFinal - posicion);
-                    if (result.Length > 35)
+                    if (result.Length > LongitudMaximaNotario)
                     {
                         posicion = result.LastIndexOf(" el ");
                         result = result.Substring(0, posicion);
@@ -2330,7 +2330,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (result.Contains(" de las"))
                         result = result.Replace(" de las", "");
 
-                    if (posicionFinal - posicion > 35)
+                    if (posicionFinal - posicion > LongitudMaximaNotario)
                     {
                         string[] Nombre = result.Split(' ');
                         // For "doña" spans of more than 35 characters, only the first three words
@@ -2380,7 +2380,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // These town names are removed from the result.
                     result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (result.Length > 35)
+                    if (result.Length > LongitudMaximaNotario)
                     {
                         if (result.IndexOf("y") != -1)
                             result = result.Substring(0, result.IndexOf("y"));
@@ -2559,7 +2559,7 @@ namespace Shared.Utiles.InformesJuridicos
                     { 
                         // Keeps "... EUROS CON N CENTIMOS" when CENTIMOS lies within 150
                         // characters of the start. Without euros, the value runs to PESETAS.
-                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal)) - posicion < 150)
+                        if (pText.IndexOf("CENTIMOS", posicionFinal) != -1 && (pText.IndexOf("CENTIMOS", posicionFinal)) - posicion < LongitudMaximaImporte)
                         {
                             posicionFinal = pText.IndexOf("CENTIMOS", posicionFinal);
                             posicionFinal += "CENTIMOS".Length;
@@ -2777,7 +2777,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // An amount of more than 150 characters took in prose. Only the run of upper-case
                 // words at its end is kept, so "... la cantidad de CIEN MIL EUROS" gives "CIEN MIL
                 // EUROS".
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] cantidad = result.Split(' ');
                     string cant = string.Empty;
@@ -3074,7 +3074,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posicionFinal = pText.IndexOf(",", posicion);
                     result = pText.Substring(posicion, posicionFinal - posicion);
 
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText has no line breaks by now, so this search never finds one and the
                         // fixed-name check always runs.
@@ -3114,14 +3114,14 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // More than 6 words means prose came along with the name. Only the leading run of
                 // upper-case words is kept.
-                string[] post = result.Split(' ');
-                if (post.Length > 6)
+                string[] palabras = result.Split(' ');
+                if (palabras.Length > 6)
                 {
                     result = string.Empty;
-                    for (int i = 0; i < post.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (post[i] == post[i].ToUpper())
-                            result = result + " " + post[i];
+                        if (palabras[i] == palabras[i].ToUpper())
+                            result = result + " " + palabras[i];
                         else
                             break;
                     }

@@ -197,7 +197,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     // A value still longer than 15 characters keeps only its first word.
-                    if (numfinca.Length > 15) // si el numero no lleva prefijo BIS  el numero es muy largo( es un error de extracción)
+                    if (numfinca.Length > LongitudMaximaNumFinca) // si el numero no lleva prefijo BIS  el numero es muy largo( es un error de extracción)
                     {
                         fin = numfinca.IndexOf(" ");
                         if (fin != -1)
@@ -316,7 +316,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Presence is tested on the raw text for the first pattern, but counting and
                 // extraction use the newline-free copy. For the later patterns everything runs on
                 // that copy.
-                string notext = pText.Replace("\n", " ");
+                string textoSinSaltos = pText.Replace("\n", " ");
                 
                 // The patterns are tried from most to least specific: labelled built surface,
                 // built surface up to the end of a line, total built, useful surface, "Mide ...
@@ -326,8 +326,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // A surface is returned only when exactly one match exists. Two or more give
                     // DatoMultiple, so no single figure is reported for a note that lists several.
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie constru(i|í)da:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
                 else if (Regex.IsMatch(pText, @"(?<=Superf(i|í)cie constru(i|í)da:).*?(?=,\n|\n)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
@@ -335,46 +335,46 @@ namespace Shared.Utiles.InformesJuridicos
                     superficie = Regex.Match(pText, @"(?<=Superf(i|í)cie constru(i|í)da:).*?(?=,\n|\n)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     superficie = superficie.Replace("\n", " ");
                 }
-                else if (Regex.IsMatch(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=total superf(i|í)cie constru(i|í)da de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie (u|ú)til de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Mide)(.*?(cuadrados|metros|quadrats|metres|m2|m²))(?= constru[íi]dos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Superficie del terreno:)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=Superficie del terreno:).*?(?=Linderos)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=superf(i|í)cie de)(.*?(cuadrados|dec[ií]?(metros)|quadrats|dec[ií]?metres|m2|m²))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
-                else if (Regex.IsMatch(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                else if (Regex.IsMatch(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
                 {
-                    if (Regex.Matches(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
-                        superficie = Regex.Match(notext, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
+                    if (Regex.Matches(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Count == 1)
+                        superficie = Regex.Match(textoSinSaltos, @"(?<=los que).*?(metros (?=(se hallan edificados)))", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled).Value;
                     else superficie = DatoMultiple;
                 }
                 superficie = superficie.Trim();
@@ -795,11 +795,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 2].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        folio = supa;
+                        columna = vaux[vaux.Count() - 2].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        folio = columna;
                     // If the table row gives no digits, the method looks for an explicit "Folio:"
                     // label anywhere in the text.
                     if (folio.Length == 0)
@@ -831,11 +831,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 4].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        tomo = supa;
+                        columna = vaux[vaux.Count() - 4].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        tomo = columna;
                     if (tomo.Length == 0)
                     {
                         if (Regex.IsMatch(pText.Trim(), @"(?<=Tomo:) \d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
@@ -865,11 +865,11 @@ namespace Shared.Utiles.InformesJuridicos
                     int fin = pText.IndexOf("\n", inicio + 1);
                     string entero = pText.Substring(inicio, fin - inicio);
                     string[] vaux = entero.Split(' ');
-                    string supa = "";
+                    string columna = "";
                     if (vaux.Length >= 4)
-                        supa = vaux[vaux.Count() - 3].ToString();
-                    if (Regex.IsMatch(supa.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
-                        libro = supa;
+                        columna = vaux[vaux.Count() - 3].ToString();
+                    if (Regex.IsMatch(columna.Trim(), @"\d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
+                        libro = columna;
                     if (libro.Length == 0)
                     {
                         if (Regex.IsMatch(pText.Trim(), @"(?<=Libro:) \d+", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled))
@@ -940,16 +940,16 @@ namespace Shared.Utiles.InformesJuridicos
                         // digit, or at the phrase "Esta finca queda afecta". Text in a segment
                         // before the first such marker is dropped. Each carga runs up to the next
                         // marker, and the last one runs to the end of the segment.
-                        MatchCollection mDudas = Regex.Matches(s, @"((\n |\n|^)(\-(?![0-9])|\- (?![0-9])).*?\n|Esta finca queda afecta)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
-                        if (mDudas.Count > 0)
+                        MatchCollection mInicioCargas = Regex.Matches(s, @"((\n |\n|^)(\-(?![0-9])|\- (?![0-9])).*?\n|Esta finca queda afecta)", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
+                        if (mInicioCargas.Count > 0)
                         {
                             int i = 0;
-                            for (i = 0; i < mDudas.Count - 1; i++)
+                            for (i = 0; i < mInicioCargas.Count - 1; i++)
                             {
-                                string tmp = s.Substring(mDudas[i].Index, mDudas[i + 1].Index - mDudas[i].Index);
+                                string tmp = s.Substring(mInicioCargas[i].Index, mInicioCargas[i + 1].Index - mInicioCargas[i].Index);
                                 cargas.Add(tmp.Replace("\n", " ").Trim());
                             }
-                            string lastcarga = s.Substring(mDudas[i].Index);
+                            string lastcarga = s.Substring(mInicioCargas[i].Index);
                             cargas.Add(lastcarga.Replace("\n", " ").Trim());
                         }
                         else if (s.Length > 0)
@@ -1110,7 +1110,6 @@ namespace Shared.Utiles.InformesJuridicos
             string costas = "";
             try
             {
-                string notext = pText.Replace("\n", " ");
                 // Costs are taken only from the "Costas / Gastos:" label and end before the next
                 // capitalised word.
                 if (Regex.IsMatch(pText, @"(?<=Costas / Gastos:).*?(?=[A-Z][a-z])", RegexOptions.Compiled | RegexOptions.Singleline))
@@ -1157,7 +1156,7 @@ namespace Shared.Utiles.InformesJuridicos
                         entidad = pText.Substring(inicio, fin - inicio);
                     // Names over 36 characters are shortened by the fallbacks below: up to a
                     // newline, a fixed name, or up to the first " S.A." or " SA".
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

@@ -248,11 +248,11 @@ namespace    Shared.Utiles.InformesJuridicos
                     inicio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
                     fin = pText.IndexOf(".", inicio);
 
-                    int CuadussPos = pText.IndexOf(",", inicio);
+                    int posComa = pText.IndexOf(",", inicio);
                     // A comma before the period ends the street. Otherwise a line break inside the
                     // segment ends it.
-                    if (CuadussPos < fin && CuadussPos != -1)
-                        respuesta = pText.Substring(inicio, CuadussPos - inicio).Replace("\r\n", " ");
+                    if (posComa < fin && posComa != -1)
+                        respuesta = pText.Substring(inicio, posComa - inicio).Replace("\r\n", " ");
                     else
                     {
                         if (pText.Substring(inicio, fin - inicio).Contains("\n")) 
@@ -1144,7 +1144,7 @@ namespace    Shared.Utiles.InformesJuridicos
 
                 if (pText.StartsWith("- Carga de procedencia por"))
                 {
-                    string[] sep = { "- Carga de procedencia por".ToString() };
+                    string[] sep = { "- Carga de procedencia por" };
 
                     List<string> textosCargasTmp = pText.Split(sep, StringSplitOptions.RemoveEmptyEntries).ToList();
                     // The leftover "-\n" pieces between separators are discarded. Each piece then
@@ -1221,7 +1221,7 @@ namespace    Shared.Utiles.InformesJuridicos
                             // the last entry rather than added. This needs at least one charge
                             // already in the list. If there is none, the index -1 throws and the
                             // method returns an empty list.
-                            string[] sepDescripcion = { ".\n".ToString() };
+                            string[] sepDescripcion = { ".\n" };
                             List<string> cargasDescripcionTmp = cargaTxt.Split(sepDescripcion, StringSplitOptions.RemoveEmptyEntries).ToList();
                             foreach (string cargaDesc in cargasDescripcionTmp)
                             {
@@ -1256,7 +1256,7 @@ namespace    Shared.Utiles.InformesJuridicos
                 }
                 else
                 {
-                    string[] sep = { ".\n".ToString() };
+                    string[] sep = { ".\n" };
                     cargas = pText.Split(sep, StringSplitOptions.RemoveEmptyEntries).ToList();
                     foreach (string carga in cargas)
                     {
@@ -1574,22 +1574,22 @@ namespace    Shared.Utiles.InformesJuridicos
                     if (inicio == -1) inicio = pText.ToLower().IndexOf("Notario de", StringComparison.CurrentCultureIgnoreCase);
                     inicio += "notario de".Length;
                     fin = pText.IndexOf(".", inicio);
-                    int CuadussPos = pText.IndexOf(",", inicio);
+                    int posComa = pText.IndexOf(",", inicio);
                     // The name ends at the "." when no comma follows, or when the "." comes first.
-                    if (CuadussPos == -1 || (fin < CuadussPos && fin != -1))
+                    if (posComa == -1 || (fin < posComa && fin != -1))
                         respuesta = pText.Substring(inicio, fin - inicio).Trim();
                     else
                     {
-                        respuesta = pText.Substring(inicio, CuadussPos - inicio).Trim();
+                        respuesta = pText.Substring(inicio, posComa - inicio).Trim();
                         // The text up to the first comma was short and contains "de", so it was
                         // only the notary's town, such as "de X". The name is taken from the next
                         // comma-delimited segment instead.
                         if (respuesta.Length <= 18 && respuesta.Contains("de"))
                         {
-                            CuadussPos++;
-                            int posCuadus = pText.IndexOf(",", CuadussPos);
-                            if (posCuadus == -1) posCuadus = pText.IndexOf(".", CuadussPos);
-                            respuesta = pText.Substring(CuadussPos, posCuadus - CuadussPos).Trim();
+                            posComa++;
+                            int posFinNombre = pText.IndexOf(",", posComa);
+                            if (posFinNombre == -1) posFinNombre = pText.IndexOf(".", posComa);
+                            respuesta = pText.Substring(posComa, posFinNombre - posComa).Trim();
                         }
                     }
 
@@ -1599,7 +1599,7 @@ namespace    Shared.Utiles.InformesJuridicos
 
                     // A result over 35 characters has probably run past the name. It is cut at its
                     // first lowercase "y", which can also fall inside a word.
-                    if (respuesta.Length > 35)
+                    if (respuesta.Length > LongitudMaximaNotario)
                     {
                         if (respuesta.IndexOf("y") != -1)
                             respuesta = respuesta.Substring(0, respuesta.IndexOf("y"));
@@ -1930,7 +1930,7 @@ namespace    Shared.Utiles.InformesJuridicos
                 // Over 150 characters means the end marker was missed and a whole clause was
                 // captured. Only the trailing run of all-uppercase words is kept, on the premise
                 // that the amount is written in capitals at the end.
-                if (respuesta.Length > 150)
+                if (respuesta.Length > LongitudMaximaImporte)
                 {
                     string[] palabras = respuesta.Split(' ');
                     string ultimasPalabras = string.Empty;
@@ -2135,7 +2135,7 @@ namespace    Shared.Utiles.InformesJuridicos
                     // A name over 36 characters probably ran past the lender. pText was flattened
                     // to one line above, so the "\n" search always fails. The result is therefore
                     // either one of the fixed names, or the overlong text as it was.
-                    if (respuesta.Length > 36)
+                    if (respuesta.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
 

@@ -1275,7 +1275,7 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("-\n-", "-");
                 if(pText.StartsWith("- Carga de procedencia por"))
                 {
-                    string[] s = {"- Carga de procedencia por".ToString()};
+                    string[] s = {"- Carga de procedencia por"};
                 // Each piece after the split begins with the reason text, "segregación." and so
                 // on. The Select below drops everything up to the first dot.
                 vSepBloqueCargas = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -1348,7 +1348,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                     {
                         // Pieces are split at every ".\n", a sentence ending its line.
-                        string[] vSeparadorPuntos = { ".\n".ToString() };
+                        string[] vSeparadorPuntos = { ".\n" };
                         List<string> vCargasSeparadasPuntos = vCarga.Split(vSeparadorPuntos, StringSplitOptions.RemoveEmptyEntries).ToList();
                         foreach (var vCargasSeparacionPuntos in vCargasSeparadasPuntos)
                         {
@@ -1405,7 +1405,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // This path handles blocks that do not start with a procedence marker. The
                     // text is cut into sentences ending a line, then each sentence is cut again
                     // where a known title starts a line.
-                    string[] s = { ".\n".ToString() };
+                    string[] s = { ".\n" };
                     List<string> vCargasSeparadasPuntos = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                     foreach (var vCargasSeparacionPuntos in vCargasSeparadasPuntos)
                     {
@@ -1791,7 +1791,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A value over 35 characters is taken to have run into a second clause and is
                     // cut at the first lowercase "y". This can also cut a name that contains that
                     // letter.
-                    if (vNotario.Length > 35)
+                    if (vNotario.Length > LongitudMaximaNotario)
                     {
                         if (vNotario.IndexOf("y") != -1)
                             vNotario = vNotario.Substring(0, vNotario.IndexOf("y"));
@@ -2141,7 +2141,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // A value over 150 characters means the end marker was not near. Only the trailing
                 // run of all-uppercase words is kept, since amounts are written in capitals, so "…
                 // la cantidad de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (vCapital.Length > 150)
+                if (vCapital.Length > LongitudMaximaImporte)
                 {
                     string[] vCacarteresCapital = vCapital.Split(' ');
                     string vNewCapital = String.Empty;
@@ -2344,7 +2344,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // A name over 36 characters means the comma was far away. Newlines were
                     // already replaced, so the line-end search always fails and the name is
                     // replaced only for the fixed names listed; otherwise the long value is kept.
-                    if(vBanco.Length>36)
+                    if(vBanco.Length>LongitudMaximaDescripcionBanco)
                     {
                         vFin = pText.IndexOf("\n", vInicio);
                         if (pText.Contains("BANCO HIPOTECARIO DE ESPAÑA"))

@@ -1442,7 +1442,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // rules, so the text is split on the rule.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] delimitador = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] delimitador = { "----------------------------------------------------------------------\n" };
                     resultado = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -1660,7 +1660,7 @@ namespace Shared.Utiles.InformesJuridicos
                             //Los bloques de cargas de vienen al sacarlas por el bloque separador ya vienen limpios, no se utilizan los split de divisiones
                             bloqueCargasPropiasTmp = bloqueCargasPropiasTmp.Replace("CARGAS PROPIAS \n", "");
 
-                            string[] delimitador = { "------------------------------------------------------------------------------------".ToString() };
+                            string[] delimitador = { "------------------------------------------------------------------------------------" };
 
                             resultado = bloqueCargasPropiasTmp.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
@@ -1720,7 +1720,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    string[] delimitador = { ".\n".ToString() };
+                    string[] delimitador = { ".\n" };
                     string[] delimitadorCaracter2 = { " año", " euro", "\neuro", "\naño" };
                     #region "Quitamos las comas decimales cuando se utilizan en los importes"
                     // Decimal commas in amounts followed by " año" or " euro" are turned into
@@ -1813,7 +1813,6 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                 {
-                    string texsss = pText.Replace("\n", " ");
                     string[] delimitador = { ".\n" };
                     string[] bloqueCargasTmp = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries);
                     string strtmp = "";
@@ -1855,7 +1854,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
 
 
-                    string[] delimitador = { "-\n".ToString() };
+                    string[] delimitador = { "-\n" };
 
                     #region "Correcciones"
                     // Corrections before the "-\n" split. Headings, notices and "Por razón de la
@@ -1874,8 +1873,8 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         inicioTituloTmp = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        string nnn = pText.Substring(inicioTituloTmp, pText.IndexOf("\n", inicioTituloTmp) - inicioTituloTmp);
-                        pText = pText.Replace("- Por razón de la matriz " + nnn, "");
+                        string referenciaMatriz = pText.Substring(inicioTituloTmp, pText.IndexOf("\n", inicioTituloTmp) - inicioTituloTmp);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
@@ -2003,7 +2002,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
 
-                            string[] delimitador10 = { "- Carga de procedencia por".ToString() };
+                            string[] delimitador10 = { "- Carga de procedencia por" };
 
                             listaBloquesCargasTmp = pText.Split(delimitador10, StringSplitOptions.RemoveEmptyEntries).ToList();
                             // Each "- Carga de procedencia por" piece drops its text up to the
@@ -2070,8 +2069,8 @@ namespace Shared.Utiles.InformesJuridicos
                             // unless they start a new one with "- ", an "Al margen" note or "Esta
                             // finca queda afecta".
                             delimitador = new string[2];
-                            delimitador[0] = ".\n".ToString();
-                            delimitador[1] = ",\n".ToString();
+                            delimitador[0] = ".\n";
+                            delimitador[1] = ",\n";
                             listaBloquesCargasTmp = pText.Split(delimitador, StringSplitOptions.RemoveEmptyEntries).ToList();
                             foreach (string carga in listaBloquesCargasTmp)
                             {
@@ -2456,14 +2455,14 @@ namespace Shared.Utiles.InformesJuridicos
                     inicioTituloTmp = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     inicioTituloTmp += "don ".Length;
                     finTituloTmp = pText.IndexOf(",", inicioTituloTmp);
-                    if (finTituloTmp == -1 || finTituloTmp - inicioTituloTmp > 35) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
+                    if (finTituloTmp == -1 || finTituloTmp - inicioTituloTmp > LongitudMaximaNotario) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
                     // With neither a comma nor a period, the end is fixed at position 35. This is
                     // an absolute position, not relative to the start.
-                    if (finTituloTmp == -1 && pText.Length > 35) finTituloTmp = 35;
+                    if (finTituloTmp == -1 && pText.Length > LongitudMaximaNotario) finTituloTmp = LongitudMaximaNotario;
                     resultado = pText.Substring(inicioTituloTmp, finTituloTmp - inicioTituloTmp);
                     // A name longer than 35 characters is cut at its last " el ", which drops a
                     // following "el día…" clause.
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         inicioTituloTmp = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, inicioTituloTmp);
@@ -2480,7 +2479,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (finTituloTmp == -1) finTituloTmp = pText.IndexOf(".", inicioTituloTmp);
                     resultado = pText.Substring(inicioTituloTmp, finTituloTmp - inicioTituloTmp);
                     if (resultado.Contains(" de las")) resultado = resultado.Replace(" de las", "");
-                    if (finTituloTmp - inicioTituloTmp > 35)
+                    if (finTituloTmp - inicioTituloTmp > LongitudMaximaNotario)
                     {
                         string[] valor = resultado.Split(' ');
                         // Long "doña" matches are cut to their first three words. This needs at
@@ -2526,7 +2525,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // These town names are removed from the result, and a result longer than 35
                     // characters is cut at its first "y".
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         if (resultado.IndexOf("y") != -1)
                             resultado = resultado.Substring(0, resultado.IndexOf("y"));
@@ -2688,7 +2687,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" is included only when it lies within 150 characters of the
                         // start, so a later amount is not pulled in.
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -2878,7 +2877,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A value longer than 150 characters means the end was not found near the amount.
                 // Only the trailing words in capitals are kept, e.g. "… CIEN MIL EUROS".
-                if (resultado.Length > 150)
+                if (resultado.Length > LongitudMaximaImporte)
                 {
                     string[] valor = resultado.Split(' ');
                     string newresultado = string.Empty;
@@ -3199,7 +3198,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (inicio == -1) inicio = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     fin = pText.IndexOf(",", inicio);
                     resultado = pText.Substring(inicio, fin - inicio);
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were already flattened, so this newline search always fails,
                         // and the later names are used instead.
@@ -3235,15 +3234,15 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 #endregion
 
-                string[] etiquetas = resultado.Split(' ');
-                if (etiquetas.Length > 6)
+                string[] palabras = resultado.Split(' ');
+                if (palabras.Length > 6)
                 {
                     resultado = string.Empty;
-                    for (int i = 0; i < etiquetas.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (etiquetas[i] == etiquetas[i].ToUpper())
+                        if (palabras[i] == palabras[i].ToUpper())
                         {
-                            resultado = resultado + " " + etiquetas[i];
+                            resultado = resultado + " " + palabras[i];
                         }
                         else
                         {

@@ -211,7 +211,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 					}
                     // Anything still longer than 15 characters keeps only its first word.
-                    if (lValorFinal.Length > 15)
+                    if (lValorFinal.Length > LongitudMaximaNumFinca)
                     {
                         lPos2 = lValorFinal.IndexOf(" ");
                         if (lPos2 != -1)
@@ -1427,7 +1427,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Names over 36 characters are shortened: to the line end, to a known name, or
                     // to the legal suffix.
-                    if (lValorFinal.Length > 36)
+                    if (lValorFinal.Length > LongitudMaximaDescripcionBanco)
                     {
                         lPos2 = pText.IndexOf("\n", lPos1);
                         if (lPos2 != -1)

@@ -194,7 +194,7 @@ namespace Shared.Utiles.InformesJuridicos
                             resultado = resultado.Substring(0, resultado.IndexOf("\n"));
                     }
                     // A value still over 15 characters keeps only its first word.
-                    if (resultado.Length > 15)
+                    if (resultado.Length > LongitudMaximaNumFinca)
                     {
                         fin = resultado.IndexOf(" ");
                         if (fin != -1)
@@ -2038,7 +2038,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // Own charges separated by a row of dashes are split on that exact
                             // row. Empty parts are dropped.
                             CargasPropias = CargasPropias.Replace("CARGAS PROPIAS \n", "");     // Solo se usa en notas de agente o gestor. Esto quita una línea inservible
-                            resultado = CargasPropias.Split(new string[] { "------------------------------------------------------------------------------------".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            resultado = CargasPropias.Split(new string[] { "------------------------------------------------------------------------------------" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
                 }// Carga por procedencia, no era la estructura habitual.
@@ -2087,7 +2087,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // The main layout ends each charge with "-\n". Two or more parts means the
                     // split worked; otherwise the line-by-line fallback below is used.
-                    listaBloquesCargasSeparados = pText.Split(new string[] { "-\n".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasSeparados = pText.Split(new string[] { "-\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     if (listaBloquesCargasSeparados.Count > 1)
                     {
                         int inicio, fin;
@@ -2279,7 +2279,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // Remaining layout: split on sentence ends at line breaks (".\n"
                                 // and ",\n"), because each charge usually starts on a new line
                                 // with its title.
-                                listaBloquesCargasSeparados = pText.Split(new string[] { ".\n".ToString(), ",\n".ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList();     // Se tiene que descartar .\n  y la ,  porque la siguiente carga suele venir encabezada por un título
+                                listaBloquesCargasSeparados = pText.Split(new string[] { ".\n", ",\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();     // Se tiene que descartar .\n  y la ,  porque la siguiente carga suele venir encabezada por un título
                                 foreach (string carga in listaBloquesCargasSeparados)
                                 {
                                     // A sentence counts as a new clause when it contains any title
@@ -2705,11 +2705,11 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf(",", inicio);
                     // A name is expected within 35 characters; a longer one is cut at the last "
                     // el ".
-                    if (fin == -1 || fin - inicio > 35) fin = pText.IndexOf(".", inicio);
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 || fin - inicio > LongitudMaximaNotario) fin = pText.IndexOf(".", inicio);
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
                     resultado = pText.Substring(inicio, fin - inicio);
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         inicio = resultado.LastIndexOf(" el ");
                         resultado = resultado.Substring(0, inicio);
@@ -2727,7 +2727,7 @@ namespace Shared.Utiles.InformesJuridicos
                     resultado = pText.Substring(inicio, fin - inicio);
                     if (resultado.Contains(" de las")) resultado = resultado.Replace(" de las", "");
                     // A longer name keeps its first three words.
-                    if (fin - inicio > 35)
+                    if (fin - inicio > LongitudMaximaNotario)
                     {
                         string[] tmp = resultado.Split(' ');
                         resultado = (tmp[0] + " " + tmp[1] + " " + tmp[2]).ToString();
@@ -2756,7 +2756,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     resultado = resultado.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (resultado.Length > 35)
+                    if (resultado.Length > LongitudMaximaNotario)
                     {
                         if (resultado.IndexOf("y") != -1)
                             resultado = resultado.Substring(0, resultado.IndexOf("y"));        // Casos como el de factura 2016-6-211  donde hay mucho texto extra
@@ -2922,7 +2922,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Includes the cents when "CENTIMOS" follows within 150 characters of the
                         // start.
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin = fin + ("CENTIMOS").Length;
@@ -3120,7 +3120,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A value over 150 characters means no punctuation ended it. Only the trailing run
                 // of upper-case words, the amount in letters, is kept.
-                if (resultado.Length > 150)          //En caso de que no haya puntuación pone mucho texto extra en el campo capital
+                if (resultado.Length > LongitudMaximaImporte)          //En caso de que no haya puntuación pone mucho texto extra en el campo capital
                 {
                     string[] tmp = resultado.Split(' ');
                     string capital_depurado=string.Empty;
@@ -3396,7 +3396,7 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf(",", inicio);
                     resultado = pText.Substring(inicio, fin - inicio);
                     // Extendemos al caso de que la nota venga mal construida y el punto saldrá donde corresponda y la quitaremos desde fuera.
-                    if (resultado.Length > 36)
+                    if (resultado.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

@@ -201,7 +201,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // After the cuts above, a value still longer than 15 characters is reduced to
                     // its first word.
-                    if (numeroFinca.Length > 15)
+                    if (numeroFinca.Length > LongitudMaximaNumFinca)
                     {
                         selectEnd = numeroFinca.IndexOf(" ");
                         if (selectEnd != -1) numeroFinca = numeroFinca.Substring(0, selectEnd);
@@ -276,85 +276,85 @@ namespace Shared.Utiles.InformesJuridicos
                         selectEnd = -1;
                         end1 = -1;
 
-                        var region = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
-                        if (region != -1 && (region < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
+                        var posCalle = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
+                        if (posCalle != -1 && (posCalle < pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) == -1))
                         {
-                            selectEnd = pText.IndexOf(",", region);
-                            end1 = pText.IndexOf(".", region);
+                            selectEnd = pText.IndexOf(",", posCalle);
+                            end1 = pText.IndexOf(".", posCalle);
                             // In "calle X, números 3 y 5, ..." the first comma belongs to the
                             // number list, so the end moves past the "y" to the next comma.
-                            if (pText.IndexOf(", números", region) != -1 && selectEnd == pText.IndexOf(", números", region))
+                            if (pText.IndexOf(", números", posCalle) != -1 && selectEnd == pText.IndexOf(", números", posCalle))
                             {
-                                if (pText.IndexOf(" y ", pText.IndexOf(", números", region) + ", números".Length) != -1)
+                                if (pText.IndexOf(" y ", pText.IndexOf(", números", posCalle) + ", números".Length) != -1)
                                 {
-                                    selectEnd = pText.IndexOf("y", pText.IndexOf(", números", region) + ", números".Length);
+                                    selectEnd = pText.IndexOf("y", pText.IndexOf(", números", posCalle) + ", números".Length);
                                     if (pText.IndexOf(",", selectEnd) != -1) selectEnd = pText.IndexOf(",", selectEnd);
                                 }
                             }
                             // In "calle X, número 3, ..." the comma before "número" is skipped, so
                             // the end is the comma after the number.
-                            if (pText.IndexOf(", número", region) != -1 && selectEnd == pText.IndexOf(", número", region))
-                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", region) + ", número".Length);
+                            if (pText.IndexOf(", número", posCalle) != -1 && selectEnd == pText.IndexOf(", número", posCalle))
+                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                         }
                         else
                         {
-                            region = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase);
-                            if (region != -1 && (region < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
+                            posCalle = pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase);
+                            if (posCalle != -1 && (posCalle < pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) || pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase) == -1))
                             {
-                                selectEnd = pText.IndexOf(",", region);
-                                end1 = pText.IndexOf(".", region);
+                                selectEnd = pText.IndexOf(",", posCalle);
+                                end1 = pText.IndexOf(".", posCalle);
                             }
                             else
                             {
-                                region = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase);
-                                if (region != -1)
+                                posCalle = pText.IndexOf("polígono", StringComparison.CurrentCultureIgnoreCase);
+                                if (posCalle != -1)
                                 {
-                                    selectEnd = pText.IndexOf(",", region);
-                                    end1 = pText.IndexOf(".", region);
+                                    selectEnd = pText.IndexOf(",", posCalle);
+                                    end1 = pText.IndexOf(".", posCalle);
                                 }
                                 else
                                 {
-                                    region = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
-                                    if (region > selectIni && region != -1)
+                                    posCalle = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
+                                    if (posCalle > selectIni && posCalle != -1)
                                     {
-                                        selectEnd = pText.IndexOf(",", region);
-                                        end1 = pText.IndexOf(".", region);
+                                        selectEnd = pText.IndexOf(",", posCalle);
+                                        end1 = pText.IndexOf(".", posCalle);
                                     }
                                     else if (pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1)
+                                        posCalle = pText.IndexOf("avenida", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1)
                                         {
-                                            selectEnd = pText.IndexOf(",", region);
-                                            end1 = pText.IndexOf(".", region);
-                                            if (pText.IndexOf(", número", region) != -1 && selectEnd == pText.IndexOf(", número", region))
-                                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", region) + ", número".Length);
+                                            selectEnd = pText.IndexOf(",", posCalle);
+                                            end1 = pText.IndexOf(".", posCalle);
+                                            if (pText.IndexOf(", número", posCalle) != -1 && selectEnd == pText.IndexOf(", número", posCalle))
+                                                selectEnd = pText.IndexOf(",", pText.IndexOf(", número", posCalle) + ", número".Length);
                                         }
                                     }
                                     else if (pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1)
+                                        posCalle = pText.IndexOf("RONDA", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1)
                                         {
-                                            if (pText.IndexOf("Planta", region, StringComparison.CurrentCultureIgnoreCase) != -1)
+                                            if (pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1)
                                             {
-                                                selectEnd = pText.IndexOf("Planta", region, StringComparison.CurrentCultureIgnoreCase);
+                                                selectEnd = pText.IndexOf("Planta", posCalle, StringComparison.CurrentCultureIgnoreCase);
 
-                                                if (pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase) != -1 && selectEnd != -1 && pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase) > selectEnd)
+                                                if (pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) != -1 && selectEnd != -1 && pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase) > selectEnd)
                                                 {
-                                                    selectEnd = pText.IndexOf("Puerta", region, StringComparison.CurrentCultureIgnoreCase);
+                                                    selectEnd = pText.IndexOf("Puerta", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                                     if (pText.IndexOf("\n", selectEnd) != -1)
                                                         selectEnd = pText.IndexOf("\n", selectEnd);
                                                 }
                                             }
                                             else
-                                                selectEnd = pText.IndexOf("\n", region, StringComparison.CurrentCultureIgnoreCase);
+                                                selectEnd = pText.IndexOf("\n", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                         }
                                     }
                                     else if (pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase) != -1)
                                     {
-                                        region = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase);
-                                        if (region != -1) selectEnd = pText.IndexOf(".", region, StringComparison.CurrentCultureIgnoreCase);
+                                        posCalle = pText.IndexOf("PLAZA", StringComparison.CurrentCultureIgnoreCase);
+                                        if (posCalle != -1) selectEnd = pText.IndexOf(".", posCalle, StringComparison.CurrentCultureIgnoreCase);
                                     }
                                 }
                             }
@@ -363,8 +363,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // With no street-type word, the address runs from "planta" to the next
                         // period. When the street word comes before "planta", the start moves back
                         // to the street word.
-                        if (region == -1) selectEnd = pText.IndexOf(".", selectIni);
-                        else if (region < selectIni) selectIni = region;
+                        if (posCalle == -1) selectEnd = pText.IndexOf(".", selectIni);
+                        else if (posCalle < selectIni) selectIni = posCalle;
 
                         // The nearer of the first period and the comma-based end is used.
                         if (end1 < selectEnd && end1 != -1) direccion = pText.Substring(selectIni, end1 - selectIni).Replace("\r\n", " ");
@@ -1585,8 +1585,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     folio = aux[aux.Count() - 2];
                 }
                 else
@@ -1633,8 +1633,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     tomo = aux[aux.Count() - 4];
                 }
                 else
@@ -1674,8 +1674,8 @@ namespace Shared.Utiles.InformesJuridicos
                     selectIni = pText.IndexOf("------------------------------------------ ------------ ------ ----- ----- ----");
                     selectIni += "------------------------------------------ ------------ ------ ----- ----- ----".Length;
                     selectEnd = pText.IndexOf("\n", selectIni + 1);
-                    var certificadoNacido = pText.Substring(selectIni, selectEnd - selectIni);
-                    string[] aux = certificadoNacido.Split(' ');
+                    var filaTabla = pText.Substring(selectIni, selectEnd - selectIni);
+                    string[] aux = filaTabla.Split(' ');
                     libro = aux[aux.Count() - 3];
                 }
                 else
@@ -1761,7 +1761,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // its newline, and RemoveEmptyEntries drops the empty piece before the first rule.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    separator = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    separator = new string[] { "----------------------------------------------------------------------\n" };
 
                     listaBloquesCargas = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2004,7 +2004,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (cPropias.Contains("CARGAS PROPIAS"))
                         {
                             cPropias = cPropias.Replace("CARGAS PROPIAS \n", "");
-                            separator = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            separator = new string[] { "------------------------------------------------------------------------------------" };
 
                             listaBloquesCargas = cPropias.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
@@ -2071,7 +2071,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    separator = new string[] { ".\n".ToString() };
+                    separator = new string[] { ".\n" };
                     var posibles = new string[] { " año", " euro", "\neuro", "\naño" };
 
                     // Before splitting on ".\n", decimal commas in front of " año" or " euro" are
@@ -2085,29 +2085,29 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             var hastaX = pText.IndexOf(posibl, desdeX);
 
-                            var node = pText.Substring(desdeX, hastaX - desdeX);
+                            var numeroCandidato = pText.Substring(desdeX, hastaX - desdeX);
 
-                            var ultimoEspacio = node.LastIndexOf(' ');
+                            var ultimoEspacio = numeroCandidato.LastIndexOf(' ');
                             if (ultimoEspacio != -1)
-                                node = node.Substring(ultimoEspacio);
+                                numeroCandidato = numeroCandidato.Substring(ultimoEspacio);
 
-                            if (node.IndexOf("\n") != -1)
+                            if (numeroCandidato.IndexOf("\n") != -1)
                             {
                                 // When the token before the unit spans a line break, only the part
                                 // after the first newline is kept as the candidate number.
-                                node = node.Split('\n')[1];
+                                numeroCandidato = numeroCandidato.Split('\n')[1];
                             }
 
-                            if (node.Contains(","))
+                            if (numeroCandidato.Contains(","))
                             {
                                 double auxValDec = 0.0d;
-                                if (double.TryParse(node, out auxValDec))
+                                if (double.TryParse(numeroCandidato, out auxValDec))
                                 {
-                                    var auxValDecStr = node;
-                                    node = node.Replace(",", ".");
+                                    var auxValDecStr = numeroCandidato;
+                                    numeroCandidato = numeroCandidato.Replace(",", ".");
                                     // The replacement covers every copy of "number + unit" in the
                                     // text, not only the one at hastaX.
-                                    pText = pText.Replace(auxValDecStr + posibl, node + posibl);
+                                    pText = pText.Replace(auxValDecStr + posibl, numeroCandidato + posibl);
                                 }
                             }
 
@@ -2240,7 +2240,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // below first remove captions and notes so they are not mistaken for charges.
                     // The "CENTIMOS-" and "PESETAS-" joins keep an amount that ends a line from
                     // being taken as a charge boundary.
-                    separator = new string[] { "-\n".ToString() };
+                    separator = new string[] { "-\n" };
 
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                     pText = pText.Replace("\nNO hay cargas registradas\n", "");
@@ -2260,8 +2260,8 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         var pos = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        var obetenerNmFinca = pText.Substring(pos, pText.IndexOf("\n", pos) - pos);
-                        pText = pText.Replace("- Por razón de la matriz " + obetenerNmFinca, "");
+                        var referenciaMatriz = pText.Substring(pos, pText.IndexOf("\n", pos) - pos);
+                        pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
@@ -2398,7 +2398,7 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                separator = new string[] { "- Carga de procedencia por".ToString() };
+                                separator = new string[] { "- Carga de procedencia por" };
 
                                 listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -2471,7 +2471,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // any title (upper-cased, ordinal) is split at line-start titles.
                                 // Pieces without a title are attached to the previous charge
                                 // unless they look like the start of one.
-                                separator = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                separator = new string[] { ".\n", ",\n" };
 
                                 listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -2956,11 +2956,11 @@ namespace Shared.Utiles.InformesJuridicos
                     // A comma more than 35 characters away makes the name end at the period
                     // instead. If that also leaves more than 35 characters, the name is cut at the
                     // last " el ".
-                    if (selectEnd == -1 || selectEnd - selectIni > 35) selectEnd = pText.IndexOf(".", selectIni);
-                    if (selectEnd == -1 && pText.Length > 35) selectEnd = 35;
+                    if (selectEnd == -1 || selectEnd - selectIni > LongitudMaximaNotario) selectEnd = pText.IndexOf(".", selectIni);
+                    if (selectEnd == -1 && pText.Length > LongitudMaximaNotario) selectEnd = LongitudMaximaNotario;
                     notarioCarga = pText.Substring(selectIni, selectEnd - selectIni);
 
-                    if (notarioCarga.Length > 35)
+                    if (notarioCarga.Length > LongitudMaximaNotario)
                     {
                         selectIni = notarioCarga.LastIndexOf(" el ");
                         notarioCarga = notarioCarga.Substring(0, selectIni);
@@ -2978,7 +2978,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (selectEnd == -1) selectEnd = pText.IndexOf(".", selectIni);
                     notarioCarga = pText.Substring(selectIni, selectEnd - selectIni);
                     if (notarioCarga.Contains(" de las")) notarioCarga = notarioCarga.Replace(" de las", "");
-                    if (selectEnd - selectIni > 35)
+                    if (selectEnd - selectIni > LongitudMaximaNotario)
                     {
                         var auxNStr = notarioCarga.Split(' ');
                         notarioCarga = string.Format("{0} {1} {2}", auxNStr[0], auxNStr[1], auxNStr[2]);
@@ -3009,7 +3009,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     notarioCarga = notarioCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notarioCarga.Length > 35)
+                    if (notarioCarga.Length > LongitudMaximaNotario)
                     {
                         if (notarioCarga.IndexOf("y") != -1) notarioCarga = notarioCarga.Substring(0, notarioCarga.IndexOf("y"));
                     }
@@ -3161,7 +3161,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" lies within 150 characters of
                         // the start.
-                        if (pText.IndexOf("CENTIMOS", selectEnd) != -1 && pText.IndexOf("CENTIMOS", selectEnd) - selectIni < 150)
+                        if (pText.IndexOf("CENTIMOS", selectEnd) != -1 && pText.IndexOf("CENTIMOS", selectEnd) - selectIni < LongitudMaximaImporte)
                         {
                             selectEnd = pText.IndexOf("CENTIMOS", selectEnd);
                             selectEnd += "CENTIMOS".Length;
@@ -3330,7 +3330,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
 
 
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     var selectEnd22 = capital.Split(' ');
                     string auxStr = string.Empty;
@@ -3580,7 +3580,7 @@ namespace Shared.Utiles.InformesJuridicos
                     selectEnd = pText.IndexOf(",", selectIni);
                     entidad = pText.Substring(selectIni, selectEnd - selectIni);
 
-                    if (entidad.Length > 36)
+                    if (entidad.Length > LongitudMaximaDescripcionBanco)
                     {
                         // Newlines were replaced earlier, so no newline is found here and the
                         // fixed bank names are used instead.
@@ -3663,17 +3663,17 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (selectIni == -1 && pText.IndexOf("-FORMALIZADA") != -1) selectIni = pText.IndexOf("-FORMALIZADA");
                 if (selectIni != -1)
                 {
-                    bool yaEstaHa = true;
+                    bool hayDia = true;
 
                     var auxDia = -1;
                     if (pText.IndexOf("día", selectIni) != -1) auxDia = pText.IndexOf("día", selectIni);
                     else if (pText.IndexOf("dia", selectIni) != -1) auxDia = pText.IndexOf("dia", selectIni);
 
-                    if (auxDia == -1 || (auxDia - selectIni) > 100) yaEstaHa = false;
+                    if (auxDia == -1 || (auxDia - selectIni) > 100) hayDia = false;
                     else selectIni = auxDia;
 
 
-                    if (yaEstaHa)
+                    if (hayDia)
                     {
                         // Skips "día " (4 characters) even when the match was "dia"; both are 3
                         // letters plus a space.

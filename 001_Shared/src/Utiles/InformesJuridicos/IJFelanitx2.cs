@@ -10,7 +10,6 @@ namespace Shared.Utiles.InformesJuridicos {
 	/// absent.
 	/// </summary>
 	public class IJFelanitx2 : UtilesProcesarNotas {
-        private static Func<String, String> cnx;
         public NotaSimple Procesar(NotaSimple pNota) {
             // Page footers are removed before any pattern runs, because a footer that falls inside
             // a block would end up in the captured owner, description or charge text. Only pages 1
@@ -164,8 +163,8 @@ namespace Shared.Utiles.InformesJuridicos {
                 // fall on different lines. The capture is whatever lies between them, in the first
                 // place where both appear.
                 pTexto = pTexto.Replace("\n", " ");
-                var dikkpk = new Regex(@"(?<=Folio).*?(?=IDUFIR:)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                Folio = dikkpk.Match(pTexto).ToString();
+                var regexFolio = new Regex(@"(?<=Folio).*?(?=IDUFIR:)", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                Folio = regexFolio.Match(pTexto).ToString();
                 return Folio.Trim();
             } catch (Exception) {return string.Empty; }
         }

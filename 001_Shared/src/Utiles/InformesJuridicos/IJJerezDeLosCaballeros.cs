@@ -209,7 +209,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}
 					// Above 15 characters the value is cut at the first space, e.g. "1234 de la
 					// sección..." becomes "1234".
-					if (numFinca.Length > 15)
+					if (numFinca.Length > LongitudMaximaNumFinca)
 					{
 						indexFin = numFinca.IndexOf(" ");
 						if (indexFin != -1)
@@ -2339,7 +2339,7 @@ namespace Shared.Utiles.InformesJuridicos
 						banco = pText.Substring(indexInicio, indexFin - indexInicio);
                     // Lender names over 36 characters are taken to include the text after them;
                     // the value is then cut at " SA" or replaced by a known name.
-                    if (banco.Length > 36) // Si la lbel del banco es demasiado grande suponemos que no hay mas carcateres separados por coma, y cogermos el banco y cargas a la bez.						
+                    if (banco.Length > LongitudMaximaDescripcionBanco) // Si la lbel del banco es demasiado grande suponemos que no hay mas carcateres separados por coma, y cogermos el banco y cargas a la bez.						
 					{
 						// Line breaks were already replaced with spaces, so this search never
 						// succeeds.

@@ -1554,7 +1554,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // becomes one charge.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    var arr = new[] { "----------------------------------------------------------------------\n".ToString() };
+                    var arr = new[] { "----------------------------------------------------------------------\n" };
                     lstTokenCargas = pText.Split(arr, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
@@ -1812,7 +1812,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // Plain "CARGAS PROPIAS" layout: charges are separated by an 84-dash
                             // rule.
                             aux2 = aux2.Replace("CARGAS PROPIAS \n", "");
-                            var arr = new[] { "------------------------------------------------------------------------------------".ToString() };
+                            var arr = new[] { "------------------------------------------------------------------------------------" };
                             lstTokenCargas = aux2.Split(arr, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1884,7 +1884,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
 
-                    var arr = new String[] { ".\n".ToString() };
+                    var arr = new String[] { ".\n" };
 
                     // Los importes con coma decimal situados delante de "año" o "euro" se pasan a punto decimal,
                     // de forma que la separación de bloques por ".\n" no rompa el importe.
@@ -2045,7 +2045,7 @@ namespace Shared.Utiles.InformesJuridicos
                 else
                 {
 
-                    var arr = new[] { "-\n".ToString() };
+                    var arr = new[] { "-\n" };
 
                     // Preparation for the generic splitter: known headings and reference lines are
                     // removed so that each line left starts or continues a charge.
@@ -2142,7 +2142,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // starts with a title.
                         if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                         {
-                            var arrPuntos = new[] { "- Carga de procedencia por".ToString() };
+                            var arrPuntos = new[] { "- Carga de procedencia por" };
 
                             listaBloquesCargasTmp = pText.Split(arrPuntos, StringSplitOptions.RemoveEmptyEntries).ToList();
 
@@ -2215,7 +2215,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             //la función del arrayPunto obj es la separación de los segmentos de carga incluidas pero sus partes integradas en los keyword se mantienen, insistiendo el salto de línea la rotura
-                            var arrPuntos = new[] { ".\n".ToString(), ",\n".ToString() };
+                            var arrPuntos = new[] { ".\n", ",\n" };
 
                             // Splits at line ends after a full stop or a comma, so a charge whose
                             // sentence wraps after a comma is split and must be rejoined below.
@@ -2761,7 +2761,7 @@ namespace Shared.Utiles.InformesJuridicos
                         result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
                         // A result longer than 35 characters is cut at its first "y", which may
                         // fall inside a word.
-                        if (result.Length > 35)
+                        if (result.Length > LongitudMaximaNotario)
                         {
                             if (result.IndexOf("y") != -1)
                                 result = result.Substring(0, result.IndexOf("y"));
@@ -2864,7 +2864,7 @@ namespace Shared.Utiles.InformesJuridicos
                     end = pText.IndexOf("EUROS", start, StringComparison.CurrentCultureIgnoreCase);
                     if (end != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < 150)
+                        if (pText.IndexOf("CENTIMOS", end) != -1 && pText.IndexOf("CENTIMOS", end) - start < LongitudMaximaImporte)
                         {
                             end = pText.IndexOf("CENTIMOS", end);
                             end = end + "CENTIMOS".Length;
@@ -3112,7 +3112,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An over-long capital is reduced to its trailing run of upper-case words, for
                 // example "... DIEZ MIL EUROS".
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] arrSpace = result.Split(' ');
                     string str = string.Empty;
@@ -3368,9 +3368,9 @@ namespace Shared.Utiles.InformesJuridicos
                     if (strTmp.IndexOf("importe de", start, end - start, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
                         start = strTmp.IndexOf("importe de", start, end - start, StringComparison.CurrentCultureIgnoreCase) + "importe de".Length;
-                        int returnCarry = strTmp.IndexOf(", ", start, end - start);
-                        if (returnCarry != -1 && returnCarry < end)
-                            end = returnCarry;
+                        int posComa = strTmp.IndexOf(", ", start, end - start);
+                        if (posComa != -1 && posComa < end)
+                            end = posComa;
                         result = strTmp.Substring(start, end - start);
                     }
 
@@ -3436,7 +3436,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A name longer than 36 characters is cut at a line break; since line breaks
                     // were replaced above, the " SA" or fixed-name rules apply instead.
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         end = pText.IndexOf("\n", start);
                         if (end != -1)

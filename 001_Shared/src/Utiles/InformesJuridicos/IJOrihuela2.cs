@@ -185,7 +185,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (nfinca.IndexOf("\n") != -1)
                             nfinca = nfinca.Substring(0, nfinca.IndexOf("\n"));
                     // A value still longer than 15 characters keeps only its first word.
-                    if (nfinca.Length > 15)
+                    if (nfinca.Length > LongitudMaximaNumFinca)
                     {
                         ipos2 = nfinca.IndexOf(" ");
                         if (ipos2 != -1)
@@ -2267,16 +2267,16 @@ namespace Shared.Utiles.InformesJuridicos
                     int posInicio = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     posInicio += "don ".Length;
                     int posFin = pText.IndexOf(",", posInicio);
-                    if (posFin == -1 || (posFin - posInicio) > 35)
+                    if (posFin == -1 || (posFin - posInicio) > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posInicio);
                     if (posFin == -1 || (pText.IndexOf("- INSCRIPCIÓN") != -1 && posFin > pText.IndexOf("- INSCRIPCIÓN")))
                         posFin = pText.IndexOf("- INSCRIPCIÓN", posInicio);
                     // 35 here is an absolute index into the text, used when no end marker was
                     // found.
-                    if (posFin == -1 && pText.Length > 35)
-                        posFin = 35;
+                    if (posFin == -1 && pText.Length > LongitudMaximaNotario)
+                        posFin = LongitudMaximaNotario;
                     notario = pText.Substring(posInicio, posFin - posInicio);
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         posInicio = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, posInicio);
@@ -2296,7 +2296,7 @@ namespace Shared.Utiles.InformesJuridicos
                     notario = pText.Substring(posInicio, posFin - posInicio);
                     if (notario.Contains(" de las"))
                         notario = notario.Replace(" de las", "");
-                    if ((posFin - posInicio) > 35)
+                    if ((posFin - posInicio) > LongitudMaximaNotario)
                     {
                         string[] tmp = notario.Split(' ');
                         // Long names are cut to their first three words.
@@ -2324,7 +2324,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         if (notario.IndexOf("y") != -1)
                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -2477,7 +2477,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf("EUROS", posInicio, StringComparison.CurrentCultureIgnoreCase);
                     if (posFin != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posInicio < 150)
+                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posInicio < LongitudMaximaImporte)
                         {
                             posFin = pText.IndexOf("CENTIMOS", posFin);
                             posFin += "CENTIMOS".Length;
@@ -2678,7 +2678,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // An amount longer than 150 characters is cut down to its trailing run of
                 // all-uppercase words. For example "...la cantidad de CIEN MIL EUROS" becomes
                 // "CIEN MIL EUROS".
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] tmp = capital.Split(' ');
                     string tmp2 = string.Empty;
@@ -2972,7 +2972,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posInicio = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     int posFin = pText.IndexOf(",", posInicio);
                     banc = pText.Substring(posInicio, posFin - posInicio);
-                    if (banc.Length > 36)
+                    if (banc.Length > LongitudMaximaDescripcionBanco)
                     {
                         posFin = pText.IndexOf("\n", posInicio);
                         if (posFin != -1)
@@ -3736,7 +3736,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <returns>String asientos pendientes diario o mensaje de error</returns>
         private string ObtenerBloqueAsientosPendientesDiario(string pText)
         {
-            string dario = "";
+            string asientosPendientes = "";
             try
             {
                 int posInicio, posFin;
@@ -3745,52 +3745,52 @@ namespace Shared.Utiles.InformesJuridicos
                     posInicio = pText.IndexOf("-------------------------------------------------------------------------------\nDOCUMENTOS PRESENTADOS RELATIVOS A DICHA FINCA,\nCON ASIENTO DE PRESENTACIÓN VIGENTE\n-------------------------------------------------------------------------------");
                     posInicio += "-------------------------------------------------------------------------------\nDOCUMENTOS PRESENTADOS RELATIVOS A DICHA FINCA,\nCON ASIENTO DE PRESENTACIÓN VIGENTE\n-------------------------------------------------------------------------------".Length;
                     posFin = pText.IndexOf(separadorA, posInicio);
-                    dario = pText.Substring(posInicio, posFin - posInicio);
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                 }
                 else if (pText.IndexOf("Asientos pendientes de despacho:") != -1)
                 {
                     posInicio = pText.IndexOf("Asientos pendientes de despacho:");
                     posInicio += "Asientos pendientes de despacho:".Length;
                     posFin = pText.IndexOf("-\n", posInicio);
-                    dario = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
                 }
                 else if (pText.IndexOf("ASIENTOS PENDIENTES DE INSCRIPCION:") != -1)
                 {
                     posInicio = pText.IndexOf("ASIENTOS PENDIENTES DE INSCRIPCION:");
                     posInicio += "ASIENTOS PENDIENTES DE INSCRIPCION:".Length;
                     posFin = pText.IndexOf(".", posInicio) + 1;
-                    dario = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
+                    asientosPendientes = pText.Substring(posInicio, posFin - posInicio).Replace("\n", " ");
                 }
                 else
                 {
                     if (pText.IndexOf("NO hay documentos pendientes de despacho") != -1)
                     {
-                        dario = "NO hay documentos pendientes de despacho.";
+                        asientosPendientes = "NO hay documentos pendientes de despacho.";
                     }
                     else if (pText.IndexOf("No existe documento presentado en el Libro Diario") != -1)
                     {
                         posInicio = pText.IndexOf("No existe documento presentado en el Libro Diario");
                         posFin = pText.IndexOf(".", posInicio);
-                        dario = pText.Substring(posInicio, posFin - posInicio);
+                        asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                     }
                     else if (pText.IndexOf("ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO") != -1)
                     {
                         posInicio = pText.IndexOf("ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO");
                         posInicio += "ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO".Length;
                         if (pText.IndexOf("SIN PENDES", posInicio) != -1)
-                            dario = SinAsientosPendientes;
+                            asientosPendientes = SinAsientosPendientes;
                         else if (pText.IndexOf("ADVERTENCIA:", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("ADVERTENCIA:", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("ADVERTENCIA:", posInicio) - posInicio);
                         else if (pText.IndexOf("\n_____________________________________________\n", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("\n_____________________________________________\n", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("\n_____________________________________________\n", posInicio) - posInicio);
                         else if (pText.IndexOf("AVISO:", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("AVISO:", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("AVISO:", posInicio) - posInicio);
                         else if (pText.IndexOf("Orihuela, a", posInicio) != -1)
-                            dario = pText.Substring(posInicio, pText.IndexOf("Orihuela, a", posInicio) - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, pText.IndexOf("Orihuela, a", posInicio) - posInicio);
                         // An empty pending section after the heading counts as
                         // SinAsientosPendientes.
-                        if (dario.Trim().Length == 0)
-                            dario = SinAsientosPendientes;
+                        if (asientosPendientes.Trim().Length == 0)
+                            asientosPendientes = SinAsientosPendientes;
                     }
                     else if (pText.IndexOf("\nDOCUMENTOS PRESENTADOS AL LIBRO DIARIO PENDIENTES DE DESPACHO\n", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
@@ -3799,18 +3799,18 @@ namespace Shared.Utiles.InformesJuridicos
                         if (pText.IndexOf("NO EXISTEN\n", posInicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                         {
                             posFin = pText.IndexOf("\n", posInicio);
-                            dario = pText.Substring(posInicio, posFin - posInicio);
+                            asientosPendientes = pText.Substring(posInicio, posFin - posInicio);
                         }
                     }
                     else
                     {
                         if (pText.IndexOf("Sin asientos pendientes\n") != -1 || pText.IndexOf("SIN ASIENTOS PENDIENTES\n") != -1)
-                            dario = SinAsientosPendientes;
+                            asientosPendientes = SinAsientosPendientes;
                     }
                 }
                 // Anything still empty becomes DatoNoHallado.
-                if (dario.Length == 0) dario = DatoNoHallado;
-                return dario.TrimEnd().TrimStart();
+                if (asientosPendientes.Length == 0) asientosPendientes = DatoNoHallado;
+                return asientosPendientes.TrimEnd().TrimStart();
             }
             catch (Exception)
             {

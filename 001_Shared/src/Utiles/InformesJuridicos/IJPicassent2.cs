@@ -189,7 +189,7 @@ namespace Shared.Utiles.InformesJuridicos
 						}
 					}
 					// Anything still over 15 characters is cut at its first space.
-					if (vResultado.Length > 15) { // en caso no esté implementado en alguno de las anteriores:
+					if (vResultado.Length > LongitudMaximaNumFinca) { // en caso no esté implementado en alguno de las anteriores:
 						vFin = vResultado.IndexOf(" ");
 						if (vFin   != -1)
 							vResultado = vResultado.Substring(0,vFin);
@@ -1001,8 +1001,8 @@ namespace Shared.Utiles.InformesJuridicos
 					vFin = pText.IndexOf(":", vInicio);
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 				} else if (Regex.IsMatch(pText, "(^D.|^DÑA.) (\\w+(\\s*)){3,7}, en cuanto a")) { // Titulo de inicio:
-					Regex vRegTim = new Regex("(D.|DÑA.) (\\w+(\\s*)){3,7}, en cuanto a");
-					MatchCollection vMC = vRegTim.Matches(pText);
+					Regex vRegTitulares = new Regex("(D.|DÑA.) (\\w+(\\s*)){3,7}, en cuanto a");
+					MatchCollection vMC = vRegTitulares.Matches(pText);
 					foreach (Match vMatch in vMC)
 					{
 						vInicio = -1;
@@ -1792,7 +1792,7 @@ namespace Shared.Utiles.InformesJuridicos
 				{
 					string[] vDelimitadoresNuevoCargasIndj = new[]
 					{
-						"----------------------------------------------------------------------\n".ToString()
+						"----------------------------------------------------------------------\n"
 					};
 					
 					listaBloquesCargasTmp = pText.Split(vDelimitadoresNuevoCargasIndj, StringSplitOptions.RemoveEmptyEntries);
@@ -2087,7 +2087,7 @@ namespace Shared.Utiles.InformesJuridicos
 					// turned into points first.
 					if(pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
 					{
-						string[] vStrTmp = new[] {".\n".ToString()};
+						string[] vStrTmp = new[] {".\n"};
 
 						string[] vListaTrozosIfTmp = {" año", " euro", "\neuro", "\naño"};
 						// Para tener que modificar lo menor posible lo que se me ha pedido, tenemos que definir esto
@@ -2210,7 +2210,7 @@ namespace Shared.Utiles.InformesJuridicos
 						result.Add(vBloqueStrTmp);
 						
 					}else {
-						string[] vStringTmp = new[] { "-\n".ToString() };
+						string[] vStringTmp = new[] { "-\n" };
 
 						// Default layout, split on "-\n". Amount lines ending in "CENTIMOS-\n" and
 						// "PESETAS-\n" are joined first, so the split does not cut a charge in the
@@ -2367,7 +2367,7 @@ namespace Shared.Utiles.InformesJuridicos
 								// procedence detail, is dropped from each chunk.
 								if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
 								{
-									string[] vListStrTmp = new[] { "- Carga de procedencia por".ToString() };
+									string[] vListStrTmp = new[] { "- Carga de procedencia por" };
 									listaBloquesCargasTmp = pText.Split(vListStrTmp, StringSplitOptions.RemoveEmptyEntries);
 									listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().Where(carga => carga != "-\n")
 										.Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToArray();
@@ -2428,7 +2428,7 @@ namespace Shared.Utiles.InformesJuridicos
 									// break. Each sentence that holds an upper-case title is cut
 									// at titles starting a line, except where the line break
 									// follows "DE LA", which is part of a longer heading.
-									string[] vListStrTmp = new[] { ".\n".ToString(), ",\n".ToString() };
+									string[] vListStrTmp = new[] { ".\n", ",\n" };
 									listaBloquesCargasTmp = pText.Split(vListStrTmp, StringSplitOptions.RemoveEmptyEntries);
 									foreach (var vBloqueCarga in listaBloquesCargasTmp)
 									{
@@ -2862,13 +2862,13 @@ namespace Shared.Utiles.InformesJuridicos
 					vFin = pText.IndexOf(",", vInicio);
 					// A name longer than 35 characters is treated as overrun. It is cut at the
 					// full stop, and if still too long, at the last " el ".
-					if(vFin == -1 || vFin - vInicio > 35)
+					if(vFin == -1 || vFin - vInicio > LongitudMaximaNotario)
 						vFin = pText.IndexOf(".", vInicio);
-					if (vFin == -1 && pText.Length > 35)
-						vFin = 35;
+					if (vFin == -1 && pText.Length > LongitudMaximaNotario)
+						vFin = LongitudMaximaNotario;
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 					// caso de viladecans 3:
-					if (vResultado.Length > 35)
+					if (vResultado.Length > LongitudMaximaNotario)
 					{
 						vFin =	vResultado.LastIndexOf(" el ");
 						vResultado = vResultado.Substring(0, vFin);
@@ -2890,7 +2890,7 @@ namespace Shared.Utiles.InformesJuridicos
 						vResultado = vResultado.Replace(" de las","");
 						
 					// Past 35 characters only the first three words are kept.
-					if (vFin - vInicio > 35) // caso manlleu , yo creo que no merecerian cambiare el "35"...
+					if (vFin - vInicio > LongitudMaximaNotario) // caso manlleu , yo creo que no merecerian cambiare el "35"...
 					{
 						var vResultadoTmp = vResultado.Split(new char[]{' '});
 						vResultado = string.Format("{0} {1} {2}", vResultadoTmp[0], vResultadoTmp[1], vResultadoTmp[2]);
@@ -2921,7 +2921,7 @@ namespace Shared.Utiles.InformesJuridicos
 					vResultado = vResultado.Replace("BRIVETRO", "")
 						                           .Replace("BARCELONA", "")
 						                           .Replace("TERRASSA", "");
-				   if (vResultado.Length > 35) // nos indica que se nos ha escapado algo (indj)
+				   if (vResultado.Length > LongitudMaximaNotario) // nos indica que se nos ha escapado algo (indj)
 						if (vResultado.IndexOf("y") != -1)
 							vResultado = vResultado.Substring(0, vResultado.IndexOf("y"));
 				}
@@ -3068,7 +3068,7 @@ namespace Shared.Utiles.InformesJuridicos
 					if (vFin != -1) {
 						// "CENTIMOS" within 150 characters of the start is included, so cents
 						// written out in words are kept.
-						if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vInicio < 150)
+						if (pText.IndexOf("CENTIMOS", vFin) != -1 && pText.IndexOf("CENTIMOS", vFin) - vInicio < LongitudMaximaImporte)
 						{
 							vFin = pText.IndexOf("CENTIMOS", vFin);
 							vFin += "CENTIMOS".Length;
@@ -3236,7 +3236,7 @@ namespace Shared.Utiles.InformesJuridicos
 				
 				// An amount longer than 150 characters has overrun into interest and costs. Only
 				// the trailing run of upper-case words is kept.
-				if (vResultado.Length > 150) // nos indica que se nos ha escapado algo
+				if (vResultado.Length > LongitudMaximaImporte) // nos indica que se nos ha escapado algo
 				{	// esto se da en casos donde se comprarte tanto el capital como los interéses como las costas
 					string[] vSplitCapital = vResultado.Split(new[] { ' ' });
 					string vResultadoTmp = string.Empty;
@@ -3468,7 +3468,7 @@ namespace Shared.Utiles.InformesJuridicos
 					vResultado = pText.Substring(vInicio, vFin - vInicio);
 					// A name over 36 characters has overrun. It is cut at a line break, but line
 					// breaks were replaced earlier, so that search finds none.
-					if (vResultado.Length > 36) // caso de montcada los bancos no mandan tan sencilla su palabra..
+					if (vResultado.Length > LongitudMaximaDescripcionBanco) // caso de montcada los bancos no mandan tan sencilla su palabra..
 					{
 						vFin = pText.IndexOf("\n", vInicio);
 						if(vFin != -1)
@@ -3764,7 +3764,6 @@ namespace Shared.Utiles.InformesJuridicos
 				int vInicioIf;
 				int vInicio3;
 				int vFinPunto;
-				int vInicioIfMoluq;
 				if (pText.IndexOf("- CONSTITUIDA") != -1)
 				{
 					vInicio = pText.IndexOf("- CONSTITUIDA");

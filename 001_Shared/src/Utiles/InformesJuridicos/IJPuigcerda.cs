@@ -140,8 +140,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // The block starts at the TITULARIDADES banner and stops just before the CARGAS
                 // banner. The underscore runs have to match the extract character for character,
                 // or Match returns "" and every field derived from the block ends up empty.
-                var sParent = @"(___________________________________ TITULARIDADES _____________________________________).*?(?=______________________________________ CARGAS ________________________________________)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(___________________________________ TITULARIDADES _____________________________________).*?(?=______________________________________ CARGAS ________________________________________)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sBloqueTitulares = regexp.Match(pTexto).ToString();
 
@@ -163,8 +163,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // runs from that header or from an earlier "; " split up to the next ", con". Once
                 // the "y" replacement has run, the header must still read the same for this to
                 // match.
-                var sParent = @"(?<=___________________________________ TITULARIDADES _____________________________________).*?(?=, con)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=___________________________________ TITULARIDADES _____________________________________).*?(?=, con)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 string sData = ""; string sTitulares = "";
                 // Newlines become spaces so that ", con" and the names still match when a line
@@ -208,8 +208,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 // Only dates that sit between "escritura con fecha" and ", autorizada" are
                 // returned, joined with ";" and without repeats.
-                var sParent = @"(?<=escritura con fecha).*?(?=, autorizada)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=escritura con fecha).*?(?=, autorizada)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 string sData = "";
                 string sFecha = "";
@@ -240,8 +240,8 @@ namespace Shared.Utiles.InformesJuridicos
                 pTexto = pTexto.Replace("\n", " ");
                 // The folio is the text between "folio" and the next "con fecha", after newlines
                 // have been flattened.
-                var sParent = @"(?<=folio).*?(?=con fecha)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=folio).*?(?=con fecha)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sFolio = regexp.Match(pTexto).ToString();
 
@@ -256,8 +256,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string sLibro = "";
                 pTexto = pTexto.Replace("\n", " ");
-                var sParent = @"(?<=libro).*?(?=, folio)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=libro).*?(?=, folio)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sLibro = regexp.Match(pTexto.Replace('\n', ' ')).ToString();
 
@@ -272,8 +272,8 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string sTomo = "";
                 pTexto = pTexto.Replace("\n", " ");
-                var sParent = @"(?<=tomo).*?(?=, libro)";
-                var regexp = new Regex(sParent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(?<=tomo).*?(?=, libro)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 //Limpiar salto de linea
                 sTomo = regexp.Match(pTexto.Replace("\n", "")).ToString();
@@ -292,9 +292,9 @@ namespace Shared.Utiles.InformesJuridicos
 
                 pTexto = pTexto.Replace("\n", " ");
                 //Extraer todas coincidencias, eliminando repetidos.
-                foreach (Match sNecesidades in Regex.Matches(pTexto, regexp.ToString(), RegexOptions.IgnoreCase))
+                foreach (Match notarioMatch in Regex.Matches(pTexto, regexp.ToString(), RegexOptions.IgnoreCase))
                 {
-                    sNotar = sNecesidades.ToString().Trim();
+                    sNotar = notarioMatch.ToString().Trim();
                     if (sNotarios.Contains(sNotar + ";") == false)
                         sNotarios = sNotarios + sNotar + ";";
                 }
@@ -476,10 +476,10 @@ namespace Shared.Utiles.InformesJuridicos
                 // The groups of the form (x|(?!x)) make each token optional. The value must be
                 // digits followed by whitespace, a newline, ")" or ".". A number at the very end
                 // of the text with nothing after it is not matched.
-                var regeximp = new Regex(@"(?<=((\-|(?!\-))(\s+|(?!\s+))IDUFIR(\s+|(?!\s+))(\-|(?!\-))|Identificador\s+[UÚ]nico\s+(de\s+|(?!de\s+))Finca(s|(?!s))\s+Registral(es|(?!es))|Identificador\s+[UÚ]nico(\s+de\s+(la\s+|(?!la\s+))finca|(?!\s+de\s+(la\s+|(?!la\s+))finca))(\s+\((\s+|)Floti(\s+|)\)|(?!\s+\((\s+|)Floti(\s+|)\))))(\s+|)(\:|(?!\:))(\s+|(?!\s+))(\n|(?!\n))(\(|(?!\())(\s+|(?!\s+)))[0-9]{1,}(?=\s+|\n|\)|\.)",
+                var regexIdufir = new Regex(@"(?<=((\-|(?!\-))(\s+|(?!\s+))IDUFIR(\s+|(?!\s+))(\-|(?!\-))|Identificador\s+[UÚ]nico\s+(de\s+|(?!de\s+))Finca(s|(?!s))\s+Registral(es|(?!es))|Identificador\s+[UÚ]nico(\s+de\s+(la\s+|(?!la\s+))finca|(?!\s+de\s+(la\s+|(?!la\s+))finca))(\s+\((\s+|)Floti(\s+|)\)|(?!\s+\((\s+|)Floti(\s+|)\))))(\s+|)(\:|(?!\:))(\s+|(?!\s+))(\n|(?!\n))(\(|(?!\())(\s+|(?!\s+)))[0-9]{1,}(?=\s+|\n|\)|\.)",
                                     RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-                var match = Regex.Match(pDatosFinca, regeximp.ToString(), regeximp.Options);
+                var match = Regex.Match(pDatosFinca, regexIdufir.ToString(), regexIdufir.Options);
                 if (match != null && match.Value.Length > 0) idufir = match.Value;
                 return idufir.TrimEnd().TrimStart();
             }
@@ -494,9 +494,9 @@ namespace Shared.Utiles.InformesJuridicos
                 // The reference is 14 to 50 characters from [0-9A-Z/-]. The case-insensitive flag
                 // applies only to the label part; the value and the capitalised-word lookahead
                 // stay case-sensitive.
-                var regexitmp = new Regex(@"(?<=((?i)Ref(er[eèé]ncia|\.)(\s+|)(\n|)(\s+|)ca[td](astral|\.)(\s+|\·|)(\n|)(\s+|\·|)(la|)(\s+|)(\n|)(n[uú]m(ero|(?!ero))|nº|)(\s+|\·|)(\n|)(\s+|\·|)(\:|)(\s+|\·|)(\n|)(\s+|\·|(?!\s+|\·))))[0-9A-Z/-]{14,50}(?=\.|\,|\;|\n|\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ][a-záéíóúàèìòùäëïöüâêîôûñç]|(\s+\d+){1,5}|(\·){1,20}|\s+y|$)",
+                var regexReferenciaCatastral = new Regex(@"(?<=((?i)Ref(er[eèé]ncia|\.)(\s+|)(\n|)(\s+|)ca[td](astral|\.)(\s+|\·|)(\n|)(\s+|\·|)(la|)(\s+|)(\n|)(n[uú]m(ero|(?!ero))|nº|)(\s+|\·|)(\n|)(\s+|\·|)(\:|)(\s+|\·|)(\n|)(\s+|\·|(?!\s+|\·))))[0-9A-Z/-]{14,50}(?=\.|\,|\;|\n|\s+[A-ZÁÉÍÓÚÀÈÌÒÙÄËÏÖÜÂÊÎÔÛÑÇ][a-záéíóúàèìòùäëïöüâêîôûñç]|(\s+\d+){1,5}|(\·){1,20}|\s+y|$)",
                                     RegexOptions.Singleline);
-                var match = Regex.Match(pDatosFinca, regexitmp.ToString(), regexitmp.Options);
+                var match = Regex.Match(pDatosFinca, regexReferenciaCatastral.ToString(), regexReferenciaCatastral.Options);
                 if (match != null && match.Value.Length > 0) referenciaCat = match.Value;
                 return referenciaCat.TrimEnd().TrimStart();
             }
@@ -515,8 +515,8 @@ namespace Shared.Utiles.InformesJuridicos
                 string sBloqueCargas = "";
                 // The block runs from the CARGAS banner up to "Documentos relativos". If that
                 // phrase is missing, nothing matches and the list of charges comes out empty.
-                var sparent = @"(______________________________________ CARGAS ________________________________________).*?(?=Documentos relativos)";
-                var regexp = new Regex(sparent, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                var sPatron = @"(______________________________________ CARGAS ________________________________________).*?(?=Documentos relativos)";
+                var regexp = new Regex(sPatron, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
                 sBloqueCargas = regexp.Match(pTexto).ToString();
 

@@ -136,7 +136,7 @@ namespace Shared.Utiles.InformesJuridicos
                             finca = finca.Substring(0, finca.IndexOf("\n"));
                     }
 
-                    if( finca.Length > 15)
+                    if( finca.Length > LongitudMaximaNumFinca)
                     {
                         fin = finca.IndexOf(" ");
                         if (fin != -1)
@@ -163,7 +163,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                int inio; //Inicio en el Text
+                int inicio; //Inicio en el Text
                 int fin; // Fin en el Text
                 int finTemp;
 
@@ -178,59 +178,59 @@ namespace Shared.Utiles.InformesJuridicos
                     && (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) == -1
                     || (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) > pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase))))
                 {
-                    inio = pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "señalada con ".Length;
+                    inicio = pText.IndexOf("señalada con ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "señalada con ".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
-                    if (fin == -1 || (fin != -1 && pText.IndexOf(".", inio) != -1 && pText.IndexOf(".", inio) < fin))
-                        fin = pText.IndexOf(".", inio);
+                    if (fin == -1 || (fin != -1 && pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < fin))
+                        fin = pText.IndexOf(".", inicio);
 
                     // When an area statement starts before the current end, the address ends at
                     // the last comma before it, so the area is left out.
-                    if (pText.IndexOf("superficie ", inio) != -1 && fin != -1 && fin > pText.IndexOf("superficie ", inio))
+                    if (pText.IndexOf("superficie ", inicio) != -1 && fin != -1 && fin > pText.IndexOf("superficie ", inicio))
                     {
-                        fin = pText.IndexOf("superficie ", inio);
+                        fin = pText.IndexOf("superficie ", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
-                    else if (pText.IndexOf("superfície ", inio) != -1 && fin != -1 && fin > pText.IndexOf("superfície ", inio))
+                    else if (pText.IndexOf("superfície ", inicio) != -1 && fin != -1 && fin > pText.IndexOf("superfície ", inicio))
                     {
-                        fin = pText.IndexOf("superfície ", inio);
+                        fin = pText.IndexOf("superfície ", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
 
-                    if (pText.IndexOf("que mide", inio) != -1 && fin != -1 && fin > pText.IndexOf("que mide", inio))
+                    if (pText.IndexOf("que mide", inicio) != -1 && fin != -1 && fin > pText.IndexOf("que mide", inicio))
                     {
-                        fin = pText.IndexOf("que mide", inio);
+                        fin = pText.IndexOf("que mide", inicio);
                         fin = pText.Substring(0, fin).LastIndexOf(",");
                     }
 
                     if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if ((pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase) != -1 || pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase) != -1)
                     && (pText.IndexOf("sita en la planta", StringComparison.CurrentCultureIgnoreCase) == -1
                     || pText.IndexOf("sita en la planta", StringComparison.CurrentCultureIgnoreCase) != pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase)))
                 {
-                    inio = pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("sita en", StringComparison.CurrentCultureIgnoreCase);
 
-                    if (inio != -1)
-                        inio += "sita en".Length;
+                    if (inicio != -1)
+                        inicio += "sita en".Length;
                     else
                     {
-                        inio = pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase);
-                        inio += "sito en".Length;
+                        inicio = pText.IndexOf("sito en", StringComparison.CurrentCultureIgnoreCase);
+                        inicio += "sito en".Length;
                     }
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
                     
-                    if (fin == -1 || (pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase)))
-                        fin = pText.IndexOf(", que consta de", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (fin == -1 || (pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase)))
+                        fin = pText.IndexOf(", que consta de", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    if (fin == -1 || (pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase)))
-                        fin = pText.IndexOf(", que tiene", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (fin == -1 || (pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase) != -1 && fin > pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase)))
+                        fin = pText.IndexOf(", que tiene", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio).Trim();
+                    direccion = pText.Substring(inicio, fin - inicio).Trim();
 
                     if (direccion.IndexOf(", a ", StringComparison.CurrentCultureIgnoreCase) != -1)
                         direccion = direccion.Substring(0, direccion.IndexOf(", a ", StringComparison.CurrentCultureIgnoreCase));
@@ -240,38 +240,38 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("sector", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    int f = pText.IndexOf(".", inio);
+                    int f = pText.IndexOf(".", inicio);
 
                     // COnsulta de los datos de la calle 
-                    if (pText.IndexOf("calle", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("calle", inio, StringComparison.CurrentCultureIgnoreCase);
-                    else if (pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (pText.IndexOf("calle", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("calle", inicio, StringComparison.CurrentCultureIgnoreCase);
+                    else if (pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase);
 
                     // With several street numbers ("números 3 y 5"), the end moves past the "y" to
                     // the next comma, so both numbers are kept.
-                    if (pText.IndexOf(" números", inio) != -1)
+                    if (pText.IndexOf(" números", inicio) != -1)
                     {
-                        if (pText.IndexOf(" y ", pText.IndexOf(" números", inio) + " números".Length) != -1)
+                        if (pText.IndexOf(" y ", pText.IndexOf(" números", inicio) + " números".Length) != -1)
                         {
-                            fin = pText.IndexOf("y", pText.IndexOf(" números", inio) + " números".Length);
+                            fin = pText.IndexOf("y", pText.IndexOf(" números", inicio) + " números".Length);
 
                             if (pText.IndexOf(",", fin) != -1)
                                 fin = pText.IndexOf(",", fin);
                         }
                     }
-                    else if (pText.IndexOf(" número", inio) != -1)
-                        fin = pText.IndexOf(",", pText.IndexOf(" número", inio) + " número".Length);
+                    else if (pText.IndexOf(" número", inicio) != -1)
+                        fin = pText.IndexOf(",", pText.IndexOf(" número", inicio) + " número".Length);
 
                     // A "." before the chosen comma ends the address earlier.
                     if (f < fin && f != -1)
-                        direccion = pText.Substring(inio, f - inio);
+                        direccion = pText.Substring(inicio, f - inicio);
                     else if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
 
                     if (direccion.IndexOf("SUPERFICIE") != -1)
                         direccion = direccion.Substring(0, direccion.IndexOf("SUPERFICIE"));
@@ -280,51 +280,51 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("- Vivienda identificada como", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("identificada como", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "identificada como".Length;
+                    inicio = pText.IndexOf("identificada como", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "identificada como".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
                     if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase) != -1
                     && (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) == -1 || (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1 && pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) > pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase))))
                 {
-                    inio = pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "Vivienda situada ".Length;
+                    inicio = pText.IndexOf("Vivienda situada ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "Vivienda situada ".Length;
 
-                    fin = pText.IndexOf(".-", inio);
+                    fin = pText.IndexOf(".-", inicio);
 
-                    if (fin == -1 && pText.IndexOf(".", inio) != -1)
-                        fin = pText.IndexOf(".", inio);
+                    if (fin == -1 && pText.IndexOf(".", inicio) != -1)
+                        fin = pText.IndexOf(".", inicio);
 
-                    if (fin != -1 && pText.IndexOf("Tiene una superficie ", inio) != -1 && fin > pText.IndexOf("Tiene una superficie ", inio))
-                        fin = pText.IndexOf("Tiene una superficie ", inio);
+                    if (fin != -1 && pText.IndexOf("Tiene una superficie ", inicio) != -1 && fin > pText.IndexOf("Tiene una superficie ", inicio))
+                        fin = pText.IndexOf("Tiene una superficie ", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio);
+                    direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase) != -1
                     && pText.IndexOf("situada en la planta") == -1)
                 {
-                    inio = pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase);
-                    inio += "Situada en ".Length;
+                    inicio = pText.IndexOf("Situada en ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio += "Situada en ".Length;
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
                     // A "." that belongs to the "AV." abbreviation is not taken as the sentence
                     // end.
-                    if (pText.IndexOf("AV.", inio) != -1 && pText.IndexOf("AV.", inio) + "AV".Length == fin)
+                    if (pText.IndexOf("AV.", inicio) != -1 && pText.IndexOf("AV.", inicio) + "AV".Length == fin)
                         fin = -1;
 
-                    if (fin == -1 || (fin != -1 && pText.IndexOf(" una superficie", inio) != -1 && fin > pText.IndexOf(" una superficie", inio)))
-                        fin = pText.IndexOf(" una superficie", inio);
+                    if (fin == -1 || (fin != -1 && pText.IndexOf(" una superficie", inicio) != -1 && fin > pText.IndexOf(" una superficie", inicio)))
+                        fin = pText.IndexOf(" una superficie", inicio);
 
                     // COnsulta de los datos de la calle 
-                    if (pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase) != -1)
-                        inio = pText.IndexOf("Avenida", inio, StringComparison.CurrentCultureIgnoreCase);
+                    if (pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
+                        inicio = pText.IndexOf("Avenida", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                    direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     // Removing " y" and " con" also removes them from inside longer words. The
                     // result is display text only.
                     direccion = direccion.Replace(" y", "");
@@ -336,20 +336,20 @@ namespace Shared.Utiles.InformesJuridicos
                 else if (pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase) != -1
                     && pText.IndexOf("Número de Propiedad Horizontal:", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("URBANA:", StringComparison.CurrentCultureIgnoreCase);
 
                     // If a "." comes before the end of the "URBANA:" line, the address starts
                     // after that dot. Otherwise it starts at "URBANA:" itself.
-                    if ((pText.IndexOf(".", inio) != -1 && pText.IndexOf(".", inio) < pText.IndexOf("\n", inio)) || pText.IndexOf("\n", inio) == -1)
-                        inio = pText.IndexOf(".", inio) + 1;
+                    if ((pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < pText.IndexOf("\n", inicio)) || pText.IndexOf("\n", inicio) == -1)
+                        inicio = pText.IndexOf(".", inicio) + 1;
 
-                    fin = pText.IndexOf("Número de Propiedad Horizontal:", inio, StringComparison.CurrentCultureIgnoreCase);
+                    fin = pText.IndexOf("Número de Propiedad Horizontal:", inicio, StringComparison.CurrentCultureIgnoreCase);
 
-                    direccion = pText.Substring(inio, fin - inio);
+                    direccion = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("planta", StringComparison.CurrentCultureIgnoreCase);
                     fin = -1;
                     finTemp = -1;
 
@@ -395,7 +395,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else
                             {
                                 calle = pText.IndexOf("avinguda", StringComparison.CurrentCultureIgnoreCase);
-                                if (calle > inio && calle != -1)
+                                if (calle > inicio && calle != -1)
                                 {
                                     fin = pText.IndexOf(",", calle);
                                     finTemp = pText.IndexOf(".", calle);
@@ -444,29 +444,29 @@ namespace Shared.Utiles.InformesJuridicos
                     // With no street keyword, the text up to the first ";" after "planta" is used.
                     // A street found before "planta" moves the start back to the street.
                     if (calle == -1)
-                        fin = pText.IndexOf(";", inio);
-                    else if (calle < inio)
-                        inio = calle;
+                        fin = pText.IndexOf(";", inicio);
+                    else if (calle < inicio)
+                        inicio = calle;
 
                     // Whichever of "." and "," comes first ends the address. DatoNoHallado is used
                     // when neither exists.
                     if (finTemp < fin && finTemp != -1)
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                     else if (fin != -1)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
                         direccion = DatoNoHallado;
                 }
                 else if(pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
-                    fin = pText.IndexOf(".", inio);
-                    finTemp = pText.IndexOf(",", inio);
+                    inicio = pText.IndexOf("calle", StringComparison.CurrentCultureIgnoreCase);
+                    fin = pText.IndexOf(".", inicio);
+                    finTemp = pText.IndexOf(",", inicio);
                     if(fin == -1)
                     {
-                        if (pText.IndexOf("número ", inio) != -1)
+                        if (pText.IndexOf("número ", inicio) != -1)
                         {
-                            fin = pText.IndexOf("número ", inio);
+                            fin = pText.IndexOf("número ", inicio);
                             if(pText.IndexOf(" ", fin + "número ".Length) != -1)
                                 fin = pText.IndexOf(" ", fin + "número ".Length);
                         }
@@ -476,13 +476,13 @@ namespace Shared.Utiles.InformesJuridicos
                         finTemp = pText.IndexOf(",", pText.IndexOf(", número") + ", número".Length);
 
                     if (finTemp < fin && finTemp != -1)
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                     else
                     {
-                        if (pText.Substring(inio, fin - inio).Contains("\n"))
-                            fin = pText.IndexOf("\n", inio);
+                        if (pText.Substring(inicio, fin - inicio).Contains("\n"))
+                            fin = pText.IndexOf("\n", inicio);
 
-                        direccion = pText.Substring(inio, fin - inio);
+                        direccion = pText.Substring(inicio, fin - inicio);
 
                         // A "domicilio profesional" after the charges heading would make this a
                         // notary's address, so the result is cleared.
@@ -494,49 +494,49 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("carrer", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    if (pText.Substring(inio, fin - inio).Contains("\n"))
-                        fin = pText.IndexOf("\n", inio);
+                    if (pText.Substring(inicio, fin - inicio).Contains("\n"))
+                        fin = pText.IndexOf("\n", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio).Trim();
+                    direccion = pText.Substring(inicio, fin - inicio).Trim();
                 }
                 else if (pText.IndexOf("acceso por el ") != -1)
                 {
-                    inio = pText.IndexOf("acceso por el ");
-                    inio += "acesso por el ".Length;
+                    inicio = pText.IndexOf("acceso por el ");
+                    inicio += "acesso por el ".Length;
 
-                    fin = pText.IndexOf(",", inio);
+                    fin = pText.IndexOf(",", inicio);
 
-                    direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                    direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                 }
                 else if (pText.IndexOf("carretera", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("Carretera", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("Carretera", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
-                    finTemp = pText.IndexOf(",", inio);
+                    finTemp = pText.IndexOf(",", inicio);
 
                     if (fin != -1 && fin < finTemp)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                 }
                 else if (pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    inio = pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.IndexOf("Local", StringComparison.CurrentCultureIgnoreCase);
 
-                    fin = pText.IndexOf(".", inio);
+                    fin = pText.IndexOf(".", inicio);
 
-                    finTemp = pText.IndexOf(",", inio);
+                    finTemp = pText.IndexOf(",", inicio);
 
                     if (fin != -1 && fin < finTemp)
-                        direccion = pText.Substring(inio, fin - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, fin - inicio).Replace("\r\n", " ");
                     else
-                        direccion = pText.Substring(inio, finTemp - inio).Replace("\r\n", " ");
+                        direccion = pText.Substring(inicio, finTemp - inicio).Replace("\r\n", " ");
                 }
 
                 // Anything from an area heading on the next line is cut off.
@@ -2473,11 +2473,11 @@ namespace Shared.Utiles.InformesJuridicos
                                 // count as titled here.
                                 bool tituloEncontrado = DefinicionTitulos.Cast<string>().ToList().Where(titulo => carga.Replace(":", " ").Trim().Contains(titulo.ToUpper())).Select(titulo => titulo.ToUpper()).ToList().Count > 0;
                                 
-                                string chahina = carga.Replace("- Carga de procedencia por .", "").Trim() + ".";
+                                string cargaSinProcedencia = carga.Replace("- Carga de procedencia por .", "").Trim() + ".";
                                 
                                 if (tituloEncontrado)
                                 {
-                                    string cargaSeparar = chahina.Replace(":", " ").Replace("Una ", "").Trim();
+                                    string cargaSeparar = cargaSinProcedencia.Replace(":", " ").Replace("Una ", "").Trim();
 
                                     lista = new List<int>();
                                     foreach (string titulo in DefinicionTitulos.Cast<string>().ToList())
@@ -2500,33 +2500,33 @@ namespace Shared.Utiles.InformesJuridicos
                                     }
                                     if (lista.Count < 1)
                                     {
-                                        if (chahina.Split(' ').Length > 1)
+                                        if (cargaSinProcedencia.Split(' ').Length > 1)
                                         {
                                             int index2;
                                             // Drops a doubled leading word written as "X: X ...",
                                             // keeping the text from the second copy.
-                                            if (chahina.Split(' ')[0] == chahina.Split(' ')[1] + ":")
+                                            if (cargaSinProcedencia.Split(' ')[0] == cargaSinProcedencia.Split(' ')[1] + ":")
                                             {
-                                                chahina = chahina.Substring(chahina.Split(' ')[0].Length);
+                                                cargaSinProcedencia = cargaSinProcedencia.Substring(cargaSinProcedencia.Split(' ')[0].Length);
                                             }
-                                            else if (chahina.IndexOf("MODIFICACION DE LA HIPOTECA") > 4 &&  chahina.IndexOf("TERMINOS:") != -1 && chahina.IndexOf("MODIFICACION DE LA HIPOTECA") < chahina.IndexOf("TERMINOS:"))
+                                            else if (cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA") > 4 &&  cargaSinProcedencia.IndexOf("TERMINOS:") != -1 && cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA") < cargaSinProcedencia.IndexOf("TERMINOS:"))
                                             {
                                                 index2 = cargas.Count - 1;
-                                                string termino = chahina.Substring(chahina.IndexOf("MODIFICACION DE LA HIPOTECA"));
-                                                chahina = chahina.Remove(chahina.IndexOf("MODIFICACION DE LA HIPOTECA"));
-                                                cargas.Add(chahina);
+                                                string termino = cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                cargaSinProcedencia = cargaSinProcedencia.Remove(cargaSinProcedencia.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                cargas.Add(cargaSinProcedencia);
 
-                                                chahina = termino;
+                                                cargaSinProcedencia = termino;
                                             }
-                                            else if (chahina.StartsWith("-CONSTITUIDA") || chahina.StartsWith("Constituida"))
+                                            else if (cargaSinProcedencia.StartsWith("-CONSTITUIDA") || cargaSinProcedencia.StartsWith("Constituida"))
                                             {
                                                 index2 = cargas.Count - 1;
-                                                cargas[index2] = cargas[index2] + " " + chahina;
+                                                cargas[index2] = cargas[index2] + " " + cargaSinProcedencia;
 
-                                                chahina = string.Empty;
+                                                cargaSinProcedencia = string.Empty;
                                             }
                                         }
-                                        cargas.Add(chahina);
+                                        cargas.Add(cargaSinProcedencia);
 
 
                                     }
@@ -2544,22 +2544,22 @@ namespace Shared.Utiles.InformesJuridicos
                                             if (i < lista.Count - 1)
                                                 fin = lista[i + 1];
                                             else
-                                                fin = chahina.Length;
+                                                fin = cargaSinProcedencia.Length;
 
                                             // Pieces holding origin-property, entry or volume
                                             // headers are skipped as bookkeeping, not charges.
-                                            if( chahina.Substring(index2, fin - index2).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 
-                                                && chahina.Substring(index2, fin - index2).IndexOf("ASIENTO:") == -1
-                                                && chahina.Substring(index2, fin - index2).IndexOf("TOMO:") == -1 )
+                                            if( cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 
+                                                && cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("ASIENTO:") == -1
+                                                && cargaSinProcedencia.Substring(index2, fin - index2).IndexOf("TOMO:") == -1 )
                                             {
                                                 // Pieces starting with "Constituida" are
                                                 // registration details, so they are joined to the
                                                 // previous charge instead of being added as a new
                                                 // one.
-                                                if (chahina.Substring(index2, fin - index2).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
-                                                    cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + " " + chahina.Substring(index2, fin - index2);
+                                                if (cargaSinProcedencia.Substring(index2, fin - index2).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                    cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + " " + cargaSinProcedencia.Substring(index2, fin - index2);
                                                 else
-                                                    cargas.Add(chahina.Substring(index2, fin - index2));
+                                                    cargas.Add(cargaSinProcedencia.Substring(index2, fin - index2));
                                             }
                                         }
                                     }
@@ -2571,23 +2571,23 @@ namespace Shared.Utiles.InformesJuridicos
                                     // it is taken as the continuation of the previous charge and
                                     // joined to it with a newline.
                                     if (cargas.Count == 0)
-                                        cargas.Add(chahina);
+                                        cargas.Add(cargaSinProcedencia);
                                     else
                                     {
-                                        if (chahina.StartsWith("- "))
-                                            cargas.Add(chahina);
-                                        else if(chahina.StartsWith("Al margen de la inscripción"))
-                                            cargas.Add(chahina);
-                                        else if(chahina.IndexOf("Esta finca queda afecta") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Esta finca queda afecta")));
-                                        else if(chahina.IndexOf("Afecta a ") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Afecta a ")));
-                                        else if(chahina.IndexOf("Limitación ") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("Limitación ")));
-                                        else if(chahina.IndexOf("SUJETA") != -1)
-                                            cargas.Add(chahina.Substring(chahina.IndexOf("SUJETA")));
+                                        if (cargaSinProcedencia.StartsWith("- "))
+                                            cargas.Add(cargaSinProcedencia);
+                                        else if(cargaSinProcedencia.StartsWith("Al margen de la inscripción"))
+                                            cargas.Add(cargaSinProcedencia);
+                                        else if(cargaSinProcedencia.IndexOf("Esta finca queda afecta") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Esta finca queda afecta")));
+                                        else if(cargaSinProcedencia.IndexOf("Afecta a ") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Afecta a ")));
+                                        else if(cargaSinProcedencia.IndexOf("Limitación ") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("Limitación ")));
+                                        else if(cargaSinProcedencia.IndexOf("SUJETA") != -1)
+                                            cargas.Add(cargaSinProcedencia.Substring(cargaSinProcedencia.IndexOf("SUJETA")));
                                         else
-                                            cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + "\n" + chahina;
+                                            cargas[cargas.Count - 1] = cargas[cargas.Count - 1] + "\n" + cargaSinProcedencia;
                                     }
                                 }
 
@@ -2924,18 +2924,18 @@ namespace Shared.Utiles.InformesJuridicos
 
                     fin = pText.IndexOf(",", inicio);
 
-                    if (fin == -1 || fin - inicio > 35)
+                    if (fin == -1 || fin - inicio > LongitudMaximaNotario)
                         fin = pText.IndexOf(".", inicio);
 
                     // With no end at all, the first 35 characters are used as the end point.
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
 
                     notario = pText.Substring(inicio, fin - inicio);
 
                     // A name over 35 characters is cut at its last " el ". If " el " is missing,
                     // Substring(0, -1) throws and the error text is returned.
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         inicio = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, inicio);
@@ -2962,7 +2962,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.IndexOf(" del", StringComparison.CurrentCultureIgnoreCase) != -1)
                         notario = notario.Replace(" del", "").Replace(" DEL", "");
 
-                    if ((fin - inicio) > 35)
+                    if ((fin - inicio) > LongitudMaximaNotario)
                     {
                         string[] notarios = notario.Split(' ');
                         // A long match keeps only the first three words. Fewer than three words
@@ -3020,7 +3020,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         if (notario.IndexOf("y") != -1)
                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -3218,7 +3218,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (fin != -1)
                     {
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && pText.IndexOf("CENTIMOS", fin) - inicio < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -3447,7 +3447,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An overlong capital usually holds prose. Only the trailing run of all-capital
                 // words, where the amount is written in letters, is kept.
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
                     string[] vect = capital.Split(' ');
                     string tmp = string.Empty;
@@ -3815,7 +3815,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     banco = pText.Substring(inicio, fin - inicio);
 
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

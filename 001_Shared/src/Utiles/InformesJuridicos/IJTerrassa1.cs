@@ -185,7 +185,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (numero.IndexOf("\n") != -1)
                             numero = numero.Substring(0, numero.IndexOf("\n"));
                     }
-                    if (numero.Length > 15)
+                    if (numero.Length > LongitudMaximaNumFinca)
                     {
                         posFin = numero.IndexOf(" ");
                         if (posFin != -1)
@@ -2023,24 +2023,24 @@ namespace Shared.Utiles.InformesJuridicos
                         {
                             int ini = pText.IndexOf(str, fin);
 
-                            string prueba = pText.Substring(fin, ini - fin);
-                            int posSepInt = prueba.LastIndexOf(' ');
+                            string numeroCandidato = pText.Substring(fin, ini - fin);
+                            int posSepInt = numeroCandidato.LastIndexOf(' ');
 
                             if(posSepInt != -1)
-                                prueba = prueba.Substring(posSepInt);
+                                numeroCandidato = numeroCandidato.Substring(posSepInt);
 
-                            if(prueba.IndexOf("\n") != -1)
-                                prueba = prueba.Split('\n')[1];
+                            if(numeroCandidato.IndexOf("\n") != -1)
+                                numeroCandidato = numeroCandidato.Split('\n')[1];
 
-                            if (prueba.Contains(","))
+                            if (numeroCandidato.Contains(","))
                             {
-                                double prueb = 0;
+                                double valorDecimal = 0;
 
-                                if (double.TryParse(prueba, out prueb))
+                                if (double.TryParse(numeroCandidato, out valorDecimal))
                                 {
-                                    string pruebaFinal = prueba;
-                                    prueba =  prueba.Replace(",", ".");
-                                    pText = pText.Replace(pruebaFinal + str, prueba + str);
+                                    string numeroOriginal = numeroCandidato;
+                                    numeroCandidato =  numeroCandidato.Replace(",", ".");
+                                    pText = pText.Replace(numeroOriginal + str, numeroCandidato + str);
                                 }
                             }
 
@@ -2872,12 +2872,12 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", posIni);
                     // A name longer than 35 characters is cut at the dot, and then before the last
                     // " el ".
-                    if (posFin == -1 || posFin - posIni > 35)
+                    if (posFin == -1 || posFin - posIni > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posIni);
-                    if (posFin == -1 && pText.Length > 35)
-                        posFin = 35;
+                    if (posFin == -1 && pText.Length > LongitudMaximaNotario)
+                        posFin = LongitudMaximaNotario;
                     notario = pText.Substring(posIni, posFin - posIni);
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         posIni = notario.LastIndexOf(" el ");
                         notario = notario.Substring(0, posIni);
@@ -2902,10 +2902,10 @@ namespace Shared.Utiles.InformesJuridicos
                         notario = notario.Replace(" de las", "");
 
                     // A long "doña" match is cut to its first three words.
-                    if (posFin - posIni > 35)
+                    if (posFin - posIni > LongitudMaximaNotario)
                     {
-                        var prueba = notario.Split(' ');
-                        notario = string.Format("{0} {1} {2}", prueba[0], prueba[1], prueba[2]);
+                        var palabras = notario.Split(' ');
+                        notario = string.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
 
                 }
@@ -2934,7 +2934,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // Town names that appear next to the notary's name are removed.
                     notario = notario.Replace("BRIVETRO","").Replace("BARCELONA","").Replace("TERRASSA","");
-                    if (notario.Length > 35)
+                    if (notario.Length > LongitudMaximaNotario)
                     {
                         //por si tiene y , que le quite el resto
                         if (notario.IndexOf("y") != -1)
@@ -3023,15 +3023,15 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     posIni = pText.IndexOf("notario,", StringComparison.CurrentCultureIgnoreCase);
                     posIni = posIni + "notario,".Length;
-                    var prueba = pText.Substring(posIni).Trim().Split(' ');
-                    notario = string.Format("{0} {1} {2}", prueba[0], prueba[1], prueba[2]);
+                    var palabras = pText.Substring(posIni).Trim().Split(' ');
+                    notario = string.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                 }
                 else if (pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
                     posIni = pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase);
                     posIni = posIni + "notari".Length;
-                    var prueba = pText.Substring(posIni).Trim().Split(' ');
-                    foreach(string str in prueba)
+                    var palabras = pText.Substring(posIni).Trim().Split(' ');
+                    foreach(string str in palabras)
                     {
                         // After "notari", the leading words that are all upper case are kept as
                         // the name.
@@ -3088,7 +3088,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // "CENTIMOS" is included only when it lies within 150 characters of the
                         // start, so a later amount does not stretch the value.
-                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posIni < 150)
+                        if (pText.IndexOf("CENTIMOS", posFin) != -1 && pText.IndexOf("CENTIMOS", posFin) - posIni < LongitudMaximaImporte)
                         {
                             posFin = pText.IndexOf("CENTIMOS", posFin);
                             posFin = posFin + "CENTIMOS".Length;
@@ -3305,18 +3305,18 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // An overlong capital keeps only its trailing upper-case words. Example: "… por la
                 // suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (capital.Length > 150)
+                if (capital.Length > LongitudMaximaImporte)
                 {
-                    var prueba = capital.Split(' ');
-                    string hh = string.Empty;
-                    for (int i = prueba.Length - 1; i >= 0; i--)
+                    var palabras = capital.Split(' ');
+                    string palabrasMayusculas = string.Empty;
+                    for (int i = palabras.Length - 1; i >= 0; i--)
                     {
-                        if (prueba[i] == prueba[i].ToUpper())
-                            hh = string.Format("{0} {1}",prueba[i],hh);
+                        if (palabras[i] == palabras[i].ToUpper())
+                            palabrasMayusculas = string.Format("{0} {1}",palabras[i],palabrasMayusculas);
                         else
                             break;
                     }
-                    capital = hh.Trim();
+                    capital = palabrasMayusculas.Trim();
                 }
 
                 return capital.Replace("\n", " ");
@@ -3534,7 +3534,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posIni = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     posFin = pText.IndexOf(",", posIni);
                     banco = pText.Substring(posIni, posFin - posIni);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         posFin = pText.IndexOf("\n", posIni);
                         if (posFin != -1)

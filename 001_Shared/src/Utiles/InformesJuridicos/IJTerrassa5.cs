@@ -212,7 +212,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                     // When still longer than 15 characters, only the first word is kept.
-                    if (valor.Length > 15)
+                    if (valor.Length > LongitudMaximaNumFinca)
                     {
                         pFin = valor.IndexOf(" ");
                         if (pFin != -1)
@@ -1576,7 +1576,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // dash-separated layout.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] bloques = { "----------------------------------------------------------------------\n".ToString() };
+                    string[] bloques = { "----------------------------------------------------------------------\n" };
                     cargas = pText.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 ||
@@ -1789,7 +1789,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // "CARGAS PROPIAS" without "DE LA FINCA"/"DE ESTA FINCA": the charges
                             // are separated by an 84-dash line.
                             pPropiasDeLaFinca = pPropiasDeLaFinca.Replace("CARGAS PROPIAS \n", "");
-                            string[] bloques = {"------------------------------------------------------------------------------------".ToString() };
+                            string[] bloques = {"------------------------------------------------------------------------------------" };
                             cargas = pPropiasDeLaFinca.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
@@ -1860,7 +1860,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // end in ".\n".
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] aux0 = { ".\n".ToString() };
+                        string[] aux0 = { ".\n" };
                         // Before splitting on ".\n", decimal commas before " año"/" euro" are
                         // changed to dots. A number that parses as a double, e.g. "3,5 años",
                         // becomes "3.5 años". The replacement is global, so every equal occurrence
@@ -1965,8 +1965,8 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                             else
                             {
-                                string[] param3 = { "\n" };
-                                var strSubstring = str.Split(param3, StringSplitOptions.RemoveEmptyEntries);
+                                string[] separadorLinea = { "\n" };
+                                var strSubstring = str.Split(separadorLinea, StringSplitOptions.RemoveEmptyEntries);
                                 foreach (var strSub in strSubstring)
                                 {
                                     // The title position is compared with the first line break of
@@ -1985,7 +1985,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else
                     {
-                        string[] bloques0 = {"-\n".ToString() };
+                        string[] bloques0 = {"-\n" };
                         // Default layout: charges separated by "-\n". Currency words ending in
                         // "-\n" are rejoined first so they do not cause a split, and fixed
                         // headings and "no charges" lines are removed.
@@ -2140,7 +2140,7 @@ namespace Shared.Utiles.InformesJuridicos
                             }
                             else if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por")) //formato standard
                             {
-                                string[] bloques = { "- Carga de procedencia por".ToString() };
+                                string[] bloques = { "- Carga de procedencia por" };
                                 listaBloquesCargasTmp = pText.Split(bloques, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 // Each piece from "- Carga de procedencia por" keeps only the text
                                 // after its first dot, i.e. after the origin reference.
@@ -2198,7 +2198,7 @@ namespace Shared.Utiles.InformesJuridicos
                             {
                                 // Fallback: split on ".\n" and ",\n". A piece naming a known title
                                 // (in upper case) may start or hold several charges.
-                                string[] bs = {".\n".ToString(),",\n".ToString()};
+                                string[] bs = {".\n",",\n"};
                                 listaBloquesCargasTmp = pText.Split(bs, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 foreach (var carga in listaBloquesCargasTmp)
                                 {
@@ -2375,24 +2375,24 @@ namespace Shared.Utiles.InformesJuridicos
                         // The "- DISTRIBUCION/MODIFICACION/- HIPOTECA." heading is removed when
                         // the word appears at least twice more in the text. Otherwise it is kept
                         // without the dash as the charge's title.
-                        string[] bbb = { "DISTRIBUCION HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "DISTRIBUCION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- MODIFICACION HIPOTECA."))
                     {
-                        string[] bbb = { "MODIFICACION HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "MODIFICACION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- HIPOTECA."))
                     {
-                        string[] bbb = { "HIPOTECA" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
@@ -2401,16 +2401,16 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // For "SERVIDUMBRE:" the threshold is lower: any other text around the
                         // word removes the label.
-                        string[] bbb = { "SERVIDUMBRE" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        string[] separadorTitulo = { "SERVIDUMBRE" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
                             carga = carga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (carga.Contains("AFECCION:"))
                     {
-                        string[] bbb = { "AFECCION:" };
-                        if (carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        string[] separadorTitulo = { "AFECCION:" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
                         else
                         {
@@ -2430,22 +2430,22 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.StartsWith("Afección"))
                     {
-                        string[] bbb = { "Afección" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Afección" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Afección".Length).Trim();
                     }
                     else if (carga.StartsWith("Hipoteca"))
                     {
-                        string[] bbb = { "Hipoteca" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Hipoteca" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (carga.StartsWith("Servidumbre"))
                     {
-                        string[] bbb = { "Servidumbre" };
-                        pTmp = carga.Split(bbb, StringSplitOptions.RemoveEmptyEntries).Length;
+                        string[] separadorTitulo = { "Servidumbre" };
+                        pTmp = carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length;
                         if (pTmp > 1)
                             carga = carga.Remove(0, "Servidumbre".Length).Trim();
                     }
@@ -2657,14 +2657,14 @@ namespace Shared.Utiles.InformesJuridicos
                     // The name ends at a comma within 35 characters, else at a dot. With neither
                     // and a text longer than 35 characters, pFin is 35, so the cut only works if
                     // "don " comes before that.
-                    if (pFin == -1 || pFin - pInicio > 35)
+                    if (pFin == -1 || pFin - pInicio > LongitudMaximaNotario)
                         pFin = pText.IndexOf(".", pInicio);
-                    if (pFin == -1 && pText.Length > 35)
-                        pFin = 35;
+                    if (pFin == -1 && pText.Length > LongitudMaximaNotario)
+                        pFin = LongitudMaximaNotario;
                     valor = pText.Substring(pInicio, pFin - pInicio);
                     // A name over 35 characters is cut at its last " el ", e.g. "Luis Gómez el día
                     // 3" gives "Luis Gómez".
-                    if (valor.Length > 35)
+                    if (valor.Length > LongitudMaximaNotario)
                     {
                         pInicio = valor.LastIndexOf(" el ");
                         valor = valor.Substring(0, pInicio);
@@ -2686,7 +2686,7 @@ namespace Shared.Utiles.InformesJuridicos
                         valor = valor.Replace(" de las", "");
                     // A long match keeps its first three words. Fewer than three words would
                     // throw, returning the error text.
-                    if (pFin - pInicio > 35)
+                    if (pFin - pInicio > LongitudMaximaNotario)
                     {
                         string[] auxx = valor.Split(' ');
                         valor = String.Format("{0} {1} {2}", auxx[0], auxx[1], auxx[2]);
@@ -2716,7 +2716,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Known city names are removed, so when only a city was found the value
                     // becomes empty or blank.
                     valor = valor.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (valor.Length > 35)
+                    if (valor.Length > LongitudMaximaNotario)
                     {
                         if (valor.IndexOf("y") != -1)
                             valor = valor.Substring(0, valor.IndexOf("y"));
@@ -2842,7 +2842,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // "CENTIMOS" is included when it comes less than 150 characters after the
                         // start, e.g. "... EUROS CON VEINTE CENTIMOS".
                         if (pText.IndexOf("CENTIMOS", pFin) != -1 &&
-                            pText.IndexOf("CENTIMOS", pFin) - pInicio < 150)
+                            pText.IndexOf("CENTIMOS", pFin) - pInicio < LongitudMaximaImporte)
                         {
                             pFin = pText.IndexOf("CENTIMOS", pFin);
                             pFin += "CENTIMOS".Length;
@@ -2987,7 +2987,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Over 150 characters means too much text was taken. Only the trailing run of
                 // upper-case words is kept, the amount usually being written in capitals, e.g.
                 // "... por un importe de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (valor.Length > 150)
+                if (valor.Length > LongitudMaximaImporte)
                 {
                     string[] aux = valor.Split(' ');
                     var valorTmpAux = string.Empty;
@@ -3212,7 +3212,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Longer than 36 characters: the code tries a line break, but line breaks were
                     // already turned into spaces above, so only the Brivetro fixed name can change
                     // the value here.
-                    if (valor.Length > 36)
+                    if (valor.Length > LongitudMaximaDescripcionBanco)
                     {
                         pFin = pText.IndexOf("\n", pInicio);
                         if (pFin != -1)

@@ -232,7 +232,7 @@ namespace Shared.Utiles.InformesJuridicos
 
 					// A value still longer than 15 characters is cut at its first space, keeping
 					// only the first word. For example, "4567 de Brivetro" becomes "4567".
-					if (strNumFinca.Length > 15)
+					if (strNumFinca.Length > LongitudMaximaNumFinca)
 					{
 						intPosicionFinal = strNumFinca.IndexOf(" ");
 						if (intPosicionFinal != -1) strNumFinca = strNumFinca.Substring(0, intPosicionFinal);
@@ -1418,9 +1418,9 @@ namespace Shared.Utiles.InformesJuridicos
                             intPosicionBloque += "Doña".Length;
                         }
                         
-                        var notNot = Mtch.Value.Substring(intPosicionBloque);
+                        var notarioEncontrado = Mtch.Value.Substring(intPosicionBloque);
 
-                        if (!notario.Contains(notNot)) notario = notario + notNot + " , ";
+                        if (!notario.Contains(notarioEncontrado)) notario = notario + notarioEncontrado + " , ";
                     }
                 }
                 else if (pText.IndexOf("autorizada en ") != -1)
@@ -1869,7 +1869,7 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
                     separador = new string[] {
-						"----------------------------------------------------------------------\n".ToString()
+						"----------------------------------------------------------------------\n"
 					};
                     ListaBloquesCargas = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2098,7 +2098,7 @@ namespace Shared.Utiles.InformesJuridicos
                             CargasPropiasFinca = CargasPropiasFinca.Replace("CARGAS PROPIAS \n", "");
                             
                             separador = new string[] {
-								"------------------------------------------------------------------------------------".ToString()
+								"------------------------------------------------------------------------------------"
 							};
 
                             ListaBloquesCargas = CargasPropiasFinca.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -2175,7 +2175,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
                         separador = new string[] {
-	                        ".\n".ToString()
+	                        ".\n"
                         };
 
                         //Si la carga contiene algún número que en realidad no es un valor, lo agrega a la cadena para evitar que se rompa al hacer el split
@@ -2275,7 +2275,6 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                     {                        
-                        var lis = pText.Replace("\n", " ");
                         var separador2 = new string[] {
 	                       ".\n" 
                         };
@@ -2315,7 +2314,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Default format: items separated by "-\n". The fixed phrases below are
                         // removed first so they do not become charges.
                         separador = new string[] {
-							"-\n".ToString()
+							"-\n"
 						};
 						
 						// Amount lines ending "CENTIMOS-\n" or "PESETAS-\n" would split in the
@@ -2469,7 +2468,7 @@ namespace Shared.Utiles.InformesJuridicos
 								if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
 								{
 									separador = new string[] {
-										"- Carga de procedencia por".ToString()
+										"- Carga de procedencia por"
 									};
 									listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
 									listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
@@ -2529,8 +2528,8 @@ namespace Shared.Utiles.InformesJuridicos
 									// newline. Pieces are then sorted into new charges or
 									// continuations of the previous one.
 									separador = new string[] {
-										".\n".ToString(),
-										",\n".ToString()
+										".\n",
+										",\n"
 									};
 									
 									listaBloquesCargasTmp = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries).ToList();
@@ -2947,10 +2946,10 @@ namespace Shared.Utiles.InformesJuridicos
 					intPosicionFinal = pText.IndexOf(",", intPosicionBloque);
 					// A name longer than 35 characters is taken as overrun and cut at the period
 					// instead. With neither mark, the end is position 35 of the text.
-					if (intPosicionFinal == -1 || intPosicionFinal - intPosicionBloque > 35) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
-                    if (intPosicionFinal == -1 && pText.Length > 35) intPosicionFinal = 35;
+					if (intPosicionFinal == -1 || intPosicionFinal - intPosicionBloque > LongitudMaximaNotario) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
+                    if (intPosicionFinal == -1 && pText.Length > LongitudMaximaNotario) intPosicionFinal = LongitudMaximaNotario;
 					NotarioCarga = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
-					if (NotarioCarga.Length > 35)
+					if (NotarioCarga.Length > LongitudMaximaNotario)
 					{
 						// A name still longer than 35 characters is cut at its last " el ".
 						// Without " el " the index is -1 and Substring throws.
@@ -2969,7 +2968,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (intPosicionFinal == -1) intPosicionFinal = pText.IndexOf(".", intPosicionBloque);
                     NotarioCarga = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
 					if (NotarioCarga.Contains(" de las")) NotarioCarga = NotarioCarga.Replace(" de las", ""); 
-					if (intPosicionFinal - intPosicionBloque > 35)
+					if (intPosicionFinal - intPosicionBloque > LongitudMaximaNotario)
 					{
 						var indice = NotarioCarga.Split(' ');
 						// Names longer than 35 characters keep only their first three words. A
@@ -3014,7 +3013,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}		
 					// Known town names that run into the name are removed.
 					NotarioCarga = NotarioCarga.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-					if (NotarioCarga.Length > 35)
+					if (NotarioCarga.Length > LongitudMaximaNotario)
 					{
 						if (NotarioCarga.IndexOf("y") != -1) NotarioCarga = NotarioCarga.Substring(0, NotarioCarga.IndexOf("y"));
 					}
@@ -3197,7 +3196,7 @@ namespace Shared.Utiles.InformesJuridicos
 						// The amount is extended to "CENTIMOS" when that word lies within 150
 						// characters of the start; otherwise it ends after "EUROS". Without
 						// "EUROS", it ends after "PESETAS".
-						if (pText.IndexOf("CENTIMOS", intPosicionFinal) != -1 && pText.IndexOf("CENTIMOS", intPosicionFinal) - intPosicionBloque < 150)
+						if (pText.IndexOf("CENTIMOS", intPosicionFinal) != -1 && pText.IndexOf("CENTIMOS", intPosicionFinal) - intPosicionBloque < LongitudMaximaImporte)
 						{
 							intPosicionFinal = pText.IndexOf("CENTIMOS", intPosicionFinal);
 							intPosicionFinal += "CENTIMOS".Length;
@@ -3397,7 +3396,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // A long match has overrun into prose. Only the trailing run of upper-case words
                 // is kept, since amounts are written in capitals, for example "CIEN MIL EUROS".
-                if (Capital.Length > 150)
+                if (Capital.Length > LongitudMaximaImporte)
                 {
                 	var arreglo = Capital.Split(' ');
 
@@ -3710,7 +3709,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (intPosicionBloque == -1) intPosicionBloque = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);					
                     intPosicionFinal = pText.IndexOf(",", intPosicionBloque);
                     banco = pText.Substring(intPosicionBloque, intPosicionFinal - intPosicionBloque);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
 						// Newlines were replaced with spaces at the start of the method, so this
 						// search never finds "\n". The fixed names on the next line are the

@@ -196,7 +196,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                         // A value still longer than 15 characters is cut at its first space. For
                         // example, "12345 de Valencia" becomes "12345".
-                        if (number.Length > 15)
+                        if (number.Length > LongitudMaximaNumFinca)
                         {
                             indexLast = number.IndexOf(" ");
                             if (indexLast != -1)
@@ -828,7 +828,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// </summary>
         private string ObtenerDescripcionFinca(string pText)
         {
-            string casasdf = "";
+            string descripcionFinca = "";
             try
             {
                 if (pText.IndexOf("_____________________ DESCRIPCION DE LA FINCA ____________________") != -1)
@@ -838,13 +838,13 @@ namespace Shared.Utiles.InformesJuridicos
                     int indexLast = pText.IndexOf("______________ TITULARIDADES _________________", indexFirst);
                     // Newlines are first expanded to CRLF and then flattened to spaces below, so
                     // both forms end up as single spaces.
-                    casasdf = pText.Substring(indexFirst, indexLast - indexFirst).Replace("\n", "\r\n").Trim();
-                    casasdf = casasdf.Replace("_", "");
+                    descripcionFinca = pText.Substring(indexFirst, indexLast - indexFirst).Replace("\n", "\r\n").Trim();
+                    descripcionFinca = descripcionFinca.Replace("_", "");
                 }
-                casasdf = casasdf.Replace("\n", " ");
-                casasdf = casasdf.Replace("\r", " ");
-                casasdf = casasdf.TrimEnd().TrimStart();
-                return casasdf;
+                descripcionFinca = descripcionFinca.Replace("\n", " ");
+                descripcionFinca = descripcionFinca.Replace("\r", " ");
+                descripcionFinca = descripcionFinca.TrimEnd().TrimStart();
+                return descripcionFinca;
             }
             catch (Exception)
             {
@@ -2408,9 +2408,9 @@ namespace Shared.Utiles.InformesJuridicos
                                     // separator.
                                     if (Double.TryParse(campoTmp, out valorTmp))
                                     {
-                                        string numAtenc = campoTmp;
+                                        string valorOriginal = campoTmp;
                                         campoTmp = campoTmp.Replace(",", ".");
-                                        pText = pText.Replace(numAtenc+ token, campoTmp + token);
+                                        pText = pText.Replace(valorOriginal+ token, campoTmp + token);
                                     }
                                 }
                                 i = indexFirst+1;
@@ -3093,9 +3093,9 @@ namespace Shared.Utiles.InformesJuridicos
                                 titulo = DefinicionTitulos[i].ToUpper();
                             else
                             {
-                                int quiz = pText.IndexOf(DefinicionTitulos[i], StringComparison.CurrentCultureIgnoreCase);
-                                int quiz2 = pText.IndexOf(titulo, StringComparison.CurrentCultureIgnoreCase);
-                                if (quiz < quiz2)
+                                int posTituloNuevo = pText.IndexOf(DefinicionTitulos[i], StringComparison.CurrentCultureIgnoreCase);
+                                int posTituloActual = pText.IndexOf(titulo, StringComparison.CurrentCultureIgnoreCase);
+                                if (posTituloNuevo < posTituloActual)
                                     titulo = DefinicionTitulos[i].ToUpper();
                             }    
                         }
@@ -3143,14 +3143,14 @@ namespace Shared.Utiles.InformesJuridicos
                         indexFirst = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                         indexFirst = indexFirst + "don ".Length;
                         indexLast = pText.IndexOf(",", indexFirst);
-                        if (indexLast == -1 || indexLast - indexFirst > 35)
+                        if (indexLast == -1 || indexLast - indexFirst > LongitudMaximaNotario)
                             indexLast = pText.IndexOf(".", indexFirst);
                         // With no comma or period, the cut is at 35 characters. When indexFirst is
                         // already past 35, Substring throws and the catch returns the error text.
-                        if (indexLast == -1 && pText.Length > 35)
-                            indexLast = 35;
+                        if (indexLast == -1 && pText.Length > LongitudMaximaNotario)
+                            indexLast = LongitudMaximaNotario;
                         notario = pText.Substring(indexFirst, indexLast - indexFirst);
-                        if (notario.Length > 35)
+                        if (notario.Length > LongitudMaximaNotario)
                         {
                             indexFirst = notario.LastIndexOf(" el ");
                             notario = notario.Substring(0, indexFirst);
@@ -3173,7 +3173,7 @@ namespace Shared.Utiles.InformesJuridicos
                             notario = pText.Substring(indexFirst, indexLast - indexFirst);
                             if (notario.Contains(" de las"))
                                 notario = notario.Replace(" de las", "");
-                            if (indexLast - indexFirst > 35)
+                            if (indexLast - indexFirst > LongitudMaximaNotario)
                             {
                                 string[] tmp = notario.Split(' ');
                                 // Long "doña" matches are reduced to the first three words. Fewer
@@ -3225,7 +3225,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         }
                                     }
                                     notario = notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                    if (notario.Length > 35)
+                                    if (notario.Length > LongitudMaximaNotario)
                                     {
                                         if (notario.IndexOf("y") != -1)
                                             notario = notario.Substring(0, notario.IndexOf("y"));
@@ -3406,7 +3406,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // CENTIMOS is included only when it comes within 150 characters of the
                         // start.
-                        if (pText.IndexOf("CENTIMOS", indexLast) != -1 && pText.IndexOf("CENTIMOS", indexLast) - indexFirst < 150)
+                        if (pText.IndexOf("CENTIMOS", indexLast) != -1 && pText.IndexOf("CENTIMOS", indexLast) - indexFirst < LongitudMaximaImporte)
                         {
                             indexLast = pText.IndexOf("CENTIMOS", indexLast);
                             indexLast = indexLast + "CENTIMOS".Length;
@@ -3596,20 +3596,20 @@ namespace Shared.Utiles.InformesJuridicos
 
                 // Over 150 characters means the cut went too far. Only the trailing run of
                 // uppercase words, where the amount in words usually sits, is kept.
-                if(capital.Length > 150)
+                if(capital.Length > LongitudMaximaImporte)
                 {
                     string[] tmp = capital.Split(' ');
-                    string tmpConfirmat = String.Empty;
+                    string palabrasMayusculas = String.Empty;
                     for (int i = (tmp.Length - 1); i >= 0; i--)
                     {
                         if (tmp[i] == tmp[i].ToUpper())
-                            tmpConfirmat = String.Format("{0} {1}", tmp[i], tmpConfirmat);
+                            palabrasMayusculas = String.Format("{0} {1}", tmp[i], palabrasMayusculas);
                         else
                         {
                             break;
                         }
                     }
-                    capital = tmpConfirmat.Trim();
+                    capital = palabrasMayusculas.Trim();
                 }
                 return capital.Replace("\n", " ");
             }
@@ -3881,7 +3881,7 @@ namespace Shared.Utiles.InformesJuridicos
                         indexFirst = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     indexLast = pText.IndexOf(",", indexFirst);
                     banco = pText.Substring(indexFirst, indexLast - indexFirst);
-                    if (banco.Length > 36)
+                    if (banco.Length > LongitudMaximaDescripcionBanco)
                     {
                         // pText was already flattened, so this newline search finds nothing and
                         // the fixed-name check below is what runs.
@@ -3993,8 +3993,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // without an accent.
                         indexFirst = indexFirst + "día ".Length;
                         int indexLast = pText.IndexOf(".", indexFirst);
-                        string iguana = pText.Substring(indexFirst, indexLast - indexFirst);
-                        if (iguana.LastIndexOf(" ") != -1 && iguana.Substring(iguana.LastIndexOf(" ")).Trim().Length < 2)
+                        string textoHastaPunto = pText.Substring(indexFirst, indexLast - indexFirst);
+                        if (textoHastaPunto.LastIndexOf(" ") != -1 && textoHastaPunto.Substring(textoHastaPunto.LastIndexOf(" ")).Trim().Length < 2)
                         {
                             if (!(pText.Length < indexLast + 1))
                                 indexLast = pText.IndexOf(".", indexLast + 1);

@@ -157,7 +157,7 @@ namespace Shared.Utiles.InformesJuridicos
                             else if (numFincaTmp.IndexOf("\n") != -1)
                                 numFincaTmp = numFincaTmp.Substring(0, numFincaTmp.IndexOf("\n"));
                         }
-                        if (numFincaTmp.Length > 15)
+                        if (numFincaTmp.Length > LongitudMaximaNumFinca)
                         {
                             num2 = numFincaTmp.IndexOf(" ");
                             if (num2 != -1)
@@ -2032,7 +2032,7 @@ namespace Shared.Utiles.InformesJuridicos
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
                     string[] separator = new string[] {
-                        "----------------------------------------------------------------------\n".ToString()
+                        "----------------------------------------------------------------------\n"
                     };
                     listaBloquesCargasTmp = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
@@ -2225,7 +2225,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     {
                                         text2 = text2.Replace("CARGAS PROPIAS \n", "");
                                         string[] separator2 = new string[] {
-                                        "------------------------------------------------------------------------------------".ToString()
+                                        "------------------------------------------------------------------------------------"
                                         };
                                         listaBloquesCargasTmp = text2.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                     }
@@ -2294,7 +2294,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                                 {
                                     string[] separator = new string[] {
-                                    ".\n".ToString()
+                                    ".\n"
                                     };
                                     string[] source = new string[] {
                                     " año",
@@ -2391,7 +2391,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             string text12 = pText.Replace("\n", " ");
                                             string[] separator;
                                             string[] array = separator = new string[] {
-                                            ".\n".ToString()
+                                            ".\n"
                                             };
                                             string[] array4 = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                                             string text13 = "";
@@ -2407,7 +2407,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                 else
                                                 {
                                                     array = (separator = new string[] {
-                                                    "\n".ToString()
+                                                    "\n"
                                                     });
                                                     string[] array6 = str.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                                                     string[] array7 = array6;
@@ -2430,7 +2430,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         {
                                             string[] separator;
                                             string[] array = separator = new string[] {
-                                            "-\n".ToString()
+                                            "-\n"
                                             };
                                             pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                                             pText = pText.Replace("\nNO hay cargas registradas\n", "");
@@ -2567,7 +2567,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                     if (listaSeparadaTmp[0].StartsWith("- Carga de procedencia por"))
                                                     {
                                                         string[] separator2 = new string[] {
-                                                        "- Carga de procedencia por".ToString()
+                                                        "- Carga de procedencia por"
                                                         };
                                                         listaSeparadaTmp = pText.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                                         listaSeparadaTmp = (from carga in listaSeparadaTmp.Cast<string>()
@@ -2622,8 +2622,8 @@ namespace Shared.Utiles.InformesJuridicos
                                                     else
                                                     {
                                                         string[] separator2 = new string[] {
-                                                        ".\n".ToString(),
-                                                        ",\n".ToString()
+                                                        ".\n",
+                                                        ",\n"
                                                         };
                                                         listaSeparadaTmp = pText.Split(separator2, StringSplitOptions.RemoveEmptyEntries).ToList<string>();
                                                         foreach (string carga in listaSeparadaTmp)
@@ -3174,12 +3174,12 @@ namespace Shared.Utiles.InformesJuridicos
                             num = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                             num += "don ".Length;
                             num2 = pText.IndexOf(",", num);
-                            if (num2 == -1 || (num2 - num) > 35)
+                            if (num2 == -1 || (num2 - num) > LongitudMaximaNotario)
                                 num2 = pText.IndexOf(".", num);
-                            if (num2 == -1 && pText.Length > 35)
-                                num2 = 35;
+                            if (num2 == -1 && pText.Length > LongitudMaximaNotario)
+                                num2 = LongitudMaximaNotario;
                             result = pText.Substring(num, num2 - num);
-                            if (result.Length > 35)
+                            if (result.Length > LongitudMaximaNotario)
                             {
                                 num = result.LastIndexOf(" el ");
                                 result = result.Substring(0, num);
@@ -3199,7 +3199,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 result = pText.Substring(num, num2 - num);
                                 if (result.Contains(" de las"))
                                     result = result.Replace(" de las", "");
-                                if ((num2 - num) > 35)
+                                if ((num2 - num) > LongitudMaximaNotario)
                                 {
                                     string[] s = result.Split(' ');
                                     result = string.Format("{0} {1} {2}", s[0], s[1], s[2]);
@@ -3247,7 +3247,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             }
                                         }
                                         result = result.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                                        if (result.Length > 35)
+                                        if (result.Length > LongitudMaximaNotario)
                                         {
                                             if (result.IndexOf("y") != -1)
                                                 result = result.Substring(0, result.IndexOf("y"));
@@ -3437,7 +3437,7 @@ namespace Shared.Utiles.InformesJuridicos
                         num2 = pText.IndexOf("EUROS", num, StringComparison.CurrentCultureIgnoreCase);
                         if (num2 != -1)
                         {
-                            if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < 150)
+                            if (pText.IndexOf("CENTIMOS", num2) != -1 && pText.IndexOf("CENTIMOS", num2) - num < LongitudMaximaImporte)
                             {
                                 num2 = pText.IndexOf("CENTIMOS", num2);
                                 num2 += "CENTIMOS".Length;
@@ -3677,7 +3677,7 @@ namespace Shared.Utiles.InformesJuridicos
                         }
                     }
                 }
-                if (result.Length > 150)
+                if (result.Length > LongitudMaximaImporte)
                 {
                     string[] t = result.Split(new char[] {
                         ' '
@@ -4047,7 +4047,7 @@ namespace Shared.Utiles.InformesJuridicos
                         num = pText.IndexOf("CAJA", StringComparison.CurrentCultureIgnoreCase);
                     num2 = pText.IndexOf(",", num);
                     result = pText.Substring(num, num2 - num);
-                    if (result.Length > 36)
+                    if (result.Length > LongitudMaximaDescripcionBanco)
                     {
                         num2 = pText.IndexOf("\n", num);
                         if (num2 != -1)

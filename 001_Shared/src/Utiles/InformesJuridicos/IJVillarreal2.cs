@@ -201,7 +201,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A value still longer than 15 characters keeps only its first word. For
                     // example, "08279281 Código Registral..." becomes "08279281".
-                    if (retorno.Length > 15)
+                    if (retorno.Length > LongitudMaximaNumFinca)
                     { //problema por ej. "Nº: 08279281 Código Registral Único C.R.U.: 08035000243" => Número de finca registral
                         fin = retorno.IndexOf(" ");
                         if (fin != -1)
@@ -2064,7 +2064,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // is detected by a dash starting the next line.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    string[] separator = new string[] { "----------------------------------------------------------------------\n".ToString() };
+                    string[] separator = new string[] { "----------------------------------------------------------------------\n" };
                     string[] a = pText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                     cargas = a.ToList();
                 }
@@ -2278,7 +2278,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (seg.Contains("CARGAS PROPIAS"))
                         {
                             seg = seg.Replace("CARGAS PROPIAS \n", "");
-                            string[] separator = new string[] { "------------------------------------------------------------------------------------".ToString() };
+                            string[] separator = new string[] { "------------------------------------------------------------------------------------" };
                             string[] a = seg.Split(separator, StringSplitOptions.RemoveEmptyEntries);
                             cargas = a.ToList();
                         }
@@ -2344,7 +2344,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // split at ".\n", after decimal commas in amounts are changed to periods.
                     if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                     {
-                        string[] separator = new string[] { ".\n".ToString() };
+                        string[] separator = new string[] { ".\n" };
                         // Before splitting at ".\n", a number with a decimal comma right before "
                         // año" or " euro" is rewritten with a period, for example "3,5 euros"
                         // becomes "3.5 euros". double.TryParse uses the current culture, so
@@ -2435,9 +2435,9 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         string tmpText = pText.Replace("\n", " ");
                         string[] separador = new string[] { ".\n" };
-                        string[] aa = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries);
+                        string[] partes = pText.Split(separador, StringSplitOptions.RemoveEmptyEntries);
                         string strTmp = "";
-                        foreach (string strTmp2 in aa)
+                        foreach (string strTmp2 in partes)
                         {
                             string strTmp3 = strTmp2;
                             if (DefinicionTitulos.Where(s => strTmp3.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 && strTmp3.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < strTmp3.IndexOf("\n")).Count() > 0)
@@ -2462,7 +2462,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // Default layout: charges are separated by "-\n". Amount lines ending in
                         // "CENTIMOS-" or "PESETAS-" are joined first so they do not split a
                         // charge.
-                        string[] separator = new string[] { "-\n".ToString() };
+                        string[] separator = new string[] { "-\n" };
                         pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                         pText = pText.Replace("\nNO hay cargas registradas\n", "");
                         pText = pText.Replace("(Carga de PROCEDENCIA por SEGREGACIÓN)\n", "");
@@ -2607,7 +2607,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 // cut again where a title starts a line.
                                 if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                                 {
-                                    string[] s = new string[] { "- Carga de procedencia por".ToString() };
+                                    string[] s = new string[] { "- Carga de procedencia por" };
                                     listaBloquesCargasTmp = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     listaBloquesCargasTmp = listaBloquesCargasTmp.Cast<string>().ToList().Where(carga => carga != "-\n").ToList().Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim()).ToList();
                                     foreach (string carga in listaBloquesCargasTmp)
@@ -2664,7 +2664,7 @@ namespace Shared.Utiles.InformesJuridicos
                                     // known upper-case title are cut at each title that starts a
                                     // line. Other pieces are attached to the previous charge
                                     // unless they start a new one.
-                                    string[] s = new string[] { ".\n".ToString(), ",\n".ToString() };
+                                    string[] s = new string[] { ".\n", ",\n" };
                                     listaBloquesCargasTmp = pText.Split(s, StringSplitOptions.RemoveEmptyEntries).ToList();
                                     foreach (string carga in listaBloquesCargasTmp)
                                     {
@@ -3094,17 +3094,17 @@ namespace Shared.Utiles.InformesJuridicos
                     inicio += "don ".Length;
 
                     fin = pText.IndexOf(",", inicio);
-                    if (fin == -1 || (fin - inicio) > 35)
+                    if (fin == -1 || (fin - inicio) > LongitudMaximaNotario)
                         fin = pText.IndexOf(".", inicio);
                     // Without any comma or period, a fixed end of 35 characters is used.
-                    if (fin == -1 && pText.Length > 35)
-                        fin = 35;
+                    if (fin == -1 && pText.Length > LongitudMaximaNotario)
+                        fin = LongitudMaximaNotario;
 
                     n = pText.Substring(inicio, fin - inicio);
 
                     // A name longer than 35 characters is cut at its last " el ", which removes a
                     // trailing phrase like "el día ...".
-                    if (n.Length > 35)
+                    if (n.Length > LongitudMaximaNotario)
                     {
                         inicio = n.LastIndexOf(" el ");
                         n = n.Substring(0, inicio);
@@ -3129,7 +3129,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // A name longer than 35 characters keeps its first three words. Fewer than
                     // three words makes the array access throw, and the error text is returned.
-                    if ((fin - inicio) > 35)
+                    if ((fin - inicio) > LongitudMaximaNotario)
                     {
                         string[] a = n.Split(' ');
                         n = String.Format("{0} {1} {2}", a[0], a[1], a[2]);
@@ -3160,7 +3160,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     // These town names are removed when they remain in the value.
                     n = n.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (n.Length > 35)
+                    if (n.Length > LongitudMaximaNotario)
                     {
                         if (n.IndexOf("y") != -1)
                             n = n.Substring(0, n.IndexOf("y"));
@@ -3342,7 +3342,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" is within 150 characters of the
                         // start. Otherwise the amount ends after "EUROS".
-                        if (pText.IndexOf("CENTIMOS", fin) != -1 && (pText.IndexOf("CENTIMOS", fin) - inicio) < 150)
+                        if (pText.IndexOf("CENTIMOS", fin) != -1 && (pText.IndexOf("CENTIMOS", fin) - inicio) < LongitudMaximaImporte)
                         {
                             fin = pText.IndexOf("CENTIMOS", fin);
                             fin += "CENTIMOS".Length;
@@ -3564,7 +3564,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 // An amount longer than 150 characters keeps only the run of upper-case words at
                 // its end, for example the amount written in words.
-                if (c.Length > 150)
+                if (c.Length > LongitudMaximaImporte)
                 {
                     string[] s = c.Split(new char[] { ' ' });
                     string c1 = String.Empty;
@@ -3899,7 +3899,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The newline search always gives -1 here, because line breaks were turned
                     // into spaces above. So a lender name longer than 36 characters is kept as it
                     // is, unless one of the listed spellings appears in the text.
-                    if (retorno.Length > 36)
+                    if (retorno.Length > LongitudMaximaDescripcionBanco)
                     {
                         fin = pText.IndexOf("\n", inicio);
                         if (fin != -1)

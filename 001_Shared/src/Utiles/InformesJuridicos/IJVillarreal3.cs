@@ -204,7 +204,7 @@ namespace Shared.Utiles.InformesJuridicos
 					}
 
 					// If more than 15 characters remain, only the first word is kept.
-					if (nFinca.Length > 15)
+					if (nFinca.Length > LongitudMaximaNumFinca)
 					{
 						index2 = nFinca.IndexOf(" ");
 						if (index2 != -1)
@@ -1300,11 +1300,11 @@ namespace Shared.Utiles.InformesJuridicos
 								Indice2 = pText.IndexOf(".", Indice1);
 							if (Indice2 > Indice1)
 							{
-								string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-								dectest = dectest.Replace("\n", " ");
+								string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+								textoFecha = textoFecha.Replace("\n", " ");
 								//si el string no termina en 2 dígitos
-								if (dectest.LastIndexOf(" ") != -1 &&
-									dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+								if (textoFecha.LastIndexOf(" ") != -1 &&
+									textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 								{
 									if(pText.Length >= Indice2 + 1 &&
 										pText.IndexOf(".", Indice2 + 1) != -1)
@@ -1377,11 +1377,11 @@ namespace Shared.Utiles.InformesJuridicos
 						{
 							if (!Fechas.Contains(pText.Substring(Indice1, Indice3 - Indice1)))
 							{
-								string dectest = pText.Substring(Indice1, Indice3 - Indice1);
-								dectest = dectest.Replace("\n", " ");
+								string textoFecha = pText.Substring(Indice1, Indice3 - Indice1);
+								textoFecha = textoFecha.Replace("\n", " ");
 								//si el string no termina en 2 dígitos
-								if (dectest.LastIndexOf(" ") != -1 &&
-									dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+								if (textoFecha.LastIndexOf(" ") != -1 &&
+									textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 								{
 									if (pText.Length >= Indice3 + 1 &&
 										pText.IndexOf(".", Indice3 + 1) != -1)
@@ -2022,7 +2022,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
 			{
 
-				var Delimitadores1 = new[] { "-\n".ToString() };
+				var Delimitadores1 = new[] { "-\n" };
                 //los de arriba estan mal, ej: hay ptas-\n, las dejaba desvinculadas de la class
                 pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
                 //hay bloques que no tienen carga, las quito antes de dividir el string para evitar mirarlo todo el tiempo
@@ -2040,8 +2040,8 @@ namespace Shared.Utiles.InformesJuridicos
                 while (pText.IndexOf("- Por razón de la matriz ") != -1)
                 {
                     int Indice1 = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                    string Borrar = pText.Substring(Indice1, pText.IndexOf("\n", Indice1) - Indice1);
-                    pText = pText.Replace("- Por razón de la matriz " + Borrar, "");
+                    string textoMatriz = pText.Substring(Indice1, pText.IndexOf("\n", Indice1) - Indice1);
+                    pText = pText.Replace("- Por razón de la matriz " + textoMatriz, "");
                 }
                 pText = pText.Replace("\n SIN MAS CARGAS", "");
                 pText = pText.Replace("\nSIN MAS CARGAS", "");
@@ -2105,7 +2105,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // text up to the first period of each part is the origin and is dropped.
                     if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                     {
-                        var Delimitadores = new[] { "- Carga de procedencia por".ToString() };
+                        var Delimitadores = new[] { "- Carga de procedencia por" };
                         listaBloquesCargasTmp = pText.Split(Delimitadores, StringSplitOptions.RemoveEmptyEntries).ToList();
                         listaBloquesCargasTmp = listaBloquesCargasTmp.ToList().Cast<string>()
                             .Where(carga => carga != "-\n").Select(carga => carga.Substring(carga.IndexOf(".") + 1).Trim())
@@ -2651,12 +2651,12 @@ namespace Shared.Utiles.InformesJuridicos
 					Indice2 = pText.IndexOf(",", Indice1);
 					// A comma more than 35 characters away is not taken as the end of the name.
 					// The period is used instead, or position 35 when there is no period.
-					if (Indice2 == -1 || Indice2 - Indice1 > 35) Indice2 = pText.IndexOf(".", Indice1);
-					if (Indice2 == -1 && pText.Length > 35) Indice2 = 35;
+					if (Indice2 == -1 || Indice2 - Indice1 > LongitudMaximaNotario) Indice2 = pText.IndexOf(".", Indice1);
+					if (Indice2 == -1 && pText.Length > LongitudMaximaNotario) Indice2 = LongitudMaximaNotario;
 					Notario = pText.Substring(Indice1, Indice2 - Indice1);
 					// A result over 35 characters is cut at its last " el ", which separates the
 					// name from a following date.
-					if (Notario.Length > 35)
+					if (Notario.Length > LongitudMaximaNotario)
 					{
 						Indice1 = Notario.LastIndexOf(" el ");
 						Notario = Notario.Substring(0, Indice1);
@@ -2678,7 +2678,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (Notario.Contains(" de las")) Notario = Notario.Replace(" de las", "");
 					// A name more than 35 characters long keeps its first three words. Fewer than
 					// three words makes the index fail, and the error text is returned.
-					if (Indice2 - Indice1 > 35)
+					if (Indice2 - Indice1 > LongitudMaximaNotario)
 					{
 						string[] partesnombre = Notario.Split(' ');
 						Notario = String.Format("{0} {1} {2}",partesnombre[0], partesnombre[1],partesnombre[2]);
@@ -2709,7 +2709,7 @@ namespace Shared.Utiles.InformesJuridicos
 					//Eliminar algunas localidades que se añaden al nombre del notario
 					Notario = Notario.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
 					//excepciones
-					if (Notario.Length > 35)
+					if (Notario.Length > LongitudMaximaNotario)
 					{
 						//caso => el notario de una localidad, seguido del nombre del notario y del resto de la frase
 						if(Notario.IndexOf("y") != -1)
@@ -2896,7 +2896,7 @@ namespace Shared.Utiles.InformesJuridicos
 					if (Indice2 != -1)
 					{
 						//arreglo extraño que pasaba con alguna escritura que trabajaba las cifras y acababa metiendo céntimo.
-						if (pText.IndexOf("CENTIMOS", Indice2) != -1 && pText.IndexOf("CENTIMOS", Indice2) - Indice1 <150)
+						if (pText.IndexOf("CENTIMOS", Indice2) != -1 && pText.IndexOf("CENTIMOS", Indice2) - Indice1 <LongitudMaximaImporte)
 						{
 							Indice2 = pText.IndexOf("CENTIMOS", Indice2);
 							Indice2 += "CENTIMOS".Length;
@@ -3124,7 +3124,7 @@ namespace Shared.Utiles.InformesJuridicos
 				// An amount over 150 characters keeps only its trailing run of all-capital words.
 				// For example "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS". Digits count
 				// as capitals.
-				if (Capital.Length > 150)
+				if (Capital.Length > LongitudMaximaImporte)
 				{
 					string[] palabras = Capital.Split(' ');
 					string Cap = string.Empty;
@@ -3471,7 +3471,7 @@ namespace Shared.Utiles.InformesJuridicos
 					// A name over 36 characters is cut at a line end. Line breaks were flattened
 					// above, so that search only fails, and the fixed name is used when one of the
 					// known spellings appears.
-					if (Banco.Length > 36)
+					if (Banco.Length > LongitudMaximaDescripcionBanco)
 					{
 						Indice2 = pText.IndexOf("\n", Indice1); //checkear si lo lee bien con \n lee un bloque de caracteres
 						if (Indice2 != -1)
@@ -3571,11 +3571,11 @@ namespace Shared.Utiles.InformesJuridicos
 						//significa que encontró la palabra "día" antes que acabara el primer parrafo, no existe ".\n"
 						Indice1 += "día ".Length;
 						int Indice2 = pText.IndexOf(".", Indice1);
-						string dectest = pText.Substring(Indice1, Indice2 - Indice1);
+						string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
 						// A one-character last word means the period was inside a year, as in "de
 						// 1.995". The end moves to the next period.
-						if (dectest.LastIndexOf(" ") != -1 &&
-							dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+						if (textoFecha.LastIndexOf(" ") != -1 &&
+							textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 						{
 							if (pText.Length >= Indice2 + 1)
 								Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3617,9 +3617,9 @@ namespace Shared.Utiles.InformesJuridicos
 							int Indice2 = pText.IndexOf(".", Indice1);
 							if (Indice2 > pText.IndexOf(",", Indice1))
 								Indice2 = pText.IndexOf(",", Indice1);
-							string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-							if (dectest.LastIndexOf(" ") != -1 &&
-								dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+							string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+							if (textoFecha.LastIndexOf(" ") != -1 &&
+								textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 							{
 								if (pText.Length >= Indice2 + 1)
 									Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3854,9 +3854,9 @@ namespace Shared.Utiles.InformesJuridicos
 							Indice1 += "con fecha ".Length;
 						}
 						Indice2 = pText.IndexOf(".", Indice1);
-						string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-						if (dectest.LastIndexOf(" ") != -1 &&
-							dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+						string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+						if (textoFecha.LastIndexOf(" ") != -1 &&
+							textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 						{
 							if (pText.Length >= Indice2 + 1)
 								Indice2 = pText.IndexOf(".", Indice2 + 1);
@@ -3904,10 +3904,10 @@ namespace Shared.Utiles.InformesJuridicos
 													   pText.IndexOf(",", Indice1) != -1)) Indice2 = pText.IndexOf(",", Indice1);
 								if (Indice2 != -1)
 								{
-									string dectest = pText.Substring(Indice1, Indice2 - Indice1);
-									dectest = dectest.Replace("\n", " ");
-									if (dectest.LastIndexOf(" ") != -1 &&
-										dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+									string textoFecha = pText.Substring(Indice1, Indice2 - Indice1);
+									textoFecha = textoFecha.Replace("\n", " ");
+									if (textoFecha.LastIndexOf(" ") != -1 &&
+										textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
 									{
 										if (pText.Length >= Indice2 + 1)
 										{
@@ -4005,8 +4005,8 @@ namespace Shared.Utiles.InformesJuridicos
                                     Indice2 = pText.IndexOf(",", IF);
                                     if (Indice2 == -1)
                                         Indice2 = pText.IndexOf(".", IF);
-                                    string dectest = pText.Substring(IF, Indice2 - IF);
-                                    if (dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+                                    string textoFecha = pText.Substring(IF, Indice2 - IF);
+                                    if (textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                                     {
                                         if (pText.Length >= Indice2 + 1)
                                             Indice2 = pText.IndexOf("\n", Indice2);
@@ -4145,23 +4145,23 @@ namespace Shared.Utiles.InformesJuridicos
 		{
             try
             {
-                string dectest = pText.Substring(posIn, posFin - posIn);
-                dectest = dectest.Replace("\n", " ");
+                string textoFecha = pText.Substring(posIn, posFin - posIn);
+                textoFecha = textoFecha.Replace("\n", " ");
                 int test = -1;
                 // Only a whole-number last word triggers the extension, so a month name or "1995"
                 // ends the date as is.
-                string ultimaparte = dectest.Split(' ').Last();
+                string ultimaparte = textoFecha.Split(' ').Last();
                 if (Int32.TryParse(ultimaparte, out test))
                 {
-                    if (dectest.LastIndexOf(" ") != -1 &&
-                        dectest.Substring(dectest.LastIndexOf(" ")).Trim().Length < 2)
+                    if (textoFecha.LastIndexOf(" ") != -1 &&
+                        textoFecha.Substring(textoFecha.LastIndexOf(" ")).Trim().Length < 2)
                     {
                         if (pText.Length >= posFin + 1)
                             posFin = pText.IndexOf(".", posFin + 1);
-                        dectest = pText.Substring(posIn, posFin - posIn).Trim();
+                        textoFecha = pText.Substring(posIn, posFin - posIn).Trim();
                     }
                 }
-                return dectest;
+                return textoFecha;
             }
             catch (Exception ex)
             {

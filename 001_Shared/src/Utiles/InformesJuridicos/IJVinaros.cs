@@ -179,7 +179,7 @@ namespace Shared.Utiles.InformesJuridicos
                             texto = texto.Substring(0, texto.IndexOf("\n"));
                         }
                     }
-                    if (texto.Length > 15)
+                    if (texto.Length > LongitudMaximaNumFinca)
                     {
                         p2 = texto.IndexOf(" ");
                         if (p2 != -1)
@@ -1081,8 +1081,8 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.IndexOf(", con D.N.I. número") != -1)
                 {
-                    String[] tegnakala = new[] { "\n" };
-                    String[] bloques = pText.Split(tegnakala, StringSplitOptions.RemoveEmptyEntries);
+                    String[] separadorLinea = new[] { "\n" };
+                    String[] bloques = pText.Split(separadorLinea, StringSplitOptions.RemoveEmptyEntries);
                     foreach (String bloque in bloques)
                     {
                         if (bloque.Contains(", con D.N.I. número"))
@@ -1871,8 +1871,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // charge sits between rules, so a plain split on the rule is enough.
                 if (pText.IndexOf("----------------------------------------------------------------------\n-") != -1)
                 {
-                    String[] treenariak = new[] { "----------------------------------------------------------------------\n".ToString() };
-                    listaBloquesCargas = pText.Split(treenariak, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    String[] separadores = new[] { "----------------------------------------------------------------------\n" };
+                    listaBloquesCargas = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries).ToList();
                 }
                 else if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                 {
@@ -2115,9 +2115,9 @@ namespace Shared.Utiles.InformesJuridicos
                         else if (cargasPropias.Contains("CARGAS PROPIAS"))
                         {
                             cargasPropias = cargasPropias.Replace("CARGAS PROPIAS \n", "");
-                            String[] tanta = new[] { "------------------------------------------------------------------------------------"
+                            String[] separadorRaya = new[] { "------------------------------------------------------------------------------------"
                                                         .ToString() };
-                            listaBloquesCargas = cargasPropias.Split(tanta, StringSplitOptions.RemoveEmptyEntries).ToList();
+                            listaBloquesCargas = cargasPropias.Split(separadorRaya, StringSplitOptions.RemoveEmptyEntries).ToList();
                         }
                     }
 
@@ -2184,14 +2184,14 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains("- Arrastra cargas") || pText.Contains("\n-- Además de las citadas"))
                 {
-                    String[] tragamonedas = new[] { ".\n" };
+                    String[] separadorPuntoLinea = new[] { ".\n" };
 
-                    String[] cadenaOutlet = new[] { @" año", @" euro", "\neuro", "\naño" };
+                    String[] unidades = new[] { @" año", @" euro", "\neuro", "\naño" };
                     // Decimal commas directly before " año"/" euro" are turned into points before
                     // splitting on ".\n". Each word before the unit is tried as a number; only
                     // parseable ones are rewritten, in every place they occur. Example: "3,5 año"
                     // becomes "3.5 año".
-                    foreach (String s in cadenaOutlet.ToList())
+                    foreach (String s in unidades.ToList())
                     {
                         int p4s = 0;
                         while (pText.IndexOf(s, p4s) != -1)
@@ -2216,7 +2216,7 @@ namespace Shared.Utiles.InformesJuridicos
                             p4s = p1s + 1;
                         }
                     }
-                    listaBloquesCargasTmp = pText.Split(tragamonedas, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasTmp = pText.Split(separadorPuntoLinea, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                     foreach (String s in listaBloquesCargasTmp)
                     {
@@ -2263,24 +2263,24 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Contains(".\"\n"))
                 {
-                    String remasto = pText;
+                    String textoRestante = pText;
                     // Each entry ends with a full stop, a closing quote and a line break. Whatever
                     // follows the last such ending becomes the final entry.
-                    while (remasto.IndexOf(".\"\n") != -1)
+                    while (textoRestante.IndexOf(".\"\n") != -1)
                     {
-                        String v = remasto.Substring(0, remasto.IndexOf(".\"\n"));
-                        remasto = remasto.Remove(0, remasto.IndexOf(".\"\n") + ".\"\n".Length);
+                        String v = textoRestante.Substring(0, textoRestante.IndexOf(".\"\n"));
+                        textoRestante = textoRestante.Remove(0, textoRestante.IndexOf(".\"\n") + ".\"\n".Length);
                         listaBloquesCargas.Add(v);
                     }
-                    listaBloquesCargas.Add(remasto);
+                    listaBloquesCargas.Add(textoRestante);
                 }
                 else if (Regex.IsMatch(pText, @"INSCRIPCIÓN: \d+ª / TOMO: \d+ / LIBRO: \d+ / FOLIO: \d+ / FECHA: \w+."))
                 {
                     String r = pText.Replace("\n", " ");
 
-                    var treenariak = new[] { ".\n" };
-                    String[] valors = pText.Split(treenariak, StringSplitOptions.RemoveEmptyEntries);
-                    String pg = "";
+                    var separadores = new[] { ".\n" };
+                    String[] valors = pText.Split(separadores, StringSplitOptions.RemoveEmptyEntries);
+                    String cargaActual = "";
                     foreach (String str in valors)
                     {
                         // A sentence whose first line contains a title starts a new charge. The
@@ -2289,8 +2289,8 @@ namespace Shared.Utiles.InformesJuridicos
                         if (DefinicionTitulos.Where(s => str.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 &&
                                      str.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < str.IndexOf("\n")).Count() > 0)
                         {
-                            listaBloquesCargas.Add(pg);
-                            pg = str;
+                            listaBloquesCargas.Add(cargaActual);
+                            cargaActual = str;
                         }
                         else
                         {
@@ -2301,19 +2301,19 @@ namespace Shared.Utiles.InformesJuridicos
                                 if (DefinicionTitulos.Where(s => strSub.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) != -1 &&
                                            strSub.IndexOf(s, StringComparison.CurrentCultureIgnoreCase) < str.IndexOf("\n")).Count() > 0)
                                 {
-                                    listaBloquesCargas.Add(pg);
-                                    pg = strSub;
+                                    listaBloquesCargas.Add(cargaActual);
+                                    cargaActual = strSub;
                                 }
                                 else
-                                    pg = pg + " " + strSub;
+                                    cargaActual = cargaActual + " " + strSub;
                             }
                         }
                     }
-                    listaBloquesCargas.Add(pg);
+                    listaBloquesCargas.Add(cargaActual);
                 }
                 else
                 {
-                    String[] tanta = new[] { "-\n".ToString() };
+                    String[] separadorGuionLinea = new[] { "-\n" };
                     // Money amounts ending in "-\n" are rejoined first so the split on "-\n" below
                     // does not cut an amount in two.
                     pText = pText.Replace("CENTIMOS-\n", "CENTIMOS").Replace("PESETAS-\n", "PESETAS-");
@@ -2355,7 +2355,7 @@ namespace Shared.Utiles.InformesJuridicos
                         pText = pText.Replace(pText.Substring(posicionP, posicionFin - posicionP), String.Empty);
                     }
 
-                    listaBloquesCargasTmp = pText.Split(tanta, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    listaBloquesCargasTmp = pText.Split(separadorGuionLinea, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                     #region Separamos las Cargas por Título
 
@@ -2484,9 +2484,9 @@ namespace Shared.Utiles.InformesJuridicos
                             //Carga por Procedencia de la Finca
                             if (listaBloquesCargasTmp[0].StartsWith("- Carga de procedencia por"))
                             {
-                                String[] nada = new[] { "- Carga de procedencia por"
+                                String[] separadorProcedencia = new[] { "- Carga de procedencia por"
                                                             .ToString() };
-                                listaBloquesCargasTmp = pText.Split(nada, StringSplitOptions.RemoveEmptyEntries).ToList();
+                                listaBloquesCargasTmp = pText.Split(separadorProcedencia, StringSplitOptions.RemoveEmptyEntries).ToList();
                                 listaBloquesCargasTmp =
                                     (from cadaCarga in listaBloquesCargasTmp.ToList().Cast<String>()
                                      where cadaCarga != "-\n"
@@ -2596,20 +2596,19 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // A piece holding an embedded "MODIFICACION DE LA
                                                     // HIPOTECA ... TERMINOS:" is split in two, so the
                                                     // modification becomes its own charge.
-                                                    int cark = listaBloquesCargas.Count - 1;
-                                                    String cark1 = cargaSinPuntos.Substring(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
+                                                    String modificacionHipoteca = cargaSinPuntos.Substring(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     cargaSinPuntos = cargaSinPuntos.Remove(cargaSinPuntos.IndexOf("MODIFICACION DE LA HIPOTECA"));
                                                     listaBloquesCargas.Add(cargaSinPuntos);
-                                                    cargaSinPuntos = cark1;
+                                                    cargaSinPuntos = modificacionHipoteca;
                                                 }
                                                 else if (cargaSinPuntos.StartsWith("-CONSTITUIDA") || cargaSinPuntos.StartsWith("Constituida"))
                                                 {
                                                     // Pieces starting with "Constituida" are appended to
                                                     // the previous charge. This expects an earlier
                                                     // charge to exist.
-                                                    int cark = listaBloquesCargas.Count - 1;
+                                                    int indiceUltimaCarga = listaBloquesCargas.Count - 1;
 
-                                                    listaBloquesCargas[cark] = listaBloquesCargas[cark] + " " + cargaSinPuntos;
+                                                    listaBloquesCargas[indiceUltimaCarga] = listaBloquesCargas[indiceUltimaCarga] + " " + cargaSinPuntos;
 
                                                     cargaSinPuntos = string.Empty;
                                                     
@@ -2721,11 +2720,11 @@ namespace Shared.Utiles.InformesJuridicos
                         carga = carga.Replace("- AFECCIÓN.", string.Empty).Trim();
                     else if (carga.Contains("- DISTRIBUCION HIPOTECA."))
                     {
-                        String[] nata = new[] { "DISTRIBUCION HIPOTECA" };
+                        String[] separadorTitulo = new[] { "DISTRIBUCION HIPOTECA" };
                         // The split count tells whether the title occurs elsewhere. If it does,
                         // the dashed heading is dropped; if not, it is kept without the dash so
                         // the title stays.
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- DISTRIBUCION HIPOTECA.", "DISTRIBUCION HIPOTECA.").Trim();
@@ -2733,32 +2732,32 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (carga.Contains("- MODIFICACION HIPOTECA."))
                     {
 
-                        String[] nata = new[] { "MODIFICACION HIPOTECA" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "MODIFICACION HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- MODIFICACION HIPOTECA.", "MODIFICACION HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("- HIPOTECA."))
                     {
-                        String[] nata = new[] { "HIPOTECA" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "HIPOTECA" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("- HIPOTECA.", string.Empty).Trim();
                         else
                             carga = carga.Replace("- HIPOTECA.", "HIPOTECA.").Trim();
                     }
                     else if (carga.Contains("SERVIDUMBRE:"))
                     {
-                        String[] nata = new[] { "SERVIDUMBRE" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "SERVIDUMBRE" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Replace("SERVIDUMBRE:", string.Empty).Trim();
                         else
                             carga = carga.Replace("SERVIDUMBRE:", "SERVIDUMBRE").Trim();
                     }
                     else if (carga.Contains("AFECCION:"))
                     {
-                        String[] nata = new[] { "AFECCION:" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 2)
+                        String[] separadorTitulo = new[] { "AFECCION:" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 2)
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
                         else if (carga.Contains(": Afección"))
                             carga = carga.Replace("AFECCION:", string.Empty).Trim();
@@ -2773,20 +2772,20 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.StartsWith("Afección"))
                     {
-                        String[] nata = new[] { "Afección" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Afección" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Afección".Length).Trim();
                     }
                     else if (carga.StartsWith("Hipoteca"))
                     {
-                        String[] nata = new[] { "Hipoteca" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Hipoteca" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Hipoteca".Length).Trim();
                     }
                     else if (carga.StartsWith("Servidumbre"))
                     {
-                        String[] nata = new[] { "Servidumbre" };
-                        if (carga.Split(nata, StringSplitOptions.RemoveEmptyEntries).Length > 1)
+                        String[] separadorTitulo = new[] { "Servidumbre" };
+                        if (carga.Split(separadorTitulo, StringSplitOptions.RemoveEmptyEntries).Length > 1)
                             carga = carga.Remove(0, "Servidumbre".Length).Trim();
                     }
                     else if (carga.Split(' ').Count() <= 1)
@@ -2973,15 +2972,15 @@ namespace Shared.Utiles.InformesJuridicos
                     p1 = pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase);
                     p1 += "don ".Length;
                     p2 = pText.IndexOf(",", p1);
-                    if (p2 == -1 || p2 - p1 > 35)
+                    if (p2 == -1 || p2 - p1 > LongitudMaximaNotario)
                         p2 = pText.IndexOf(".", p1);
                     // When neither a comma nor a full stop follows, the end is fixed at 35. Cut
                     // lengths differ by branch and are kept to 35 where text follows "don".
-                    if (p2 == -1 && pText.Length > 35)
-                        p2 = 35;
+                    if (p2 == -1 && pText.Length > LongitudMaximaNotario)
+                        p2 = LongitudMaximaNotario;
                     texto = pText.Substring(p1, p2 - p1);
 
-                    if (texto.Length > 35)
+                    if (texto.Length > LongitudMaximaNotario)
                     {
                         p1 = texto.LastIndexOf(" el ");
                         texto = texto.Substring(0, p1);
@@ -3003,12 +3002,12 @@ namespace Shared.Utiles.InformesJuridicos
                     if (texto.Contains(" de las"))
                         texto = texto.Replace(" de las", "");
 
-                    if (p2 - p1 > 35)
+                    if (p2 - p1 > LongitudMaximaNotario)
                     {
-                        String[] litteak = texto.Split(' ');
+                        String[] palabras = texto.Split(' ');
                         // Long names are shortened to their first three words. This needs at least
                         // three words.
-                        texto = String.Format("{0} {1} {2}", litteak[0], litteak[1], litteak[2]);
+                        texto = String.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
                 }
                 else if (pText.IndexOf("Autorizante :", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -3049,7 +3048,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     texto = texto.Replace("BRIVETRO", "").Replace("BARCELONA", "").Replace("TERRASSA", "");
-                    if (texto.Length > 35)
+                    if (texto.Length > LongitudMaximaNotario)
                     {
                         if (texto.IndexOf("y") != -1)
                             texto = texto.Substring(0, texto.IndexOf("y"));
@@ -3146,15 +3145,15 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         p1 = pText.IndexOf("notario,", StringComparison.CurrentCultureIgnoreCase);
                         p1 += "notario,".Length;
-                        String[] litteak = pText.Substring(p1).Trim().Split(' ');
-                        texto = String.Format("{0} {1} {2}", litteak[0], litteak[1], litteak[2]);
+                        String[] palabras = pText.Substring(p1).Trim().Split(' ');
+                        texto = String.Format("{0} {1} {2}", palabras[0], palabras[1], palabras[2]);
                     }
                     else if (pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
                         p1 = pText.IndexOf("notari", StringComparison.CurrentCultureIgnoreCase);
                         p1 += "notari".Length;
-                        String[] litteak = pText.Substring(p1).Trim().Split(' ');
-                        foreach (String str in litteak)
+                        String[] palabras = pText.Substring(p1).Trim().Split(' ');
+                        foreach (String str in palabras)
                         {
                             if (str == str.ToUpper())
                                 texto = texto + " " + str;
@@ -3216,7 +3215,7 @@ namespace Shared.Utiles.InformesJuridicos
                     {
                         // Cents are included only when "CENTIMOS" follows within 150 characters of
                         // the amount start.
-                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < 150)
+                        if (pText.IndexOf("CENTIMOS", p2) != -1 && pText.IndexOf("CENTIMOS", p2) - p1 < LongitudMaximaImporte)
                         {
                             p2 = pText.IndexOf("CENTIMOS", p2);
                             p2 += "CENTIMOS".Length;
@@ -3423,20 +3422,20 @@ namespace Shared.Utiles.InformesJuridicos
                 // Longer than 150 characters means the cut failed. Only the trailing run of
                 // all-upper-case words is kept, since amounts are written in capitals. Example:
                 // "... la suma de CIEN MIL EUROS" gives "CIEN MIL EUROS".
-                if (texto.Length > 150)
+                if (texto.Length > LongitudMaximaImporte)
                 {
-                    String[] litteak = texto.Split(' ');
-                    String mail = String.Empty;
-                    for (int i = litteak.Length - 1; i >= 0; i--)
+                    String[] palabras = texto.Split(' ');
+                    String palabrasMayusculas = String.Empty;
+                    for (int i = palabras.Length - 1; i >= 0; i--)
                     {
-                        if (litteak[i] == litteak[i].ToUpper())
-                            mail = String.Format("{0} {1}", litteak[i], mail);
+                        if (palabras[i] == palabras[i].ToUpper())
+                            palabrasMayusculas = String.Format("{0} {1}", palabras[i], palabrasMayusculas);
                         else
                         {
                             break;
                         }
                     }
-                    texto = mail.Trim();
+                    texto = palabrasMayusculas.Trim();
                 }
 
                 return texto.Replace("\n", " ");
@@ -3709,7 +3708,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // applies.
                     p2 = pText.IndexOf(",", p1);
                     texto = pText.Substring(p1, p2 - p1);
-                    if (texto.Length > 36)
+                    if (texto.Length > LongitudMaximaDescripcionBanco)
                     {
                         p2 = pText.IndexOf("\n", p1);
                         if (p2 != -1)
@@ -3745,15 +3744,15 @@ namespace Shared.Utiles.InformesJuridicos
                     texto = pText.Substring(p1, p2 - p1);
                 }
 
-                String[] pips = texto.Split(' ');
+                String[] palabras = texto.Split(' ');
                 // Names over six words keep only the leading run of upper-case words.
-                if (pips.Length > 6)
+                if (palabras.Length > 6)
                 {
                     texto = String.Empty;
-                    for (int i = 0; i < pips.Length; i++)
+                    for (int i = 0; i < palabras.Length; i++)
                     {
-                        if (pips[i] == pips[i].ToUpper())
-                            texto = texto + " " + pips[i];
+                        if (palabras[i] == palabras[i].ToUpper())
+                            texto = texto + " " + palabras[i];
                         else
                         {
                             break;
