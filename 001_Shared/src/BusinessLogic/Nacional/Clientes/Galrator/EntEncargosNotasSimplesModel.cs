@@ -319,13 +319,8 @@ namespace Shared.BusinessLogic.Nacional.Clientes.Galrator
             get { return _Asunto; }
             set { _Asunto = value; }
         }
-        /// <summary>
-        /// Carries the same column name as Asunto. A mapper that fills properties by column name
-        /// will put the subject text into both properties, so this one never holds a separate value
-        /// read from the table.
-        /// </summary>
         [System.Runtime.Serialization.DataMember]
-        [Generic.ModeledBusiness.DataTableColumnAssignation("SIVASUNTO")]
+        [Generic.ModeledBusiness.DataTableColumnAssignation("SIVFECKOP")]
         public string FechaParcialKO
         {
             get { return _FechaParcialKO; }
