@@ -151,10 +151,9 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
 
         string _NumeroFacturaAgrupada = "";
         /// <summary>
-        /// This property maps to column FACNUMFAC, the same column as NumeroFactura, so both
-        /// properties are filled from that one column.
+        /// The grouped invoice's FACNUMFAC, aliased FACNUMFAC1 in the query.
         /// </summary>
-        [DataTableColumnAssignation("FACNUMFAC")]
+        [DataTableColumnAssignation("FACNUMFAC1")]
         [DataMember]
         public string NumeroFacturaAgrupada { get { return _NumeroFacturaAgrupada; } set { _NumeroFacturaAgrupada = value; } }
 

@@ -53,9 +53,10 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad
             , false, false, false);
         private Field _FacturaNoNavision = new Field("DGTFACTURA" + "." + "FACNO_NAV", DbType.Int16, "DGTFACTURA", "Sin registro en Contabilidad", false, false, false, false);
         /// <summary>
-        /// Read from the grouped-invoice table through the join, using that table's own FACNUMFAC.
+        /// Read from the grouped-invoice table through the join, using that table's own FACNUMFAC,
+        /// aliased FACNUMFAC1 to keep it apart from the invoice's own FACNUMFAC.
         /// </summary>
-        private Field _NumeroFacturaAgrupada = new Field(TipoTablaBD.DGTFACAGR + "." + "FACNUMFAC", DbType.String, TipoTablaBD.DGTFACAGR,
+        private Field _NumeroFacturaAgrupada = new Field(TipoTablaBD.DGTFACAGR + "." + "FACNUMFAC AS FACNUMFAC1", DbType.String, TipoTablaBD.DGTFACAGR,
                 "Número de Factura Agrupada", false, false, false, false);
         /// <summary>
         /// Orden has an empty table name and two extra false flags, so it is not tied to either
