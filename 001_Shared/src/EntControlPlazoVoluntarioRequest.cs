@@ -100,9 +100,7 @@ namespace Shared
                     #endregion
                     #region Lectura
                     /// <summary>
-                    /// External state filter. Its field is declared Int32 but is bound to the
-                    /// IEGDESCRI column, the same column that EstadoExterno reads under an alias,
-                    /// so the two must be kept consistent if either one changes.
+                    /// External state filter, on the order's external state code IPECODESE.
                     /// </summary>
                     [DataMemberAttribute]
                     public Field CodigoEstadoExterno
@@ -681,10 +679,10 @@ namespace Shared
                     #endregion
                     #region Campo CodigoEstadoExterno
                     /// <summary>
-                    /// Int32 lookup bound to the description column IEGDESCRI, with a
+                    /// Int32 lookup bound to the code column IPECODESE, with a
                     /// TipoEstadoGestion lookup.
                     /// </summary>
-                    Field _CodigoEstadoExterno = new Field("IEGDESCRI",
+                    Field _CodigoEstadoExterno = new Field("IPECODESE",
                         DbType.Int32,
                         String.Empty,
                         "Código Estado Externo",

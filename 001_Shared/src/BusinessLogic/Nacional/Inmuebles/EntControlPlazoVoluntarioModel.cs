@@ -181,12 +181,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             set { _CodigoEstadoGestion = value; }
         }
 
-        /// <summary>
-        /// CodigoEstadoExterno is an int, but it maps to the IEGDESCRI column; any value read from
-        /// that column has to fit an int for the assignment to succeed.
-        /// </summary>
         [DataMember]
-        [DataTableColumnAssignation("IEGDESCRI")]
+        [DataTableColumnAssignation("IPECODESE")]
         public int CodigoEstadoExterno
         {
             get { return _CodigoEstadoExterno; }
