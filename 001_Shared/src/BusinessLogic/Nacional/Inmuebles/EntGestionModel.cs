@@ -783,12 +783,8 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             get { return _PropietarioInmueble; }
             set { _PropietarioInmueble = value; }
         }
-        /// <summary>
-        /// Procedencia maps the same PRONOMBRE column as ProvinciaInmueble, so both are loaded with
-        /// the same value.
-        /// </summary>
         [DataMember]
-        [DataTableColumnAssignation("PRONOMBRE")]
+        [DataTableColumnAssignation("PROCEDENCIA")]
         public String Procedencia
         {
             get { return _Procedencia; }

@@ -190,7 +190,7 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         /// </summary>
         Field _PropietarioInmueble = new Field(String.Format("DGTPERSON.PERNOMBRE"), DbType.String, TipoTablaBD.DGTPERSON, "Propietario inmueble", false, false, false, false, false);
 
-        Field _Procedencia = new Field("DGTPROCED.PRONOMBRE", DbType.String, TipoTablaBD.DGTPROCED, "Procedencia", false, false, false, false, false);
+        Field _Procedencia = new Field("DGTPROCED.PRONOMBRE AS PROCEDENCIA", DbType.String, TipoTablaBD.DGTPROCED, "Procedencia", false, false, false, false, false);
         Field _EstadoExterno = new Field("IEGDESCRI", DbType.String, TipoTablaBD.DGTINMEGE, "Estado Externo", false, false, false, false, false);
 
         /// <summary>
