@@ -167,10 +167,10 @@ namespace Shared.BusinessLogic.Gen
 
 			var conds1 = new List<Condition>();
 			// Joins on CuentaContable.IdCuentaCorriente = CuentaCorriente.Id, for the CCC and IBAN
-			// aliases. This is also an inner join, so an account with a null IdCuentaCorriente
-			// does not appear in the joined results.
+			// aliases. This is a left join, so an account with a null IdCuentaCorriente
+			// still appears, with those aliases empty.
 			conds1.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.CuentaContable, "IdCuentaCorriente"), string.Format("{0}.{1}", TipoTablaBD.CuentaCorriente, "Id")));
-			var item1 = new Relation(TipoTablaBD.CuentaContable, TipoTablaBD.CuentaCorriente, RelationType.InnerJoin, conds1);
+			var item1 = new Relation(TipoTablaBD.CuentaContable, TipoTablaBD.CuentaCorriente, RelationType.LeftOuterJoin, conds1);
 			RelationList.Add(item1);
 			
 		}
