@@ -163,13 +163,12 @@ namespace Shared.BusinessLogic.Git
                 string.Format("{0}.{1}", TipoTablaBD.ParentescoGrupoParentesco, "IdProvincia"),
                 string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
 
-            // This is an inner join on IdProvincia, so a row with no province, or with an id that
-            // matches nothing, drops out of any query that uses this relation, even though the
-            // field is optional.
+            // This is a left join on IdProvincia, so a row with no province, meant for the whole
+            // community, is kept with an empty Provincia.
             Relation Relacion2 = new Relation(
                 TipoTablaBD.ParentescoGrupoParentesco,
                 TipoTablaBD.Provincia,
-                RelationType.InnerJoin,
+                RelationType.LeftJoin,
                 Condiciones2);
 
             RelationList.Add(Relacion2);
