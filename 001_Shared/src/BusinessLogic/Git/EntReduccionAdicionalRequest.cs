@@ -44,7 +44,7 @@ namespace Shared.BusinessLogic.Git
             ConditionList = new List<Condition>();
             ConditionList.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.ReduccionAdicional, "IdProvincia"),
                                             string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            r = new Relation(TipoTablaBD.ReduccionAdicional, TipoTablaBD.Provincia, RelationType.JOIN, ConditionList);
+            r = new Relation(TipoTablaBD.ReduccionAdicional, TipoTablaBD.Provincia, RelationType.LEFT, ConditionList);
             this.RelationList.Add(r);
 
             // The kinship-by-region link is joined first and Parentesco is joined from it; this
@@ -89,7 +89,7 @@ namespace Shared.BusinessLogic.Git
 
         /// <summary>
         /// Province has no RequiredFieldValidator, so a reduction may apply to the whole community;
-        /// in that case the plain join on IdProvincia finds no province row.
+        /// in that case the left join on IdProvincia leaves the province name empty.
         /// </summary>
         private Generic.ModeledBusiness.Field _IdProvincia = new Generic.ModeledBusiness.Field(("ReduccionAdicional.IdProvincia"), DbType.Int32, TipoTablaBD.ReduccionAdicional, "Código Provincia", false, false, false, false, null, TipoBusqueda.SkyNetProvincia) { FilterOrder = 2 };
         [DataMember()]
