@@ -91,10 +91,10 @@ namespace Shared.BusinessLogic.Git
             Relation oRelacionComunidadAutonoma = new Relation(TipoTablaBD.SubTipoBienRegion, TipoTablaBD.ComunidadAutonoma, RelationType.Joined, oLstCondiciones);
             RelationList.Add(oRelacionComunidadAutonoma);
 
-            // Same join for the province; the Provincia column depends on it.
+            // Left join for the optional province; the Provincia column depends on it.
             List<Condition> oLstCondicionesProvincia = new List<Condition>();
             oLstCondicionesProvincia.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.SubTipoBienRegion, "IdProvincia"), string.Format("{0}.{1}", TipoTablaBD.Provincia, "Id")));
-            Relation oRelacionProvincia = new Relation(TipoTablaBD.SubTipoBienRegion, TipoTablaBD.Provincia, RelationType.Joined, oLstCondicionesProvincia);
+            Relation oRelacionProvincia = new Relation(TipoTablaBD.SubTipoBienRegion, TipoTablaBD.Provincia, RelationType.leftJoin, oLstCondicionesProvincia);
             RelationList.Add(oRelacionProvincia);
 
 
