@@ -43,10 +43,9 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             RelationList.Add(_Relacion);
 
             _Condiciones = new List<Condition>();
-            // This join is inner, so an area row with no matching population unit is left out of
-            // the results.
+            // This join is left, so an area row with no population unit is kept in the results.
             _Condiciones.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.DGTAMBCOR, "ACRCODUNI"), String.Format("{0}.{1}", TipoTablaBD.DGTUNIPOB, "UNICODIGO")));
-            _Relacion = new Relation(TipoTablaBD.DGTAMBCOR, TipoTablaBD.DGTUNIPOB, RelationType.Inner, _Condiciones);
+            _Relacion = new Relation(TipoTablaBD.DGTAMBCOR, TipoTablaBD.DGTUNIPOB, RelationType.Left, _Condiciones);
             RelationList.Add(_Relacion);
 
             _Condiciones = new List<Condition>();
