@@ -18,10 +18,10 @@ namespace Shared.BusinessLogic.Embargos
         #region Atributos
         private Field _Id = new Field("SubTipologiaGestion.Id", DbType.Int32, TipoTablaBD.SubTipologiaGestion, "Id", true, true, true, true, false, false);
         /// <summary>
-        /// Uses a longer Field constructor that links this column to the EmbargoEstadoGestion
+        /// Uses a longer Field constructor that links this column to the EmbargoTipologiaGestion
         /// search type.
         /// </summary>
-        private Field _IdTipologiaGestion = new Field("SubTipologiaGestion.IdTipologiaGestion", DbType.Int32, TipoTablaBD.SubTipologiaGestion, "IdTipologiaGestion", false, false, false, false, null, TipoBusqueda.EmbargoEstadoGestion);
+        private Field _IdTipologiaGestion = new Field("SubTipologiaGestion.IdTipologiaGestion", DbType.Int32, TipoTablaBD.SubTipologiaGestion, "IdTipologiaGestion", false, false, false, false, null, TipoBusqueda.EmbargoTipologiaGestion);
         /// <summary>
         /// Uses the shorter Field constructor, without the two trailing flags the other fields
         /// pass.
