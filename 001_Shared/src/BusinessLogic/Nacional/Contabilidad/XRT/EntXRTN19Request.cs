@@ -166,10 +166,10 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.XRT
         #endregion
 
         /// <summary>
-        /// Registers four inner joins so a load returns each row with its company, origin, creator
-        /// and file-generator names. Under standard SQL an inner join keeps a row only when a match
-        /// exists. A row whose company, origin or either user code has no partner, or is null, does
-        /// not appear in the results.
+        /// Registers four joins so a load returns each row with its company, origin, creator
+        /// and file-generator names. The first three are inner joins: a row whose company, origin or
+        /// creator code has no partner, or is null, does not appear in the results. The
+        /// file-generator join is a left join, so a row not yet in a file still loads.
         /// </summary>
         public EntXRTN19Request()
         {
@@ -196,12 +196,12 @@ namespace Shared.BusinessLogic.Nacional.Contabilidad.XRT
             var dataRelationCREA = new Relation(TipoTablaBD.DGTXRTN19, TipoTablaBD.INTEMPLEA + " " + "EMPCREA", RelationType.JoinInner, dataConditionListCREA);
             this.RelationList.Add(dataRelationCREA);
 
-            //Inner Join empleado generación fichero
+            //Left Join empleado generación fichero
             var dataConditionListGENFIC = new List<Condition>();
-            // Joins on the user who generated the file. Under inner-join rules, a row with no
-            // N19USUGFI value has no match here and is left out of the results.
+            // Joins on the user who generated the file. A row with no N19USUGFI value still
+            // loads, with empty generator names.
             dataConditionListGENFIC.Add(new Condition(TipoTablaBD.DGTXRTN19 + ".N19USUGFI", "EMPGENFIC.EMLCODUSU"));
-            var dataRelationGENFIC = new Relation(TipoTablaBD.DGTXRTN19, TipoTablaBD.INTEMPLEA + " " + "EMPGENFIC", RelationType.JoinInner, dataConditionListGENFIC);
+            var dataRelationGENFIC = new Relation(TipoTablaBD.DGTXRTN19, TipoTablaBD.INTEMPLEA + " " + "EMPGENFIC", RelationType.left, dataConditionListGENFIC);
             this.RelationList.Add(dataRelationGENFIC);
         }
         #region Properties
