@@ -32,12 +32,11 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         public EntGestionRelacionadaRequest()
         {
             var conditions = new System.Collections.Generic.List<Condition>();
-            // Joins on the related order code, so a link row whose related order has no matching
-            // order row is left out of the result.
+            // Joins on the related order code; a link row with no related order still loads.
             conditions.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGRE, "IGRCODPER"), string.Format("{0}.{1}", TipoTablaBD.DGTINMPED, "IPECODIGO")));
-            // Inner join between the link table and the orders table; NumeroPedidoRelacionado is
+            // Left join between the link table and the orders table; NumeroPedidoRelacionado is
             // read from the joined orders table.
-            var relation = new Relation(TipoTablaBD.DGTINMGRE, TipoTablaBD.DGTINMPED, RelationType.Inner, conditions);
+            var relation = new Relation(TipoTablaBD.DGTINMGRE, TipoTablaBD.DGTINMPED, RelationType.Left, conditions);
             RelationList.Add(relation);
         }
 
