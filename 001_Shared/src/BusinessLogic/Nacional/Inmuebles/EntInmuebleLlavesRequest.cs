@@ -419,14 +419,14 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
         #endregion  
 
         /// <summary>
-        /// Builds the join list. All joins are inner, so a key row is returned only when every
-        /// referenced origin, type, opening, bank manager, user, employee, supplier, delegation,
-        /// property, province and procedencia row exists. A missing reference on any one of them
-        /// drops the key from the results.
+        /// Builds the join list. The supplier and delegation joins are left joins; the rest are
+        /// inner, so a key row is returned only when every referenced origin, type, opening, bank
+        /// manager, user, employee, property, province and procedencia row exists. A missing
+        /// reference on any one of them drops the key from the results.
         /// </summary>
         public EntInmuebleLlavesRequest()
         {
-            #region INNER JOINS
+            #region JOINS
             // INNER JOIN ORIGEN LLAVES
             List<Condition> conditionsDGTINMOLL = new List<Condition>();
             conditionsDGTINMOLL.Add(new Condition(string.Concat(TipoTablaBD.DGTINMLLA, ".", "LLACODOLL"),
@@ -471,22 +471,21 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             Relation _INTEMPLEA = new Relation(TipoTablaBD.ADMUSUARIO, TipoTablaBD.INTEMPLEA, RelationType.Inner, conditionsINTEMPLEA);
             this.RelationList.Add(_INTEMPLEA);
 
-            // INNER JOIN PROVEEDOR
+            // LEFT JOIN PROVEEDOR
             List<Condition> conditionsINTPROVEE = new List<Condition>();
-            // Because this join is inner, keys with no LLACODPRV supplier are excluded, even
-            // though the Gestor getter only uses the supplier name when TipoGestor selects it.
+            // Left join: keys with no LLACODPRV supplier still load, as the Gestor getter only
+            // uses the supplier name when TipoGestor selects it.
             conditionsINTPROVEE.Add(new Condition(string.Concat(TipoTablaBD.DGTINMLLA, ".", "LLACODPRV"),
                                                         string.Concat(TipoTablaBD.INTPROVEE, ".", "PRVCODIGO")));
-            Relation _INTPROVEE = new Relation(TipoTablaBD.DGTINMLLA, TipoTablaBD.INTPROVEE, RelationType.Inner, conditionsINTPROVEE);
+            Relation _INTPROVEE = new Relation(TipoTablaBD.DGTINMLLA, TipoTablaBD.INTPROVEE, RelationType.Left, conditionsINTPROVEE);
             this.RelationList.Add(_INTPROVEE);
 
-            // INNER JOIN DELEGACION
+            // LEFT JOIN DELEGACION
             List<Condition> conditionsINTDELEGA = new List<Condition>();
-            // This join is also inner, so keys with no LLACODDEL delegation are excluded in the
-            // same way.
+            // This join is also left, so keys with no LLACODDEL delegation still load.
             conditionsINTDELEGA.Add(new Condition(string.Concat(TipoTablaBD.DGTINMLLA, ".", "LLACODDEL"),
                                                         string.Concat(TipoTablaBD.INTDELEGA, ".", "DELCODIGO")));
-            Relation _INTDELEGA = new Relation(TipoTablaBD.DGTINMLLA, TipoTablaBD.INTDELEGA, RelationType.Inner, conditionsINTDELEGA);
+            Relation _INTDELEGA = new Relation(TipoTablaBD.DGTINMLLA, TipoTablaBD.INTDELEGA, RelationType.Left, conditionsINTDELEGA);
             this.RelationList.Add(_INTDELEGA);
 
             // INNER JOIN INMUEBLE
