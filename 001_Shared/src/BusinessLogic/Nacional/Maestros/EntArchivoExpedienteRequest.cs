@@ -39,9 +39,9 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             RelationList.Add(_Relacion);
 
             _Condiciones = new List<Condition>();
-            // The folder code is matched against the folder's own code, not against its archive
-            // code.
+            // The folder is matched on its own code and on its archive code.
             _Condiciones.Add(new Condition(String.Format("{0}.{1}", "DGTARCEXC", "EXCCODCAR"), String.Format("{0}.{1}", "DGTARCCAR", "ACACODIGO")));
+            _Condiciones.Add(new Condition(String.Format("{0}.{1}", "DGTARCEXC", "EXCCODARC"), String.Format("{0}.{1}", "DGTARCCAR", "ACACODARC")));
             _Condiciones.Add(new Condition(String.Format("{0}.{1}", "DGTARCEXC", "EXCDELEGA"), String.Format("{0}.{1}", "DGTARCCAR", "ACADELEGA")));
             _Relacion = new Relation("DGTARCEXC", "DGTARCCAR", RelationType.Inner, _Condiciones);
             RelationList.Add(_Relacion);
