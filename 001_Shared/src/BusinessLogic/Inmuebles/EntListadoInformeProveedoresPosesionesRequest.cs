@@ -26,7 +26,7 @@ namespace Shared.BusinessLogic.Inmuebles
         /// filtered through the procedencia lookup rather than typed in by hand.
         /// </summary>
         private Field _CodigoProcedencia = new Field("INCCODPRC", DbType.Int32, "", "Código Procedencia", false, false, false, false, null, Shared.Tipos.TipoBusqueda.ProcedenciaInmueble);
-        private Field _Procedencia = new Field("PRONOMBRE", DbType.String, "", "Procedencia", false, false, false, false, false, false);
+        private Field _Procedencia = new Field("DGTPROCED.PRONOMBRE", DbType.String, "", "Procedencia", false, false, false, false, false, false);
         private Field _CodigoServicio = new Field("GSPCODIGO", DbType.Int32, "", "Grupo Servicio Procedencia", false, false, false, false, null, Shared.Tipos.TipoBusqueda.GrupoServicioProcedencia);
         private Field _Servicio = new Field("SERDESCRI", DbType.String, "", "Servicio", false, false, false, false, false, false);
         private Field _CodigoActivo = new Field("INGCODINM", DbType.Int32, "", "Código Inmueble", false, false, false, false, false, false);
@@ -65,8 +65,8 @@ namespace Shared.BusinessLogic.Inmuebles
         private Field _MunicipioInmueble = new Field("INTMUNICI.MUNNOMBRE AS MUNICIPIO", DbType.String, "", "Municipio Inmueble", false, false, false, false, false, false);
         private Field _DireccionInmueble = new Field("DGTINMUEB.INMDIRECC", DbType.String, "", "Dirección", false, false, false, false, false, false);
         /// <summary>
-        /// Aliased to PROVINCIA so it does not collide with PRONOMBRE used unqualified for
-        /// Procedencia above; changing either name risks an ambiguous column.
+        /// Aliased to PROVINCIA so it does not collide with the PRONOMBRE column read for
+        /// Procedencia above.
         /// </summary>
         private Field _ProvinciaInmueble = new Field("INTPROVIN.PRONOMBRE AS PROVINCIA", DbType.String, "", "Provincia Inmueble", false, false, false, false, false, false);
         private Field _FechaCreacion = new Field("AUDFECVAL", DbType.DateTime, "", "Fecha Creación", false, false, false, false, false, false);
