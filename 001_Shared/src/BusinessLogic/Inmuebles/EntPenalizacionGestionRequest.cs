@@ -141,6 +141,14 @@ namespace Shared.BusinessLogic.Inmuebles
             Relation Relation8 = new Relation(TipoTablaBD.DGTINMGES, TipoTablaBD.DGTPERSON + " DGTPERSON3", RelationType.Inner, Condiciones8);
             this.RelationList.Add(Relation8);
             #endregion
+            #region Municipio
+            // Supplies MUNNOMBRE to the Inmueble description; left join, as the municipality is optional.
+            List<Condition> Condiciones9 = new List<Condition>();
+            Condiciones9.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.DGTINMUEB, "INMCODMUN"),
+                                            String.Format("{0}.{1}", TipoTablaBD.INTMUNICI, "MUNCODIGO")));
+            Relation Relation9 = new Relation(TipoTablaBD.DGTINMUEB, TipoTablaBD.INTMUNICI, RelationType.LeftJoin, Condiciones9);
+            this.RelationList.Add(Relation9);
+            #endregion
         }
         #region Propiedades
         [DataMember]
