@@ -164,6 +164,14 @@ namespace Shared.BusinessLogic.Nacional.Inmuebles
             lstCondiciones1.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTD, "STDCODCAF"), string.Format("{0}.{1}", TipoTablaBD.DGTCATFIC, "CAFCODIGO")));
             Relation relCategoriaFichero = new Relation(TipoTablaBD.DGTINMSTD, TipoTablaBD.DGTCATFIC, RelationType.INNER, lstCondiciones1);
             RelationList.Add(relCategoriaFichero);
+
+            //Condiciones DGTINMSTD;DGTINMGSP;DGTPROCED, for CodigoProcedencia
+            List<Condition> lstCondiciones2 = new List<Condition>();
+            lstCondiciones2.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMSTD, "STDCODGSP"), string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, "GSPCODIGO")));
+            RelationList.Add(new Relation(TipoTablaBD.DGTINMSTD, TipoTablaBD.DGTINMGSP, RelationType.INNER, lstCondiciones2));
+            List<Condition> lstCondiciones3 = new List<Condition>();
+            lstCondiciones3.Add(new Condition(string.Format("{0}.{1}", TipoTablaBD.DGTINMGSP, "GSPCODPRO"), string.Format("{0}.{1}", TipoTablaBD.DGTPROCED, "PROCODIGO")));
+            RelationList.Add(new Relation(TipoTablaBD.DGTINMGSP, TipoTablaBD.DGTPROCED, RelationType.INNER, lstCondiciones3));
         }
         #endregion
 
