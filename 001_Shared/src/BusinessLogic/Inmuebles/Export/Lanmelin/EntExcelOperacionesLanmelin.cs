@@ -47,7 +47,8 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Lanmelin
                 },
                 Gestion_Parametro_Referencias = new List<string>()
                 {
-                    "ReclamacionClientePorNoContacto"
+                    "ReclamacionClientePorNoContacto",
+                    "NivelUrgencia"
                 },
                 LoadSeguimientoGestion = true,
                 LoadVisitasGestion = true,
