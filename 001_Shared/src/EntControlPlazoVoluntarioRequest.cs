@@ -188,8 +188,8 @@ namespace Shared
                     #endregion
                     #region Lectura
                     /// <summary>
-                    /// Uses an explicit INTPROVIN prefix and an alias. PRONOMBRE alone is already
-                    /// used by Procedencia, and without the prefix the two names would clash in the
+                    /// Uses an explicit INTPROVIN prefix and an alias. PRONOMBRE is already read
+                    /// by Procedencia, and without the prefix the two names would clash in the
                     /// same select.
                     /// </summary>
                     [DataMemberAttribute]
@@ -395,7 +395,7 @@ namespace Shared
                         Shared.Tipos.TipoBusqueda.ProcedenciaInmueble);
                     #endregion
                     #region Campo Procedencia
-                    Field _Procedencia = new Field("PRONOMBRE",
+                    Field _Procedencia = new Field("DGTPROCED.PRONOMBRE",
                         DbType.String,
                         String.Empty,
                         "Procedencia",
