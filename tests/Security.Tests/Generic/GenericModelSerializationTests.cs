@@ -1,5 +1,6 @@
 using System;
 using Generic.ModeledBusiness;
+using Shared.BusinessLogic.Nacional.Maestros;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
 using Shared.BusinessLogic.Nacional.Tramitaciones.NS;
 using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
@@ -12,7 +13,8 @@ using Xunit;
 namespace Security.Tests.Generic
 {
     /// <summary>
-    /// A request of the repo keeps its Field values through WCF's DataContractSerializer.
+    /// A request of the repo keeps its Field values through WCF's DataContractSerializer and casts
+    /// back to its own type.
     /// </summary>
     public class GenericModelSerializationTests
     {
@@ -34,6 +36,18 @@ namespace Security.Tests.Generic
             // Column mapping comes from the request's own field initializers.
             Assert.Equal("PEDCODIGO", copy.Codigo.DbFieldName);
             Assert.Equal("PDGBPIPED", copy.Codigo.DbTableName);
+        }
+
+        [Fact]
+        public void Department_requests_cast_back_to_their_own_type()
+        {
+            EntEmpresaDepartamentoRequest empresaDepartamento = new EntEmpresaDepartamentoRequest();
+            EntEmpresaSubDepartamentoRequest empresaSubDepartamento = new EntEmpresaSubDepartamentoRequest();
+            EntSubDepartamentoRequest subDepartamento = new EntSubDepartamentoRequest();
+
+            Assert.Same(empresaDepartamento, empresaDepartamento.CastBaseType(empresaDepartamento));
+            Assert.Same(empresaSubDepartamento, empresaSubDepartamento.CastBaseType(empresaSubDepartamento));
+            Assert.Same(subDepartamento, subDepartamento.CastBaseType(subDepartamento));
         }
 
         [Fact]

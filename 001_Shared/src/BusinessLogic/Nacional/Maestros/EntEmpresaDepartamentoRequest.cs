@@ -112,14 +112,14 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         #region metodos de la clase 
         /// <summary>
         /// This is a direct cast, so it throws InvalidCastException when the object is not an
-        /// EntContactoRequest.
+        /// EntEmpresaDepartamentoRequest.
         /// </summary>
-        public EntContactoRequest CastBaseType(GenericModel o)
+        public EntEmpresaDepartamentoRequest CastBaseType(GenericModel o)
         {
-            return (EntContactoRequest)o;
+            return (EntEmpresaDepartamentoRequest)o;
         }
 
-        public GenericModel CastToBaseType(EntContactoRequest o)
+        public GenericModel CastToBaseType(EntEmpresaDepartamentoRequest o)
         {
             return (GenericModel)o;
         }

@@ -145,12 +145,12 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             base.Serialize(info, this);
         }
 
-        public EntContactoRequest CastBaseType(GenericModel o)
+        public EntEmpresaSubDepartamentoRequest CastBaseType(GenericModel o)
         {
-            return (EntContactoRequest)o;
+            return (EntEmpresaSubDepartamentoRequest)o;
         }
 
-        public GenericModel CastToBaseType(EntContactoRequest o)
+        public GenericModel CastToBaseType(EntEmpresaSubDepartamentoRequest o)
         {
             return o;
         }

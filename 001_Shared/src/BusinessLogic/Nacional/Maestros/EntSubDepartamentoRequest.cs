@@ -99,12 +99,12 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             base.Serialize(info, this);
         }
 
-        public EntContactoRequest CastBaseType(GenericModel o)
+        public EntSubDepartamentoRequest CastBaseType(GenericModel o)
         {
-            return (EntContactoRequest)o;
+            return (EntSubDepartamentoRequest)o;
         }
 
-        public GenericModel CastToBaseType(EntContactoRequest o)
+        public GenericModel CastToBaseType(EntSubDepartamentoRequest o)
         {
             return o;
         }
