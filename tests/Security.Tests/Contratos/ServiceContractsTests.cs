@@ -87,6 +87,20 @@ namespace Security.Tests.Contratos
             Assert.NotNull(ContractDescription.GetContract(contract).Operations.Find(operation).BeginMethod);
         }
 
+        /// <summary>
+        /// The Begin form of an operation names each part as the sync form that the host serves does.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Shared.ServiceContracts.Nacional.Tramitaciones.IServiceExpediente), "GetWithSubItems")]
+        public void Begin_form_of_an_operation_sends_the_parts_of_the_sync_form(Type contract, string operation)
+        {
+            OperationDescription description = ContractDescription.GetContract(contract).Operations.Find(operation);
+            ParameterInfo[] begin = description.BeginMethod.GetParameters();
+
+            Assert.Equal(description.Messages[0].Body.Parts.Cast<MessagePartDescription>().Select(p => p.Name),
+                begin.Take(begin.Length - 2).Select(p => p.GetCustomAttribute<MessageParameterAttribute>()?.Name ?? p.Name));
+        }
+
         private static void Export(XsdDataContractExporter exporter, Type type, Type contract,
             OperationDescription operation, List<string> failures)
         {
