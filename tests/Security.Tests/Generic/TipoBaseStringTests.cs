@@ -19,6 +19,13 @@ namespace Security.Tests.Generic
             Assert.Equal(new Dictionary<string, string> { { "N19", "0835" }, { "N58", "0836" } }, dic);
         }
 
+        [Fact]
+        public void Language_codes_list_and_parse_their_own_constants()
+        {
+            Assert.Equal(new List<string> { "01", "02", "03" }, TipoCodificadorIdioma.GetValues());
+            Assert.Equal("03", TipoCodificadorIdioma.Parse("Catalan"));
+        }
+
         [Theory]
         [InlineData("N58", "0836")]
         [InlineData("n58", "")]

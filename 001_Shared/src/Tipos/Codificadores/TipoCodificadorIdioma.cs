@@ -1,10 +1,9 @@
 namespace Shared.Tipos.Codificadores
 {
     /// <summary>
-    /// Inherits TipoBaseString of TipoAplicacionEscalado, so the GetValues, GetNames and Parse
-    /// calls on the base use that class's fields, not these.
+    /// Language codes; the GetValues, GetNames and Parse calls on the base list these fields.
     /// </summary>
-    public class TipoCodificadorIdioma : TipoBaseString<TipoAplicacionEscalado>
+    public class TipoCodificadorIdioma : TipoBaseString<TipoCodificadorIdioma>
     {
         public const string Castellano = "01";
         public const string Portugues = "02";
