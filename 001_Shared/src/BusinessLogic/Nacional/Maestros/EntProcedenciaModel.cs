@@ -471,11 +471,7 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             set { _NombreMunicipio = value; }
         }
 
-        /// <summary>
-        /// This property is bound to the same column name as NombreMunicipio, so one loaded column
-        /// sets both properties.
-        /// </summary>
-        [DataTableColumnAssignation("MUNNOMBRE")]
+        [DataTableColumnAssignation("PROINEPAI")]
         [DataMember()]
         public string CodigoINEPais
         {
