@@ -74,12 +74,10 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         /// Obtiene o establece Tipo Impositivo .
         /// </summary>
         [DataMember]
-        [DataTableColumnAssignation("TIMDESCRI")]
+        [DataTableColumnAssignation("TITDESCRI")]
         public string TipoImpuesto
         {
-            // TipoImpuesto is mapped from TIMDESCRI, the tax type description, while the request
-            // reads TITDESCRI from the rate table; a query must return the column named here for
-            // this field to be filled.
+            // Filled from TITDESCRI, the rate description the request reads through its join.
             get { return _TipoImpuesto; }
             set { _TipoImpuesto = value; }
         }
