@@ -211,12 +211,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
             get { return _Seccion; }
             set { _Seccion = value; }
         }
-        /// <summary>
-        /// This property reads NOTREGTIT, whatever its name suggests; go by the attribute when
-        /// tracing data.
-        /// </summary>
         [DataMember()]
-        [DataTableColumnAssignation("NOTREGTIT")]
+        [DataTableColumnAssignation("NOTSEGCDI")]
         public string SeguroCodigoDivisa
         {
             get { return _SeguroCodigoDivisa; }
@@ -229,11 +225,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones
             get { return _SeguroFamiliaDivisa; }
             set { _SeguroFamiliaDivisa = value; }
         }
-        /// <summary>
-        /// This property reads NOTSEGCDI; the column comes from the attribute, not the name.
-        /// </summary>
         [DataMember()]
-        [DataTableColumnAssignation("NOTSEGCDI")]
+        [DataTableColumnAssignation("NOTREGTIT")]
         public string Titular
         {
             get { return _Titular; }
