@@ -483,7 +483,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         public int CodigoTutor { get { return _CodigoTutor; } set { _CodigoTutor = value; } }
 
         [DataMemberAttribute()]
-        [DataTableColumnAssignation("PRECODUSU")]
+        [DataTableColumnAssignation("EMLTUTOR")]
         public string Tutor { get { return _Tutor; } set { _Tutor = value; } }
 
         /// <summary>
