@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Generic.ModeledBusiness;
 using Shared.BusinessLogic.Nacional.Maestros;
 using Shared.BusinessLogic.Nacional.Tramitaciones;
@@ -6,6 +7,7 @@ using Shared.BusinessLogic.Nacional.Tramitaciones.NS;
 using Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria;
 using Shared.BusinessLogic.Portugal.BPIWS;
 using Shared.BusinessLogic.Portugal.Solicitadoria;
+using Shared.BusinessLogic.Portugal.Tramitaciones;
 using Shared.BusinessLogic.Seguridad;
 using Security.Tests.Permisos;
 using Xunit;
@@ -48,6 +50,20 @@ namespace Security.Tests.Generic
             Assert.Same(empresaDepartamento, empresaDepartamento.CastBaseType(empresaDepartamento));
             Assert.Same(empresaSubDepartamento, empresaSubDepartamento.CastBaseType(empresaSubDepartamento));
             Assert.Same(subDepartamento, subDepartamento.CastBaseType(subDepartamento));
+        }
+
+        [Fact]
+        public void Protocol_request_serializes_its_lawyer_payment_date()
+        {
+            EntProtocoloPDGRequest request = new EntProtocoloPDGRequest();
+            SerializationInfo info = new SerializationInfo(typeof(EntProtocoloPDGRequest), new FormatterConverter());
+
+            request.Serialize(info, request);
+
+            bool written = false;
+            foreach (SerializationEntry entry in info)
+                written |= entry.Name == "FechaPagoAbogado";
+            Assert.True(written);
         }
 
         [Fact]

@@ -466,7 +466,7 @@ namespace Shared.BusinessLogic.Portugal.Tramitaciones
 
         [DataMember]
         [DateFormatValidator]
-        private Field FechaPagoAbogado
+        public Field FechaPagoAbogado
         {
             set { this._FechaPagoAbogado = value; }
             get { return this._FechaPagoAbogado; }
