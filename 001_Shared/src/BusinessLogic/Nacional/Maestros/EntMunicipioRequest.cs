@@ -68,8 +68,8 @@ namespace Shared.BusinessLogic.Nacional.Maestros
                     , false, false, false, false, false, false);
 
         /// <summary>
-        /// Island code. The inner relation to DGTISLAS uses it, so a value with no matching
-        /// ISLCODIGO removes the municipality from joined results.
+        /// Island code. The left relation to DGTISLAS uses it, so a municipality with no island
+        /// row is kept with an empty island name.
         /// </summary>
         private Field _CodigoIsla = new Field("MUNCODISL", DbType.Int32
                     , TipoTablaBD.INTMUNICI, "Código Isla"
@@ -119,9 +119,9 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         #endregion
 
         /// <summary>
-        /// Builds the inner relations from INTMUNICI to INTPROVIN, INTPAISES, INTCOMAUT and
-        /// DGTISLAS. A municipality appears only if every link matches: province, then the
-        /// province's country and region, plus its own island.
+        /// Builds the inner relations from INTMUNICI to INTPROVIN, INTPAISES and INTCOMAUT and the
+        /// left relation to DGTISLAS. A municipality appears only if its province and the
+        /// province's country and region match; its island is optional.
         /// </summary>
         public EntMunicipioRequest()
         {
@@ -175,10 +175,10 @@ namespace Shared.BusinessLogic.Nacional.Maestros
                       string.Format("{0}.{1}", TipoTablaBD.INTMUNICI, "MUNCODISL")
                     , string.Format("{0}.{1}", TipoTablaBD.DGTISLAS, "ISLCODIGO")));
 
-            // Inner relation, so municipalities whose MUNCODISL has no island row are left out.
+            // Left relation, so municipalities whose MUNCODISL has no island row are kept.
             Relation r3 = new Relation(
                        TipoTablaBD.INTMUNICI, TipoTablaBD.DGTISLAS
-                     , RelationType.Inner, l4);
+                     , RelationType.Left, l4);
 
             this.RelationList.Add(r3);
         }
