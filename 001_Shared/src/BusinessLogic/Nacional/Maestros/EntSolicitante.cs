@@ -45,12 +45,13 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         public EntSolicitanteRequest()
         {
             // Inner join of DGTSOLICI to DGTCODIFI on the type code. A record whose SOLCODTIP has
-            // no matching CODCODIGO does not appear in the results. Unlike the fees join, this
-            // condition does not restrict the code family.
+            // no matching CODCODIGO does not appear in the results. Like the fees join, the
+            // second condition keeps the match inside the applicant-type family.
             List<Condition> _EntDenunciantesPersonasRelationshipConditionList = new List<Condition>();
 
             _EntDenunciantesPersonasRelationshipConditionList.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.DGTSOLICI, "SOLCODTIP"),
                 String.Format("{0}.{1}", TipoTablaBD.DGTCODIFI, "CODCODIGO")));
+            _EntDenunciantesPersonasRelationshipConditionList.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.DGTCODIFI, "CODCODFAM"), TipoFamiliaCodificador.TipoSolicitante));
 
             Relation _EntDenunciantesPersonasRelationship = new Relation(TipoTablaBD.DGTSOLICI,
                                                                          TipoTablaBD.DGTCODIFI,
