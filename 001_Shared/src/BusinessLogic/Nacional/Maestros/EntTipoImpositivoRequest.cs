@@ -81,8 +81,8 @@ namespace Shared.BusinessLogic.Nacional.Maestros
         #region Constructor
 
         /// <summary>
-        /// Each join is an inner join, so a rate row with no match in any joined table drops out of
-        /// the results.
+        /// The tax type, subtype and region joins are inner, so a rate row with no match in one of
+        /// them drops out of the results; the province join is left, as the province is optional.
         /// </summary>
         public EntTipoImpositivoRequest()
         {
@@ -104,11 +104,12 @@ namespace Shared.BusinessLogic.Nacional.Maestros
             this.RelationList.Add(rINTCOMAUT);
 
             // The province join uses two conditions, the INE code and the autonomous community,
-            // because a province code alone is matched only within its community.
+            // because a province code alone is matched only within its community. It is a left
+            // join, so a rate with no province is kept with an empty province name.
             List<Condition> conditions3 = new List<Condition>();
             conditions3.Add(new Condition(TipoTablaBD.DGTTIPIMT + ".TITCODPRV", TipoTablaBD.INTPROVIN + ".PROCODINE"));
             conditions3.Add(new Condition(TipoTablaBD.DGTTIPIMT + ".TITCODCAU", TipoTablaBD.INTPROVIN + ".PROCOMAUT"));
-            Relation rINTPROVIN = new Relation(TipoTablaBD.DGTTIPIMT, TipoTablaBD.INTPROVIN, RelationType.Inner, conditions3);
+            Relation rINTPROVIN = new Relation(TipoTablaBD.DGTTIPIMT, TipoTablaBD.INTPROVIN, RelationType.Left, conditions3);
             this.RelationList.Add(rINTPROVIN);
          
         }
