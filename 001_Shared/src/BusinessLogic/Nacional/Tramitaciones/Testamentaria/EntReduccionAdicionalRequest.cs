@@ -13,7 +13,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
 {
     /// <summary>
     /// Request entity for TESREDADI: an additional reduction per region, province and kinship, with
-    /// the lookup names taken through four INNER joins.
+    /// the lookup names taken through three INNER joins and a LEFT join on the optional province.
     /// </summary>
     [Serializable]
     [DataContractAttribute()]
@@ -53,8 +53,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         private Field _CodigoParentesco = new Field("PARCODIGO", DbType.Int32, TipoTablaBD.TESPARENT, "Código Parentesco", false, false, false, false, (Type)null, TipoBusqueda.Parentesco);
 
         /// <summary>
-        /// All joins are INNER, so a reduction appears in joined reads only if its region, province
-        /// and kinship rows all exist.
+        /// The region and kinship joins are INNER, so a reduction appears in joined reads only if
+        /// those rows exist; the province join is LEFT, so a whole-community reduction is kept.
         /// </summary>
         public EntReduccionAdicionalRequest()
         {
@@ -69,7 +69,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             // reads "TESREDADI.RADCODPRV ", not "TESREDADI.RADCODPRV".
             lstConditionsProvincia.Add(new Condition(String.Format("{0}.{1}", TipoTablaBD.TESREDADI, "RADCODPRV "), String.Format("{0}.{1}", TipoTablaBD.INTPROVIN, "PROCODIGO")));
             Relation relationProvincia = new Relation(TipoTablaBD.TESREDADI, TipoTablaBD.INTPROVIN,
-                RelationType.INNER, lstConditionsProvincia);
+                RelationType.LEFT, lstConditionsProvincia);
             this.RelationList.Add(relationProvincia);
 
             List<Condition> lstConditionsParentescoCCAA = new List<Condition>();
