@@ -14,8 +14,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
     #endregion
 
     /// <summary>
-    /// Query definition for the kinship reduction table, with four chained inner joins that bring
-    /// in the region, province and kinship names.
+    /// Query definition for the kinship reduction table, with chained joins that bring in the
+    /// region, province and kinship names; only the province join is a left join.
     /// </summary>
     [Serializable]
     [DataContract()]
@@ -27,8 +27,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         private Field _Codigo = new Field("RPACODIGO", DbType.Int32, Tipos.TipoTablaBD.TESREDPAR, "Código", true, true, true, true, false, false );
         private Field _CodigoCCAA = new Field("RPACODCAU", DbType.Int32, Tipos.TipoTablaBD.TESREDPAR, "Código Comunidad Autonoma", false, false, false, true, null, TipoBusqueda.ComunidadAutonoma);
         /// <summary>
-        /// Not required and not validated as required, yet the province join below is inner, so a
-        /// row with no matching province is left out of the result.
+        /// Not required and not validated as required, so the province join below is left, and a
+        /// region-level row with no province is kept with an empty Provincia.
         /// </summary>
         private Field _CodigoProvincia = new Field("RPACODPRV", DbType.Int32, Tipos.TipoTablaBD.TESREDPAR, "Código Província", false, false, false, false, null, TipoBusqueda.Provincia);
         private Field _CodigoParentescoCCAA = new Field("RPACODPAC", DbType.Int32, Tipos.TipoTablaBD.TESREDPAR, "Código Parentesco", false, false, false, true, false, false);
@@ -68,7 +68,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             // The column name here is written with a trailing space, and that text goes into the
             // condition exactly as it stands.
             _ConditionList2.Add(new Condition(string.Format("{0}.{1}",TipoTablaBD.TESREDPAR,"RPACODPRV "), string.Format("{0}.{1}",TipoTablaBD.INTPROVIN,"PROCODIGO")));
-            Relation _Relation2 = new Relation(TipoTablaBD.TESREDPAR,TipoTablaBD.INTPROVIN, RelationType.inner, _ConditionList2);
+            Relation _Relation2 = new Relation(TipoTablaBD.TESREDPAR,TipoTablaBD.INTPROVIN, RelationType.left, _ConditionList2);
             RelationList.Add(_Relation2);
 
             List<Condition> _ConditionList3 = new List<Condition>();
