@@ -39,8 +39,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         private Field _CodigoGrupoParentesco = new Field("GRPCODIGO", DbType.Int32, Tipos.TipoTablaBD.TESGRUPAR, "Código Grupo Parentesco",tipoBusqueda: Tipos.TipoBusqueda.GrupoParentesco);
 
         /// <summary>
-        /// Each relation added here is an INNER join, so a reduction row only appears when its
-        /// region, province and regional kinship group all exist in their tables.
+        /// The region and kinship-group relations are INNER joins, so a reduction row only appears
+        /// when those rows exist; the optional province is LEFT joined.
         /// </summary>
         public EntSeguroVidaRequest()
         {
@@ -53,7 +53,7 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             // The column name carries a trailing space inside the string; any change to how
             // conditions are compared must still match it.
             connList1.Add(new Condition(Tipos.TipoTablaBD.TESSEGVID + "." + "SEGCODPRV " , Tipos.TipoTablaBD.INTPROVIN + "." + "PROCODIGO"));
-            Relation r1 = new Relation(Tipos.TipoTablaBD.TESSEGVID, Tipos.TipoTablaBD.INTPROVIN, RelationType.INNER, connList1);
+            Relation r1 = new Relation(Tipos.TipoTablaBD.TESSEGVID, Tipos.TipoTablaBD.INTPROVIN, RelationType.LEFT, connList1);
             base.RelationList.Add(r1);
 
             // The kinship group is reached in two steps: TESSEGVID to TESGRUCAU by SEGCODGPR, then
