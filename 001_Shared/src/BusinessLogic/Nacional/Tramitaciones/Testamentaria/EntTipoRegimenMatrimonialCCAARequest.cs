@@ -71,12 +71,11 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
             Relation Rel2 = new Relation(TipoTablaBD.TESRMACAU, TipoTablaBD.INTCOMAUT, RelationType.Inner, cd2);
             RelationList.Add(Rel2);
 
-            // The province join is also inner, so a row with no province, or a province code of 0
-            // that matches nothing, is excluded from results even though CodigoProvincia carries
-            // no RequiredFieldValidator.
+            // The province join is left, because CodigoProvincia carries no RequiredFieldValidator;
+            // a row with no province is kept with an empty Provincia.
             List<Condition> cd3 = new List<Condition>();
             cd3.Add(new Condition(TipoTablaBD.TESRMACAU + ".RCMCODPRV", TipoTablaBD.INTPROVIN + ".PROCODIGO"));
-            Relation Rel3 = new Relation(TipoTablaBD.TESRMACAU, TipoTablaBD.INTPROVIN, RelationType.Inner, cd3);
+            Relation Rel3 = new Relation(TipoTablaBD.TESRMACAU, TipoTablaBD.INTPROVIN, RelationType.Left, cd3);
             RelationList.Add(Rel3);
         }
 
@@ -121,8 +120,8 @@ namespace Shared.BusinessLogic.Nacional.Tramitaciones.Testamentaria
         }
 
         /// <summary>
-        /// Only checked as numeric, not required; see the inner join in the constructor for what an
-        /// empty value does to reads.
+        /// Only checked as numeric, not required; the province join in the constructor is left, so
+        /// an empty value keeps the row in reads.
         /// </summary>
         [DataMemberAttribute()]
         [IsNumericValidator]
