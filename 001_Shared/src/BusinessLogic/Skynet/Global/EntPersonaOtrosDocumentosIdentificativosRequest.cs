@@ -24,10 +24,9 @@ namespace Shared.BusinessLogic.Skynet.Global
         Field _Id = new Field("PersonaOtrosDocumentosIdentificativos.Id", System.Data.DbType.Int32, Shared.Tipos.TipoTablaBD.PersonaOtrosDocumentosIdentificativos, "Id", true, true, true, true, false, false);
 
         /// <summary>
-        /// This field uses the same search type as the document type field below,
-        /// TipoBusqueda.SkyNetTipoDocumentoIdentificativo.
+        /// This field uses the person search, TipoBusqueda.SkyNetPersona.
         /// </summary>
-        Field _IdPersona = new Field("PersonaOtrosDocumentosIdentificativos.IdPersona", System.Data.DbType.Int32, Shared.Tipos.TipoTablaBD.PersonaOtrosDocumentosIdentificativos, "Persona", false, false, false, true, null, TipoBusqueda.SkyNetTipoDocumentoIdentificativo);
+        Field _IdPersona = new Field("PersonaOtrosDocumentosIdentificativos.IdPersona", System.Data.DbType.Int32, Shared.Tipos.TipoTablaBD.PersonaOtrosDocumentosIdentificativos, "Persona", false, false, false, true, null, TipoBusqueda.SkyNetPersona);
 
         Field _IdTipoDocumentoIdentificativo = new Field("PersonaOtrosDocumentosIdentificativos.IdTipoDocumentoIdentificativo", System.Data.DbType.Int32, Shared.Tipos.TipoTablaBD.PersonaOtrosDocumentosIdentificativos, "TipoDocumentoIdentificativo", false, false, false, true, null, TipoBusqueda.SkyNetTipoDocumentoIdentificativo);
 
