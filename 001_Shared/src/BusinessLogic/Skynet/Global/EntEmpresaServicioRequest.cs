@@ -23,8 +23,8 @@ namespace Shared.BusinessLogic.Skynet.Global
 		
 		/// <summary>
 		/// Builds the request for a service company, with file attachments on and auditing on for
-		/// the name, drop date and address. It adds six inner joins, so a company is returned only
-		/// when its address, street type, municipality, person and company type rows all exist.
+		/// the name, drop date and address. Its inner joins return a company only when its address,
+		/// street type, municipality, person and company type rows all exist.
 		/// </summary>
 		public EntEmpresaServicioRequest() : base()
 		{
@@ -33,14 +33,15 @@ namespace Shared.BusinessLogic.Skynet.Global
 			Nombre.Auditar = true;
 			FechaBaja.Auditar = true;
 			IdDireccion.Auditar = true;
-			// Joins EmpresaServicio.IdDireccion to ClienteOperativo.Id, the same column used for
-			// the Direccion join that follows.
+			// Joins EmpresaServicio.IdDireccion to ClienteOperativo.Id. No field reads ClienteOperativo,
+			// and the join is left on its key, so it neither drops nor repeats a company; the address
+			// itself comes from the Direccion join that follows.
 			List<Condition> conditions = new List<Condition> {
 			new Condition(string.Format("{0}.{1}", TipoTablaBD.EmpresaServicio, "IdDireccion"),
 					string.Format("{0}.{1}", TipoTablaBD.ClienteOperativo, "Id"))};
 
 			Relation relation = new Relation(TipoTablaBD.EmpresaServicio, TipoTablaBD.ClienteOperativo,
-				RelationType.INNER_JOIN, conditions);
+				RelationType.LEFT_JOIN, conditions);
 			this.RelationList.Add(relation);
 
 			List<Condition> conditions1 = new List<Condition> {
