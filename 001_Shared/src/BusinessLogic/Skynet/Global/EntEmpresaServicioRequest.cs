@@ -23,8 +23,8 @@ namespace Shared.BusinessLogic.Skynet.Global
 		
 		/// <summary>
 		/// Builds the request for a service company, with file attachments on and auditing on for
-		/// the name, drop date and address. Its inner joins return a company only when its address,
-		/// street type, municipality, person and company type rows all exist.
+		/// the name, drop date and address. The optional address, with its street type and
+		/// municipality, and the optional person are left joined; the company type join is inner.
 		/// </summary>
 		public EntEmpresaServicioRequest() : base()
 		{
@@ -49,7 +49,7 @@ namespace Shared.BusinessLogic.Skynet.Global
 					string.Format("{0}.{1}", TipoTablaBD.Direccion, "Id"))};
 
 			Relation relation1 = new Relation(TipoTablaBD.EmpresaServicio, TipoTablaBD.Direccion,
-				RelationType.INNER_JOIN, conditions1);
+				RelationType.LEFT_JOIN, conditions1);
 			this.RelationList.Add(relation1);
 
 			// Joins Direccion to TipoVia and Municipio; these two must follow the Direccion join
@@ -59,7 +59,7 @@ namespace Shared.BusinessLogic.Skynet.Global
 					string.Format("{0}.{1}", TipoTablaBD.TipoVia, "Id"))};
 
 			Relation relation2 = new Relation(TipoTablaBD.Direccion, TipoTablaBD.TipoVia,
-				RelationType.INNER_JOIN, conditions2);
+				RelationType.LEFT_JOIN, conditions2);
 			this.RelationList.Add(relation2);
 
 			List<Condition> conditions3 = new List<Condition> {
@@ -67,17 +67,17 @@ namespace Shared.BusinessLogic.Skynet.Global
 					string.Format("{0}.{1}", TipoTablaBD.Municipio, "Id"))};
 
 			Relation relation3 = new Relation(TipoTablaBD.Direccion, TipoTablaBD.Municipio,
-				RelationType.INNER_JOIN, conditions3);
+				RelationType.LEFT_JOIN, conditions3);
 			this.RelationList.Add(relation3);
 
-			// Inner join on IdPersona, so a company with no person linked is left out, even though
-			// IdPersona is a nullable int in the model.
+			// Left join on IdPersona, a nullable int in the model, so a company with no person
+			// linked is kept with an empty person name.
 			List<Condition> conditions4 = new List<Condition> {
 			new Condition(string.Format("{0}.{1}", TipoTablaBD.EmpresaServicio, "IdPersona"),
 					string.Format("{0}.{1}", TipoTablaBD.Persona, "Id"))};
 
 			Relation relation4 = new Relation(TipoTablaBD.EmpresaServicio, TipoTablaBD.Persona,
-				RelationType.INNER_JOIN, conditions4);
+				RelationType.LEFT_JOIN, conditions4);
 			this.RelationList.Add(relation4);
 
 			List<Condition> conditions5 = new List<Condition> {
