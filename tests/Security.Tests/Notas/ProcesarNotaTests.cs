@@ -630,5 +630,20 @@ namespace Security.Tests.Notas
             NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace("un préstamo de 120.000,00", "un Préstamo de 120.000,00"));
             Assert.Equal("120.000,00 euros", nota.Cargas[0].Capital);
         }
+
+        // ---- Cerdanyola 2, Barcelona 14 and Brivetro 1 ----
+
+        [Fact]
+        public void Cerdanyola2_TitularesSeparadosPorComas_ConservanLetrasDelNombre()
+        {
+            // "y", "con", "-" and "Don" are dropped as words only, not from inside a name
+            // (IJCerdanyola2.TitularesFechaNotario.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nCERDANYOLA DEL VALLES 2\nFinca 1234\n" +
+                "_________________ TITULARIDADES __________________\n" +
+                "Don Juan Reyes-Bascones, DNI/NIF 12345678Z y Doña ANA MALDONADO PUIG, DNI/NIF 87654321X\n" +
+                "__________________ CARGAS __________________\n");
+            Assert.Equal("Juan Reyes-Bascones; ANA MALDONADO PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
+        }
     }
 }

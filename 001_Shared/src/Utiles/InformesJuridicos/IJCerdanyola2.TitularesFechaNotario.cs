@@ -391,12 +391,11 @@ namespace Shared.Utiles.InformesJuridicos
                         if (startIndex != 0 && startIndex != -1)
                         {
                             string strTit = pText.Substring(leidos, startIndex - leidos).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // Removing "con", "y" and "-" anywhere also cuts those letters out of
-                            // the middle of names. Later parsing relies on this output as it
-                            // stands.
-                            strTit = strTit.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
-                            strTit = strTit.Replace("Doña", "").Replace("Don", "");
-                            strTit = strTit.Replace("DOÑA", "").Replace("DON", "");
+                            // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
+                            // where it does not join two parts of a name.
+                            strTit = Regex.Replace(strTit.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+                            strTit = Regex.Replace(strTit, @"\b(Doña|Don)\b", "");
+                            strTit = Regex.Replace(strTit, @"\b(DOÑA|DON)\b", "");
 
                             if (strTit.EndsWith(","))
                                 strTit = strTit.Substring(0, strTit.Length - 1);
