@@ -645,5 +645,13 @@ namespace Security.Tests.Notas
                 "__________________ CARGAS __________________\n");
             Assert.Equal("Juan Reyes-Bascones; ANA MALDONADO PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
         }
+
+        [Fact]
+        public void Barcelona14_SinCargas_LeeLaReferenciaCatastral()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 14\nFinca 1234\nReferencia catastral: 1234567XK1234S0001AB\n");
+            Assert.Equal("1234567XK1234S0001AB", nota.DatosFinca.ReferenciaCatastral);
+        }
     }
 }

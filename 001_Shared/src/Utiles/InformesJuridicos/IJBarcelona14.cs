@@ -95,6 +95,10 @@ namespace Shared.Utiles.InformesJuridicos
             pNota.DatosFinca.Idufir = ObtenerIdufir(pNota.DatosFinca.DescripcionFinca);
             if (pNota.DatosFinca.Idufir.Length == 0)
                 pNota.DatosFinca.Idufir = ObtenerIdufir(pNota.TextoCompleto);
+
+            pNota.DatosFinca.ReferenciaCatastral = ObtenerReferenciaCatastral(pNota.DatosFinca.DescripcionFinca);
+            if (pNota.DatosFinca.ReferenciaCatastral.Length == 0)
+                pNota.DatosFinca.ReferenciaCatastral = ObtenerReferenciaCatastral(pNota.TextoCompleto);
         }
         /// <summary>
         /// Builds one Cargas entry for each charge block. The try/catch rethrows with "throw ex",
@@ -127,13 +131,6 @@ namespace Shared.Utiles.InformesJuridicos
                     oCarga.FechaInscripcion = ObtenerFechaInscripcionCarga(oCarga.Descripcion);
                     oCarga.FechaVencimiento = ObtenerFechaVencimientoCarga(oCarga.Descripcion);
                     oCarga.NumeroInscripcion = ObtenerNumInscripcion(oCarga.Descripcion);
-
-                    // The cadastral reference is set on DatosFinca, not on the charge, and the
-                    // same value is recomputed each time round the loop. With no charges it is
-                    // never set.
-                    pNota.DatosFinca.ReferenciaCatastral = ObtenerReferenciaCatastral(pNota.DatosFinca.DescripcionFinca);
-                    if (pNota.DatosFinca.ReferenciaCatastral.Length == 0)
-                        pNota.DatosFinca.ReferenciaCatastral = ObtenerReferenciaCatastral(pNota.TextoCompleto);
 
                     pNota.Cargas.Add(oCarga);
                 }
