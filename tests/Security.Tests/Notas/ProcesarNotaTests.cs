@@ -653,5 +653,20 @@ namespace Security.Tests.Notas
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 14\nFinca 1234\nReferencia catastral: 1234567XK1234S0001AB\n");
             Assert.Equal("1234567XK1234S0001AB", nota.DatosFinca.ReferenciaCatastral);
         }
+
+        [Fact]
+        public void Brivetro1_TituloAlPrincipioDeUnaLinea_SeparaLaCargaSinPerderLasDemas()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBRIVETRO 1\nFinca 1234\n" +
+                "_______________________ CARGAS _______________________\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" +
+                "SERVIDUMBRE de paso a favor de la finca 12,\nEMBARGO a favor de HACIENDA, por 3.000,00 euros.\n" +
+                "__________________________________________\n");
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+            Assert.StartsWith("EMBARGO", nota.Cargas[2].Descripcion);
+        }
     }
 }

@@ -1257,8 +1257,7 @@ namespace    Shared.Utiles.InformesJuridicos
                 else
                 {
                     string[] sep = { ".\n" };
-                    cargas = pText.Split(sep, StringSplitOptions.RemoveEmptyEntries).ToList();
-                    foreach (string carga in cargas)
+                    foreach (string carga in pText.Split(sep, StringSplitOptions.RemoveEmptyEntries))
                     {
                         // This copy has a trailing "." restored, because splitting on ".\n"
                         // consumed it. It also has an empty procedence heading removed. Title
@@ -1267,7 +1266,7 @@ namespace    Shared.Utiles.InformesJuridicos
                         // The any-title test is case-insensitive and runs on the raw piece. The
                         // position search below instead looks for the uppercased title after a
                         // newline, so only titles written in capitals at the start of a line are
-                        // used as cuts. A piece with no such title is not added at all.
+                        // used as cuts. A piece with no such title is added whole.
                         if (DefinicionTitulos.ToList().Where(titulo => carga.ToUpper().Contains(titulo.ToUpper())).ToList().Count > 0)
                         {
                             List<int> posicionesTitulos = new List<int>();
@@ -1326,7 +1325,9 @@ namespace    Shared.Utiles.InformesJuridicos
                                     }
                                 }
                             }
+                            else cargas.Add(carga);
                         }
+                        else cargas.Add(carga);
                     }
                 }
 
