@@ -668,5 +668,23 @@ namespace Security.Tests.Notas
             Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
             Assert.StartsWith("EMBARGO", nota.Cargas[2].Descripcion);
         }
+
+        // ---- issue 33, BRIVETRO 5 and BRIVETRO 6 ----
+
+        private static string NotaBrivetro(string oficina, string titularidad)
+        {
+            return "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" +
+                "_________________ TITULARIDADES __________________\n" + titularidad + "\n" +
+                "__________________ CARGAS __________________\n";
+        }
+
+        [Theory]
+        // With no ", " after the first DNI/NIF the owner walk went back to the start forever (IJBrivetro5.cs).
+        [InlineData("Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; ANA MARTI PUIG")]
+        public void Brivetro5_TitularesSeparadosPorComasYDni(string titularidad, string titulares)
+        {
+            NotaSimple nota = ProcesarSinColgarse(NotaBrivetro("BRIVETRO 5", titularidad));
+            Assert.Equal(titulares, nota.Titularidad.Titulares.Replace("  ", " "));
+        }
     }
 }

@@ -1316,7 +1316,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 lTitulares += lSocio + "; ";
                             // separadorC marks the next owner when it is present. Otherwise the
                             // next start is taken after the next "y " or ", " that follows a
-                            // second id label.
+                            // second id label, and the walk stops when there is neither.
                             int pos3 = pText.IndexOf(separadorC, pos2);
                             if (pos3 == -1)
                             {
@@ -1328,10 +1328,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     {
                                         //Multiples Titulares, personas Físicas
                                         pos = pText.IndexOf("y ", pos4);
-                                        if (pos > pText.IndexOf(", ", pos4) || pos == -1)
+                                        if (pText.IndexOf(", ", pos4) != -1 && (pos > pText.IndexOf(", ", pos4) || pos == -1))
                                             pos = pText.IndexOf(", ", pos4) + ", ".Length;
-                                        else
+                                        else if (pos != -1)
                                             pos += "y ".Length;
+                                        else
+                                            bTituOk = false;
                                     }
                                     else
                                         bTituOk = false;
