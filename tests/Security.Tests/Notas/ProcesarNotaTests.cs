@@ -686,5 +686,16 @@ namespace Security.Tests.Notas
             NotaSimple nota = ProcesarSinColgarse(NotaBrivetro("BRIVETRO 5", titularidad));
             Assert.Equal(titulares, nota.Titularidad.Titulares.Replace("  ", " "));
         }
+
+        [Theory]
+        // A comma after the date and no full stop later (IJBrivetro5.cs, IJBrivetro6.DatosTitularidad.cs).
+        [InlineData("BRIVETRO 5", "Don JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("BRIVETRO 6", "Don JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        // A full stop after "el día" and no comma later (IJBrivetro6.DatosTitularidad.cs).
+        [InlineData("BRIVETRO 6", "Don JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        public void Brivetro_FechaDelTituloConUnSoloFinal(string oficina, string titularidad)
+        {
+            Assert.Equal("10 de mayo de 2015", Procesar(NotaBrivetro(oficina, titularidad)).Titularidad.Fecha);
+        }
     }
 }

@@ -1399,7 +1399,7 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos2 = 0;
                         int pos3 = pText.IndexOf(",", pos);
                         int pos4 = pText.IndexOf(".", pos);
-                        if (pos3 != -1 && pos3 < pos4)
+                        if (pos3 != -1 && (pos3 < pos4 || pos4 == -1))
                         {
                             if (pText.IndexOf(",", pos) != -1)
                                 pos2 = pText.IndexOf(",", pos);

@@ -54,16 +54,15 @@ namespace Shared.Utiles.InformesJuridicos
                         int posSubFinal1 = pText.IndexOf(",", posSubInicial);
                         int posSubFinal2 = pText.IndexOf(".", posSubInicial);
                         // The date ends at whichever comes first, the comma or the full stop. When
-                        // no full stop follows, posSubFinal2 is -1 and this test fails, so the
-                        // full stop branch is taken even if a comma exists.
-                        if (posSubFinal1 != -1 && posSubFinal1 < posSubFinal2)
+                        // no full stop follows, the comma ends it.
+                        if (posSubFinal1 != -1 && (posSubFinal1 < posSubFinal2 || posSubFinal2 == -1))
                         {
                             if (pText.IndexOf(",", posSubInicial) != -1) posSubFinal = pText.IndexOf(",", posSubInicial); //buscar la longitud
                         }
                         else
                         {
-                            // If no full stop follows, posSubFinal stays 0 and the entry is
-                            // skipped by the posSubFinal != 0 test below.
+                            // If neither a comma nor a full stop follows, posSubFinal stays 0
+                            // and the entry is skipped by the posSubFinal != 0 test below.
                             if (pText.IndexOf(".", posSubInicial) != -1) posSubFinal = pText.IndexOf(".", posSubInicial); //buscar la longitud
                             if (posSubFinal > posSubInicial)
                             {
@@ -133,10 +132,9 @@ namespace Shared.Utiles.InformesJuridicos
                         posSubInicial += "el día".Length;
                         int posSubFinal = pText.IndexOf(",", posSubInicial);
                         int posSubFinal2 = pText.IndexOf(".", posSubInicial);
-                        // The full stop ends the date only when it comes before the comma. When
-                        // there is no comma, posSubFinal is -1, this test is false, and nothing is
-                        // added for that match.
-                        if (posSubFinal2 != -1 && posSubFinal2 < posSubFinal)
+                        // The full stop ends the date when it comes before the comma or when
+                        // there is no comma.
+                        if (posSubFinal2 != -1 && (posSubFinal2 < posSubFinal || posSubFinal == -1))
                         {
                             if (!TextoRetorno.Contains(pText.Substring(posSubInicial, posSubFinal2 - posSubInicial)))
                             {
