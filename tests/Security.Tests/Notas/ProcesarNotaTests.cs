@@ -681,6 +681,8 @@ namespace Security.Tests.Notas
         [Theory]
         // With no ", " after the first DNI/NIF the owner walk went back to the start forever (IJBrivetro5.cs).
         [InlineData("Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; ANA MARTI PUIG")]
+        // "DON", "y", "con" and "-" inside names are kept (IJBrivetro5.cs).
+        [InlineData("Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
         public void Brivetro5_TitularesSeparadosPorComasYDni(string titularidad, string titulares)
         {
             NotaSimple nota = ProcesarSinColgarse(NotaBrivetro("BRIVETRO 5", titularidad));

@@ -1305,11 +1305,11 @@ namespace Shared.Utiles.InformesJuridicos
                         if (pos2 != 0 && pos2 != -1)
                         {
                             string lSocio = pText.Substring(pos, pos2 - pos).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // Removes "con", "y" and "-" wherever they appear, including inside
-                            // names. For example, "Reyes" becomes "Rees".
-                            lSocio = lSocio.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
-                            lSocio = lSocio.Replace("Doña", "").Replace("Don", "");
-                            lSocio = lSocio.Replace("DOÑA", "").Replace("DON", "");
+                            // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
+                            // where it does not join two parts of a name.
+                            lSocio = Regex.Replace(lSocio.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+                            lSocio = Regex.Replace(lSocio, @"\b(Doña|Don)\b", "");
+                            lSocio = Regex.Replace(lSocio, @"\b(DOÑA|DON)\b", "");
                             if (lSocio.EndsWith(","))
                                 lSocio = lSocio.Substring(0, lSocio.Length - 1);
                             if (!lTitulares.Contains(lSocio))
