@@ -669,7 +669,7 @@ namespace Security.Tests.Notas
             Assert.StartsWith("EMBARGO", nota.Cargas[2].Descripcion);
         }
 
-        // ---- issue 33, BRIVETRO 5 and BRIVETRO 6 ----
+        // ---- Brivetro 5 and Brivetro 6 ----
 
         private static string NotaBrivetro(string oficina, string titularidad)
         {
