@@ -630,5 +630,74 @@ namespace Security.Tests.Notas
             NotaSimple nota = Procesar(Notas.Generica("TERUEL 1").Replace("un préstamo de 120.000,00", "un Préstamo de 120.000,00"));
             Assert.Equal("120.000,00 euros", nota.Cargas[0].Capital);
         }
+
+        // ---- Cerdanyola 2, Barcelona 14 and Brivetro 1 ----
+
+        [Fact]
+        public void Cerdanyola2_TitularesSeparadosPorComas_ConservanLetrasDelNombre()
+        {
+            // "y", "con", "-" and "Don" are dropped as words only, not from inside a name
+            // (IJCerdanyola2.TitularesFechaNotario.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nCERDANYOLA DEL VALLES 2\nFinca 1234\n" +
+                "_________________ TITULARIDADES __________________\n" +
+                "Don Juan Reyes-Bascones, DNI/NIF 12345678Z y Doña ANA MALDONADO PUIG, DNI/NIF 87654321X\n" +
+                "__________________ CARGAS __________________\n");
+            Assert.Equal("Juan Reyes-Bascones; ANA MALDONADO PUIG", nota.Titularidad.Titulares.Replace("  ", " "));
+        }
+
+        [Fact]
+        public void Barcelona14_SinCargas_LeeLaReferenciaCatastral()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBARCELONA 14\nFinca 1234\nReferencia catastral: 1234567XK1234S0001AB\n");
+            Assert.Equal("1234567XK1234S0001AB", nota.DatosFinca.ReferenciaCatastral);
+        }
+
+        [Fact]
+        public void Brivetro1_TituloAlPrincipioDeUnaLinea_SeparaLaCargaSinPerderLasDemas()
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nBRIVETRO 1\nFinca 1234\n" +
+                "_______________________ CARGAS _______________________\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" +
+                "SERVIDUMBRE de paso a favor de la finca 12,\nEMBARGO a favor de HACIENDA, por 3.000,00 euros.\n" +
+                "__________________________________________\n");
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+            Assert.StartsWith("EMBARGO", nota.Cargas[2].Descripcion);
+        }
+
+        // ---- Brivetro 5 and Brivetro 6 ----
+
+        private static string NotaBrivetro(string oficina, string titularidad)
+        {
+            return "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" +
+                "_________________ TITULARIDADES __________________\n" + titularidad + "\n" +
+                "__________________ CARGAS __________________\n";
+        }
+
+        [Theory]
+        // With no ", " after the first DNI/NIF the owner walk went back to the start forever (IJBrivetro5.cs).
+        [InlineData("Don JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y Doña ANA MARTI PUIG DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; ANA MARTI PUIG")]
+        // "DON", "y", "con" and "-" inside names are kept (IJBrivetro5.cs).
+        [InlineData("Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
+        public void Brivetro5_TitularesSeparadosPorComasYDni(string titularidad, string titulares)
+        {
+            NotaSimple nota = ProcesarSinColgarse(NotaBrivetro("BRIVETRO 5", titularidad));
+            Assert.Equal(titulares, nota.Titularidad.Titulares.Replace("  ", " "));
+        }
+
+        [Theory]
+        // A comma after the date and no full stop later (IJBrivetro5.cs, IJBrivetro6.DatosTitularidad.cs).
+        [InlineData("BRIVETRO 5", "Don JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("BRIVETRO 6", "Don JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        // A full stop after "el día" and no comma later (IJBrivetro6.DatosTitularidad.cs).
+        [InlineData("BRIVETRO 6", "Don JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        public void Brivetro_FechaDelTituloConUnSoloFinal(string oficina, string titularidad)
+        {
+            Assert.Equal("10 de mayo de 2015", Procesar(NotaBrivetro(oficina, titularidad)).Titularidad.Fecha);
+        }
     }
 }

@@ -1305,18 +1305,18 @@ namespace Shared.Utiles.InformesJuridicos
                         if (pos2 != 0 && pos2 != -1)
                         {
                             string lSocio = pText.Substring(pos, pos2 - pos).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // Removes "con", "y" and "-" wherever they appear, including inside
-                            // names. For example, "Reyes" becomes "Rees".
-                            lSocio = lSocio.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
-                            lSocio = lSocio.Replace("Doña", "").Replace("Don", "");
-                            lSocio = lSocio.Replace("DOÑA", "").Replace("DON", "");
+                            // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
+                            // where it does not join two parts of a name.
+                            lSocio = Regex.Replace(lSocio.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+                            lSocio = Regex.Replace(lSocio, @"\b(Doña|Don)\b", "");
+                            lSocio = Regex.Replace(lSocio, @"\b(DOÑA|DON)\b", "");
                             if (lSocio.EndsWith(","))
                                 lSocio = lSocio.Substring(0, lSocio.Length - 1);
                             if (!lTitulares.Contains(lSocio))
                                 lTitulares += lSocio + "; ";
                             // separadorC marks the next owner when it is present. Otherwise the
                             // next start is taken after the next "y " or ", " that follows a
-                            // second id label.
+                            // second id label, and the walk stops when there is neither.
                             int pos3 = pText.IndexOf(separadorC, pos2);
                             if (pos3 == -1)
                             {
@@ -1328,10 +1328,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     {
                                         //Multiples Titulares, personas Físicas
                                         pos = pText.IndexOf("y ", pos4);
-                                        if (pos > pText.IndexOf(", ", pos4) || pos == -1)
+                                        if (pText.IndexOf(", ", pos4) != -1 && (pos > pText.IndexOf(", ", pos4) || pos == -1))
                                             pos = pText.IndexOf(", ", pos4) + ", ".Length;
-                                        else
+                                        else if (pos != -1)
                                             pos += "y ".Length;
+                                        else
+                                            bTituOk = false;
                                     }
                                     else
                                         bTituOk = false;
@@ -1397,7 +1399,7 @@ namespace Shared.Utiles.InformesJuridicos
                         int pos2 = 0;
                         int pos3 = pText.IndexOf(",", pos);
                         int pos4 = pText.IndexOf(".", pos);
-                        if (pos3 != -1 && pos3 < pos4)
+                        if (pos3 != -1 && (pos3 < pos4 || pos4 == -1))
                         {
                             if (pText.IndexOf(",", pos) != -1)
                                 pos2 = pText.IndexOf(",", pos);
