@@ -13,8 +13,8 @@ namespace Shared.Utiles
     {
         /// <summary>
         /// Parses a PDF invoice file into detail rows. An empty text extraction returns an empty
-        /// list. Any parse failure, such as a non-numeric expediente, aborts the whole file with
-        /// the exception, and rows read before it are lost.
+        /// list. Any parse failure, such as a non-numeric Su_ref, aborts the whole file with the
+        /// exception, and rows read before it are lost.
         /// </summary>
         public List<DetalleFacturaLanrario> LeerFactura(string pFichero)
         {
@@ -39,9 +39,10 @@ namespace Shared.Utiles
                             string Linea = sLinea.Trim();
                             string[] vLinea = Linea.Split(' ');
 
-                            // A data row is any line after a separator that does not itself
-                            // contain a dashed run.
-                            if (!sLinea.Contains("------") && vPosiciones != null)
+                            // A data row is any line after a separator that starts with the
+                            // expediente's digits and does not itself contain a dashed run. A
+                            // blank or text line falls to the last branch and ends the table.
+                            if (!sLinea.Contains("------") && vPosiciones != null && Regex.IsMatch(sLinea, "^\\s*\\d"))
                             {
                                 DetalleFacturaLanrario Detalle = new DetalleFacturaLanrario();
                                 int icolumna = 0;

@@ -44,5 +44,24 @@ namespace Security.Tests.Utiles
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Theory]
+        [InlineData("          ")]
+        [InlineData("  Vencimiento a 30 dias")]
+        public void LeerFactura_EndsTheTableAtABlankOrTextLineAfterTheRows(string linea)
+        {
+            string pdf = PdfFiles.Write(PdfFiles.NewFolder(), "factura.pdf", PdfFiles.Make(new[]
+            {
+                "  EXPEDIENTE C   TIPO NOMBRE     SU REF  IMPORTE",
+                "  ---------- --- ---- ---------- ------- ---------",
+                "  1234567890 1   ABC  NOMBRE X   98765   123",
+                linea,
+            }));
+
+            var filas = new UtilesLanrario().LeerFactura(pdf);
+
+            Assert.Equal(1234567890L, Assert.Single(filas).Expediente);
+            Assert.Equal(123m, filas[0].Importe);
+        }
     }
 }
