@@ -239,6 +239,7 @@ namespace Security.Tests.BusinessLogic
         [InlineData(typeof(EntExcelRecuperacionSinNegociacionPostSubastaAlnevex), 1142, 2, 0, "SOCIEDAD", "Sociedad A")]
         [InlineData(typeof(EntExcelRecuperacionSinNegociacionPreSubastaAlnevex), 1143, 2, 0, "ESTADO", "En trámite")]
         [InlineData(typeof(EntExcelInformePreSubastaAlnevex), 731, 2, 0, "ESTADO", "En trámite")]
+        [InlineData(typeof(EntExcelInformePreSubastaAlnevex), 731, 2, 0, "Id Prinex", "ACT-1")]
         [InlineData(typeof(EntExcelInformeMorosidadBrivetro), 723, 2, 0, "Visitado Sí/no", "No")]
         [InlineData(typeof(EntExcelInformeMileroBrivetro), 637, 3, 0, "RESULTADO LANZAMIENTO", "Reciente")]
         [InlineData(typeof(Shared.BusinessLogic.Inmuebles.Export.VELVIRARecuperacion.EntExcelInformeDeudorHipotecario), 1026, 3, 1, "VISITADO", "Si")]

@@ -87,9 +87,9 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Alnevex
                     }
                 }
 
-                AddColumn(Row.Inmueble.CodigoActivo);
-
                 AddColumn(Row.Inmueble.NumeroExpediente);
+
+                AddColumn(Row.Inmueble.CodigoActivo);
 
                 AddColumn(Row.Inmueble.Municipio);
                 AddColumn(Row.Inmueble.Direccion);
