@@ -699,5 +699,19 @@ namespace Security.Tests.Notas
         {
             Assert.Equal("10 de mayo de 2015", Procesar(NotaBrivetro(oficina, titularidad)).Titularidad.Fecha);
         }
+
+        // ---- Huelva 1, Mondoñedo, Santa Coloma de Gramanet 2 and Sitges ----
+
+        [Fact]
+        public void Huelva1_HipotecaSeguidaDeOtraPalabraEnMayusculas_NoPierdeSuTexto()
+        {
+            // "HIPOTECA UNILATERAL" opens no entry, so it does not end the one before (IJHuelva1.cs).
+            string banda = new string('_', 30);
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nHUELVA 1\nFinca 1234\n" + banda + " CARGAS " + banda + "\n" +
+                "Hipoteca a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros.\n" +
+                "HIPOTECA UNILATERAL a favor de HACIENDA, en garantía de 5.000,00 euros.\n" + new string('_', 60) + "\n");
+            Assert.Contains("HIPOTECA UNILATERAL a favor de HACIENDA", Assert.Single(nota.Cargas).Descripcion);
+        }
     }
 }
