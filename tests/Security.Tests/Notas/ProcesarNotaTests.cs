@@ -713,5 +713,18 @@ namespace Security.Tests.Notas
                 "HIPOTECA UNILATERAL a favor de HACIENDA, en garantía de 5.000,00 euros.\n" + new string('_', 60) + "\n");
             Assert.Contains("HIPOTECA UNILATERAL a favor de HACIENDA", Assert.Single(nota.Cargas).Descripcion);
         }
+
+        [Theory]
+        // A line opening with an upper-case novation or subrogation ends the charge before it (IJMondonedo.cs).
+        [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "NOVACIÓN de la hipoteca anterior, ampliando el plazo a 30 años.")]
+        [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "SUBROGACIÓN a favor de CAJA EJEMPLO de la hipoteca anterior.")]
+        public void CargaQueEmpiezaEnUnaLineaNueva_NoSeUneALaAnterior(string oficina, string inicioCargas, string finCargas, string segunda)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros.\n" + segunda + "\n" + finCargas);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal(segunda, nota.Cargas[1].Descripcion.Trim());
+        }
     }
 }
