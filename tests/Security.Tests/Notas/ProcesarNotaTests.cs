@@ -718,6 +718,8 @@ namespace Security.Tests.Notas
         // A line opening with an upper-case novation or subrogation ends the charge before it (IJMondonedo.cs).
         [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "NOVACIÓN de la hipoteca anterior, ampliando el plazo a 30 años.")]
         [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "SUBROGACIÓN a favor de CAJA EJEMPLO de la hipoteca anterior.")]
+        // A line opening with "Hipoteca" ends the charge before it (IJSantaColoma2.cs).
+        [InlineData("SANTA COLOMA DE GRAMANET 2", "CARGAS VIGENTES\n", "ASIENTOS VIGENTES\n", "Hipoteca a favor de CAJA EJEMPLO, en garantía de 20.000,00 euros.")]
         public void CargaQueEmpiezaEnUnaLineaNueva_NoSeUneALaAnterior(string oficina, string inicioCargas, string finCargas, string segunda)
         {
             NotaSimple nota = Procesar(
