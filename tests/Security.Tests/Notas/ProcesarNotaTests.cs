@@ -728,5 +728,18 @@ namespace Security.Tests.Notas
             Assert.Equal(2, nota.Cargas.Count);
             Assert.Equal(segunda, nota.Cargas[1].Descripcion.Trim());
         }
+
+        [Theory]
+        // The capital after "pasa a responder de" was found but never kept (IJSitges.cs).
+        [InlineData("pasa a responder de 150.000,00 euros, intereses y costas.", "150.000,00 euros")]
+        [InlineData("pasa a responder\nde 150.000,00 EUROS, intereses y costas.", "150.000,00 EUROS")]
+        public void Sitges_CapitalTrasPasaAResponderOASerDe(string importe, string capital)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., ampliada en escritura de 2018, por la que la finca " + importe + " Inscripción: 4ª\n" +
+                "SIN MAS CARGAS\n");
+            Assert.Equal(capital, Assert.Single(nota.Cargas).Capital);
+        }
     }
 }

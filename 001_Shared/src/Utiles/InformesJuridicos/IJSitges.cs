@@ -3359,18 +3359,19 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Replace("\n", " ").IndexOf("pasa a responder de ") != -1)
                 {
-                    inicio = pText.IndexOf("pasa a responder de ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.Replace("\n", " ").IndexOf("pasa a responder de ", StringComparison.CurrentCultureIgnoreCase);
                     inicio += "pasa a responder de ".Length;
 
                     fin = 0;
                     if (pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        fin = pText.IndexOf("euros", inicio);
+                        fin = pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase);
                         fin += "euros".Length;
                     }
                     else if (pText.IndexOf("€", inicio) != -1)
                         fin = pText.IndexOf("€", inicio) + 1;
 
+                    capital = pText.Substring(inicio, fin - inicio).Trim();
                 }
                 else if (pText.IndexOf("pasa a ser de:") != -1)
                 {
