@@ -733,6 +733,8 @@ namespace Security.Tests.Notas
         // The capital after "pasa a responder de" was found but never kept (IJSitges.cs).
         [InlineData("pasa a responder de 150.000,00 euros, intereses y costas.", "150.000,00 euros")]
         [InlineData("pasa a responder\nde 150.000,00 EUROS, intereses y costas.", "150.000,00 EUROS")]
+        // "EUROS" in capitals after "pasa a ser de:" gave the error text (IJSitges.cs).
+        [InlineData("pasa a ser de: 150.000,00 EUROS, intereses y costas.", "150.000,00 EUROS")]
         public void Sitges_CapitalTrasPasaAResponderOASerDe(string importe, string capital)
         {
             NotaSimple nota = Procesar(

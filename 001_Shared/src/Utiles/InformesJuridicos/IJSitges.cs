@@ -3381,7 +3381,7 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = 0;
                     if (pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        fin = pText.IndexOf("euros", inicio);
+                        fin = pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase);
                         fin += "euros".Length;
                     }
                     else if (pText.IndexOf("€", inicio) != -1)
