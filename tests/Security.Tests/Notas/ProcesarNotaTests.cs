@@ -743,5 +743,16 @@ namespace Security.Tests.Notas
                 "SIN MAS CARGAS\n");
             Assert.Equal(capital, Assert.Single(nota.Cargas).Capital);
         }
+
+        [Theory]
+        // With no "CARGAS" heading, or no line closing the block, one placeholder charge says the
+        // charges were not found (IJSitges.cs).
+        [InlineData("Descripción de la finca.\n")]
+        [InlineData("CARGAS\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        public void Sitges_SinBloqueDeCargasLegible_SeAnadeLaCargaNoHallada(string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
     }
 }

@@ -2223,11 +2223,11 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// The block runs from "CARGAS\n" to "SIN MAS CARGAS\n", or if that is missing, to
         /// "DOCUMENTOS PENDIENTES\n". If neither end marker exists, Substring throws and
-        /// string.Empty is returned. Without "CARGAS\n" the result is also empty.
+        /// DatoNoHallado is returned. Without "CARGAS\n" the result is also DatoNoHallado.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string bloqueCargas = "";
+            string bloqueCargas = DatoNoHallado;
             try
             {
                 if (pText.IndexOf("CARGAS\n") != -1)
@@ -2246,7 +2246,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
 
         }
