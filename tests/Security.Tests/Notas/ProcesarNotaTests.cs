@@ -752,6 +752,18 @@ namespace Security.Tests.Notas
         public void Sitges_SinBloqueDeCargasLegible_SeAnadeLaCargaNoHallada(string cargas)
         {
             NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\n" + cargas);
+        }
+
+        // ---- Elda 2, Nules 1, Almoradí, Brivetro 5 and Cazalla de la Sierra ----
+
+        [Theory]
+        // No charges heading, or a heading whose block has no end: one placeholder charge says the
+        // charges were not read (ObtenerBloqueCargas of each office).
+        [InlineData("ELDA 2", "")]
+        [InlineData("ELDA 2", "\nCARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        public void CargasSinLeer_SeAnadeLaCargaNoHallada(string oficina, string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);
             Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
         }
     }

@@ -2052,7 +2052,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// <returns></returns>
         private string ObtenerBloqueCargas(string pText)
         {
-            string bloqueC = "";
+            string bloqueC = DatoNoHallado;
             try
             {
                 if (pText.IndexOf("\nCARGAS VIGENTES") != -1 || pText.IndexOf("\n CARGAS VIGENTES") != -1)
@@ -2083,7 +2083,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 
