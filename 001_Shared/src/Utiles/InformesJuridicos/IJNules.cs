@@ -1595,10 +1595,10 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// Finds the charges block under one of several headings. Each heading has its own end
         /// marker. "Libre de cargas" returns the FincaLibreCargas marker, which ExtraerCargas
-        /// compares against. Any failure returns an empty string, not DatoNoHallado.
+        /// compares against. No heading, or any failure, returns DatoNoHallado.
         /// </summary>
         private string ObtenerBloqueCargas(string pText) {
-            string strBloqueCargasFinca = "";
+            string strBloqueCargasFinca = DatoNoHallado;
             try {
                 if (pText.IndexOf("_______________________ CARGAS _______________________") != -1) {
                     int i = pText.IndexOf("_______________________ CARGAS _______________________");
@@ -1657,7 +1657,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception) {
 
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
         /// <summary>
