@@ -763,6 +763,8 @@ namespace Security.Tests.Notas
         [InlineData("ELDA 2", "\nCARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
         [InlineData("NULES 1", "")]
         [InlineData("NULES 1", "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("ALMORADI", "")]
+        [InlineData("ALMORADI", "CARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
         public void CargasSinLeer_SeAnadeLaCargaNoHallada(string oficina, string cargas)
         {
             NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);

@@ -1567,11 +1567,12 @@ namespace Shared.Utiles.InformesJuridicos
         /// <returns></returns>
         private string ObtenerBloqueCargas(string pText)
         {
-            string result = "";
+            string result = DatoNoHallado;
             try
             {
                 // The charges block runs from "CARGAS VIGENTES\n" to "SIN MAS CARGAS", or else to
-                // "DOCUMENTOS PENDIENTES". It stays empty when neither end marker is found.
+                // "DOCUMENTOS PENDIENTES". It stays DatoNoHallado when the heading, or both end
+                // markers, are missing.
                 if (pText.IndexOf("CARGAS VIGENTES\n") != -1)
                 {
                     int posicion = pText.IndexOf("CARGAS VIGENTES\n");
@@ -1590,7 +1591,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 
