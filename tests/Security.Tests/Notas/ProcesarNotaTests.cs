@@ -765,6 +765,8 @@ namespace Security.Tests.Notas
         [InlineData("NULES 1", "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
         [InlineData("ALMORADI", "")]
         [InlineData("ALMORADI", "CARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("BRIVETRO 5", "")]
+        [InlineData("BRIVETRO 5", "_______________________ CARGAS _______________________\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
         public void CargasSinLeer_SeAnadeLaCargaNoHallada(string oficina, string cargas)
         {
             NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);

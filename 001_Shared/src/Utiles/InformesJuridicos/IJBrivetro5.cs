@@ -94,9 +94,7 @@ namespace Shared.Utiles.InformesJuridicos
             string lBloqueCargas = ObtenerBloqueCargas(pNota.TextoCompleto).Replace("Cargas de procedencia", "").Replace("Cargas propias", "");
             pNota.BloqueCompletoCargas = lBloqueCargas;
             pNota.Cargas = new List<Cargas>();
-            // Compares with DatoNoHallado by value. ObtenerBloqueCargas returns "" or
-            // FincaLibreCargas and never this value, so this branch depends on what those
-            // constants hold.
+            // ObtenerBloqueCargas returns DatoNoHallado when the block was not found or not cut.
             if (lBloqueCargas == DatoNoHallado)
             {
                 pNota.Cargas.Add(new Cargas
@@ -1998,13 +1996,13 @@ namespace Shared.Utiles.InformesJuridicos
         }
         /// <summary>
         /// Returns the charges block, which runs from the charges heading to the next long
-        /// underscore rule, with underscores removed. "Libre de cargas" gives FincaLibreCargas. An
-        /// empty string means no charges heading was found, or an end marker was missing and the
+        /// underscore rule, with underscores removed. "Libre de cargas" gives FincaLibreCargas.
+        /// DatoNoHallado means no charges heading was found, or an end marker was missing and the
         /// catch returned.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string lCargasText = "";
+            string lCargasText = DatoNoHallado;
             try
             {
                 if (pText.IndexOf("_______________________ CARGAS _______________________") != -1 || Regex.IsMatch(pText, @"(?<=____ CARGAS)"))
@@ -2025,7 +2023,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
         /// <summary>
