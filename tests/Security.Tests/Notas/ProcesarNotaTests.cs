@@ -772,5 +772,19 @@ namespace Security.Tests.Notas
             NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);
             Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
         }
+
+        [Theory]
+        // Owners, tomo, libro and folio with any identity number and any numbers (IJCazallaDeLaSierra.cs).
+        [InlineData("GARCIA LOPEZ JUAN, 12345678Z 1020 150 77 2", "GARCIA LOPEZ JUAN")]
+        [InlineData("EJEMPLO SL, B41234567 1020 150 77 2", "EJEMPLO SL")]
+        public void CazallaDeLaSierra_TitularYDatosRegistrales(string fila, string titular)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nCAZALLA DE LA SIERRA\nFINCA DE CAZALLA Nº: 1234\n" +
+                "NOMBRE TITULAR N.I.F. TOMO LIBRO FOLIO ALTA\n" + fila + "\n100,000000% del pleno dominio por título de compraventa.\n" +
+                "___________________________________ CARGAS ____________________________________\nNO hay cargas registradas\nDocumentos\n");
+            Assert.Equal(titular, nota.Titularidad.Titulares);
+            Assert.Equal("1020/150/77", nota.Titularidad.Tomo + "/" + nota.Titularidad.Libro + "/" + nota.Titularidad.Folio);
+        }
     }
 }

@@ -119,7 +119,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                Regex regex_titulares = new Regex(@"(?<=\n).*?(?=,.*00000001R|,.*00000002W|,.*00000003A|00000004G|00000005M|00000006Y|,.*00000007F|00000008P|00000009D|,.*00000010X|,.*00000011B|,.*F00000012|00000013N|00000014J|497|\n100)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_titulares = new Regex(@"(?<=\n).*?(?=,.*(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])|(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])|497|\n100)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 string strAux = "";
                 string strTitulares = "";
 
@@ -176,7 +176,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 string aux = "";
-                Regex regex_folio = new Regex(@"(?<=209|38|167|23|191|36|5.*94|140).*?(?=4\n|9\n|1\n|2\n|8\n|1\n|8\n)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_folio = new Regex(@"(?<=Folio:\s*|(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+\d+\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_folio.Match(pTexto).ToString();
                 return aux.Trim();
             }
@@ -192,7 +192,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string aux = "";
                 pTexto = pTexto.Replace("\n", " ");
-                Regex regex_libro = new Regex(@"(?<=Libro:|733|833|497|821).*?(?=, Folio:|220|166|243|43)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_libro = new Regex(@"(?<=Libro:).*?(?=, Folio:)|(?<=(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_libro.Match(pTexto.Replace('\n', ' ')).ToString();
                 return aux.Trim();
             }
@@ -208,7 +208,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string aux = "";
                 pTexto = pTexto.Replace("\n", " ");
-                Regex regex_tomo = new Regex(@"(?<=Tomo:|00000010X|F00000012|.015-Z|00000001R).*?(?=, Libro:|191|167|140|209)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_tomo = new Regex(@"(?<=Tomo:).*?(?=, Libro:)|(?<=(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_tomo.Match(pTexto.Replace("\n", "")).ToString();
                 return aux.Trim();
             }
