@@ -752,6 +752,7 @@ namespace Security.Tests.Notas
         public void Sitges_SinBloqueDeCargasLegible_SeAnadeLaCargaNoHallada(string cargas)
         {
             NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
         }
 
         // ---- Elda 2, Nules 1, Almoradí, Brivetro 5 and Cazalla de la Sierra ----
