@@ -63,22 +63,23 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("De PROCEDENCIA por DIVISIÓN HORIZONTAL", "");
 
                 // Each pass removes everything from "- Por razón de la matriz " up to the next
-                // newline, and also every other copy of that same heading. It needs a newline
-                // after the heading. If none follows, IndexOf returns -1, the Substring length
-                // goes negative and throws, and the catch then returns an empty list.
+                // newline, or to the end of the text when none follows, and also every other copy
+                // of that same heading.
                 while (pText.IndexOf("- Por razón de la matriz ") != -1)
                 {
                     int indIni = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                    string strTmp = pText.Substring(indIni, (pText.IndexOf("\n", indIni) - indIni));
+                    int indFin = pText.IndexOf("\n", indIni);
+                    string strTmp = pText.Substring(indIni, ((indFin != -1 ? indFin : pText.Length) - indIni));
                     pText = pText.Replace("- Por razón de la matriz " + strTmp, "");
                 }
 
                 // This works like the loop above, but the cut ends after the next colon. Without a
-                // colon the length goes negative and the whole method falls through to the catch.
+                // colon it ends at the end of the line, or of the text.
                 while (pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") != -1)
                 {
                     int indIni = pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") + "COMO PROCEDENTE DE LA REGISTRAL".Length;
-                    string strTmp = pText.Substring(indIni, ((pText.IndexOf(":", indIni) + ":".Length) - indIni));
+                    int indFin = pText.IndexOf(":", indIni) != -1 ? pText.IndexOf(":", indIni) + ":".Length : pText.IndexOf("\n", indIni);
+                    string strTmp = pText.Substring(indIni, ((indFin != -1 ? indFin : pText.Length) - indIni));
                     pText = pText.Replace("COMO PROCEDENTE DE LA REGISTRAL" + strTmp, "");
                 }
 
@@ -527,7 +528,7 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (tmpCarga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         tmpCarga = cargas[i].Substring(0, cargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
 
-                    else if (tmpCarga.EndsWith(")"))
+                    else if (tmpCarga.EndsWith(")") && cargas[i].LastIndexOf(".") != -1)
                         tmpCarga = cargas[i].Substring(0, cargas[i].LastIndexOf("."));
 
                     //Según nota al margen X se ha llevado a cabo la cancelación...
@@ -537,11 +538,14 @@ namespace Shared.Utiles.InformesJuridicos
                              tmpCarga.StartsWith("En relación al préstamo"))
                     {
                         // These openings continue the previous charge and are joined with no
-                        // separator. At least one charge must already be accepted, otherwise the
-                        // index is -1 and the catch returns an empty list.
-                        var tmpCargaPos = listaBloquesCargas.Count - 1;
-                        listaBloquesCargas[tmpCargaPos] += tmpCarga;
-                        tmpCarga = string.Empty;
+                        // separator. With no charge accepted yet, the piece is kept as a charge of
+                        // its own.
+                        if (listaBloquesCargas.Count > 0)
+                        {
+                            var tmpCargaPos = listaBloquesCargas.Count - 1;
+                            listaBloquesCargas[tmpCargaPos] += tmpCarga;
+                            tmpCarga = string.Empty;
+                        }
                     }
 
                     else if (tmpCarga.StartsWith("La duración") || tmpCarga.StartsWith("La duracion"))
@@ -618,10 +622,14 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (tmpCarga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || tmpCarga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
-                        // This needs a previous accepted charge, like the joins above.
-                        var tmpCargaPos = listaBloquesCargas.Count - 1;
-                        listaBloquesCargas[tmpCargaPos] += tmpCarga;
-                        tmpCarga = string.Empty;
+                        // Without a previous accepted charge it is kept on its own, like the joins
+                        // above.
+                        if (listaBloquesCargas.Count > 0)
+                        {
+                            var tmpCargaPos = listaBloquesCargas.Count - 1;
+                            listaBloquesCargas[tmpCargaPos] += tmpCarga;
+                            tmpCarga = string.Empty;
+                        }
                     }
                     else if (tmpCarga.StartsWith("Afección"))
                     {
@@ -709,10 +717,11 @@ namespace Shared.Utiles.InformesJuridicos
                         listaBloquesCargas[listaBloquesCargas.Count - 1] += " " + tmpCarga;
                         tmpCarga = string.Empty;
                     }
-                    else if (tmpCarga.StartsWith("formadas") ||
+                    else if (listaBloquesCargas.Count > 0 &&
+                             (tmpCarga.StartsWith("formadas") ||
                              tmpCarga.StartsWith("formada") ||
                              tmpCarga.StartsWith("formados") ||
-                             tmpCarga.StartsWith("formado"))
+                             tmpCarga.StartsWith("formado")))
                     {
                         listaBloquesCargas[listaBloquesCargas.Count - 1] += " " + tmpCarga;
                         tmpCarga = string.Empty;
@@ -746,10 +755,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception ex)
             {
-                // Any exception, including those from the index assumptions above, makes the whole
-                // result an empty list. The caller cannot tell this apart from a certificate with
-                // no charges.
-                return new List<string>();
+                // Any exception returns the whole block as one charge, so a block that could not be
+                // split is not taken for a certificate with no charges.
+                return new List<string>() { pText };
             }
         }
 
