@@ -13,8 +13,8 @@ namespace Shared.Utiles.InformesJuridicos
 
         /// <summary>
         /// Splits the encumbrances text into one string per charge. Any exception makes it return
-        /// an empty list rather than a partial one, so callers cannot tell a failed parse from a
-        /// text with no charges.
+        /// the whole text as one charge, so a failed parse is not taken for a text with no
+        /// charges.
         /// </summary>
         private List<string> SepararBloqueCargas(String pText)
         {
@@ -391,7 +391,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                     cadena.IndexOf(@"DE LA" + "\n", pivote) + ("DE LA").Length != cadena.IndexOf("\n" + titulo.ToUpper(), pivote))))
                                                 {
                                                     pivote = cadena.IndexOf("\n" + titulo.ToUpper(), pivote);
-                                                    listaIndices.Add(pivote);
+                                                    listaIndices.Add(PosicionEnOriginal(cargasTmp, pivote));
                                                     pivote += 1;
                                                 }
                                                 else
@@ -463,9 +463,9 @@ namespace Shared.Utiles.InformesJuridicos
                                                 {
 
                                                     // Continuation slices are appended to the previous
-                                                    // charge. Slices with no space, meaning one word,
-                                                    // are discarded.
-                                                    if (cargasTmp.Substring(inicio, fin - inicio).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                    // charge, when there is one. Slices with no space,
+                                                    // meaning one word, are discarded.
+                                                    if (lResult.Count > 0 && cargasTmp.Substring(inicio, fin - inicio).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                         lResult[lResult.Count - 1] = lResult[lResult.Count - 1] + " " + cargasTmp.Substring(inicio, fin - inicio);
                                                     else if (cargasTmp.Substring(inicio, fin - inicio).IndexOf(" ") != -1)
                                                         lResult.Add(cargasTmp.Substring(inicio, fin - inicio));
@@ -722,7 +722,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                lResult = new List<string>();
+                lResult = new List<string>() { pText };
             }
             return lResult;
         }
