@@ -13,7 +13,7 @@ namespace Shared.Utiles.InformesJuridicos
         /// (INSCRIPCIÓN / TOMO / LIBRO / FOLIO / FECHA header) is split on titles from
         /// DefinicionTitulos. The older layout goes through boilerplate removal, then one of three
         /// splitting strategies, and both layouts end in a shared post-processing pass. Any
-        /// exception returns an empty list rather than a partial one.
+        /// exception returns the whole block as one entry.
         /// </summary>
         private List<string> SepararBloqueCargas(string pText)
         {
@@ -99,13 +99,12 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Replace("Hipoteca unilateral", ".\nHIPOTECA unilateral");
                     pText = pText.Replace("Hipoteca a favor", ".\nHIPOTECA a favor");
                     // Each "- Por razón de la matriz" reference is removed up to the end of its
-                    // line. The text must contain a line break after the reference; otherwise
-                    // IndexOf returns -1 and Substring throws, which ends the whole method with an
-                    // empty list.
+                    // line, or of the text when no line break follows it.
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)
                     {
                         int index = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                        string referenciaMatriz = pText.Substring(index, pText.IndexOf("\n", index) - index);
+                        int finLinea = pText.IndexOf("\n", index);
+                        string referenciaMatriz = pText.Substring(index, (finLinea != -1 ? finLinea : pText.Length) - index);
                         pText = pText.Replace("- Por razón de la matriz " + referenciaMatriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
@@ -113,7 +112,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // Removes each "POR PROCEDENCIA DE LA FINCA" block. The block ends at the line
                     // break after "Fecha de Documento" when that text follows, and otherwise at
-                    // the end of the same line.
+                    // the end of the same line, or of the text when no line break is left.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         int posStart = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
@@ -125,8 +124,10 @@ namespace Shared.Utiles.InformesJuridicos
 
 						// When the block ends just before a line that starts with "y", that
 						// continuation line belongs to the block and is removed as well.
-						if (posEnd == pText.IndexOf("\ny", posStart))
+						if (posEnd != -1 && posEnd == pText.IndexOf("\ny", posStart))
 							posEnd = pText.IndexOf("\n", pText.IndexOf("\ny", posStart) + "\ny".Length);
+						if (posEnd == -1)
+							posEnd = pText.Length;
 
                         // Replace removes every copy of the block text, not only this one. This
                         // guarantees the loop condition eventually becomes false.
@@ -394,7 +395,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                         || (cargaTemp.IndexOf("DE LA\n", startTmp) != -1 && cargaTemp.IndexOf("DE LA\n", startTmp) + "DE LA".Length != cargaTemp.IndexOf("\n" + strTitulo.ToUpper(), startTmp))))
                                                 {
                                                     startTmp = cargaTemp.IndexOf("\n" + strTitulo.ToUpper(), startTmp);
-                                                    lTitulos.Add(startTmp);
+                                                    lTitulos.Add(PosicionEnOriginal(cargaTmp, startTmp));
                                                     startTmp++;
                                                     continue;
                                                 }
@@ -426,13 +427,11 @@ namespace Shared.Utiles.InformesJuridicos
                                                     lResult.Add(cargaTmp);
                                                     cargaTmp = nCarga;
                                                 }
-                                                else if (cargaTmp.StartsWith("-CONSTITUIDA") || cargaTmp.StartsWith("Constituida")) // 79650
+                                                else if (lResult.Count > 0 && (cargaTmp.StartsWith("-CONSTITUIDA") || cargaTmp.StartsWith("Constituida"))) // 79650
                                                 {
                                                     // A fragment starting with "Constituida" continues
-                                                    // the previous charge and is appended to it. lResult
-                                                    // must already hold an entry here; otherwise the
-                                                    // index is -1, and the resulting exception empties
-                                                    // the whole result.
+                                                    // the previous charge and is appended to it. With
+                                                    // no entry yet it is kept as an entry of its own.
                                                     startTmp = lResult.Count - 1;
                                                     lResult[startTmp] = lResult[startTmp] + " " + cargaTmp;
                                                     cargaTmp = string.Empty;
@@ -522,9 +521,9 @@ namespace Shared.Utiles.InformesJuridicos
                                                    && cargaTmp.Substring(startTmp, endTmp - startTmp).IndexOf("TOMO:") == -1)
                                                 {
                                                     // A slice starting with "Constituida" completes the
-                                                    // previous charge instead of starting a new one. It
-                                                    // needs an earlier entry to exist.
-                                                    if (cargaTmp.Substring(startTmp, endTmp - startTmp).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                    // previous charge instead of starting a new one, when
+                                                    // there is an earlier entry.
+                                                    if (lResult.Count > 0 && cargaTmp.Substring(startTmp, endTmp - startTmp).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                         lResult[lResult.Count - 1] = lResult[lResult.Count - 1] + " " + cargaTmp.Substring(startTmp, endTmp - startTmp);
                                                     else
                                                         lResult.Add(cargaTmp.Substring(startTmp, endTmp - startTmp));
@@ -667,11 +666,13 @@ namespace Shared.Utiles.InformesJuridicos
 					else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
 					{
 						// These openings are notes on the previous mortgage, so they are appended
-						// to it. At least one entry must already have been kept; otherwise the
-						// index is -1 and the whole result becomes empty.
-						startTmp = lCargasPostprocesadas.Count - 1;
-						lCargasPostprocesadas[startTmp] = lCargasPostprocesadas[startTmp] + carga;
-						carga = string.Empty;
+						// to it. With no entry kept yet, the note is kept as an entry of its own.
+						if (lCargasPostprocesadas.Count > 0)
+						{
+							startTmp = lCargasPostprocesadas.Count - 1;
+							lCargasPostprocesadas[startTmp] = lCargasPostprocesadas[startTmp] + carga;
+							carga = string.Empty;
+						}
 					}
                     else if (carga.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
                         carga = string.Empty;
@@ -731,9 +732,12 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (carga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE")
                         || carga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
-                        startTmp = lCargasPostprocesadas.Count - 1;
-                        lCargasPostprocesadas[startTmp] = lCargasPostprocesadas[startTmp] + carga;
-                        carga = string.Empty;
+                        if (lCargasPostprocesadas.Count > 0)
+                        {
+                            startTmp = lCargasPostprocesadas.Count - 1;
+                            lCargasPostprocesadas[startTmp] = lCargasPostprocesadas[startTmp] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     else if (carga.StartsWith("Afección"))
                     {
@@ -812,9 +816,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                // Any parsing failure yields an empty list rather than a partial one, so callers
-                // cannot tell "no charges" from "could not parse".
-                lResult = new List<string>();
+                // Any parsing failure yields the whole block as one entry, so a block that could
+                // not be parsed is not taken for "no charges".
+                lResult = new List<string>() { pText };
             }
             return lResult;
         }
