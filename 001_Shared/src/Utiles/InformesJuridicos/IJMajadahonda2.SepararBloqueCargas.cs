@@ -36,7 +36,8 @@ namespace Shared.Utiles.InformesJuridicos
                 while (pText.IndexOf("- Por razón de la matriz ") != -1)
                 {
                     var pos = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                    var valor = pText.Substring(pos, pText.IndexOf("\n", pos) - pos);
+                    var fin = pText.IndexOf("\n", pos);
+                    var valor = pText.Substring(pos, (fin != -1 ? fin : pText.Length) - pos);
                     pText = pText.Replace("- Por razón de la matriz " + valor, "");
 
                 }
@@ -44,7 +45,8 @@ namespace Shared.Utiles.InformesJuridicos
                 while (pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") != -1)
                 {
                     var pos = pText.IndexOf("COMO PROCEDENTE DE LA REGISTRAL") + "COMO PROCEDENTE DE LA REGISTRAL".Length;
-                    var valor = pText.Substring(pos, pText.IndexOf(":", pos) + ":".Length - pos);
+                    var fin = pText.IndexOf(":", pos) != -1 ? pText.IndexOf(":", pos) + ":".Length : pText.IndexOf("\n", pos);
+                    var valor = pText.Substring(pos, (fin != -1 ? fin : pText.Length) - pos);
                     pText = pText.Replace("COMO PROCEDENTE DE LA REGISTRAL" + valor, "");
                 }
 
@@ -60,8 +62,10 @@ namespace Shared.Utiles.InformesJuridicos
                     else
                         fin = pText.IndexOf("\n", ini);
 
-                    if (fin == pText.IndexOf("\ny", ini))
+                    if (fin != -1 && fin == pText.IndexOf("\ny", ini))
                         fin = pText.IndexOf("\n", pText.IndexOf("\ny", ini) + "\ny".Length);
+                    if (fin == -1)
+                        fin = pText.Length;
                     pText = pText.Replace(pText.Substring(ini, (fin) - (ini)), string.Empty);
                 }
 
@@ -360,7 +364,7 @@ namespace Shared.Utiles.InformesJuridicos
                                             {
                                                 // A piece starting with "Constituida" continues the
                                                 // previous charge. If arlCargas is still empty, the
-                                                // index is -1 and the catch returns an empty list.
+                                                // index is -1 and the catch returns the whole block.
                                                 var pos = arlCargas.Count - 1;
                                                 arlCargas[pos] = arlCargas[pos] + " " + c;
                                                 c = string.Empty;
@@ -472,10 +476,13 @@ namespace Shared.Utiles.InformesJuridicos
                     else if (c.StartsWith("Según nota al margen") || c.StartsWith("hipoteca fue ") || c.StartsWith("En relación con el préstamo") || c.StartsWith("En relación al préstamo"))
                     {
                         // These openings continue the previous charge. With no earlier charge, the
-                        // index is -1, which throws and empties the result through the catch.
-                        var pos = arlCargasFinal.Count - 1;
-                        arlCargasFinal[pos] = arlCargasFinal[pos] + c;
-                        c = string.Empty;
+                        // piece is kept as a charge of its own.
+                        if (arlCargasFinal.Count > 0)
+                        {
+                            var pos = arlCargasFinal.Count - 1;
+                            arlCargasFinal[pos] = arlCargasFinal[pos] + c;
+                            c = string.Empty;
+                        }
                     }
                     else if (c.StartsWith("La duración") || c.StartsWith("La duracion"))
                     {
@@ -560,9 +567,12 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (c.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || c.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
-                        var pos = arlCargasFinal.Count - 1;
-                        arlCargasFinal[pos] = arlCargasFinal[pos] + c;
-                        c = string.Empty;
+                        if (arlCargasFinal.Count > 0)
+                        {
+                            var pos = arlCargasFinal.Count - 1;
+                            arlCargasFinal[pos] = arlCargasFinal[pos] + c;
+                            c = string.Empty;
+                        }
                     }
                     else if (c.StartsWith("Afección"))
                     {
@@ -643,9 +653,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                // Any failure, such as an index of -1 in the merges above, discards the whole
-                // split and returns no charges instead of a partial list.
-                return new List<string>();
+                // Any failure returns the whole block as one charge, so a block that could not be
+                // split does not read as a note with no charges.
+                return new List<string>() { pText };
             }
         }
         /// <summary>
