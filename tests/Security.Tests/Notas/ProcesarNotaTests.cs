@@ -787,5 +787,66 @@ namespace Security.Tests.Notas
             Assert.Equal(titular, nota.Titularidad.Titulares);
             Assert.Equal("1020/150/77", nota.Titularidad.Tomo + "/" + nota.Titularidad.Libro + "/" + nota.Titularidad.Folio);
         }
+
+        // ---- Cerdanyola 2, Garbetix 1, Lanvalin 1 and Majadahonda 2 ----
+
+        private const string HipotecaYServidumbre =
+            "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros.\n" +
+            "SERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.";
+
+        // The four parsers read the charges between the underscored "CARGAS" heading and the next rule.
+        private static NotaSimple NotaConCargas(string oficina, string cargas)
+        {
+            return Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" +
+                new string('_', 30) + " CARGAS " + new string('_', 30) + "\n" + cargas + "\n" + new string('_', 50) + "\n");
+        }
+
+        [Theory]
+        // A piece that continues an earlier charge, standing first, is kept as a charge of its own (SepararBloqueCargas).
+        [InlineData("CERDANYOLA DEL VALLES 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("LANVALIN 1", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("MAJADAHONDA 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("CERDANYOLA DEL VALLES 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("LANVALIN 1", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("MAJADAHONDA 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("CERDANYOLA DEL VALLES 2", "formada por la finca registral 12 de Teruel.")]
+        [InlineData("GARBETIX 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("LANVALIN 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        public void SepararBloqueCargas_ContinuacionAlPrincipio_NoPierdeLasCargas(string oficina, string primera)
+        {
+            NotaSimple nota = NotaConCargas(oficina, primera + "\n" + HipotecaYServidumbre);
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[2].Descripcion);
+        }
+
+        [Theory]
+        // A last line with no line break, colon or full stop to end it (SepararBloqueCargas): the
+        // origin references are cut to the end of the text, a final ")" charge is kept.
+        [InlineData("CERDANYOLA DEL VALLES 2", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("LANVALIN 1", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("MAJADAHONDA 2", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("LANVALIN 1", "POR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("MAJADAHONDA 2", "POR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("CERDANYOLA DEL VALLES 2", "COMO PROCEDENTE DE LA REGISTRAL 987", 2)]
+        [InlineData("MAJADAHONDA 2", "COMO PROCEDENTE DE LA REGISTRAL 987", 2)]
+        [InlineData("CERDANYOLA DEL VALLES 2", "EMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        public void SepararBloqueCargas_UltimaLineaSinFinal_NoPierdeLasCargas(string oficina, string ultima, int cargas)
+        {
+            NotaSimple nota = NotaConCargas(oficina, HipotecaYServidumbre + "\n" + ultima);
+            Assert.Equal(cargas, nota.Cargas.Count);
+            Assert.Equal("SERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // A title found in the text without "Una " cuts the piece at the same place (SepararBloqueCargas).
+        [InlineData("GARBETIX 1")]
+        [InlineData("LANVALIN 1")]
+        public void SepararBloqueCargas_PiezaConUna_SeCortaEnElTitulo(string oficina)
+        {
+            NotaSimple nota = NotaConCargas(oficina, "Una servidumbre de paso grava esta finca según la inscripción 2ª\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros.");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal("Una servidumbre de paso grava esta finca según la inscripción 2ª", nota.Cargas[0].Descripcion);
+        }
     }
 }
