@@ -1690,7 +1690,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Las CARGAS DE PROCEDENCIA y las CARGAS PROPIAS. El texto de las CARGAS PROPIAS no se modifica
                     // en este paso, pero las CARGAS DE PROCEDENCIA se someten a varios cambios
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
-                        bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA"));
+                        bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - pText.IndexOf("CARGAS POR PROCEDENCIA"));
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                     {
                         bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS DE PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS") - pText.IndexOf("CARGAS DE PROCEDENCIA"));
