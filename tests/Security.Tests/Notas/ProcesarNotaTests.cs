@@ -848,5 +848,25 @@ namespace Security.Tests.Notas
             Assert.Equal(2, nota.Cargas.Count);
             Assert.Equal("Una servidumbre de paso grava esta finca según la inscripción 2ª", nota.Cargas[0].Descripcion);
         }
+
+        // ---- Terrassa 1, Terrassa 3, Valencia 13, Brivetro 6 and the generic charge dates ----
+
+        [Theory]
+        // The origin section's length was its end position (IJTerrassa1.cs), and the own-charges
+        // title scan went on from the offset reached in the origin section (IJTerrassa1.cs, IJTerrassa3.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n")]
+        public void Terrassa_CargasPorProcedenciaYPropias_SeConservanTodas(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" +
+                "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE DE PASO a favor de la finca 12.\n" + finCargas);
+
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
     }
 }

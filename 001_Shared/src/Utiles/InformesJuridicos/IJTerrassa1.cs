@@ -1708,9 +1708,9 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     
-                    // posIni is shared by both title searches below and is not reset between
-                    // titles. Each title is searched only after the position reached by the titles
-                    // before it.
+                    // posIni is not reset between titles. Each title is searched only after the
+                    // position reached by the titles before it, and the own charges start again
+                    // from 0.
                     posIni = 0;
                     
                     // Si las CARGAS DE PROCEDENCIA no indican que no existen cargas registradas, se inicia el proceso de separar
@@ -1772,6 +1772,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (bloquePropias.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             List<int> listaTmp = new List<int>();
+                            posIni = 0;
 
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {

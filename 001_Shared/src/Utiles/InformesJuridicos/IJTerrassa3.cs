@@ -1912,6 +1912,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (_bloquePropiasFinca.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             List<Int32> _posiciones = new List<Int32>();
+                            _init = 0;
                             for (Int32 i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
                                 Boolean _continuar = true;
