@@ -868,5 +868,19 @@ namespace Security.Tests.Notas
             Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
         }
 
+        [Theory]
+        // With no ", " after the first DNI/NIF the owner walk went back to the start forever
+        // (IJValencia13.cs, IJTerrassa1.cs, IJTerrassa3.cs).
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        [InlineData("TERRASSA 3", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        public void TitularesSeparadosPorComasYDni(string oficina, string cabecera, string titularidad, string titulares)
+        {
+            NotaSimple nota = ProcesarSinColgarse(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + cabecera + "\n" + titularidad +
+                "\nCargas vigentes sobre la finca:\nCargas sobre la finca:\n");
+            Assert.Equal(titulares, nota.Titularidad.Titulares.Trim().Replace("  ", " "));
+        }
+
     }
 }

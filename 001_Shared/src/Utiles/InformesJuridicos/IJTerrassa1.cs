@@ -936,7 +936,7 @@ namespace Shared.Utiles.InformesJuridicos
                             
                             // The next owner starts after separadorC. Without it, the scan jumps
                             // past the next DNI/NIF or DNI/CIF to the following "y " or ", ". It
-                            // stops when no further id is found.
+                            // stops when no further id, or neither "y " nor ", ", is found.
                             int posSincroCarTit = pText.IndexOf(separadorC, posFinaux);
                             if (posSincroCarTit == -1)
                             {
@@ -948,10 +948,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(buscar, tmpIni) != -1)
                                     {
                                         posIniaux = pText.IndexOf("y ", tmpIni);
-                                        if (posIniaux > pText.IndexOf(", ", tmpIni) || posIniaux == -1)
+                                        if (pText.IndexOf(", ", tmpIni) != -1 && (posIniaux > pText.IndexOf(", ", tmpIni) || posIniaux == -1))
                                             posIniaux = pText.IndexOf(", ", tmpIni) + ", ".Length;
-                                        else
+                                        else if (posIniaux != -1)
                                             posIniaux = posIniaux + "y ".Length;
+                                        else
+                                            exitWhile = false;
                                     }
                                     else
                                         exitWhile = false;

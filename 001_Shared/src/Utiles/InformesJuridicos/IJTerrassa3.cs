@@ -1151,8 +1151,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // Each pass takes the text up to the next comma or identity-number label
                         // and strips the honorifics. Names already collected are skipped. Then it
                         // jumps to the next separadorC, or past the next identity-number label to
-                        // the following "y " or ", ". The loop ends when no further label or comma
-                        // is found.
+                        // the following "y " or ", ". The loop ends when no further label, comma
+                        // or "y " is found.
                         while (_continuar)
                         {
                             _end = pText.IndexOf(",", _init);
@@ -1190,10 +1190,12 @@ namespace Shared.Utiles.InformesJuridicos
                                         if (pText.IndexOf(txt_dni, _DNI) != -1)
                                         {
                                             _init = pText.IndexOf("y ", _DNI);
-                                            if (_init > pText.IndexOf(", ", _DNI) || _init == -1)
+                                            if (pText.IndexOf(", ", _DNI) != -1 && (_init > pText.IndexOf(", ", _DNI) || _init == -1))
                                                 _init = pText.IndexOf(", ", _DNI) + ", ".Length;
-                                            else
+                                            else if (_init != -1)
                                                 _init += "y ".Length;
+                                            else
+                                                _continuar = false;
                                         }
                                         else
                                             _continuar = false;

@@ -1322,7 +1322,7 @@ namespace Shared.Utiles.InformesJuridicos
                             if (!s_Titulares.Contains(titular)) s_Titulares += titular + "; ";
                             // The loop moves to the next owner at separadorC. When that is absent,
                             // it moves past the next DNI/NIF (or DNI/CIF) label and the following
-                            // "y " or ", ".
+                            // "y " or ", ", and stops when there is neither.
                             var index = pText.IndexOf(separadorC, indexFin);
 
                             if (index == -1)
@@ -1334,10 +1334,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(separador, indexSeparador) != -1)
                                     {
                                         indexIni = pText.IndexOf("y ", indexSeparador);
-                                        if (indexIni > pText.IndexOf(", ", indexSeparador) || indexIni == -1)
+                                        if (pText.IndexOf(", ", indexSeparador) != -1 && (indexIni > pText.IndexOf(", ", indexSeparador) || indexIni == -1))
                                             indexIni = pText.IndexOf(", ", indexSeparador) + ", ".Length;
-                                        else
+                                        else if (indexIni != -1)
                                             indexIni += "y ".Length;
+                                        else
+                                            seguirBuscando = false;
                                     }
                                     else
                                         seguirBuscando = false;
