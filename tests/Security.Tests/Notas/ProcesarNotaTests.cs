@@ -874,6 +874,10 @@ namespace Security.Tests.Notas
         [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
         [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
         [InlineData("TERRASSA 3", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        // "DON", "y", "con" and "-" inside names are kept.
+        [InlineData("VALENCIA 13", "TITULARIDADES", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
+        [InlineData("TERRASSA 1", "Titular registral:", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
+        [InlineData("TERRASSA 3", "Titular registral:", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z", "JUAN MALDONADO GARCIA-LOPEZ")]
         public void TitularesSeparadosPorComasYDni(string oficina, string cabecera, string titularidad, string titulares)
         {
             NotaSimple nota = ProcesarSinColgarse(

@@ -922,13 +922,14 @@ namespace Shared.Utiles.InformesJuridicos
                             string tmp = pText.Substring(posIniaux, posFinaux - posIniaux).Replace("y DON", ";")
                                 .Replace("y DOÑA", ";").Trim();
 
-                            // The words "con" and "y", the letters y, and dashes are removed.
-                            // Names already listed are skipped, and the rest are joined with "; ".
-                            tmp = tmp.Replace("\r\n", "").Replace("\n", " ")
-                                .Replace("con", "").Replace("y", "").Replace("-", "").Trim();
+                            // The words "con", "y", "Don" and "Doña" are removed, and "-" only
+                            // where it does not join two parts of a name. Names already listed
+                            // are skipped, and the rest are joined with "; ".
+                            tmp = Regex.Replace(tmp.Replace("\r\n", "").Replace("\n", " "),
+                                @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
 
-                            tmp = tmp.Replace("Doña", "").Replace("Don", "");
-                            tmp = tmp.Replace("DOÑA", "").Replace("DON", "");
+                            tmp = Regex.Replace(tmp, @"\b(Doña|Don)\b", "");
+                            tmp = Regex.Replace(tmp, @"\b(DOÑA|DON)\b", "");
                             if (tmp.EndsWith(","))
                                 tmp = tmp.Substring(0, tmp.Length - 1);
                             if(!titulares.Contains(tmp))

@@ -1163,11 +1163,11 @@ namespace Shared.Utiles.InformesJuridicos
                             if (_end != 0 && _end != -1)
                             {
                                 String _txtValor = pText.Substring(_init, _end - _init).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                                // Every "y" is turned into ";" and every "con" and "-" is removed.
-                                // This also changes those letters inside names.
-                                _txtValor = _txtValor.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", ";").Replace("-", "").Trim();
-                                _txtValor = _txtValor.Replace("Doña", "").Replace("Don", "");
-                                _txtValor = _txtValor.Replace("DOÑA", "").Replace("DON", "");
+                                // The word "y" is turned into ";", the words "con", "Don" and "Doña"
+                                // are removed, and "-" only where it does not join two parts of a name.
+                                _txtValor = Regex.Replace(Regex.Replace(_txtValor.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|(?<!\w)-|-(?!\w)", ""), @"\by\b", ";").Trim();
+                                _txtValor = Regex.Replace(_txtValor, @"\b(Doña|Don)\b", "");
+                                _txtValor = Regex.Replace(_txtValor, @"\b(DOÑA|DON)\b", "");
                                 if (_txtValor.EndsWith(","))
                                     _txtValor = _txtValor.Substring(0, _txtValor.Length - 1);
                                 // Contains is a substring test, so a name that is part of an

@@ -1313,11 +1313,11 @@ namespace Shared.Utiles.InformesJuridicos
                         if (indexFin != 0 && indexFin != -1)
                         {
                             var titular = pText.Substring(indexIni, indexFin - indexIni).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // Removing "con", "y" and "-" deletes those letters everywhere in the
-                            // name, not only as whole words.
-                            titular = titular.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
-                            titular = titular.Replace("Doña", "").Replace("Don", "");
-                            titular = titular.Replace("DOÑA", "").Replace("DON", "");
+                            // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
+                            // where it does not join two parts of a name.
+                            titular = Regex.Replace(titular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+                            titular = Regex.Replace(titular, @"\b(Doña|Don)\b", "");
+                            titular = Regex.Replace(titular, @"\b(DOÑA|DON)\b", "");
                             if (titular.EndsWith(",")) titular = titular.Substring(0, titular.Length - 1);
                             if (!s_Titulares.Contains(titular)) s_Titulares += titular + "; ";
                             // The loop moves to the next owner at separadorC. When that is absent,
