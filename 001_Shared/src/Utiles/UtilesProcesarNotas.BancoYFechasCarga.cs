@@ -214,7 +214,7 @@ namespace Shared.Utiles
 
 
                         finFechaEscritura = pText.IndexOf(".", inicioFechaEscritura);
-                        if (finFechaEscritura > pText.IndexOf(",", inicioFechaEscritura))
+                        if (finFechaEscritura == -1 || (finFechaEscritura > pText.IndexOf(",", inicioFechaEscritura) && pText.IndexOf(",", inicioFechaEscritura) != -1))
                             finFechaEscritura = pText.IndexOf(",", inicioFechaEscritura);
                         string fechaFecha = pText.Substring(inicioFechaEscritura, finFechaEscritura - inicioFechaEscritura);
                         if (fechaFecha.LastIndexOf(" ") != -1)

@@ -886,5 +886,16 @@ namespace Security.Tests.Notas
             Assert.Equal(titulares, nota.Titularidad.Titulares.Trim().Replace("  ", " "));
         }
 
+        [Fact]
+        public void FechaDeEscrituraFormalizadaSinComaDetras()
+        {
+            // The end of the date was the missing comma's -1 (UtilesProcesarNotas.BancoYFechasCarga.cs).
+            NotaSimple nota = Procesar(
+                "Datos de la nota\n" + Notas.RayaApartado + "\nCARGAS\n" + Notas.RayaApartado + "\n" + Notas.RayaCarga + "\n" +
+                "- HIPOTECA a favor de BANCO EJEMPLO\n- FORMALIZADA en escritura de fecha 10 de mayo de 2015.\n" +
+                Notas.RayaApartado + "\n");
+            Assert.Equal("10 de mayo de 2015", Assert.Single(nota.Cargas).FechaEscritura);
+        }
+
     }
 }
