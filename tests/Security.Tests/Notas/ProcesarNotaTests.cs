@@ -897,5 +897,19 @@ namespace Security.Tests.Notas
             Assert.Equal("10 de mayo de 2015", Assert.Single(nota.Cargas).FechaEscritura);
         }
 
+        [Theory]
+        // A name over 35 characters with no " el " to cut at (IJBrivetro6.DatosCarga.cs,
+        // IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("BRIVETRO 6", "CARGAS:\n", "SIN MAS CARGAS\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        public void NotarioDeLaCarga(string oficina, string inicioCargas, string finCargas, string ante, string notario)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros, constituida " + ante + "\n" + finCargas);
+            Assert.Equal(notario, Assert.Single(nota.Cargas).Notario.Trim());
+        }
     }
 }

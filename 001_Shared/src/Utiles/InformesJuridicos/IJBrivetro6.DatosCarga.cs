@@ -179,12 +179,13 @@ namespace Shared.Utiles.InformesJuridicos
 
                     notario = pText.Substring(pos, posFin - pos);
 
-                    // A name longer than 35 characters is cut at its last " el ". This is usually
-                    // where a date or place begins.
+                    // A name longer than 35 characters is cut at its last " el ", if any. This is
+                    // usually where a date or place begins.
                     if (notario.Length > LongitudMaximaNotario)
                     {
                         pos = notario.LastIndexOf(" el ");
-                        notario = notario.Substring(0, pos);
+                        if (pos != -1)
+                            notario = notario.Substring(0, pos);
                     }
 
                     // Text with no "notari…" word but with "mandatario verbal" names a proxy

@@ -2875,7 +2875,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posIni = posIni + "don ".Length;
                     posFin = pText.IndexOf(",", posIni);
                     // A name longer than 35 characters is cut at the dot, and then before the last
-                    // " el ".
+                    // " el ", if any.
                     if (posFin == -1 || posFin - posIni > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posIni);
                     if (posFin == -1 && pText.Length > LongitudMaximaNotario)
@@ -2884,7 +2884,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.Length > LongitudMaximaNotario)
                     {
                         posIni = notario.LastIndexOf(" el ");
-                        notario = notario.Substring(0, posIni);
+                        if (posIni != -1)
+                            notario = notario.Substring(0, posIni);
                     }
 
                     // "don …" taken from a "mandatario verbal" clause with no mention of a notary

@@ -2925,11 +2925,12 @@ namespace Shared.Utiles.InformesJuridicos
 
                     _valor = pText.Substring(_init, _end - _init);
 
-                    // A name longer than 35 characters is cut before its last " el ".
+                    // A name longer than 35 characters is cut before its last " el ", if any.
                     if (_valor.Length > LongitudMaximaNotario)
                     {
                         _init = _valor.LastIndexOf(" el ");
-                        _valor = _valor.Substring(0, _init);
+                        if (_init != -1)
+                            _valor = _valor.Substring(0, _init);
                     }
 
                     // In a text that never says "notari" but mentions a "mandatario verbal", the

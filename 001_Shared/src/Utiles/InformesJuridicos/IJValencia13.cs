@@ -3067,7 +3067,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (s_Notario.Length > LongitudMaximaNotario)
                     {
                         indexIni = s_Notario.LastIndexOf(" el ");
-                        s_Notario = s_Notario.Substring(0, indexIni);
+                        if (indexIni != -1) s_Notario = s_Notario.Substring(0, indexIni);
                     }
                     // Without any "notari" wording, a "don" after "mandatario verbal" names a
                     // representative, not a notary, so the name is cleared.
