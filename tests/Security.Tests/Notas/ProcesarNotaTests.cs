@@ -904,6 +904,11 @@ namespace Security.Tests.Notas
         [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
         [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
         [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        // "Notario don" with no " de " after it.
+        [InlineData("BRIVETRO 6", "CARGAS:\n", "SIN MAS CARGAS\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
         public void NotarioDeLaCarga(string oficina, string inicioCargas, string finCargas, string ante, string notario)
         {
             NotaSimple nota = Procesar(

@@ -152,7 +152,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", pos);
                     if (posFin == -1)
                         posFin = pText.IndexOf(".", pos);
-                    if (pText.IndexOf(" de ", pos) < posFin)
+                    if (pText.IndexOf(" de ", pos) != -1 && pText.IndexOf(" de ", pos) < posFin)
                         posFin = pText.IndexOf(" de ", pos);
 
                     notario = pText.Substring(pos, posFin - pos);

@@ -2865,7 +2865,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", posIni);
                     if (posFin == -1)
                         posFin = pText.IndexOf(".", posIni);
-                    if (pText.IndexOf(" de ", posIni) < posFin)
+                    if (pText.IndexOf(" de ", posIni) != -1 && pText.IndexOf(" de ", posIni) < posFin)
                         posFin = pText.IndexOf(" de ", posIni);
                     notario = pText.Substring(posIni, posFin - posIni);
                 }

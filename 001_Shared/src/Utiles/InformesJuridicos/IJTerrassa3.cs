@@ -2904,7 +2904,7 @@ namespace Shared.Utiles.InformesJuridicos
                     _end = pText.IndexOf(",", _init);
                     if (_end == -1)
                         _end = pText.IndexOf(".", _init);
-                    if (pText.IndexOf(" de ", _init) < _end)
+                    if (pText.IndexOf(" de ", _init) != -1 && pText.IndexOf(" de ", _init) < _end)
                         _end = pText.IndexOf(" de ", _init);
                     _valor = pText.Substring(_init, _end - _init);
                 }

@@ -3048,9 +3048,8 @@ namespace Shared.Utiles.InformesJuridicos
                     indexIni += "Notario don ".Length;
                     var indexFin = pText.IndexOf(",", indexIni);
                     if (indexFin == -1) indexFin = pText.IndexOf(".", indexIni);
-                    // When " de " is absent, IndexOf gives -1, which is less than indexFin, so the
-                    // end becomes -1 and Substring throws. The catch then returns the error text.
-                    if (pText.IndexOf(" de ", indexIni) < indexFin) indexFin = pText.IndexOf(" de ", indexIni);
+                    // An earlier " de " ends the name.
+                    if (pText.IndexOf(" de ", indexIni) != -1 && pText.IndexOf(" de ", indexIni) < indexFin) indexFin = pText.IndexOf(" de ", indexIni);
                     s_Notario = pText.Substring(indexIni, indexFin - indexIni);
                 }
                 else if (pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase) != -1)
