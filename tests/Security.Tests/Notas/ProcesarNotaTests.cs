@@ -886,6 +886,22 @@ namespace Security.Tests.Notas
             Assert.Equal(titulares, nota.Titularidad.Titulares.Trim().Replace("  ", " "));
         }
 
+        [Theory]
+        // A full stop after "el día" and no comma later (IJTerrassa1.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        // A comma after "fecha" and no full stop later (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("TERRASSA 3", "Titular registral:", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        public void FechaDelTituloConUnSoloFinal(string oficina, string cabecera, string titularidad)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + cabecera + "\n" + titularidad +
+                "\nCargas vigentes sobre la finca:\nCargas sobre la finca:\n");
+            Assert.Equal("10 de mayo de 2015", nota.Titularidad.Fecha);
+        }
+
         [Fact]
         public void FechaDeEscrituraFormalizadaSinComaDetras()
         {

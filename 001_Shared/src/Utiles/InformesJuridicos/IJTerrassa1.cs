@@ -1010,7 +1010,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posFin = 0;
                         int posFinAux = pText.IndexOf(",", posIni);
                         int posPunto = pText.IndexOf(".",posIni);
-                        if (posFinAux != -1 && posFinAux < posPunto)
+                        if (posFinAux != -1 && (posFinAux < posPunto || posPunto == -1))
                         {
                             if (pText.IndexOf(",", posIni) !=  -1)
                                 posFin = pText.IndexOf(",", posIni);
@@ -1064,7 +1064,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         posFin = pText.IndexOf(",", posIni);
                         int posPunto = pText.IndexOf(".",posIni);
-                        if (posPunto != -1 && posPunto < posFin)
+                        if (posPunto != -1 && (posPunto < posFin || posFin == -1))
                         {
                             if (!fecha.Contains(pText.Substring(posIni, posPunto - posIni)))
                             {

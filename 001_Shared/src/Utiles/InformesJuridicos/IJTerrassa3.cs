@@ -1258,7 +1258,7 @@ namespace Shared.Utiles.InformesJuridicos
                         Int32 _endTmp = pText.IndexOf(",", _init);
                         Int32 _endOtro = pText.IndexOf(".", _init);
 
-                        if(_endTmp != -1 && _endTmp < _endOtro)
+                        if(_endTmp != -1 && (_endTmp < _endOtro || _endOtro == -1))
                         {
                             if (pText.IndexOf(",", _init) != -1)
                                 _end = pText.IndexOf(",", _init);

@@ -1389,7 +1389,7 @@ namespace Shared.Utiles.InformesJuridicos
                         var index = pText.IndexOf(",", indexIni);
                         var index2 = pText.IndexOf(".", indexIni);
 
-                        if (index != -1 && index < index2)
+                        if (index != -1 && (index < index2 || index2 == -1))
                         {
                             if (pText.IndexOf(",", indexIni) != -1) indexFin = pText.IndexOf(",", indexIni);
                         }
@@ -1464,7 +1464,7 @@ namespace Shared.Utiles.InformesJuridicos
                         var indexFin = pText.IndexOf(",", indexIni);
                         var indexFin2 = pText.IndexOf(".", indexIni);
 
-                        if (indexFin2 != -1 && (indexFin2 < indexFin))
+                        if (indexFin2 != -1 && (indexFin2 < indexFin || indexFin == -1))
                         {
                             if (!s_fecha.Contains(pText.Substring(indexIni, indexFin2 - indexIni)))
                             {
