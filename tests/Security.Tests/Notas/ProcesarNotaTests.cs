@@ -699,5 +699,238 @@ namespace Security.Tests.Notas
         {
             Assert.Equal("10 de mayo de 2015", Procesar(NotaBrivetro(oficina, titularidad)).Titularidad.Fecha);
         }
+
+        // ---- Huelva 1, Mondoñedo, Santa Coloma de Gramanet 2 and Sitges ----
+
+        [Fact]
+        public void Huelva1_HipotecaSeguidaDeOtraPalabraEnMayusculas_NoPierdeSuTexto()
+        {
+            // "HIPOTECA UNILATERAL" opens no entry, so it does not end the one before (IJHuelva1.cs).
+            string banda = new string('_', 30);
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nHUELVA 1\nFinca 1234\n" + banda + " CARGAS " + banda + "\n" +
+                "Hipoteca a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros.\n" +
+                "HIPOTECA UNILATERAL a favor de HACIENDA, en garantía de 5.000,00 euros.\n" + new string('_', 60) + "\n");
+            Assert.Contains("HIPOTECA UNILATERAL a favor de HACIENDA", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Theory]
+        // A line opening with an upper-case novation or subrogation ends the charge before it (IJMondonedo.cs).
+        [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "NOVACIÓN de la hipoteca anterior, ampliando el plazo a 30 años.")]
+        [InlineData("MONDOÑEDO", "CARGAS\n", "Documentos relativos a la finca\n", "SUBROGACIÓN a favor de CAJA EJEMPLO de la hipoteca anterior.")]
+        // A line opening with "Hipoteca" ends the charge before it (IJSantaColoma2.cs).
+        [InlineData("SANTA COLOMA DE GRAMANET 2", "CARGAS VIGENTES\n", "ASIENTOS VIGENTES\n", "Hipoteca a favor de CAJA EJEMPLO, en garantía de 20.000,00 euros.")]
+        public void CargaQueEmpiezaEnUnaLineaNueva_NoSeUneALaAnterior(string oficina, string inicioCargas, string finCargas, string segunda)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 100.000,00 euros.\n" + segunda + "\n" + finCargas);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal(segunda, nota.Cargas[1].Descripcion.Trim());
+        }
+
+        [Theory]
+        // The capital after "pasa a responder de" was found but never kept (IJSitges.cs).
+        [InlineData("pasa a responder de 150.000,00 euros, intereses y costas.", "150.000,00 euros")]
+        [InlineData("pasa a responder\nde 150.000,00 EUROS, intereses y costas.", "150.000,00 EUROS")]
+        // "EUROS" in capitals after "pasa a ser de:" gave the error text (IJSitges.cs).
+        [InlineData("pasa a ser de: 150.000,00 EUROS, intereses y costas.", "150.000,00 EUROS")]
+        public void Sitges_CapitalTrasPasaAResponderOASerDe(string importe, string capital)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., ampliada en escritura de 2018, por la que la finca " + importe + " Inscripción: 4ª\n" +
+                "SIN MAS CARGAS\n");
+            Assert.Equal(capital, Assert.Single(nota.Cargas).Capital);
+        }
+
+        [Theory]
+        // With no "CARGAS" heading, or no line closing the block, one placeholder charge says the
+        // charges were not found (IJSitges.cs).
+        [InlineData("Descripción de la finca.\n")]
+        [InlineData("CARGAS\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        public void Sitges_SinBloqueDeCargasLegible_SeAnadeLaCargaNoHallada(string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
+
+        // ---- Elda 2, Nules 1, Almoradí, Brivetro 5 and Cazalla de la Sierra ----
+
+        [Theory]
+        // No charges heading, or a heading whose block has no end: one placeholder charge says the
+        // charges were not read (ObtenerBloqueCargas of each office).
+        [InlineData("ELDA 2", "")]
+        [InlineData("ELDA 2", "\nCARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("NULES 1", "")]
+        [InlineData("NULES 1", "Cargas\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("ALMORADI", "")]
+        [InlineData("ALMORADI", "CARGAS VIGENTES\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("BRIVETRO 5", "")]
+        [InlineData("BRIVETRO 5", "_______________________ CARGAS _______________________\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        public void CargasSinLeer_SeAnadeLaCargaNoHallada(string oficina, string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
+
+        [Theory]
+        // Owners, tomo, libro and folio with any identity number and any numbers (IJCazallaDeLaSierra.cs).
+        [InlineData("GARCIA LOPEZ JUAN, 12345678Z 1020 150 77 2", "GARCIA LOPEZ JUAN")]
+        [InlineData("EJEMPLO SL, B41234567 1020 150 77 2", "EJEMPLO SL")]
+        public void CazallaDeLaSierra_TitularYDatosRegistrales(string fila, string titular)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nCAZALLA DE LA SIERRA\nFINCA DE CAZALLA Nº: 1234\n" +
+                "NOMBRE TITULAR N.I.F. TOMO LIBRO FOLIO ALTA\n" + fila + "\n100,000000% del pleno dominio por título de compraventa.\n" +
+                "___________________________________ CARGAS ____________________________________\nNO hay cargas registradas\nDocumentos\n");
+            Assert.Equal(titular, nota.Titularidad.Titulares);
+            Assert.Equal("1020/150/77", nota.Titularidad.Tomo + "/" + nota.Titularidad.Libro + "/" + nota.Titularidad.Folio);
+        }
+
+        // ---- Cerdanyola 2, Garbetix 1, Lanvalin 1 and Majadahonda 2 ----
+
+        private const string HipotecaYServidumbre =
+            "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros.\n" +
+            "SERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.";
+
+        // The four parsers read the charges between the underscored "CARGAS" heading and the next rule.
+        private static NotaSimple NotaConCargas(string oficina, string cargas)
+        {
+            return Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" +
+                new string('_', 30) + " CARGAS " + new string('_', 30) + "\n" + cargas + "\n" + new string('_', 50) + "\n");
+        }
+
+        [Theory]
+        // A piece that continues an earlier charge, standing first, is kept as a charge of its own (SepararBloqueCargas).
+        [InlineData("CERDANYOLA DEL VALLES 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("LANVALIN 1", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("MAJADAHONDA 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("CERDANYOLA DEL VALLES 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("LANVALIN 1", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("MAJADAHONDA 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("CERDANYOLA DEL VALLES 2", "formada por la finca registral 12 de Teruel.")]
+        [InlineData("GARBETIX 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("LANVALIN 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        public void SepararBloqueCargas_ContinuacionAlPrincipio_NoPierdeLasCargas(string oficina, string primera)
+        {
+            NotaSimple nota = NotaConCargas(oficina, primera + "\n" + HipotecaYServidumbre);
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[2].Descripcion);
+        }
+
+        [Theory]
+        // A last line with no line break, colon or full stop to end it (SepararBloqueCargas): the
+        // origin references are cut to the end of the text, a final ")" charge is kept.
+        [InlineData("CERDANYOLA DEL VALLES 2", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("LANVALIN 1", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("MAJADAHONDA 2", "- Por razón de la matriz finca 987", 2)]
+        [InlineData("LANVALIN 1", "POR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("MAJADAHONDA 2", "POR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("CERDANYOLA DEL VALLES 2", "COMO PROCEDENTE DE LA REGISTRAL 987", 2)]
+        [InlineData("MAJADAHONDA 2", "COMO PROCEDENTE DE LA REGISTRAL 987", 2)]
+        [InlineData("CERDANYOLA DEL VALLES 2", "EMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        public void SepararBloqueCargas_UltimaLineaSinFinal_NoPierdeLasCargas(string oficina, string ultima, int cargas)
+        {
+            NotaSimple nota = NotaConCargas(oficina, HipotecaYServidumbre + "\n" + ultima);
+            Assert.Equal(cargas, nota.Cargas.Count);
+            Assert.Equal("SERVIDUMBRE de paso a favor de la finca 12346, constituida en escritura pública.", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // A title found in the text without "Una " cuts the piece at the same place (SepararBloqueCargas).
+        [InlineData("GARBETIX 1")]
+        [InlineData("LANVALIN 1")]
+        public void SepararBloqueCargas_PiezaConUna_SeCortaEnElTitulo(string oficina)
+        {
+            NotaSimple nota = NotaConCargas(oficina, "Una servidumbre de paso grava esta finca según la inscripción 2ª\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros.");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal("Una servidumbre de paso grava esta finca según la inscripción 2ª", nota.Cargas[0].Descripcion);
+        }
+
+        // ---- Terrassa 1, Terrassa 3, Valencia 13, Brivetro 6 and the generic charge dates ----
+
+        [Theory]
+        // The origin section's length was its end position (IJTerrassa1.cs), and the own-charges
+        // title scan went on from the offset reached in the origin section (IJTerrassa1.cs, IJTerrassa3.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n")]
+        public void Terrassa_CargasPorProcedenciaYPropias_SeConservanTodas(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" +
+                "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE DE PASO a favor de la finca 12.\n" + finCargas);
+
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // With no ", " after the first DNI/NIF the owner walk went back to the start forever
+        // (IJValencia13.cs, IJTerrassa1.cs, IJTerrassa3.cs).
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        [InlineData("TERRASSA 3", "Titular registral:", "JUAN GARCIA LOPEZ, DNI/NIF 12345678Z y MARIA RUIZ PEREZ DNI/NIF 87654321X", "JUAN GARCIA LOPEZ; MARIA RUIZ PEREZ")]
+        // "DON", "y", "con" and "-" inside names are kept.
+        [InlineData("VALENCIA 13", "TITULARIDADES", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
+        [InlineData("TERRASSA 1", "Titular registral:", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z, y Doña María Reyes Puig, con DNI/NIF 87654321X", "JUAN MALDONADO GARCIA-LOPEZ; María Reyes Puig")]
+        [InlineData("TERRASSA 3", "Titular registral:", "Don JUAN MALDONADO GARCIA-LOPEZ, con DNI/NIF 12345678Z", "JUAN MALDONADO GARCIA-LOPEZ")]
+        public void TitularesSeparadosPorComasYDni(string oficina, string cabecera, string titularidad, string titulares)
+        {
+            NotaSimple nota = ProcesarSinColgarse(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + cabecera + "\n" + titularidad +
+                "\nCargas vigentes sobre la finca:\nCargas sobre la finca:\n");
+            Assert.Equal(titulares, nota.Titularidad.Titulares.Trim().Replace("  ", " "));
+        }
+
+        [Theory]
+        // A full stop after "el día" and no comma later (IJTerrassa1.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, por compra el día 10 de mayo de 2015.")]
+        // A comma after "fecha" and no full stop later (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Titular registral:", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("TERRASSA 3", "Titular registral:", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        [InlineData("VALENCIA 13", "TITULARIDADES", "JUAN GARCIA LOPEZ, por compra en fecha 10 de mayo de 2015, ante el Notario Don Pedro Sanz Gil")]
+        public void FechaDelTituloConUnSoloFinal(string oficina, string cabecera, string titularidad)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + cabecera + "\n" + titularidad +
+                "\nCargas vigentes sobre la finca:\nCargas sobre la finca:\n");
+            Assert.Equal("10 de mayo de 2015", nota.Titularidad.Fecha);
+        }
+
+        [Fact]
+        public void FechaDeEscrituraFormalizadaSinComaDetras()
+        {
+            // The end of the date was the missing comma's -1 (UtilesProcesarNotas.BancoYFechasCarga.cs).
+            NotaSimple nota = Procesar(
+                "Datos de la nota\n" + Notas.RayaApartado + "\nCARGAS\n" + Notas.RayaApartado + "\n" + Notas.RayaCarga + "\n" +
+                "- HIPOTECA a favor de BANCO EJEMPLO\n- FORMALIZADA en escritura de fecha 10 de mayo de 2015.\n" +
+                Notas.RayaApartado + "\n");
+            Assert.Equal("10 de mayo de 2015", Assert.Single(nota.Cargas).FechaEscritura);
+        }
+
+        [Theory]
+        // A name over 35 characters with no " el " to cut at (IJBrivetro6.DatosCarga.cs,
+        // IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("BRIVETRO 6", "CARGAS:\n", "SIN MAS CARGAS\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "ante don Francisco Javier Fernandez-Gonzalez Martinez.", "Francisco Javier Fernandez-Gonzalez Martinez")]
+        // "Notario don" with no " de " after it.
+        [InlineData("BRIVETRO 6", "CARGAS:\n", "SIN MAS CARGAS\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "ante el Notario don Pedro Sanz Gil.", "Pedro Sanz Gil")]
+        public void NotarioDeLaCarga(string oficina, string inicioCargas, string finCargas, string ante, string notario)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros, constituida " + ante + "\n" + finCargas);
+            Assert.Equal(notario, Assert.Single(nota.Cargas).Notario.Trim());
+        }
     }
 }

@@ -152,7 +152,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", pos);
                     if (posFin == -1)
                         posFin = pText.IndexOf(".", pos);
-                    if (pText.IndexOf(" de ", pos) < posFin)
+                    if (pText.IndexOf(" de ", pos) != -1 && pText.IndexOf(" de ", pos) < posFin)
                         posFin = pText.IndexOf(" de ", pos);
 
                     notario = pText.Substring(pos, posFin - pos);
@@ -179,12 +179,13 @@ namespace Shared.Utiles.InformesJuridicos
 
                     notario = pText.Substring(pos, posFin - pos);
 
-                    // A name longer than 35 characters is cut at its last " el ". This is usually
-                    // where a date or place begins.
+                    // A name longer than 35 characters is cut at its last " el ", if any. This is
+                    // usually where a date or place begins.
                     if (notario.Length > LongitudMaximaNotario)
                     {
                         pos = notario.LastIndexOf(" el ");
-                        notario = notario.Substring(0, pos);
+                        if (pos != -1)
+                            notario = notario.Substring(0, pos);
                     }
 
                     // Text with no "notari…" word but with "mandatario verbal" names a proxy

@@ -2223,11 +2223,11 @@ namespace Shared.Utiles.InformesJuridicos
         /// <summary>
         /// The block runs from "CARGAS\n" to "SIN MAS CARGAS\n", or if that is missing, to
         /// "DOCUMENTOS PENDIENTES\n". If neither end marker exists, Substring throws and
-        /// string.Empty is returned. Without "CARGAS\n" the result is also empty.
+        /// DatoNoHallado is returned. Without "CARGAS\n" the result is also DatoNoHallado.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string bloqueCargas = "";
+            string bloqueCargas = DatoNoHallado;
             try
             {
                 if (pText.IndexOf("CARGAS\n") != -1)
@@ -2246,7 +2246,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
 
         }
@@ -3359,18 +3359,19 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Replace("\n", " ").IndexOf("pasa a responder de ") != -1)
                 {
-                    inicio = pText.IndexOf("pasa a responder de ", StringComparison.CurrentCultureIgnoreCase);
+                    inicio = pText.Replace("\n", " ").IndexOf("pasa a responder de ", StringComparison.CurrentCultureIgnoreCase);
                     inicio += "pasa a responder de ".Length;
 
                     fin = 0;
                     if (pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        fin = pText.IndexOf("euros", inicio);
+                        fin = pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase);
                         fin += "euros".Length;
                     }
                     else if (pText.IndexOf("€", inicio) != -1)
                         fin = pText.IndexOf("€", inicio) + 1;
 
+                    capital = pText.Substring(inicio, fin - inicio).Trim();
                 }
                 else if (pText.IndexOf("pasa a ser de:") != -1)
                 {
@@ -3380,7 +3381,7 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = 0;
                     if (pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase) != -1)
                     {
-                        fin = pText.IndexOf("euros", inicio);
+                        fin = pText.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase);
                         fin += "euros".Length;
                     }
                     else if (pText.IndexOf("€", inicio) != -1)

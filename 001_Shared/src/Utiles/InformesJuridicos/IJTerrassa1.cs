@@ -922,13 +922,14 @@ namespace Shared.Utiles.InformesJuridicos
                             string tmp = pText.Substring(posIniaux, posFinaux - posIniaux).Replace("y DON", ";")
                                 .Replace("y DOÑA", ";").Trim();
 
-                            // The words "con" and "y", the letters y, and dashes are removed.
-                            // Names already listed are skipped, and the rest are joined with "; ".
-                            tmp = tmp.Replace("\r\n", "").Replace("\n", " ")
-                                .Replace("con", "").Replace("y", "").Replace("-", "").Trim();
+                            // The words "con", "y", "Don" and "Doña" are removed, and "-" only
+                            // where it does not join two parts of a name. Names already listed
+                            // are skipped, and the rest are joined with "; ".
+                            tmp = Regex.Replace(tmp.Replace("\r\n", "").Replace("\n", " "),
+                                @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
 
-                            tmp = tmp.Replace("Doña", "").Replace("Don", "");
-                            tmp = tmp.Replace("DOÑA", "").Replace("DON", "");
+                            tmp = Regex.Replace(tmp, @"\b(Doña|Don)\b", "");
+                            tmp = Regex.Replace(tmp, @"\b(DOÑA|DON)\b", "");
                             if (tmp.EndsWith(","))
                                 tmp = tmp.Substring(0, tmp.Length - 1);
                             if(!titulares.Contains(tmp))
@@ -936,7 +937,7 @@ namespace Shared.Utiles.InformesJuridicos
                             
                             // The next owner starts after separadorC. Without it, the scan jumps
                             // past the next DNI/NIF or DNI/CIF to the following "y " or ", ". It
-                            // stops when no further id is found.
+                            // stops when no further id, or neither "y " nor ", ", is found.
                             int posSincroCarTit = pText.IndexOf(separadorC, posFinaux);
                             if (posSincroCarTit == -1)
                             {
@@ -948,10 +949,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(buscar, tmpIni) != -1)
                                     {
                                         posIniaux = pText.IndexOf("y ", tmpIni);
-                                        if (posIniaux > pText.IndexOf(", ", tmpIni) || posIniaux == -1)
+                                        if (pText.IndexOf(", ", tmpIni) != -1 && (posIniaux > pText.IndexOf(", ", tmpIni) || posIniaux == -1))
                                             posIniaux = pText.IndexOf(", ", tmpIni) + ", ".Length;
-                                        else
+                                        else if (posIniaux != -1)
                                             posIniaux = posIniaux + "y ".Length;
+                                        else
+                                            exitWhile = false;
                                     }
                                     else
                                         exitWhile = false;
@@ -1007,7 +1010,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posFin = 0;
                         int posFinAux = pText.IndexOf(",", posIni);
                         int posPunto = pText.IndexOf(".",posIni);
-                        if (posFinAux != -1 && posFinAux < posPunto)
+                        if (posFinAux != -1 && (posFinAux < posPunto || posPunto == -1))
                         {
                             if (pText.IndexOf(",", posIni) !=  -1)
                                 posFin = pText.IndexOf(",", posIni);
@@ -1061,7 +1064,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         posFin = pText.IndexOf(",", posIni);
                         int posPunto = pText.IndexOf(".",posIni);
-                        if (posPunto != -1 && posPunto < posFin)
+                        if (posPunto != -1 && (posPunto < posFin || posFin == -1))
                         {
                             if (!fecha.Contains(pText.Substring(posIni, posPunto - posIni)))
                             {
@@ -1690,7 +1693,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // Las CARGAS DE PROCEDENCIA y las CARGAS PROPIAS. El texto de las CARGAS PROPIAS no se modifica
                     // en este paso, pero las CARGAS DE PROCEDENCIA se someten a varios cambios
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
-                        bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA"));
+                        bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - pText.IndexOf("CARGAS POR PROCEDENCIA"));
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                     {
                         bloqueProcedencia = pText.Substring(pText.IndexOf("CARGAS DE PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS") - pText.IndexOf("CARGAS DE PROCEDENCIA"));
@@ -1708,9 +1711,9 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
                     
-                    // posIni is shared by both title searches below and is not reset between
-                    // titles. Each title is searched only after the position reached by the titles
-                    // before it.
+                    // posIni is not reset between titles. Each title is searched only after the
+                    // position reached by the titles before it, and the own charges start again
+                    // from 0.
                     posIni = 0;
                     
                     // Si las CARGAS DE PROCEDENCIA no indican que no existen cargas registradas, se inicia el proceso de separar
@@ -1772,6 +1775,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (bloquePropias.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             List<int> listaTmp = new List<int>();
+                            posIni = 0;
 
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
@@ -2861,7 +2865,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posFin = pText.IndexOf(",", posIni);
                     if (posFin == -1)
                         posFin = pText.IndexOf(".", posIni);
-                    if (pText.IndexOf(" de ", posIni) < posFin)
+                    if (pText.IndexOf(" de ", posIni) != -1 && pText.IndexOf(" de ", posIni) < posFin)
                         posFin = pText.IndexOf(" de ", posIni);
                     notario = pText.Substring(posIni, posFin - posIni);
                 }
@@ -2871,7 +2875,7 @@ namespace Shared.Utiles.InformesJuridicos
                     posIni = posIni + "don ".Length;
                     posFin = pText.IndexOf(",", posIni);
                     // A name longer than 35 characters is cut at the dot, and then before the last
-                    // " el ".
+                    // " el ", if any.
                     if (posFin == -1 || posFin - posIni > LongitudMaximaNotario)
                         posFin = pText.IndexOf(".", posIni);
                     if (posFin == -1 && pText.Length > LongitudMaximaNotario)
@@ -2880,7 +2884,8 @@ namespace Shared.Utiles.InformesJuridicos
                     if (notario.Length > LongitudMaximaNotario)
                     {
                         posIni = notario.LastIndexOf(" el ");
-                        notario = notario.Substring(0, posIni);
+                        if (posIni != -1)
+                            notario = notario.Substring(0, posIni);
                     }
 
                     // "don …" taken from a "mandatario verbal" clause with no mention of a notary

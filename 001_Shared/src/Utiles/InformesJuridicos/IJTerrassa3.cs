@@ -1151,8 +1151,8 @@ namespace Shared.Utiles.InformesJuridicos
                         // Each pass takes the text up to the next comma or identity-number label
                         // and strips the honorifics. Names already collected are skipped. Then it
                         // jumps to the next separadorC, or past the next identity-number label to
-                        // the following "y " or ", ". The loop ends when no further label or comma
-                        // is found.
+                        // the following "y " or ", ". The loop ends when no further label, comma
+                        // or "y " is found.
                         while (_continuar)
                         {
                             _end = pText.IndexOf(",", _init);
@@ -1163,11 +1163,11 @@ namespace Shared.Utiles.InformesJuridicos
                             if (_end != 0 && _end != -1)
                             {
                                 String _txtValor = pText.Substring(_init, _end - _init).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                                // Every "y" is turned into ";" and every "con" and "-" is removed.
-                                // This also changes those letters inside names.
-                                _txtValor = _txtValor.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", ";").Replace("-", "").Trim();
-                                _txtValor = _txtValor.Replace("Doña", "").Replace("Don", "");
-                                _txtValor = _txtValor.Replace("DOÑA", "").Replace("DON", "");
+                                // The word "y" is turned into ";", the words "con", "Don" and "Doña"
+                                // are removed, and "-" only where it does not join two parts of a name.
+                                _txtValor = Regex.Replace(Regex.Replace(_txtValor.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|(?<!\w)-|-(?!\w)", ""), @"\by\b", ";").Trim();
+                                _txtValor = Regex.Replace(_txtValor, @"\b(Doña|Don)\b", "");
+                                _txtValor = Regex.Replace(_txtValor, @"\b(DOÑA|DON)\b", "");
                                 if (_txtValor.EndsWith(","))
                                     _txtValor = _txtValor.Substring(0, _txtValor.Length - 1);
                                 // Contains is a substring test, so a name that is part of an
@@ -1190,10 +1190,12 @@ namespace Shared.Utiles.InformesJuridicos
                                         if (pText.IndexOf(txt_dni, _DNI) != -1)
                                         {
                                             _init = pText.IndexOf("y ", _DNI);
-                                            if (_init > pText.IndexOf(", ", _DNI) || _init == -1)
+                                            if (pText.IndexOf(", ", _DNI) != -1 && (_init > pText.IndexOf(", ", _DNI) || _init == -1))
                                                 _init = pText.IndexOf(", ", _DNI) + ", ".Length;
-                                            else
+                                            else if (_init != -1)
                                                 _init += "y ".Length;
+                                            else
+                                                _continuar = false;
                                         }
                                         else
                                             _continuar = false;
@@ -1256,7 +1258,7 @@ namespace Shared.Utiles.InformesJuridicos
                         Int32 _endTmp = pText.IndexOf(",", _init);
                         Int32 _endOtro = pText.IndexOf(".", _init);
 
-                        if(_endTmp != -1 && _endTmp < _endOtro)
+                        if(_endTmp != -1 && (_endTmp < _endOtro || _endOtro == -1))
                         {
                             if (pText.IndexOf(",", _init) != -1)
                                 _end = pText.IndexOf(",", _init);
@@ -1912,6 +1914,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (_bloquePropiasFinca.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             List<Int32> _posiciones = new List<Int32>();
+                            _init = 0;
                             for (Int32 i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
                                 Boolean _continuar = true;
@@ -2901,7 +2904,7 @@ namespace Shared.Utiles.InformesJuridicos
                     _end = pText.IndexOf(",", _init);
                     if (_end == -1)
                         _end = pText.IndexOf(".", _init);
-                    if (pText.IndexOf(" de ", _init) < _end)
+                    if (pText.IndexOf(" de ", _init) != -1 && pText.IndexOf(" de ", _init) < _end)
                         _end = pText.IndexOf(" de ", _init);
                     _valor = pText.Substring(_init, _end - _init);
                 }
@@ -2922,11 +2925,12 @@ namespace Shared.Utiles.InformesJuridicos
 
                     _valor = pText.Substring(_init, _end - _init);
 
-                    // A name longer than 35 characters is cut before its last " el ".
+                    // A name longer than 35 characters is cut before its last " el ", if any.
                     if (_valor.Length > LongitudMaximaNotario)
                     {
                         _init = _valor.LastIndexOf(" el ");
-                        _valor = _valor.Substring(0, _init);
+                        if (_init != -1)
+                            _valor = _valor.Substring(0, _init);
                     }
 
                     // In a text that never says "notari" but mentions a "mandatario verbal", the

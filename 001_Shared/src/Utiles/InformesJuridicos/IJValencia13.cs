@@ -1313,16 +1313,16 @@ namespace Shared.Utiles.InformesJuridicos
                         if (indexFin != 0 && indexFin != -1)
                         {
                             var titular = pText.Substring(indexIni, indexFin - indexIni).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
-                            // Removing "con", "y" and "-" deletes those letters everywhere in the
-                            // name, not only as whole words.
-                            titular = titular.Replace("\r\n", "").Replace("\n", " ").Replace("con", "").Replace("y", "").Replace("-", "").Trim();
-                            titular = titular.Replace("Doña", "").Replace("Don", "");
-                            titular = titular.Replace("DOÑA", "").Replace("DON", "");
+                            // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
+                            // where it does not join two parts of a name.
+                            titular = Regex.Replace(titular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+                            titular = Regex.Replace(titular, @"\b(Doña|Don)\b", "");
+                            titular = Regex.Replace(titular, @"\b(DOÑA|DON)\b", "");
                             if (titular.EndsWith(",")) titular = titular.Substring(0, titular.Length - 1);
                             if (!s_Titulares.Contains(titular)) s_Titulares += titular + "; ";
                             // The loop moves to the next owner at separadorC. When that is absent,
                             // it moves past the next DNI/NIF (or DNI/CIF) label and the following
-                            // "y " or ", ".
+                            // "y " or ", ", and stops when there is neither.
                             var index = pText.IndexOf(separadorC, indexFin);
 
                             if (index == -1)
@@ -1334,10 +1334,12 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (pText.IndexOf(separador, indexSeparador) != -1)
                                     {
                                         indexIni = pText.IndexOf("y ", indexSeparador);
-                                        if (indexIni > pText.IndexOf(", ", indexSeparador) || indexIni == -1)
+                                        if (pText.IndexOf(", ", indexSeparador) != -1 && (indexIni > pText.IndexOf(", ", indexSeparador) || indexIni == -1))
                                             indexIni = pText.IndexOf(", ", indexSeparador) + ", ".Length;
-                                        else
+                                        else if (indexIni != -1)
                                             indexIni += "y ".Length;
+                                        else
+                                            seguirBuscando = false;
                                     }
                                     else
                                         seguirBuscando = false;
@@ -1387,7 +1389,7 @@ namespace Shared.Utiles.InformesJuridicos
                         var index = pText.IndexOf(",", indexIni);
                         var index2 = pText.IndexOf(".", indexIni);
 
-                        if (index != -1 && index < index2)
+                        if (index != -1 && (index < index2 || index2 == -1))
                         {
                             if (pText.IndexOf(",", indexIni) != -1) indexFin = pText.IndexOf(",", indexIni);
                         }
@@ -1462,7 +1464,7 @@ namespace Shared.Utiles.InformesJuridicos
                         var indexFin = pText.IndexOf(",", indexIni);
                         var indexFin2 = pText.IndexOf(".", indexIni);
 
-                        if (indexFin2 != -1 && (indexFin2 < indexFin))
+                        if (indexFin2 != -1 && (indexFin2 < indexFin || indexFin == -1))
                         {
                             if (!s_fecha.Contains(pText.Substring(indexIni, indexFin2 - indexIni)))
                             {
@@ -3046,9 +3048,8 @@ namespace Shared.Utiles.InformesJuridicos
                     indexIni += "Notario don ".Length;
                     var indexFin = pText.IndexOf(",", indexIni);
                     if (indexFin == -1) indexFin = pText.IndexOf(".", indexIni);
-                    // When " de " is absent, IndexOf gives -1, which is less than indexFin, so the
-                    // end becomes -1 and Substring throws. The catch then returns the error text.
-                    if (pText.IndexOf(" de ", indexIni) < indexFin) indexFin = pText.IndexOf(" de ", indexIni);
+                    // An earlier " de " ends the name.
+                    if (pText.IndexOf(" de ", indexIni) != -1 && pText.IndexOf(" de ", indexIni) < indexFin) indexFin = pText.IndexOf(" de ", indexIni);
                     s_Notario = pText.Substring(indexIni, indexFin - indexIni);
                 }
                 else if (pText.IndexOf("don ", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -3065,7 +3066,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (s_Notario.Length > LongitudMaximaNotario)
                     {
                         indexIni = s_Notario.LastIndexOf(" el ");
-                        s_Notario = s_Notario.Substring(0, indexIni);
+                        if (indexIni != -1) s_Notario = s_Notario.Substring(0, indexIni);
                     }
                     // Without any "notari" wording, a "don" after "mandatario verbal" names a
                     // representative, not a notary, so the name is cleared.
