@@ -720,5 +720,16 @@ namespace Shared.Utiles
             }
             catch(Exception) { return "Error al obtener los titulares"; }
         }
+
+        /// <summary>
+        /// Joins an owner's lines and removes "con", "y", "Don" and "Doña" as whole words, and "-"
+        /// only where it does not join two parts of a name.
+        /// </summary>
+        protected static string QuitarPalabrasDeEnlace(string pTitular)
+        {
+            pTitular = Regex.Replace(pTitular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
+            pTitular = Regex.Replace(pTitular, @"\b(Doña|Don)\b", "");
+            return Regex.Replace(pTitular, @"\b(DOÑA|DON)\b", "");
+        }
     }
 }

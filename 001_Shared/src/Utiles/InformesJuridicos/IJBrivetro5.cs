@@ -1305,9 +1305,7 @@ namespace Shared.Utiles.InformesJuridicos
                             string lSocio = pText.Substring(pos, pos2 - pos).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
                             // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
                             // where it does not join two parts of a name.
-                            lSocio = Regex.Replace(lSocio.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
-                            lSocio = Regex.Replace(lSocio, @"\b(Doña|Don)\b", "");
-                            lSocio = Regex.Replace(lSocio, @"\b(DOÑA|DON)\b", "");
+                            lSocio = QuitarPalabrasDeEnlace(lSocio);
                             if (lSocio.EndsWith(","))
                                 lSocio = lSocio.Substring(0, lSocio.Length - 1);
                             if (!lTitulares.Contains(lSocio))

@@ -393,9 +393,7 @@ namespace Shared.Utiles.InformesJuridicos
                             string strTit = pText.Substring(leidos, startIndex - leidos).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
                             // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
                             // where it does not join two parts of a name.
-                            strTit = Regex.Replace(strTit.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
-                            strTit = Regex.Replace(strTit, @"\b(Doña|Don)\b", "");
-                            strTit = Regex.Replace(strTit, @"\b(DOÑA|DON)\b", "");
+                            strTit = QuitarPalabrasDeEnlace(strTit);
 
                             if (strTit.EndsWith(","))
                                 strTit = strTit.Substring(0, strTit.Length - 1);

@@ -925,11 +925,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // The words "con", "y", "Don" and "Doña" are removed, and "-" only
                             // where it does not join two parts of a name. Names already listed
                             // are skipped, and the rest are joined with "; ".
-                            tmp = Regex.Replace(tmp.Replace("\r\n", "").Replace("\n", " "),
-                                @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
-
-                            tmp = Regex.Replace(tmp, @"\b(Doña|Don)\b", "");
-                            tmp = Regex.Replace(tmp, @"\b(DOÑA|DON)\b", "");
+                            tmp = QuitarPalabrasDeEnlace(tmp);
                             if (tmp.EndsWith(","))
                                 tmp = tmp.Substring(0, tmp.Length - 1);
                             if(!titulares.Contains(tmp))

@@ -1315,9 +1315,7 @@ namespace Shared.Utiles.InformesJuridicos
                             var titular = pText.Substring(indexIni, indexFin - indexIni).Replace("y DON", ";").Replace("y DOÑA", ";").Trim();
                             // "con", "y", "Don" and "Doña" are removed as whole words, and "-" only
                             // where it does not join two parts of a name.
-                            titular = Regex.Replace(titular.Replace("\r\n", "").Replace("\n", " "), @"\bcon\b|\by\b|(?<!\w)-|-(?!\w)", "").Trim();
-                            titular = Regex.Replace(titular, @"\b(Doña|Don)\b", "");
-                            titular = Regex.Replace(titular, @"\b(DOÑA|DON)\b", "");
+                            titular = QuitarPalabrasDeEnlace(titular);
                             if (titular.EndsWith(",")) titular = titular.Substring(0, titular.Length - 1);
                             if (!s_Titulares.Contains(titular)) s_Titulares += titular + "; ";
                             // The loop moves to the next owner at separadorC. When that is absent,
