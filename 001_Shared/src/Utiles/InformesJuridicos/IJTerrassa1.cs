@@ -1591,8 +1591,8 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             posFin = pText.IndexOf(".", posIni);
-                            if (posFin > posIni + 5)
-                                posFin = pText.IndexOf(".", posIni);
+                            if (posFin > posIni + 5 || posFin == -1)
+                                posFin = pText.IndexOf(" ", posIni);
                         }
                         if (posFin <= posIni + 5)
                             libro = pText.Substring(posIni, posFin - posIni);
@@ -1674,12 +1674,16 @@ namespace Shared.Utiles.InformesJuridicos
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         // Removes each "POR PROCEDENCIA DE LA FINCA" header up to the end of its
-                        // "Fecha de Documento" line, so the header is not taken for a charge
-                        // title. The loop ends only when no header is left.
+                        // "Fecha de Documento" line, or of its own line when there is none, so the
+                        // header is not taken for a charge title. The loop ends only when no
+                        // header is left.
                         int textInicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         int textFin = pText.IndexOf("Fecha de Documento", textInicio);
 
-                        textFin = pText.IndexOf("\n", textFin);
+                        if (textFin != -1)
+                            textFin = pText.IndexOf("\n", textFin);
+                        else
+                            textFin = pText.IndexOf("\n", textInicio);
 
                         // Actualizar el texto (se le borra la sección inútil).
                         pText = pText.Replace(pText.Substring(textInicio, textFin - textInicio), string.Empty);
@@ -2059,12 +2063,12 @@ namespace Shared.Utiles.InformesJuridicos
                         if (aux.IndexOf("- Arrastra cargas") != -1)
                         {
                             int tempInicio = aux.IndexOf("- Arrastra cargas");
-                            aux = aux.Remove(aux.IndexOf("- Arrastra cargas"), aux.IndexOf("\n", tempInicio));
+                            aux = aux.Remove(aux.IndexOf("- Arrastra cargas"), aux.IndexOf("\n", tempInicio) - tempInicio);
                         }
                         if(aux.IndexOf("-- Además") != -1)
                         {
                             int tempInicio = aux.IndexOf("-- Además");
-                            aux = aux.Remove(aux.IndexOf("-- Además"), aux.IndexOf("\n", tempInicio));
+                            aux = aux.Remove(aux.IndexOf("-- Además"), aux.IndexOf("\n", tempInicio) - tempInicio);
                         }
 
                         // Only blocks that contain at least one known title become charges. The
@@ -2206,7 +2210,7 @@ namespace Shared.Utiles.InformesJuridicos
                         // When the header ends at a line that starts with "y", the removal goes on
                         // to the end of that continuation line as well.
                         if (textFin == pText.IndexOf("\ny", textInicio))
-                            textFin = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                            textFin = pText.IndexOf("\n", pText.IndexOf("\ny", textInicio) + "\ny".Length);
 
                         // Actualizar el texto (se le borra la sección inútil).
                         pText = pText.Replace(pText.Substring(textInicio, textFin - textInicio), string.Empty);
@@ -3082,7 +3086,7 @@ namespace Shared.Utiles.InformesJuridicos
                 }
                 else if (pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase) != -1)
                 {
-                    posIni = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    posIni = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     posIni = posIni + "préstamo de ".Length;
                     posFin = pText.IndexOf("EUROS", posIni, StringComparison.CurrentCultureIgnoreCase);
                     if (posFin != -1)

@@ -1745,8 +1745,8 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             _end = pText.IndexOf(".", _init);
-                            if (_end > _init + 5)
-                                _end = pText.IndexOf(".", _init);
+                            if (_end > _init + 5 || _end == -1)
+                                _end = pText.IndexOf(" ", _init);
                         }
 
                         if (_end <= _init + 5)
@@ -1829,13 +1829,16 @@ namespace Shared.Utiles.InformesJuridicos
                     String _bloqueProcedencia = String.Empty;
 
                    // Each "POR PROCEDENCIA DE LA FINCA ... Fecha de Documento" line is removed
-                   // before the headings are split. If "Fecha de Documento" is missing, IndexOf
-                   // fails and the catch returns an empty list.
+                   // before the headings are split. If "Fecha de Documento" is missing, the
+                   // heading's own line is removed.
                    while(pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         Int32 _inicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         Int32 _end = pText.IndexOf("Fecha de Documento", _inicio);
-                        _end = pText.IndexOf("\n", _end);
+                        if (_end != -1)
+                            _end = pText.IndexOf("\n", _end);
+                        else
+                            _end = pText.IndexOf("\n", _inicio);
 
                         pText = pText.Replace(pText.Substring(_inicio, _end - _inicio), String.Empty);
 
@@ -2150,12 +2153,12 @@ namespace Shared.Utiles.InformesJuridicos
                             if (_strCargaTmp.IndexOf("- Arrastra cargas") != -1)
                             {
                                 Int32 _tmpInit = _strCargaTmp.IndexOf("- Arrastra cargas");
-                                _strCargaTmp = _strCargaTmp.Remove(_strCargaTmp.IndexOf("- Arrastra cargas"), _strCargaTmp.IndexOf("\n", _tmpInit));
+                                _strCargaTmp = _strCargaTmp.Remove(_strCargaTmp.IndexOf("- Arrastra cargas"), _strCargaTmp.IndexOf("\n", _tmpInit) - _tmpInit);
                             }
                             if (_strCargaTmp.IndexOf("-- Además") != -1)
                             {
                                 Int32 _tmpInit = _strCargaTmp.IndexOf("-- Además");
-                                _strCargaTmp = _strCargaTmp.Remove(_strCargaTmp.IndexOf("-- Además"), _strCargaTmp.IndexOf("\n", _tmpInit));
+                                _strCargaTmp = _strCargaTmp.Remove(_strCargaTmp.IndexOf("-- Además"), _strCargaTmp.IndexOf("\n", _tmpInit) - _tmpInit);
                             }
 
                             foreach (String _Titulo in DefinicionTitulos.ToList<String>())
@@ -2287,7 +2290,7 @@ namespace Shared.Utiles.InformesJuridicos
                                 _end = pText.IndexOf("\n", _inicio);
 
                             if (_end == pText.IndexOf("\ny", _inicio))
-                                _end = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                                _end = pText.IndexOf("\n", pText.IndexOf("\ny", _inicio) + "\ny".Length);
 
                             pText = pText.Replace(pText.Substring(_inicio, _end - _inicio), String.Empty);
                         }
@@ -3155,7 +3158,7 @@ namespace Shared.Utiles.InformesJuridicos
                     // The first check flattens line breaks, but this position is found in the
                     // flattened text and used on the original. Both texts have the same length, so
                     // the indexes still line up.
-                    _init = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    _init = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     _init = _init + "préstamo de ".Length;
 
                     _end = pText.IndexOf("EUROS", _init, StringComparison.CurrentCultureIgnoreCase);

@@ -1951,7 +1951,7 @@ namespace Shared.Utiles.InformesJuridicos
                         else
                         {
                             indexFin = pText.IndexOf(".", indexIni);
-                            if (indexFin > indexIni + 5) indexFin = pText.IndexOf(".", indexIni);
+                            if (indexFin > indexIni + 5 || indexFin == -1) indexFin = pText.IndexOf(" ", indexIni);
                         }
                         if (indexFin <= indexIni + 5)
                             s_Libro = pText.Substring(indexIni, indexFin - indexIni);
@@ -2035,23 +2035,24 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     var cargasPorProcedencia = string.Empty;
                     // Each "POR PROCEDENCIA DE LA FINCA" reference, through the end of its "Fecha
-                    // de Documento" line, is removed. All copies of that exact text are removed at
-                    // once.
+                    // de Documento" line (or of its own line when there is none), is removed. All
+                    // copies of that exact text are removed at once.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         var indexIni = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         var indexFin = pText.IndexOf("Fecha de Documento", indexIni);
-                        indexFin = pText.IndexOf("\n", indexFin);
+                        if (indexFin != -1)
+                            indexFin = pText.IndexOf("\n", indexFin);
+                        else
+                            indexFin = pText.IndexOf("\n", indexIni);
 
 
                         pText = pText.Replace(pText.Substring(indexIni, indexFin - indexIni), string.Empty);
                     }
 
-                    // The second Substring argument is a position, not a length, so the slice can
-                    // run past the own-charges heading. Blocks from both sections can then appear
-                    // twice.
+                    // The origin section runs up to the own-charges heading.
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
-                        cargasPorProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA"));
+                        cargasPorProcedencia = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - pText.IndexOf("CARGAS POR PROCEDENCIA"));
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                     {
                         cargasPorProcedencia = pText.Substring(pText.IndexOf("CARGAS DE PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS") - pText.IndexOf("CARGAS DE PROCEDENCIA"));
@@ -2069,6 +2070,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     // indexCorte is shared by every title search. It is never reset between
                     // titles, so titles are only searched after the last match of earlier titles.
+                    // The own charges start again from 0.
                     indexCorte = 0;
                     if (!cargasPorProcedencia.Contains("NO hay cargas registradas"))
                     {
@@ -2120,6 +2122,7 @@ namespace Shared.Utiles.InformesJuridicos
                         if (cargasPropiasFinca.Contains("CARGAS PROPIAS DE LA FINCA"))
                         {
                             indicesCorte = new List<int>();
+                            indexCorte = 0;
                             for (var i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++)
                             {
                                 var bContinuar = true;
@@ -2333,14 +2336,13 @@ namespace Shared.Utiles.InformesJuridicos
                         if (c.IndexOf("- Arrastra cargas") != -1)
                         {
                             indexCorte = c.IndexOf("- Arrastra cargas");
-                            // The second argument to Remove is a length, but it is given as an
-                            // index. The removed span can therefore reach past the note line.
-                            c = c.Remove(c.IndexOf("- Arrastra cargas"), c.IndexOf("\n", indexCorte));
+                            // The note is removed up to its line end.
+                            c = c.Remove(c.IndexOf("- Arrastra cargas"), c.IndexOf("\n", indexCorte) - indexCorte);
                         }
                         if (c.IndexOf("-- Además") != -1)
                         {
                             indexCorte = c.IndexOf("-- Además");
-                            c = c.Remove(c.IndexOf("-- Además"), c.IndexOf("\n", indexCorte));
+                            c = c.Remove(c.IndexOf("-- Además"), c.IndexOf("\n", indexCorte) - indexCorte);
                         }
                         foreach (var titulo in DefinicionTitulos.ToList())
                         {
@@ -2481,7 +2483,7 @@ namespace Shared.Utiles.InformesJuridicos
                             indexFin = pText.IndexOf("\n", indexIni);
                         // When the reference continues onto a line starting with "y", the removal
                         // extends to the end of that line.
-                        if (indexFin == pText.IndexOf("\ny", indexIni)) indexFin = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                        if (indexFin == pText.IndexOf("\ny", indexIni)) indexFin = pText.IndexOf("\n", pText.IndexOf("\ny", indexIni) + "\ny".Length);
 
                         pText = pText.Replace(pText.Substring(indexIni, indexFin - indexIni), string.Empty);
                     }
@@ -3273,7 +3275,7 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     // The index comes from the flattened text but is used on the original. Both
                     // have the same length because each line break is replaced by one space.
-                    var indexIni = pText.Replace("\n", " ").IndexOf("préstamo de ");
+                    var indexIni = pText.Replace("\n", " ").IndexOf("préstamo de ", StringComparison.CurrentCultureIgnoreCase);
                     indexIni += "préstamo de ".Length;
                     var indexFin = pText.IndexOf("EUROS", indexIni, StringComparison.CurrentCultureIgnoreCase);
                     if (indexFin != -1)
