@@ -1795,7 +1795,8 @@ namespace Shared.Utiles.InformesJuridicos
             // "CARGAS POR/DE PROCEDENCIA" branch splits by known title words. The "-\n" branch
             // splits by dash-terminated lines. The last branch walks line by line or sentence by
             // sentence. Every branch feeds the same clean-up pass at the end. Any exception
-            // discards everything and returns an empty list, so the caller adds no charges.
+            // returns the whole block as one charge, so it is not taken for a property with no
+            // charges.
             List<string> resultado = new List<string>();
             List<string> listaBloquesCargasSeparados = new List<string>();
             List<int> listaDeIndices = new List<int>();
@@ -1805,7 +1806,7 @@ namespace Shared.Utiles.InformesJuridicos
                 // Layout with separate "procedence" and "own" sections. `Cargas` gets the text
                 // between the procedence heading and the own-charges heading, and `CargasPropias`
                 // gets everything from the own heading on. Both headings are assumed present; a
-                // missing one makes Substring throw and the whole list comes back empty.
+                // missing one makes Substring throw and the whole block comes back as one charge.
                 if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1 || pText.IndexOf("CARGAS DE PROCEDENCIA") != -1)
                 {
                     string Cargas = string.Empty;
@@ -2058,20 +2059,22 @@ namespace Shared.Utiles.InformesJuridicos
                     pText = pText.Replace("POR RAZÓN DE PROCEDENCIA:", "");
                     pText = pText.Replace("CARGAS PROPIAS DE ESTA FINCA:", "");
                     pText = pText.Replace("POR PROCEDENCIA:", "");
-                    // Removes every "Por razón de la matriz …" line, up to its line break. Each
-                    // pass replaces the exact text found, so the loop ends.
+                    // Removes every "Por razón de la matriz …" line, up to its line break, or to
+                    // the end of the text when none follows. Each pass replaces the exact text
+                    // found, so the loop ends.
                     while (pText.IndexOf("- Por razón de la matriz ") != -1)                                        // No la queremos de ahora en adelante. Solo las que la siguen.
                     {
                         int posInicio = pText.IndexOf("- Por razón de la matriz ") + ("- Por razón de la matriz ").Length;
-                        string Matriz = pText.Substring(posInicio, pText.IndexOf("\n", posInicio) - posInicio);
+                        int posFin = pText.IndexOf("\n", posInicio);
+                        string Matriz = pText.Substring(posInicio, (posFin != -1 ? posFin : pText.Length) - posInicio);
                         pText = pText.Replace("- Por razón de la matriz " + Matriz, "");
                     }
                     pText = pText.Replace("\n SIN MAS CARGAS", "");
                     pText = pText.Replace("\nSIN MAS CARGAS", "");
                     // Same removal as the procedence layout above. It also copes with a missing
-                    // "Fecha de Documento" line by stopping at the next line break. When the
-                    // reference continues on a line starting with "y", the removal extends to the
-                    // end of that line too.
+                    // "Fecha de Documento" line by stopping at the next line break, or at the end
+                    // of the text when no line break is left. When the reference continues on a
+                    // line starting with "y", the removal extends to the end of that line too.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         int posInicio = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
@@ -2080,8 +2083,10 @@ namespace Shared.Utiles.InformesJuridicos
                             posFin = pText.IndexOf("\n", posFin);
                         else
                             posFin = pText.IndexOf("\n", posInicio);
-                        if (posFin == pText.IndexOf("\ny", posInicio))
+                        if (posFin != -1 && posFin == pText.IndexOf("\ny", posInicio))
                             posFin = pText.IndexOf("\n", posFin + ("\ny").Length);
+                        if (posFin == -1)
+                            posFin = pText.Length;
                         pText = pText.Replace(pText.Substring(posInicio, posFin - posInicio), string.Empty);
                     }
 
@@ -2334,13 +2339,13 @@ namespace Shared.Utiles.InformesJuridicos
                                                     resultado.Add(CargaActual);
                                                     CargaActual = tmpCarga;
                                                 }
-                                                else if(CargaActual.StartsWith("-CONSTITUIDA") || CargaActual.StartsWith("Constituida"))                                 // Otra excepción mientras no cambiemos las condiciones de salto de línea de los pendientes en anexion. Ver nota: 2017-21-61-FINCA-2478-Urb-1.pdf
+                                                else if(resultado.Count() > 0 && (CargaActual.StartsWith("-CONSTITUIDA") || CargaActual.StartsWith("Constituida")))                                 // Otra excepción mientras no cambiemos las condiciones de salto de línea de los pendientes en anexion. Ver nota: 2017-21-61-FINCA-2478-Urb-1.pdf
                                                 {
                                                     // A piece starting with "Constituida" is the
                                                     // registration line of the previous charge, so it is
                                                     // appended there. An empty string is still added
-                                                    // after it. With nothing collected yet, the index is
-                                                    // -1 and the catch fires.
+                                                    // after it. With nothing collected yet, it is kept as
+                                                    // a charge of its own.
                                                     int ultimaCarga = resultado.Count() - 1;
                                                     resultado[ultimaCarga] = resultado[ultimaCarga] + " " + CargaActual;
                                                     CargaActual = string.Empty;
@@ -2369,10 +2374,11 @@ namespace Shared.Utiles.InformesJuridicos
                                                 // Sub-pieces that are only registry references ("QUE
                                                 // PROCEDÍA DE LA FINCA Nº:", "ASIENTO:", "TOMO:")
                                                 // are dropped. Pieces starting with "Constituida"
-                                                // are appended to the previous charge.
+                                                // are appended to the previous charge, when there
+                                                // is one.
                                                 if (bloqueCarga.IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 && bloqueCarga.IndexOf("ASIENTO:") == -1 && bloqueCarga.IndexOf("TOMO:") == -1)
                                                 {
-                                                    if (bloqueCarga.StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                    if (resultado.Count > 0 && bloqueCarga.StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                         resultado[resultado.Count - 1] = resultado[resultado.Count - 1] + " " + bloqueCarga;
                                                     else
                                                         resultado.Add(bloqueCarga);
@@ -2426,16 +2432,18 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (current.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)     // Hemos observado que a veces aparece al final la procedencia
                         current = resultado[i].Substring(0, resultado[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (current.EndsWith(")"))  // Un último caso más: Nota 150-128, facilmente parece es una línea más extra del registro ya que acaba en paréntesis y sin punto. Las que vengan serán divididos igualmente, así que lo que hacemos es quitarselo.
+                    else if (current.EndsWith(")") && resultado[i].LastIndexOf(".") != -1)  // Un último caso más: Nota 150-128, facilmente parece es una línea más extra del registro ya que acaba en paréntesis y sin punto. Las que vengan serán divididos igualmente, así que lo que hacemos es quitarselo.
                         current = resultado[i].Substring(0, resultado[i].LastIndexOf("."));
                     else if (current.StartsWith("Según nota al margen") || current.StartsWith("hipoteca fue ") || current.StartsWith("En relación con el préstamo") || current.StartsWith("En relación al préstamo"))     // Estas acarcaban al título de la anterior inútilmente. 
                     {
-                        // Appends this continuation to the last kept charge. It assumes at least
-                        // one charge was already kept; on the very first piece `i_` would be -1
-                        // and the catch would return an empty list.
-                        int i_ = cargasDepuradas.Count() - 1;
-                        cargasDepuradas[i_] = cargasDepuradas[i_] + current;
-                        current = string.Empty;                         // Las anexamos al anterior y la actual la hacemos vacía
+                        // Appends this continuation to the last kept charge. With no charge kept
+                        // yet, it is kept as a charge of its own.
+                        if (cargasDepuradas.Count() > 0)
+                        {
+                            int i_ = cargasDepuradas.Count() - 1;
+                            cargasDepuradas[i_] = cargasDepuradas[i_] + current;
+                            current = string.Empty;                         // Las anexamos al anterior y la actual la hacemos vacía
+                        }
                     }
                     else if (current.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))                                   // Excepción de Nota  2017-29-42-H
                         current = string.Empty;
@@ -2497,9 +2505,13 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (current.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || current.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))     // Ejemplo en 214-128-183. Estas acarcaban al título de la anterior inútilmente. 
                    {
-                       int i_ = cargasDepuradas.Count() - 1;
-                       cargasDepuradas[i_] = cargasDepuradas[i_] + current;
-                       current = string.Empty;                         // Las anexamos al anterior y la actual la hacemos vacía
+                       // Like the openings above, kept on its own when no charge is kept yet.
+                       if (cargasDepuradas.Count() > 0)
+                       {
+                           int i_ = cargasDepuradas.Count() - 1;
+                           cargasDepuradas[i_] = cargasDepuradas[i_] + current;
+                           current = string.Empty;                         // Las anexamos al anterior y la actual la hacemos vacía
+                       }
                    }
                     else if (current.StartsWith("Afección"))
                     {
@@ -2576,7 +2588,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return new List<string>();
+                return new List<string>() { pText };
             }
         }
 

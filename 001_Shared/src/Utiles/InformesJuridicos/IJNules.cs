@@ -1665,7 +1665,8 @@ namespace Shared.Utiles.InformesJuridicos
         /// order: dashed separators, procedencia/propias sections, "1).-" numbering, "1)"
         /// numbering, prose with "Arrastra cargas", quoted paragraphs, "INSCRIPCIÓN: Nª / TOMO"
         /// headers, and free text split on "-\n". A shared clean-up pass then merges continuation
-        /// fragments into the previous charge. Any exception returns an empty list.
+        /// fragments into the previous charge. Any exception returns the whole block as one
+        /// charge.
         /// </summary>
         private List<string> SepararBloqueCargas(string pText) {
             List<string> strBloqueCargas = new List<string>();
@@ -1684,21 +1685,24 @@ namespace Shared.Utiles.InformesJuridicos
                     string strBlCargasProc = string.Empty;
 
                     // "POR PROCEDENCIA DE LA FINCA ..." header lines run up to the line with
-                    // "Fecha de Documento" and are removed everywhere. If that label is missing,
-                    // auxy is -1 and the Substring throws.
+                    // "Fecha de Documento", or to the end of their own line when that label is
+                    // missing, and are removed everywhere.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA")) {
                         Debug.WriteLine("Debug: " + pText);
                         int i = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
 
                         int auxy = pText.IndexOf("Fecha de Documento", i);
-                        auxy = pText.IndexOf("\n", auxy);
+                        if (auxy != -1)
+                            auxy = pText.IndexOf("\n", auxy);
+                        else
+                            auxy = pText.IndexOf("\n", i);
                         
                         pText = pText.Replace(pText.Substring(i, auxy-i), string.Empty);
                     }
 
 
                     if (pText.IndexOf("CARGAS POR PROCEDENCIA") != -1)
-                        strBlCargasProc = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA")) ;
+                        strBlCargasProc = pText.Substring(pText.IndexOf("CARGAS POR PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS DE LA FINCA") - pText.IndexOf("CARGAS POR PROCEDENCIA")) ;
                     else if (pText.IndexOf("CARGAS DE PROCEDENCIA") != -1) {
 
                         strBlCargasProc = pText.Substring(pText.IndexOf("CARGAS DE PROCEDENCIA"), pText.IndexOf("CARGAS PROPIAS") - pText.IndexOf("CARGAS DE PROCEDENCIA"));
@@ -1716,8 +1720,8 @@ namespace Shared.Utiles.InformesJuridicos
                     }
 
 
-                    // substringIndex is shared by the procedencia and propias scans below, so the
-                    // propias scan starts from where the procedencia scan stopped.
+                    // substringIndex is not reset between titles; the propias scan starts again
+                    // from 0.
                     substringIndex = 0;
 
                     if (!strBlCargasProc.Contains("NO hay cargas registradas")) {
@@ -1774,6 +1778,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (!strBlCargasPropias.Contains("NO hay cargas registradas")) {
 
                         if (strBlCargasPropias.Contains("CARGAS PROPIAS DE LA FINCA")) {
+                            substringIndex = 0;
                             List<int> ListaIndices = new List<int>();
 
                             for (int i = 0; i <= DefinicionTitulos.GetUpperBound(0); i++) {
@@ -2020,15 +2025,16 @@ namespace Shared.Utiles.InformesJuridicos
 
                             if (strAuxCarga.IndexOf("- Arrastra cargas") != -1) {
                                 substringIndex = strAuxCarga.IndexOf("- Arrastra cargas");
-                                // The second argument of Remove is a length but is given an index.
-                                // This removes more than the "Arrastra cargas" line, or throws
-                                // when it runs past the end.
-                                strAuxCarga = strAuxCarga.Remove(strAuxCarga.IndexOf("- Arrastra cargas"), strAuxCarga.IndexOf("\n", substringIndex));
+                                // The marker is removed up to the newline that ends its line, or to the
+                                // end of the piece when none follows.
+                                int finLinea = strAuxCarga.IndexOf("\n", substringIndex);
+                                strAuxCarga = strAuxCarga.Remove(strAuxCarga.IndexOf("- Arrastra cargas"), (finLinea != -1 ? finLinea : strAuxCarga.Length) - substringIndex);
                             }
 
                             if (strAuxCarga.IndexOf("-- Además") != -1) {
                                 substringIndex = strAuxCarga.IndexOf("-- Además");
-                                strAuxCarga = strAuxCarga.Remove(strAuxCarga.IndexOf("-- Además"), strAuxCarga.IndexOf("\n", substringIndex));
+                                int finLinea = strAuxCarga.IndexOf("\n", substringIndex);
+                                strAuxCarga = strAuxCarga.Remove(strAuxCarga.IndexOf("-- Además"), (finLinea != -1 ? finLinea : strAuxCarga.Length) - substringIndex);
                             }
 
                             // Only parts that contain a known title are kept. The first matching
@@ -2118,10 +2124,12 @@ namespace Shared.Utiles.InformesJuridicos
                         pText = pText.Replace("CARGAS PROPIAS DE ESTA FINCA:", "");
                         pText = pText.Replace("POR PROCEDENCIA:", "");
 
-                        // Removes each "- Por razón de la matriz N" line, keeping the line break.
+                        // Removes each "- Por razón de la matriz N" line, keeping the line break,
+                        // or up to the end of the text when no line break follows.
                         while (pText.IndexOf("- Por razón de la matriz ") != -1) {
                             int i = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                            string numeroFinca = pText.Substring(i, pText.IndexOf("\n", i) - i);
+                            int y = pText.IndexOf("\n", i);
+                            string numeroFinca = pText.Substring(i, (y != -1 ? y : pText.Length) - i);
                             pText = pText.Replace("- Por razón de la matriz " + numeroFinca, "");
                         }
                         pText = pText.Replace("\n SIN MAS CARGAS", "");
@@ -2138,9 +2146,12 @@ namespace Shared.Utiles.InformesJuridicos
                             
 
                             // A header that wraps onto a line starting with "y" is removed up to
-                            // the end of that continuation line.
-                            if (y == pText.IndexOf("\ny", i))
-                                y = pText.IndexOf("\n", pText.IndexOf("\ny") + "\ny".Length);
+                            // the end of that continuation line, or of the text when no line
+                            // break is left.
+                            if (y != -1 && y == pText.IndexOf("\ny", i))
+                                y = pText.IndexOf("\n", pText.IndexOf("\ny", i) + "\ny".Length);
+                            if (y == -1)
+                                y = pText.Length;
 
                             pText = pText.Replace(pText.Substring(i, y - i), string.Empty);
                         }
@@ -2364,7 +2375,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // is skipped.
                                                     if (posTitulo != -1 && (posDeLa == -1 || posDeLa + "DE LA".Length != posTitulo))
                                                     {
-                                                        ListaIndices.Add(posTitulo);
+                                                        ListaIndices.Add(PosicionEnOriginal(strCarga, posTitulo));
                                                         indiceTitulo = posTitulo + 1;
                                                     }
                                                     else
@@ -2389,11 +2400,10 @@ namespace Shared.Utiles.InformesJuridicos
                                                         strBloqueCargas.Add(strCarga);
                                                         strCarga = strModificacion;
                                                     }
-                                                    else if (strCarga.StartsWith("-CONSTITUIDA") || strCarga.StartsWith("Constituida"))
+                                                    else if (strBloqueCargas.Count > 0 && (strCarga.StartsWith("-CONSTITUIDA") || strCarga.StartsWith("Constituida")))
                                                     {
-                                                        // Needs at least one earlier charge. With an empty
-                                                        // list this throws and the method returns an empty
-                                                        // list.
+                                                        // Joined to the earlier charge; with none yet it
+                                                        // is kept as a charge of its own.
                                                         strBloqueCargas[strBloqueCargas.Count - 1] = strBloqueCargas[strBloqueCargas.Count - 1] + " " + strCarga;
                                                         strCarga = string.Empty;
                                                     }
@@ -2423,7 +2433,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                     // (source finca, asiento, tomo) are dropped.
                                                     if (strTrozo.IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 && strTrozo.IndexOf("ASIENTO:") == -1 && strTrozo.IndexOf("TOMO:") == -1)
                                                     {
-                                                        if (strTrozo.StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                        if (strBloqueCargas.Count > 0 && strTrozo.StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                             strBloqueCargas[strBloqueCargas.Count - 1] = strBloqueCargas[strBloqueCargas.Count - 1] + " " + strTrozo;
                                                         else
                                                             strBloqueCargas.Add(strTrozo);
@@ -2455,8 +2465,8 @@ namespace Shared.Utiles.InformesJuridicos
                 // fragments to the previous charge. A fragment counts as a continuation when it
                 // starts with a short word, a comma, "- FORMALIZADA/CONSTITUIDA/VENCIMIENTO", or
                 // when the previous charge ends mid-phrase. The first charge has no previous
-                // entry, so a continuation at index 0 is either skipped or throws, depending on
-                // the branch.
+                // entry, so a continuation at index 0 is kept or skipped, depending on the
+                // branch.
                 List<string> listaCargasAdd = new List<string>();
                 for (int i = 0; i < strBloqueCargas.Count(); i++) {
                     string strTitulo = strBloqueCargas[i].Trim();
@@ -2472,12 +2482,15 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (strTitulo.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         strTitulo = strBloqueCargas[i].Substring(0, strBloqueCargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (strTitulo.EndsWith(")"))
+                    else if (strTitulo.EndsWith(")") && strBloqueCargas[i].LastIndexOf(".") != -1)
                         strTitulo = strBloqueCargas[i].Substring(0, strBloqueCargas[i].LastIndexOf("."));
                     else if (strTitulo.StartsWith("Según nota al margen") || strTitulo.StartsWith("hipoteca fue ") || strTitulo.StartsWith("En relación con el préstamo") || strTitulo.StartsWith("En relación al préstamo")) {
-                        int index = listaCargasAdd.Count - 1;
-                        listaCargasAdd[index] = listaCargasAdd[index] + strTitulo;
-                        strTitulo = string.Empty;
+                        // Joined to the previous charge; with none yet it is kept on its own.
+                        if (listaCargasAdd.Count > 0) {
+                            int index = listaCargasAdd.Count - 1;
+                            listaCargasAdd[index] = listaCargasAdd[index] + strTitulo;
+                            strTitulo = string.Empty;
+                        }
                     }
                     else if (strTitulo.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
                         strTitulo = string.Empty;
@@ -2536,9 +2549,11 @@ namespace Shared.Utiles.InformesJuridicos
                             strTitulo = strTitulo.Replace("AFECCION:", "AFECCION").Trim();
                     }
                     else if (strTitulo.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || strTitulo.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE")) {
-                        int index = listaCargasAdd.Count - 1;
-                        listaCargasAdd[index] = listaCargasAdd[index] + strTitulo;
-                        strTitulo = string.Empty;
+                        if (listaCargasAdd.Count > 0) {
+                            int index = listaCargasAdd.Count - 1;
+                            listaCargasAdd[index] = listaCargasAdd[index] + strTitulo;
+                            strTitulo = string.Empty;
+                        }
                     }
                     else if (strTitulo.StartsWith("Afección")) {
                         string[] strAux = { "Afección" };
@@ -2608,7 +2623,7 @@ namespace Shared.Utiles.InformesJuridicos
                 return listaCargasAdd;
             }
             catch (Exception) {
-                return new List<string>() ;
+                return new List<string>() { pText };
             }
         }
 

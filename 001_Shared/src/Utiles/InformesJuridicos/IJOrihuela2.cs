@@ -1605,10 +1605,10 @@ namespace Shared.Utiles.InformesJuridicos
         /// Método que devuelve todo el bloque de cargas
         /// </summary>
         /// <param name="pText">Texto de la nota simple en el bloque de cargas</param>
-        /// <returns>Bloque de cargas de la finca o string empty</returns>
+        /// <returns>Bloque de cargas de la finca o DatoNoHallado</returns>
         private string ObtenerBloqueCargas(string pText)
         {
-            string carg = "";
+            string carg = DatoNoHallado;
             try
             {
                 if (pText.IndexOf("CARGAS DE LA FINCA") != -1)
@@ -1617,14 +1617,14 @@ namespace Shared.Utiles.InformesJuridicos
                     i += "CARGAS DE LA FINCA".Length;
                     int j = pText.IndexOf("ASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO", i);
                     // The charges run from the heading up to the pending-entries heading. When
-                    // that heading is missing, the error path returns "".
+                    // that heading is missing, the error path returns DatoNoHallado.
                     carg = pText.Substring(i, j - i);
                 }
                 return carg.TrimEnd().TrimStart();
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 
@@ -1665,7 +1665,8 @@ namespace Shared.Utiles.InformesJuridicos
                 pText = pText.Replace("\nSIN MAS CARGAS", "");
                 // Each "POR PROCEDENCIA DE LA FINCA" heading is removed up to the end of its
                 // "Fecha de Documento" line, or of its own line, and one more line when the next
-                // line starts with "y". The loop runs until no heading is left.
+                // line starts with "y"; or to the end of the text when no line break is left. The
+                // loop runs until no heading is left.
                 while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                 {
                     int pos = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
@@ -1674,8 +1675,10 @@ namespace Shared.Utiles.InformesJuridicos
                         fin = pText.IndexOf("\n", fin);
                     else
                         fin = pText.IndexOf("\n", pos);
-                    if (fin == pText.IndexOf("\ny", pos))
-                        fin = pText.IndexOf("\n", pText.IndexOf("\ny") + ("\ny".Length));
+                    if (fin != -1 && fin == pText.IndexOf("\ny", pos))
+                        fin = pText.IndexOf("\n", pText.IndexOf("\ny", pos) + ("\ny".Length));
+                    if (fin == -1)
+                        fin = pText.Length;
                     pText = pText.Replace(pText.Substring(pos, fin - pos), string.Empty);
                 }
 
@@ -1882,7 +1885,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                (bloqueTmp.IndexOf("DE LA\n", posInicio) != -1 && bloqueTmp.IndexOf("DE LA\n", posInicio) + "DE LA".Length != bloqueTmp.IndexOf("\n" + tit.ToUpper(), posInicio))))
                                             {
                                                 posInicio = bloqueTmp.IndexOf("\n" + tit.ToUpper(), posInicio);
-                                                posiciones.Add(posInicio);
+                                                posiciones.Add(PosicionEnOriginal(carga__, posInicio));
                                                 posInicio++;
                                             }
                                             else
@@ -1905,13 +1908,13 @@ namespace Shared.Utiles.InformesJuridicos
                                                 resultadoCargasSeparadas.Add(carga__);
                                                 carga__ = apartado2;
                                             }
-                                            else if (carga__.StartsWith("-CONSTITUIDA") || carga__.StartsWith("Constituida"))
+                                            else if (resultadoCargasSeparadas.Count > 0 && (carga__.StartsWith("-CONSTITUIDA") || carga__.StartsWith("Constituida")))
                                             {
                                                 int pos = resultadoCargasSeparadas.Count - 1;
                                                 resultadoCargasSeparadas[pos] = resultadoCargasSeparadas[pos] + " " + carga__;
                                                 carga__ = string.Empty;
                                             }
-                                            else if (carga__.StartsWith("La mercantil"))
+                                            else if (resultadoCargasSeparadas.Count > 0 && carga__.StartsWith("La mercantil"))
                                             {
                                                 int pos = resultadoCargasSeparadas.Count - 1;
                                                 resultadoCargasSeparadas[pos] = resultadoCargasSeparadas[pos] + " " + carga__;
@@ -1940,9 +1943,9 @@ namespace Shared.Utiles.InformesJuridicos
                                             // Spans holding "QUE PROCEDÍA DE LA FINCA Nº:",
                                             // "ASIENTO:" or "TOMO:" are skipped, and a span
                                             // starting with "Constituida" is joined to the
-                                            // previous charge.
+                                            // previous charge, when there is one.
                                             if (carga__.Substring(ini, fin - ini).IndexOf("QUE PROCEDÍA DE LA FINCA Nº:") == -1 && carga__.Substring(ini, fin - ini).IndexOf("ASIENTO:") == -1 && carga__.Substring(ini, fin - ini).IndexOf("TOMO:") == -1)
-                                                if (carga__.Substring(ini, fin - ini).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                if (resultadoCargasSeparadas.Count > 0 && carga__.Substring(ini, fin - ini).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                     resultadoCargasSeparadas[resultadoCargasSeparadas.Count - 1] = resultadoCargasSeparadas[resultadoCargasSeparadas.Count - 1] + " " + carga__.Substring(ini, fin - ini);
                                                 else
                                                     resultadoCargasSeparadas.Add(carga__.Substring(ini, fin - ini));
@@ -1990,13 +1993,18 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (carga.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         carga = resultadoCargasSeparadas[x].Substring(0, resultadoCargasSeparadas[x].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (carga.EndsWith(")"))
+                    else if (carga.EndsWith(")") && resultadoCargasSeparadas[x].LastIndexOf(".") != -1)
                         carga = resultadoCargasSeparadas[x].Substring(0, resultadoCargasSeparadas[x].LastIndexOf("."));
                     else if (carga.StartsWith("Según nota al margen") || carga.StartsWith("hipoteca fue ") || carga.StartsWith("En relación con el préstamo") || carga.StartsWith("En relación al préstamo"))
                     {
-                        int pos = respuesta.Count - 1;
-                        respuesta[pos] = respuesta[pos] + carga;
-                        carga = string.Empty;
+                        // These continue the previous charge; with none yet, the piece is kept
+                        // on its own. The same holds for the joins below.
+                        if (respuesta.Count > 0)
+                        {
+                            int pos = respuesta.Count - 1;
+                            respuesta[pos] = respuesta[pos] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     else if (carga.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
                         carga = string.Empty;
@@ -2039,21 +2047,30 @@ namespace Shared.Utiles.InformesJuridicos
                             carga = carga.Replace("AFECCION:", "AFECCION").Trim();
                     else if (carga.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || carga.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
-                        int pos = respuesta.Count - 1;
-                        respuesta[pos] = respuesta[pos] + carga;
-                        carga = string.Empty;
+                        if (respuesta.Count > 0)
+                        {
+                            int pos = respuesta.Count - 1;
+                            respuesta[pos] = respuesta[pos] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     else if (carga.StartsWith("- FORMALIZADO"))
                     {
-                        int pos = respuesta.Count - 1;
-                        respuesta[pos] = respuesta[pos] + carga;
-                        carga = string.Empty;
+                        if (respuesta.Count > 0)
+                        {
+                            int pos = respuesta.Count - 1;
+                            respuesta[pos] = respuesta[pos] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     else if (carga.StartsWith("SOCIEDAD LIMITADA,"))
                     {
-                        int pos = respuesta.Count - 1;
-                        respuesta[pos] = respuesta[pos] + carga;
-                        carga = string.Empty;
+                        if (respuesta.Count > 0)
+                        {
+                            int pos = respuesta.Count - 1;
+                            respuesta[pos] = respuesta[pos] + carga;
+                            carga = string.Empty;
+                        }
                     }
                     else if (carga.StartsWith("Afección"))
                     {
@@ -2123,7 +2140,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return new List<string>();
+                // Any failure returns the whole block as one charge, so a block that could not
+                // be split is not taken for a note with no charges.
+                return new List<string>() { pText };
             }
         }
 

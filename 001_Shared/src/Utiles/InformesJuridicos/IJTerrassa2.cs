@@ -1748,8 +1748,8 @@ namespace Shared.Utiles.InformesJuridicos
         /// marker found: dashed rule lines, separate sections for inherited and own charges, "1).-"
         /// numbering, "1)" numbering, or several looser layouts tried in turn. Every piece then
         /// goes through one shared cleanup pass that merges trailing fragments into the charge
-        /// before them. Any exception returns an empty list, so the caller then records no charges
-        /// at all.
+        /// before them. Any exception returns the whole block as one charge, so the caller does
+        /// not take it for a property with no charges.
         /// </summary>
         private List<string> SepararBloqueCargas(string pText)
         {
@@ -1771,9 +1771,8 @@ namespace Shared.Utiles.InformesJuridicos
                 {
                     string textoCargaProcedencia = string.Empty;
                     // Text from "POR PROCEDENCIA DE LA FINCA" up to the end of the line holding
-                    // "Fecha de Documento" is cut out on every pass until none is left. If the end
-                    // marker is missing, IndexOf returns -1 and the resulting exception abandons
-                    // the split.
+                    // "Fecha de Documento", or of its own line when that label is missing, is cut
+                    // out on every pass until none is left.
                     while (pText.Contains("POR PROCEDENCIA DE LA FINCA"))
                     {
                         //Cuando hay carga por procedencia, no se toma en cuenta y se elemina de la cadena principal pText.
@@ -1781,7 +1780,10 @@ namespace Shared.Utiles.InformesJuridicos
                         int posInicioCargaProcedencia = pText.IndexOf("POR PROCEDENCIA DE LA FINCA");
                         //Final de la carga por procediencia de la finca
                         int posFinCargaProcedencia = pText.IndexOf("Fecha de Documento", posInicioCargaProcedencia);
-                        posFinCargaProcedencia = pText.IndexOf("\n", posFinCargaProcedencia);
+                        if (posFinCargaProcedencia != -1)
+                            posFinCargaProcedencia = pText.IndexOf("\n", posFinCargaProcedencia);
+                        else
+                            posFinCargaProcedencia = pText.IndexOf("\n", posInicioCargaProcedencia);
                         pText = pText.Replace(pText.Substring(posInicioCargaProcedencia, posFinCargaProcedencia - posInicioCargaProcedencia), string.Empty);
                     }
 
@@ -2116,13 +2118,16 @@ namespace Shared.Utiles.InformesJuridicos
                             if (cargaTemp.IndexOf("- Arrastra cargas") != -1)
                             {
                                 int posArr = cargaTemp.IndexOf("- Arrastra cargas");
-                                // The marker is removed up to the newline that ends its line.
-                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("- Arrastra cargas"), cargaTemp.IndexOf("\n", posArr) - posArr);
+                                // The marker is removed up to the newline that ends its line, or to the
+                                // end of the piece when none follows.
+                                int finLinea = cargaTemp.IndexOf("\n", posArr);
+                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("- Arrastra cargas"), (finLinea != -1 ? finLinea : cargaTemp.Length) - posArr);
                             }
                             if (cargaTemp.IndexOf("-- Además") != -1)
                             {
                                 int posArr = cargaTemp.IndexOf("-- Además");
-                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("-- Además"), cargaTemp.IndexOf("\n", posArr) - posArr);
+                                int finLinea = cargaTemp.IndexOf("\n", posArr);
+                                cargaTemp = cargaTemp.Remove(cargaTemp.IndexOf("-- Además"), (finLinea != -1 ? finLinea : cargaTemp.Length) - posArr);
                             }
 
                             foreach (var titulo in DefinicionTitulos.ToList())
@@ -2224,12 +2229,13 @@ namespace Shared.Utiles.InformesJuridicos
                         pText = pText.Replace("CARGAS PROPIAS DE ESTA FINCA:", "");
                         pText = pText.Replace("POR PROCEDENCIA:", "");
 
-                        // Each "- Por razón de la matriz N" line is removed. The text up to the
-                        // newline must exist, or the exception abandons the split.
+                        // Each "- Por razón de la matriz N" line is removed, up to its newline or
+                        // to the end of the text when none follows.
                         while (pText.IndexOf("- Por razón de la matriz ") != -1)
                         {
                             int iniMatriz = pText.IndexOf("- Por razón de la matriz ") + "- Por razón de la matriz ".Length;
-                            string NumMatriz = pText.Substring(iniMatriz, pText.IndexOf("\n", iniMatriz) - iniMatriz);
+                            int finMatriz = pText.IndexOf("\n", iniMatriz);
+                            string NumMatriz = pText.Substring(iniMatriz, (finMatriz != -1 ? finMatriz : pText.Length) - iniMatriz);
                             pText = pText.Replace("- Por razón de la matriz " + NumMatriz, "");
                         }
 
@@ -2248,9 +2254,12 @@ namespace Shared.Utiles.InformesJuridicos
                                 posFinCargaProcedencia = pText.IndexOf("\n", posInicioCargaProcedencia);
                             // If the inherited-charge line ends right where a line starting with
                             // "y" begins, the cut is extended to the end of that "y" line. That
-                            // line continues the same inherited entry.
-                            if (posFinCargaProcedencia == pText.IndexOf("\ny", posInicioCargaProcedencia))
+                            // line continues the same inherited entry. With no line break left,
+                            // the cut runs to the end of the text.
+                            if (posFinCargaProcedencia != -1 && posFinCargaProcedencia == pText.IndexOf("\ny", posInicioCargaProcedencia))
                                 posFinCargaProcedencia = pText.IndexOf("\n", posFinCargaProcedencia + "\ny".Length);
+                            if (posFinCargaProcedencia == -1)
+                                posFinCargaProcedencia = pText.Length;
                             pText = pText.Replace(pText.Substring(posInicioCargaProcedencia, posFinCargaProcedencia - posInicioCargaProcedencia), string.Empty);
                         }
 
@@ -2463,7 +2472,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                         || (cargaSinFormato.IndexOf("DE LA\n", pos) != -1 && cargaSinFormato.IndexOf("DE LA\n", pos) + "DE LA".Length != cargaSinFormato.IndexOf("\n" + titulo.ToUpper(), pos))))
                                                     {
                                                         pos = cargaSinFormato.IndexOf("\n" + titulo.ToUpper(), pos);
-                                                        posicionTitulos.Add(pos);
+                                                        posicionTitulos.Add(PosicionEnOriginal(cargaTemp, pos));
                                                         pos++;
                                                     }
                                                     else
@@ -2490,12 +2499,11 @@ namespace Shared.Utiles.InformesJuridicos
                                                         listaCargas.Add(cargaTemp);
                                                         cargaTemp = substringTemp;
                                                     }
-                                                    else if (cargaTemp.StartsWith("-CONSTITUIDA") || cargaTemp.StartsWith("Constituida"))
+                                                    else if (listaCargas.Count > 0 && (cargaTemp.StartsWith("-CONSTITUIDA") || cargaTemp.StartsWith("Constituida")))
                                                     {
                                                         // A "Constituida" piece with no title of its own
-                                                        // completes the previous charge. It throws if no
-                                                        // charge exists yet, and the exception abandons the
-                                                        // split.
+                                                        // completes the previous charge. With no charge
+                                                        // yet, it is kept as a charge of its own.
                                                         pos = listaCargas.Count - 1;
                                                         listaCargas[pos] = listaCargas[pos] + " " + cargaTemp;
                                                         cargaTemp = string.Empty;
@@ -2529,7 +2537,7 @@ namespace Shared.Utiles.InformesJuridicos
                                                         && cargaTemp.Substring(pos, posFin - pos).IndexOf("ASIENTO:") == -1
                                                         && cargaTemp.Substring(pos, posFin - pos).IndexOf("TOMO:") == -1)
                                                     {
-                                                        if (cargaTemp.Substring(pos, posFin - pos).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
+                                                        if (listaCargas.Count > 0 && cargaTemp.Substring(pos, posFin - pos).StartsWith("Constituida", StringComparison.CurrentCultureIgnoreCase))
                                                             listaCargas[listaCargas.Count - 1] = listaCargas[listaCargas.Count - 1] + " " + cargaTemp.Substring(pos, posFin - pos);
                                                         else
                                                             listaCargas.Add(cargaTemp.Substring(pos, posFin - pos));
@@ -2580,16 +2588,18 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (curent.IndexOf("Por razón de su procedencia, la siguiente carga:") != -1)
                         curent = listaCargas[i].Substring(0, listaCargas[i].IndexOf("Por razón de su procedencia, la siguiente carga:") - 1);
-                    else if (curent.EndsWith(")"))
+                    else if (curent.EndsWith(")") && listaCargas[i].LastIndexOf(".") != -1)
                         curent = listaCargas[i].Substring(0, listaCargas[i].LastIndexOf("."));
                     else if (curent.StartsWith("Según nota al margen") || curent.StartsWith("hipoteca fue ") || curent.StartsWith("En relación con el préstamo") || curent.StartsWith("En relación al préstamo"))
                     {
                         // A piece opening with a marginal note or a loan reference continues the
-                        // previous charge. If nothing has been kept yet, pos is -1 and the indexer
-                        // throws, which ends the whole split in the catch.
-                        pos = listaCargasFormateada.Count - 1;
-                        listaCargasFormateada[pos] = listaCargasFormateada[pos] + curent;
-                        curent = string.Empty;
+                        // previous charge. If nothing has been kept yet, it is kept on its own.
+                        if (listaCargasFormateada.Count > 0)
+                        {
+                            pos = listaCargasFormateada.Count - 1;
+                            listaCargasFormateada[pos] = listaCargasFormateada[pos] + curent;
+                            curent = string.Empty;
+                        }
                     }
                     else if (curent.StartsWith("NO SE COMPRENDEN EN ESTA NOTA"))
                         curent = string.Empty;
@@ -2654,9 +2664,12 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     else if (curent.StartsWith("MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE") || curent.StartsWith("- MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE"))
                     {
-                        pos = listaCargasFormateada.Count - 1;
-                        listaCargasFormateada[pos] = listaCargasFormateada[pos] + curent;
-                        curent = string.Empty;
+                        if (listaCargasFormateada.Count > 0)
+                        {
+                            pos = listaCargasFormateada.Count - 1;
+                            listaCargasFormateada[pos] = listaCargasFormateada[pos] + curent;
+                            curent = string.Empty;
+                        }
                     }
                     else if (curent.StartsWith("Afección"))
                     {
@@ -2744,7 +2757,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception e)
             {
-                return new List<string>();
+                return new List<string>() { pText };
             }
         }
 
