@@ -36,8 +36,8 @@ namespace    Shared.Utiles.InformesJuridicos
             pNota.BloqueCompletoCargas = bloquecargas;
             pNota.Cargas = new List<Cargas>();
 
-            // The extractor returns an empty string, not DatoNoHallado, when the banner is
-            // missing. So this branch only fires if the text itself equals that value.
+            // The extractor returns DatoNoHallado when the banner is missing or the block cannot
+            // be cut.
             if (bloquecargas == DatoNoHallado)
             {
                 pNota.Cargas.Add(new Cargas()
@@ -1076,13 +1076,14 @@ namespace    Shared.Utiles.InformesJuridicos
 
         /// <summary>
         /// Returns the charges section between the CARGAS banner and the next long underscore rule.
-        /// If there is no banner, a "Libre de cargas" line gives FincaLibreCargas. Otherwise the
-        /// result is empty. ExtraerCargas compares the result exactly with DatoNoHallado and
-        /// FincaLibreCargas, so these values must be passed through unchanged.
+        /// If there is no banner, a "Libre de cargas" line gives FincaLibreCargas. Otherwise, or
+        /// when the block cannot be cut, the result is DatoNoHallado. ExtraerCargas compares the
+        /// result exactly with DatoNoHallado and FincaLibreCargas, so these values must be passed
+        /// through unchanged.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string cargas = "";
+            string cargas = DatoNoHallado;
 
             try
             {
@@ -1105,7 +1106,7 @@ namespace    Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 

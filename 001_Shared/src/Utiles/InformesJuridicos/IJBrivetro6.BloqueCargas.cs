@@ -5,15 +5,15 @@ namespace Shared.Utiles.InformesJuridicos
     public partial class IJBrivetro6 : UtilesProcesarNotas
     {
         /// <summary>
-        /// Returns the charges section of the note text, or an empty string when no layout matches.
+        /// Returns the charges section of the note text, or DatoNoHallado when no layout matches.
         /// Header layouts are tried in a fixed order and the first match wins. The text taken runs
         /// from just after that header to the start of its end marker. Any end marker not found
-        /// after the header leaves fin at -1, so Substring throws and the catch returns empty; a
-        /// null pText ends the same way.
+        /// after the header leaves fin at -1, so Substring throws and the catch returns
+        /// DatoNoHallado; a null pText ends the same way.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string BloqueHipotecaria = "";
+            string BloqueHipotecaria = DatoNoHallado;
 
             try
             {
@@ -27,8 +27,8 @@ namespace Shared.Utiles.InformesJuridicos
                     inicio = pText.IndexOf("-------------------------------------------------------------------------------\nCARGAS\n-------------------------------------------------------------------------------");
                     inicio = inicio + "-------------------------------------------------------------------------------\nCARGAS\n-------------------------------------------------------------------------------".Length;
                     // The footer is searched only after the header. If it appears only before the
-                    // header, fin is -1 and the result is empty, even though the condition above
-                    // was true.
+                    // header, fin is -1 and the result is DatoNoHallado, even though the condition
+                    // above was true.
                     fin = pText.IndexOf("----------------------------------------------------------------------\n-NORMAS.", inicio);
                     // Example: a header starting at index 50 with length 240 gives inicio 290.
                     // With the footer at 900, the block is the 610 characters from 290 to 899.
@@ -121,7 +121,8 @@ namespace Shared.Utiles.InformesJuridicos
                     fin = pText.IndexOf("\nSIN MAS CARGAS", inicio);
 
                     // The fallbacks only apply when "\nSIN MAS CARGAS" is missing, and the first
-                    // one present wins. If none is present, fin stays -1 and the result is empty.
+                    // one present wins. If none is present, fin stays -1 and the result is
+                    // DatoNoHallado.
                     if (fin == -1 && pText.IndexOf("\nASIENTOS", inicio) != -1)
                         fin = pText.IndexOf("\nASIENTOS", inicio);
                     else if (fin == -1 && pText.IndexOf("\nOBSERVACIONES:", inicio) != -1)
@@ -216,9 +217,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                // Every lookup or Substring failure ends here, so callers only ever see an empty
-                // string for an unrecognised layout.
-                return string.Empty;
+                // Every lookup or Substring failure ends here, so callers see DatoNoHallado for a
+                // block that cannot be cut.
+                return DatoNoHallado;
             }
         }
     }

@@ -156,19 +156,14 @@ namespace Shared.Utiles.InformesJuridicos
                                         posSubFinal2 = pText.IndexOf(",", posSubFinal2 + 1);
                                     }
                                 }
-                                // The slice is taken from pText.Trim(), but the offsets were found
-                                // in the untrimmed pText. If pText starts with whitespace, the
-                                // slice moves left by that many characters.
-                                TextoRetorno += pText.Trim().Substring(posSubInicial, posSubFinal2 - posSubInicial).Replace("\n", "\r\n") + " , ";
+                                TextoRetorno += pText.Substring(posSubInicial, posSubFinal2 - posSubInicial).Replace("\n", "\r\n") + " , ";
                             }
                         }
                         else if (posSubFinal != -1)
                         {
                             //Si va después de un guión
                             if (pText.IndexOf("\n-", posSubInicial) != -1 && pText.IndexOf("\n-", posSubInicial) < posSubFinal) posSubFinal = pText.IndexOf("\n-", posSubInicial);
-                            // This is the same offset issue as above, because the slice is cut
-                            // from the trimmed text with offsets from the untrimmed one.
-                            if (!TextoRetorno.Contains(pText.Substring(posSubInicial, posSubFinal - posSubInicial))) TextoRetorno += pText.Trim().Substring(posSubInicial, posSubFinal - posSubInicial).Replace("\n", "\r\n") + " , ";
+                            if (!TextoRetorno.Contains(pText.Substring(posSubInicial, posSubFinal - posSubInicial))) TextoRetorno += pText.Substring(posSubInicial, posSubFinal - posSubInicial).Replace("\n", "\r\n") + " , ";
                         }
                     }
                 }
@@ -235,7 +230,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posSubInicial += "de fecha".Length;
                         int posSubFinal = 0;
                         if (pText.IndexOf(" al folio", posSubInicial) != -1) posSubFinal = pText.IndexOf(" al folio", posSubInicial);
-                        if (!TextoRetorno.Contains(pText.Substring(posSubInicial, posSubFinal - posSubInicial))) TextoRetorno += pText.Trim().Substring(posSubInicial, posSubFinal - posSubInicial).Replace("\n", "\r\n") + " , ";
+                        if (!TextoRetorno.Contains(pText.Substring(posSubInicial, posSubFinal - posSubInicial))) TextoRetorno += pText.Substring(posSubInicial, posSubFinal - posSubInicial).Replace("\n", "\r\n") + " , ";
                     }
                 }
                 // The registry holders layout also replaces earlier results, and it takes only the

@@ -106,8 +106,7 @@ namespace Shared.Utiles.InformesJuridicos
                     }
                     ret = pText.Substring(start, end - start).Trim();
                     // This drops a leading "de " left over from phrases like "con fecha de 3 de…".
-                    // It cuts exactly three characters.
-                    if (ret.IndexOf("de ") != -1 && ret.IndexOf("de ") < 3)
+                    if (ret.StartsWith("de "))
                         ret = ret.Substring(3);
                 }
                 else if (Regex.IsMatch(pText, "(?<=Constitu(i|í)da.*?practicada( |\\n)en( |\\n)fecha).*?(?=\\.|\\,)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline))

@@ -521,11 +521,9 @@ namespace Shared.Utiles.InformesJuridicos
                                     if (num1 > indexOf1 + 5)
                                         num1 = pText.IndexOf(".", indexOf1);
                                 }
-                                else
+                                else if (num1 == -1)
                                 {
-                                    // When a space ends the value within 5 characters, a dot is
-                                    // still looked for. The dot, not the space, sets the end, so a
-                                    // short value must be followed by a dot within 5 characters.
+                                    // With no space after the label, a dot ends the value.
                                     num1 = pText.IndexOf(".", indexOf1);
                                     if (num1 > indexOf1 + 5)
                                         num1 = pText.IndexOf(".", indexOf1);
@@ -544,12 +542,12 @@ namespace Shared.Utiles.InformesJuridicos
             }
         }
         /// <summary>
-        /// Returns the text of the charges section, trimmed. It returns an empty string when
+        /// Returns the text of the charges section, trimmed. It returns DatoNoHallado when
         /// neither layout is found or when matching throws.
         /// </summary>
         private string ObtenerBloqueCargas(string pText)
         {
-            string str = "";
+            string str = DatoNoHallado;
             try
             {
                 // The lazy match with Singleline spans lines and stops at the first holders
@@ -568,7 +566,7 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception ex)
             {
-                return string.Empty;
+                return DatoNoHallado;
             }
         }
 

@@ -94,7 +94,7 @@ namespace Shared.Utiles.InformesJuridicos
                             index2 = pText.IndexOf(".", index2 + 1);
                     textoExtraido = pText.Substring(index, index2 - index).Trim();
                     // Si el texto extraído empieza por "de ", se elimina.
-                    if (textoExtraido.IndexOf("de ") != -1 && textoExtraido.IndexOf("de ") < 3)
+                    if (textoExtraido.StartsWith("de "))
                         textoExtraido = textoExtraido.Substring(3);
                 }
                 else if (pText.IndexOf("Constituída") != -1)

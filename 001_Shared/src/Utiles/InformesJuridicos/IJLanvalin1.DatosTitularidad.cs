@@ -148,10 +148,7 @@ namespace Shared.Utiles.InformesJuridicos
                                         mFinTmp = pText.IndexOf(",", mFinTmp + 1);
                                     }
                                 }
-                                // pText is trimmed here but mIni was measured on the untrimmed
-                                // text. This gives the same span only when pText has no leading
-                                // whitespace.
-                                datoNota = datoNota + pText.Trim().Substring(mIni, mFinTmp - mIni).Replace("\n", "\r\n") + " , ";
+                                datoNota = datoNota + pText.Substring(mIni, mFinTmp - mIni).Replace("\n", "\r\n") + " , ";
                             }
                         }
                         else if (mFin != -1)
@@ -159,7 +156,7 @@ namespace Shared.Utiles.InformesJuridicos
                             // A line that starts with "-" marks a new entry, so a date is cut
                             // there even if its comma comes later.
                             if (pText.IndexOf("\n-", mIni) != -1 && pText.IndexOf("\n-", mIni) < mFin) mFin = pText.IndexOf("\n-", mIni);
-                            if (!datoNota.Contains(pText.Substring(mIni, mFin - mIni))) datoNota = datoNota + pText.Trim().Substring(mIni, mFin - mIni).Replace("\n", "\r\n") + " , ";
+                            if (!datoNota.Contains(pText.Substring(mIni, mFin - mIni))) datoNota = datoNota + pText.Substring(mIni, mFin - mIni).Replace("\n", "\r\n") + " , ";
                         }
                     }
                 }
@@ -235,7 +232,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                         if (pText.IndexOf(" al folio", mIni) != -1) mFin = pText.IndexOf(" al folio", mIni);
 
-                        if (!datoNota.Contains(pText.Substring(mIni, mFin - mIni))) datoNota = datoNota + pText.Trim().Substring(mIni, mFin - mIni).Replace("\n", "\r\n") + " , ";
+                        if (!datoNota.Contains(pText.Substring(mIni, mFin - mIni))) datoNota = datoNota + pText.Substring(mIni, mFin - mIni).Replace("\n", "\r\n") + " , ";
                     }
                 }
 

@@ -116,9 +116,8 @@ namespace Shared.Utiles.InformesJuridicos
                                 fechaI = pText.Substring(ini, fin - ini).Trim();
 
                                 // This drops a leading "de " left over from phrasing such as "con
-                                // fecha de 12/11/2009". The test only catches it within the first
-                                // three characters.
-                                if (fechaI.IndexOf("de ") != -1 && fechaI.IndexOf("de ")<3)
+                                // fecha de 12/11/2009".
+                                if (fechaI.StartsWith("de "))
                                     fechaI = fechaI.Substring(3);
                             }
                             else if (pText.IndexOf("Constituída") != -1 || pText.IndexOf("Constituida") != -1)

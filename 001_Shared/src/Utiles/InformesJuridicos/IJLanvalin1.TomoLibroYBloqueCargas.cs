@@ -472,8 +472,8 @@ namespace Shared.Utiles.InformesJuridicos
         private string ObtenerBloqueCargas(string pText)
         {
             // Charges section lookup. The text between a known opening marker and its matching
-            // closing marker is returned. Any failure returns empty text.
-            string rCargas = "";
+            // closing marker is returned. No known marker, or any failure, returns DatoNoHallado.
+            string rCargas = DatoNoHallado;
 
             try
             {
@@ -588,7 +588,7 @@ namespace Shared.Utiles.InformesJuridicos
                         posIni = posIni + "\n CARGAS VIGENTES".Length;
                     }
                     // Only the first closing marker that is present is used, in this order. If
-                    // none is present, Substring fails and empty text is returned.
+                    // none is present, Substring fails and DatoNoHallado is returned.
                     posFin = pText.IndexOf("\nSIN MAS CARGAS", posIni);
                     if (posFin == -1 && pText.IndexOf("\nASIENTOS", posIni) != -1)
                         posFin = pText.IndexOf("\nASIENTOS", posIni);
@@ -694,9 +694,9 @@ namespace Shared.Utiles.InformesJuridicos
             }
             catch (Exception)
             {
-                // Errors return empty text here, unlike the two lookups above, which return error
-                // wording.
-                return String.Empty;
+                // Errors return DatoNoHallado here, unlike the two lookups above, which return
+                // error wording.
+                return DatoNoHallado;
             }
         }
 
