@@ -932,5 +932,260 @@ namespace Security.Tests.Notas
                 "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros, constituida " + ante + "\n" + finCargas);
             Assert.Equal(notario, Assert.Single(nota.Cargas).Notario.Trim());
         }
+
+        [Theory]
+        // A carry-over note inside a charge removed its line end position as a count, cutting the
+        // text after it (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        public void CargaConAvisoDeArrastre_ConservaElTextoTrasElAviso(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "SERVIDUMBRE DE PASO a favor de la finca 12\n- Arrastra cargas\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" + finCargas);
+            Assert.Contains("HIPOTECA a favor de BANCO EJEMPLO", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Theory]
+        // An origin heading with no "Fecha de Documento" line threw and lost every charge
+        // (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n", "CARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n", "CARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567\n")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "CARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567\n")]
+        // An origin section not at the block start took the own-charges heading's position as its
+        // length, and the own-charges title scan went on from the origin's offset (IJValencia13.cs).
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n", "Sobre esta finca:\nCARGAS POR PROCEDENCIA:\n")]
+        public void CargasPorProcedenciaYPropias_SeConservanAmbas(string oficina, string inicioCargas, string finCargas, string procedencia)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas + procedencia +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" +
+                "CARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE DE PASO a favor de la finca 12.\n" + finCargas);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // An unlabelled "Libro " number ending at a space lost its end to a far full stop
+        // (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1")]
+        [InlineData("TERRASSA 3")]
+        [InlineData("VALENCIA 13")]
+        public void LibroSinEtiquetaHastaElEspacio(string oficina)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nTomo 2345, Libro 12 de Terrassa, folio 90.\n");
+            Assert.Equal("12", nota.Titularidad.Libro);
+        }
+
+        [Theory]
+        // "Préstamo de" capitalised was found by the check but not by the position search
+        // (IJTerrassa1.cs, IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        public void CapitalDePrestamoEnMayuscula(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un Préstamo de 90.000,00 euros.\n" + finCargas);
+            Assert.Equal("90.000,00 euros", Assert.Single(nota.Cargas).Capital.Trim());
+        }
+
+        [Theory]
+        // The "y" line after an origin heading was searched from the text start, so an earlier
+        // "y" line put the end before the start and every charge was lost (IJTerrassa1.cs,
+        // IJTerrassa3.cs, IJValencia13.cs).
+        [InlineData("TERRASSA 1", "Cargas vigentes sobre la finca:\n", "La finca de que se trata no tiene más cargas\n")]
+        [InlineData("TERRASSA 3", "Cargas sobre la finca:\n", "La finca de que se trata no tiene más cargas.\n")]
+        [InlineData("VALENCIA 13", "\nCARGAS VIGENTES\n", "\nSIN MAS CARGAS\n")]
+        public void CabeceraDeProcedenciaConLineaY_ConservaLasCargas(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "SERVIDUMBRE DE PASO a favor de las fincas 12\ny 14.\n-\nPOR PROCEDENCIA DE LA FINCA 567\ny 568\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\n" + finCargas);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[1].Descripcion);
+        }
+
+        // ---- Castellón 1, Nules 1, Orihuela 2 and Terrassa 2 ----
+
+        // The charges block of each of the four parsers, between its heading and its end.
+        private static NotaSimple NotaConBloqueDeCargas(string oficina, string cargas)
+        {
+            string inicio = oficina == "CASTELLO DE LA PLANA 1" ? "\nCARGAS VIGENTES\n"
+                : oficina == "NULES 1" ? "Cargas sobre la finca:\n"
+                : oficina == "ORIHUELA 2" ? "CARGAS DE LA FINCA\n"
+                : new string('_', 23) + " CARGAS " + new string('_', 23) + "\n";
+            string fin = oficina == "CASTELLO DE LA PLANA 1" ? "\nSIN MAS CARGAS\n"
+                : oficina == "NULES 1" ? "\nDocumentos relativos a la finca, ninguno\n"
+                : oficina == "ORIHUELA 2" ? "\nASIENTOS LIBRO DIARIO PRESENTADOS Y PENDIENTES DE DESPACHO\n"
+                : "\n" + new string('_', 42) + "\n";
+            return Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicio + cargas + fin);
+        }
+
+        [Theory]
+        // A piece that continues an earlier charge, standing first, is kept as a charge of its own (SepararBloqueCargas).
+        [InlineData("CASTELLO DE LA PLANA 1", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("NULES 1", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("ORIHUELA 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("TERRASSA 2", "Según nota al margen de la inscripción 3ª, la HIPOTECA ha sido ampliada.")]
+        [InlineData("CASTELLO DE LA PLANA 1", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("NULES 1", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("ORIHUELA 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("TERRASSA 2", "MODIFICADAS LAS CONDICIONES DE LA HIPOTECA PRECEDENTE en escritura pública.")]
+        [InlineData("CASTELLO DE LA PLANA 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("NULES 1", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("ORIHUELA 2", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("TERRASSA 2", "Constituida en escritura de 1 de enero de 2010 ante el notario de Teruel")]
+        [InlineData("CASTELLO DE LA PLANA 1", "Constituida la HIPOTECA en escritura de 1 de enero de 2010.")]
+        [InlineData("NULES 1", "Constituida la HIPOTECA en escritura de 1 de enero de 2010.")]
+        [InlineData("ORIHUELA 2", "Constituida la HIPOTECA en escritura de 1 de enero de 2010.")]
+        [InlineData("TERRASSA 2", "Constituida la HIPOTECA en escritura de 1 de enero de 2010.")]
+        [InlineData("ORIHUELA 2", "La mercantil EJEMPLO SL es acreedora de la HIPOTECA que sigue.")]
+        [InlineData("ORIHUELA 2", "- FORMALIZADO en escritura de 1 de enero de 2010.")]
+        [InlineData("ORIHUELA 2", "SOCIEDAD LIMITADA, con domicilio en Teruel.")]
+        public void SepararBloqueCargas_ContinuacionComoPrimeraPieza_SeConserva(string oficina, string primera)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas(oficina, primera + "\n" + HipotecaYServidumbre);
+            Assert.Equal(3, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[2].Descripcion);
+        }
+
+        [Theory]
+        // A reference or marker line with nothing after it to end it (SepararBloqueCargas): the
+        // matrix and origin references and the "Arrastra cargas" line are cut to the end of the
+        // text or piece, an origin line with no "Fecha de Documento" to the end of its line, and
+        // a last ")" charge with no full stop is kept.
+        [InlineData("CASTELLO DE LA PLANA 1", HipotecaYServidumbre + "\n- Por razón de la matriz finca 987", 2)]
+        [InlineData("NULES 1", HipotecaYServidumbre + "\n- Por razón de la matriz finca 987", 2)]
+        [InlineData("TERRASSA 2", HipotecaYServidumbre + "\n- Por razón de la matriz finca 987", 2)]
+        [InlineData("CASTELLO DE LA PLANA 1", HipotecaYServidumbre + "\nPOR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("NULES 1", HipotecaYServidumbre + "\nPOR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("ORIHUELA 2", HipotecaYServidumbre + "\nPOR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("TERRASSA 2", HipotecaYServidumbre + "\nPOR PROCEDENCIA DE LA FINCA 987 de Teruel", 2)]
+        [InlineData("NULES 1", "CARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567 de Teruel\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\nCARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE de paso a favor de la finca 12346.", 2)]
+        [InlineData("TERRASSA 2", "CARGAS POR PROCEDENCIA:\nPOR PROCEDENCIA DE LA FINCA 567 de Teruel\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\nCARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE de paso a favor de la finca 12346.", 2)]
+        [InlineData("NULES 1", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n- Arrastra cargas de la finca 987.\nSERVIDUMBRE de paso a favor de la finca 12346.", 2)]
+        [InlineData("TERRASSA 2", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n- Arrastra cargas de la finca 987.\nSERVIDUMBRE de paso a favor de la finca 12346.", 2)]
+        [InlineData("CASTELLO DE LA PLANA 1", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n-\nSERVIDUMBRE de paso a favor de la finca 12346.\n-\nEMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        [InlineData("NULES 1", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n-\nSERVIDUMBRE de paso a favor de la finca 12346.\n-\nEMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        [InlineData("ORIHUELA 2", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n-\nSERVIDUMBRE de paso a favor de la finca 12346.\n-\nEMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        [InlineData("TERRASSA 2", "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 90.000,00 euros.\n-\nSERVIDUMBRE de paso a favor de la finca 12346.\n-\nEMBARGO a favor de HACIENDA (expediente 12)", 3)]
+        public void SepararBloqueCargas_MarcaSinFinal_NoPierdeLasCargas(string oficina, string cargas, int cuantas)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas(oficina, cargas);
+            Assert.Equal(cuantas, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // The end of an origin reference continued on a "y" line was looked for from the start of
+        // the text, before an earlier "y" line (IJOrihuela2.cs, find 93, and IJNules.cs).
+        [InlineData("NULES 1")]
+        [InlineData("ORIHUELA 2")]
+        public void SepararBloqueCargas_ProcedenciaSeguidaDeLineaY_NoPierdeLasCargas(string oficina)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas(oficina,
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía\ny en seguridad de un préstamo de 90.000,00 euros.\n" +
+                "POR PROCEDENCIA DE LA FINCA 987 de Teruel\ny de la finca 988\nSERVIDUMBRE de paso a favor de la finca 12346.");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // A title found in the text without "Una " cuts the piece at the same place (SepararBloqueCargas).
+        [InlineData("NULES 1")]
+        [InlineData("ORIHUELA 2")]
+        [InlineData("TERRASSA 2")]
+        public void SepararBloqueCargas_PiezaQueEmpiezaPorUna_SeCortaEnElTitulo(string oficina)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas(oficina, "Una servidumbre de paso grava esta finca según la inscripción 2ª\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de un préstamo de 90.000,00 euros.");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal("Una servidumbre de paso grava esta finca según la inscripción 2ª", nota.Cargas[0].Descripcion);
+        }
+
+        [Theory]
+        // A position passed as a length (IJNules.cs): the origin section ran into the own charges
+        // (find 92), whose title scan then went on from the origin section's offset, and the
+        // "Arrastra cargas" line took more text than its own.
+        [InlineData("CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.\nCARGAS PROPIAS DE LA FINCA\nSERVIDUMBRE DE PASO a favor de la finca 12.")]
+        [InlineData("HIPOTECA a favor de BANCO EJEMPLO, S.A. - Arrastra cargas de la finca 987\nen garantía de 100.000,00 euros.\nSERVIDUMBRE DE PASO a favor de la finca 12.")]
+        public void Nules1_PosicionUsadaComoLongitud_NoPierdeLasCargas(string cargas)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas("NULES 1", cargas);
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.StartsWith("HIPOTECA", nota.Cargas[0].Descripcion);
+            Assert.Contains("100.000", nota.Cargas[0].Descripcion);
+            Assert.StartsWith("SERVIDUMBRE", nota.Cargas[1].Descripcion);
+        }
+
+        [Theory]
+        // A block that cannot be split, here an origin section with no own-charges heading, is
+        // kept as one charge instead of none (SepararBloqueCargas).
+        [InlineData("CASTELLO DE LA PLANA 1")]
+        [InlineData("NULES 1")]
+        [InlineData("TERRASSA 2")]
+        public void SepararBloqueCargas_BloqueQueNoSeSepara_QuedaComoUnaCarga(string oficina)
+        {
+            NotaSimple nota = NotaConBloqueDeCargas(oficina, "CARGAS POR PROCEDENCIA:\nHIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros.");
+            Assert.Contains("HIPOTECA a favor de BANCO EJEMPLO", Assert.Single(nota.Cargas).Descripcion);
+        }
+
+        [Theory]
+        // No "CARGAS DE LA FINCA" heading, or no pending-entries heading to end it: one placeholder
+        // charge says the charges were not read (IJOrihuela2.cs).
+        [InlineData("")]
+        [InlineData("CARGAS DE LA FINCA\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        public void Orihuela2_CargasSinLeer_SeAnadeLaCargaNoHallada(string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nORIHUELA 2\nFinca 1234\nDescripción de la finca.\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
+
+        // ---- Brivetro 1, Brivetro 6, Garbetix 1 and Lanvalin 1 ----
+
+        [Theory]
+        // No charges banner, or a banner whose block has no closing rule: one placeholder charge says
+        // the charges were not read (ObtenerBloqueCargas of each office).
+        [InlineData("BRIVETRO 1", "")]
+        [InlineData("BRIVETRO 1", "_______________________ CARGAS _______________________\nHIPOTECA a favor de BANCO EJEMPLO, S.A.\n")]
+        [InlineData("BRIVETRO 6", "")]
+        [InlineData("GARBETIX 1", "")]
+        [InlineData("LANVALIN 1", "")]
+        public void SinBandaDeCargas_SeAnadeLaCargaNoHallada(string oficina, string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\nDescripción de la finca.\n" + cargas);
+            Assert.Equal("Dato no hallado", Assert.Single(nota.Cargas).Titulo);
+        }
+
+        [Theory]
+        // A "- CONSTITUIDA con fecha" date with a one-digit day keeps its first characters
+        // (ObtenerFechaInscripcionCarga of IJLanvalin1, IJGarbetix1 and IJBrivetro6).
+        [InlineData("LANVALIN 1", "______________________________ CARGAS ______________________________\n", "__________________________________________________\n")]
+        [InlineData("GARBETIX 1", "______________________________ CARGAS ______________________________\n", "__________________________________________________\n")]
+        [InlineData("BRIVETRO 6", "CARGAS:\n", "SIN MAS CARGAS\n")]
+        public void FechaDeInscripcionConDiaDeUnaCifra(string oficina, string inicioCargas, string finCargas)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO - CONSTITUIDA con fecha 1 de marzo de 2010.\n" + finCargas);
+            Assert.Equal("1 de marzo de 2010", Assert.Single(nota.Cargas).FechaInscripcion.Trim());
+        }
+
+        [Fact]
+        public void Garbetix1_LibroCortoTerminadoEnEspacio()
+        {
+            // The space after a short "Libro" number ends it even with no full stop close after it
+            // (IJGarbetix1.DatosRegistralesYBloqueCargas.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nGARBETIX 1\nFinca 1234\nInscrita al Tomo 5, Libro 12 de Teruel, Folio 3.\n");
+            Assert.Equal("12", nota.Titularidad.Libro);
+        }
     }
 }
