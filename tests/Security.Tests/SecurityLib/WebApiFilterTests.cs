@@ -3,7 +3,9 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Threading;
 using System.Web.Http;
+using System.Web.Http.Controllers;
 using ELDEREL.Security.Shared;
 using ELDEREL.Security.Shared.Attributes.Authorize.API;
 using Newtonsoft.Json.Linq;
@@ -136,6 +138,37 @@ namespace Security.Tests.SecurityLib
             Assert.Equal(HttpStatusCode.InternalServerError, action.StatusCode);
             Assert.Contains("ServiceUnavailable: No se ha podido conectar al servicio.", action.Content.ReadAsStringAsync().Result);
             Assert.Equal(3, _identity.Requests.Count);
+        }
+
+        /// <summary>Runs the two steps of one filter instance separately, as Web API runs them per request.</summary>
+        private class AccessFilterSteps : AccessAuthorizeAttribute
+        {
+            public AccessFilterSteps() : base(7) { }
+            public bool Check(HttpActionContext context) { return IsAuthorized(context); }
+            public void Refuse(HttpActionContext context) { HandleUnauthorizedRequest(context); }
+        }
+
+        private static HttpActionContext Context(string token)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, "http://localhost/api/SecurityLibGuarded/Access");
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return new HttpActionContext { ControllerContext = new HttpControllerContext { Request = request } };
+        }
+
+        [Fact]
+        public void ConcurrentRequestKeepsItsOwnResultOnTheSharedFilter()
+        {
+            var filter = new AccessFilterSteps();
+            HttpActionContext first = Context("other-token");
+            Assert.False(filter.Check(first));
+            // A second request, on another thread, is checked by the same instance before the first is answered.
+            var second = new Thread(() => filter.Check(Context("unknown-token")));
+            second.Start();
+            second.Join();
+
+            filter.Refuse(first);
+
+            AssertOAuth401(first.Response, "SIN_PERMISOS", "No dispone de permisos suficientes para acceder al recurso");
         }
 
         private static void AssertOAuth401(HttpResponseMessage response, string error, string description)

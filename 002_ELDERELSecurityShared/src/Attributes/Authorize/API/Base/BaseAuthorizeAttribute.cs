@@ -13,10 +13,12 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API.Base
     /// </summary>
     public class BaseAuthorizeAttribute : System.Web.Http.AuthorizeAttribute
     {
+        private readonly System.Threading.ThreadLocal<AuthenticationResult> _validateAction = new System.Threading.ThreadLocal<AuthenticationResult>();
         /// <summary>
-        /// Holds the last validation result so HandleUnauthorizedRequest can choose the response.
+        /// Holds the request's validation result so HandleUnauthorizedRequest can choose the response.
+        /// It is kept per thread, as one filter instance serves concurrent requests.
         /// </summary>
-        protected AuthenticationResult validateAction;
+        protected AuthenticationResult validateAction { get { return _validateAction.Value; } set { _validateAction.Value = value; } }
 
         protected void ValidateConfiguration()
         {

@@ -10,7 +10,8 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.API.Base
     /// </summary>
     public class BasePrincipalAuthorizeAttribute : System.Web.Http.AuthorizeAttribute
     {
-        protected AuthenticationResult validateAction;
+        private readonly System.Threading.ThreadLocal<AuthenticationResult> _validateAction = new System.Threading.ThreadLocal<AuthenticationResult>();
+        protected AuthenticationResult validateAction { get { return _validateAction.Value; } set { _validateAction.Value = value; } }
 
         protected override void HandleUnauthorizedRequest(HttpActionContext actionContext)
         {

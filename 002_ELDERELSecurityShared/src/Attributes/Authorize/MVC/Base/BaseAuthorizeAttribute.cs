@@ -16,7 +16,8 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.MVC.Base
     public class BaseAuthorizeAttribute : AuthorizeAttribute
     {
         #region  Variables
-        protected AuthenticationResult validateAction;
+        private readonly System.Threading.ThreadLocal<AuthenticationResult> _validateAction = new System.Threading.ThreadLocal<AuthenticationResult>();
+        protected AuthenticationResult validateAction { get { return _validateAction.Value; } set { _validateAction.Value = value; } }
 
         /// <summary>
         /// Every property read goes back to configuration, so changes apply on the next request.

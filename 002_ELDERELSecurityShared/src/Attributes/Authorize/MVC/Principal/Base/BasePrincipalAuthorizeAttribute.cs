@@ -13,7 +13,8 @@ namespace ELDEREL.Security.Shared.Attributes.Authorize.MVC.Principal.Base
     {
 
         #region  Variables
-        protected AuthenticationResult validateAction;
+        private readonly System.Threading.ThreadLocal<AuthenticationResult> _validateAction = new System.Threading.ThreadLocal<AuthenticationResult>();
+        protected AuthenticationResult validateAction { get { return _validateAction.Value; } set { _validateAction.Value = value; } }
 
         protected string UnauthorizeErrorController
         {
