@@ -39,6 +39,8 @@ namespace Security.Tests.BusinessLogic
 
         private static List<Dictionary<string, object>> Exportar(ExportacionInmueblesBase export, EntExportacionInmuebleDataModel data)
         {
+            // The runner loads only the task parameters that the export names.
+            data.GestionesParametro = data.GestionesParametro.Where(p => export.Configuracion.Gestion_Parametro_Referencias == null || export.Configuracion.Gestion_Parametro_Referencias.Contains(p.ReferenciaServicio)).ToList();
             export.Data = data;
             foreach (EntInmuebleModel inmueble in data.Inmuebles)
                 export.ExportRow(export.FillDataRow(inmueble));
@@ -108,7 +110,9 @@ namespace Security.Tests.BusinessLogic
             Assert.Equal(new List<TipoProcedencia> { TipoProcedencia.ZenrazoRecuperacionPosesion }, export.Configuracion.Procedencias);
             int columnas = export.Configuracion.CabeceraEstilo.Count;
 
-            List<Dictionary<string, object>> filas = Exportar(export, DatosZenrazo(1440));
+            EntExportacionInmuebleDataModel datos = DatosZenrazo(1440);
+            datos.GestionesParametro.Add(Parametro(100, "IncidenciaExpedienteZenrazo", "No objetivo"));
+            List<Dictionary<string, object>> filas = Exportar(export, datos);
 
             // Two tasks of the group on property 1, each with its first occupant on the main
             // row and one more row for the second occupant; property 2 has none.
@@ -132,6 +136,7 @@ namespace Security.Tests.BusinessLogic
             Assert.Equal("En trámite", Celda(export, antigua, "Estado Banco"));
             Assert.Equal("Negociando", Celda(export, antigua, "Estado Expdte"));
             Assert.Equal("Negociando", Celda(export, filas[3], "Estado Expdte"));
+            Assert.Equal("No objetivo", Celda(export, antigua, "Incidencia No-gestionable- No objetivo"));
             Assert.Equal("En trámite", Celda(export, filas[3], "Estado Banco"));
             Assert.Equal(120m, Celda(export, antigua, "Precio"));
             Assert.Equal("Pedro", Celda(export, antigua, "Tutor"));

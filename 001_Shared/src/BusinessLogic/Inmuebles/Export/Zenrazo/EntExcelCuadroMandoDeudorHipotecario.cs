@@ -90,6 +90,7 @@ namespace Shared.BusinessLogic.Inmuebles.Export.Zenrazo
                     "FechaFirmaSolucion",
                     "EstadoLLamadas",
                     "EstadoDocumentacion",
+                    "IncidenciaExpedienteZenrazo",
                     "EstadoExpedienteDia",
                     "Subtipo",
                     "DocumentacionCompleta",
