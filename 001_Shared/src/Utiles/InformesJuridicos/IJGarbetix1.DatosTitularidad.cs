@@ -430,8 +430,8 @@ namespace Shared.Utiles.InformesJuridicos
                             lPosicionInicio = pText.IndexOf("ante su notario ", StringComparison.CurrentCultureIgnoreCase);
                             lPosicionInicio += "ante su notario ".Length;
                             lPosicionFin = pText.IndexOf(". -", lPosicionInicio);
-                            // The end is the nearer of ". -" and ". "; when ". -" is missing (-1)
-                            // it is always replaced by ". ".
+                            // The end is ". -" when there is one, so a name with initials ("D. Juan")
+                            // stays whole; when ". -" is missing (-1) it is replaced by ". ".
                             if (lPosicionFin < pText.IndexOf(". ", lPosicionInicio))
                                 lPosicionFin = pText.IndexOf(". ", lPosicionInicio);
                             if (pText.IndexOf(" Tomo:", lPosicionInicio) != -1 && pText.IndexOf(" Tomo:", lPosicionInicio) < lPosicionFin)
