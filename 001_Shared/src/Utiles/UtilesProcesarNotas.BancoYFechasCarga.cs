@@ -450,7 +450,7 @@ namespace Shared.Utiles
                             inicioFechaInscripcion = pText.IndexOf("de", inicioFechaInscripcion) + "de".Length;
                     }
                     finFechaInscripcion = pText.IndexOf("\n", inicioFechaInscripcion);
-                    if (finFechaInscripcion == -1 || (finFechaInscripcion != -1 && pText.IndexOf(".", inicioFechaInscripcion) < finFechaInscripcion))
+                    if (finFechaInscripcion == -1 || (pText.IndexOf(".", inicioFechaInscripcion) != -1 && pText.IndexOf(".", inicioFechaInscripcion) < finFechaInscripcion))
                         finFechaInscripcion = pText.IndexOf(".", inicioFechaInscripcion);
                     StrFechaInscripcion = arreglarFecha(pText, inicioFechaInscripcion, finFechaInscripcion);
                     if (StrFechaInscripcion.EndsWith("."))

@@ -248,13 +248,12 @@ namespace Shared.Utiles
                    (pText.IndexOf("-- D A T O S D E L A F I N C A") != -1 && pText.IndexOf("Cuota de participación:") != -1))
                 {
                     // Entered also when only the LOCALIZACIÓN banner is present. If "Cuota de
-                    // participación:" is then missing, ind1 is -1 plus the label length and the
-                    // guard below decides whether anything is read.
+                    // participación:" is then missing, nothing is read.
                     ind1 = pText.IndexOf("Cuota de participación:");
                     ind1 += "Cuota de participación:".Length;
 
                     ind2 = pText.IndexOf("Orden", ind1);
-                    if (ind2 > ind1)
+                    if (pText.IndexOf("Cuota de participación:") != -1 && ind2 > ind1)
                         coeficiente = pText.Substring(ind1, (ind2 - ind1));
                 }
                 else if (pText.IndexOf("Total cuota de participación", System.StringComparison.CurrentCultureIgnoreCase) != -1)

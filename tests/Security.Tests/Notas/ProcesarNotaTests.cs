@@ -1187,5 +1187,85 @@ namespace Security.Tests.Notas
                 "NOTA SIMPLE\nRegistrador de la Propiedad de\nGARBETIX 1\nFinca 1234\nInscrita al Tomo 5, Libro 12 de Teruel, Folio 3.\n");
             Assert.Equal("12", nota.Titularidad.Libro);
         }
+
+        [Fact]
+        public void Oropesa2_DosHipotecasSeguidas_SonDosCargas()
+        {
+            // "Una HIPOTECA" did not end the charge before it (IJOropesa2.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nOROPESA DEL MAR/ORPESA 2\nFinca 1234\n-- CARGAS --\n" +
+                "Una HIPOTECA a favor de BANCO UNO SAU para responder de 100.000,00 euros de principal.\n" +
+                "Una HIPOTECA a favor de BANCO DOS SAU para responder de 50.000,00 euros de principal.\n" +
+                "- DOCUMENTOS PENDIENTES --\n");
+            Assert.Equal(2, nota.Cargas.Count);
+            Assert.Equal("50.000,00 euros", nota.Cargas[1].Capital);
+        }
+
+        [Fact]
+        public void Roses2_CostasEnPesetas_NoPierdenLetras()
+        {
+            // Every "a" was deleted from the costs amount (IJRoses2.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nROSES 2\nFinca 1234\n" +
+                "_______________________CARGAS_______________________\n" + new string('-', 84) + "\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 9.000.000 pesetas de principal, intereses de demora, y la cantidad de 900.000 pesetas para costas y gastos.\n" +
+                new string('_', 42) + "\n");
+            Assert.Equal("900.000 pesetas", Assert.Single(nota.Cargas).Costas);
+        }
+
+        [Fact]
+        public void Sitges_CostasJudicialesTrasElPrincipalEnEuros()
+        {
+            // The end was the principal's "euros", before the start (IJSitges.cs).
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 100.000,00 euros de principal y por costas judiciales 5.000,00 euros. Inscripción: 4ª\n" +
+                "SIN MAS CARGAS\n");
+            Assert.Contains("5.000,00", Assert.Single(nota.Cargas).Costas);
+        }
+
+        [Theory]
+        // With the location heading but no "Cuota de participación:", the text from a fixed offset
+        // up to "Orden" was taken as the coefficient (UtilesProcesarNotas.DescripcionFinca.cs, IJSitges.cs).
+        [InlineData("TERUEL 1")]
+        [InlineData("SITGES")]
+        public void SinCuotaDeParticipacion_NoSeLeeCoeficiente(string oficina)
+        {
+            NotaSimple nota = Procesar(
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" +
+                "------- L O C A L I Z A C I Ó N -------\nCalle Mayor 12\n-- D A T O S D E L A F I N C A --\nNúmero de Orden: 3\n");
+            Assert.Equal("", nota.DatosFinca.Coeficiente.Trim());
+        }
+
+        [Fact]
+        public void FechaDeInscripcionSinPuntoDetras()
+        {
+            // With no full stop after the registration line, the end was -1 (UtilesProcesarNotas.BancoYFechasCarga.cs).
+            NotaSimple nota = Procesar(
+                "Datos de la nota\n" + Notas.RayaApartado + "\nCARGAS\n" + Notas.RayaApartado + "\n" + Notas.RayaCarga + "\n" +
+                "- SERVIDUMBRE de paso a favor de la finca 12346\nInscripción 3ª de 12 de abril de 2001\nTomo 1100, Libro 300, Folio 12\n" +
+                Notas.RayaApartado + "\n");
+            Assert.Equal("12 de abril de 2001", Assert.Single(nota.Cargas).FechaInscripcion.Trim());
+        }
+
+        [Theory]
+        // No full stop after the registration line of a charge cut at the next title, or "de
+        // fecha" only before that line (IJSitges.cs).
+        [InlineData("HIPOTECA a favor de BANCO EJEMPLO\nInscripción 3ª de 12 de abril de 2001\nTomo 1100, Libro 300, Folio 12\nSERVIDUMBRE de paso a favor de la finca 12346")]
+        [InlineData("HIPOTECA a favor de BANCO EJEMPLO, S.A., constituida en escritura de fecha 3 de marzo de 2001\nInscripción 3ª de 12 de abril de 2001.")]
+        public void Sitges_FechaDeInscripcionDeSuLinea(string cargas)
+        {
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\nCARGAS\n" + cargas + "\nSIN MAS CARGAS\n");
+            Assert.Equal("12 de abril de 2001", nota.Cargas[0].FechaInscripcion.Trim());
+        }
+
+        [Fact]
+        public void Sitges_NotarioDonSinDeDetras()
+        {
+            // With no " de " after "Notario don", the end was -1 (IJSitges.cs).
+            NotaSimple nota = Procesar("NOTA SIMPLE\nRegistrador de la Propiedad de\nSITGES\nFinca 1234\nCARGAS\n" +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., constituida ante el Notario don Pedro Sanz Gil.\nSIN MAS CARGAS\n");
+            Assert.Equal("Pedro Sanz Gil", Assert.Single(nota.Cargas).Notario.Trim());
+        }
     }
 }

@@ -656,10 +656,10 @@ namespace Shared.Utiles.InformesJuridicos
                 List<Cargas> cargas = new List<Cargas>();
                 Cargas carga;
                 // Each charge starts at one of the keywords and ends before the next AMPLIACION,
-                // ANOTACION, section marker, or the end of the text. Without Multiline, '$' means
-                // the end of the whole block. "HIPOTECA" is not a terminator, so consecutive
-                // mortgages fall into a single match.
-                Regex regex = new Regex(@"(Por DIVISIÓN HORIZONTAL|HIPOTECA|Un ANOTACION DE|Una AMPLIACION DE).*?(?=$|CARGAS PROPIAS|Una AMPLIACION DE|- DOCUMENTOS PENDIENTES --|Un ANOTACION DE)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+                // ANOTACION, "Una HIPOTECA", section marker, or the end of the text, so
+                // consecutive mortgages are separate charges. Without Multiline, '$' means the end
+                // of the whole block.
+                Regex regex = new Regex(@"(Por DIVISIÓN HORIZONTAL|HIPOTECA|Un ANOTACION DE|Una AMPLIACION DE).*?(?=$|CARGAS PROPIAS|Una AMPLIACION DE|- DOCUMENTOS PENDIENTES --|Un ANOTACION DE|Una HIPOTECA)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
                 MatchCollection matches = regex.Matches(pCargas);
 
                 string texto;

@@ -1777,7 +1777,7 @@ namespace Shared.Utiles.InformesJuridicos
                     iLength = iLength + "euros".Length;
                     sRetval = text.Substring(iPosInitial, (iLength - iPosInitial));
                 }
-                sRetval = sRetval.Replace("a", "");
+                sRetval = Regex.Replace(sRetval, "\\ba\\b", "");
                 return sRetval.Trim();
             }
             catch (Exception )

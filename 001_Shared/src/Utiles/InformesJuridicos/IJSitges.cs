@@ -826,7 +826,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     fin = pText.IndexOf("Orden", inicio);
 
-                    if (fin > inicio)
+                    if (pText.IndexOf("Cuota de participación:") != -1 && fin > inicio)
                         coeficiente = pText.Substring(inicio, fin - inicio);
                 }
                 else if (pText.IndexOf("Total cuota de participación", StringComparison.CurrentCultureIgnoreCase) != -1)
@@ -2911,7 +2911,7 @@ namespace Shared.Utiles.InformesJuridicos
                     if (fin == -1)
                         fin = pText.IndexOf(".", inicio);
 
-                    if (pText.IndexOf(" de ", inicio) < fin)
+                    if (pText.IndexOf(" de ", inicio) != -1 && pText.IndexOf(" de ", inicio) < fin)
                         fin = pText.IndexOf(" de ", inicio);
 
                     notario = pText.Substring(inicio, fin - inicio);
@@ -3754,7 +3754,7 @@ namespace Shared.Utiles.InformesJuridicos
 
                     inicio = pTextMod.IndexOf("por costas judiciales");
 
-                    fin = pTextMod.IndexOf("euros", StringComparison.CurrentCultureIgnoreCase);
+                    fin = pTextMod.IndexOf("euros", inicio, StringComparison.CurrentCultureIgnoreCase);
 
                     if (pTextMod.IndexOf(";", inicio) != -1 && inicio + "por costas judiciales".Length == pTextMod.IndexOf(";", inicio))
                     {
@@ -4236,14 +4236,14 @@ namespace Shared.Utiles.InformesJuridicos
 
                     if (pText.IndexOf("\nInscripción") != -1)
                     {
-                        if (pText.IndexOf("de fecha") != -1)
+                        if (pText.IndexOf("de fecha", inicio) != -1)
                             inicio = pText.IndexOf("de fecha", inicio) + "de fecha".Length;
                         else
                             inicio = pText.IndexOf("de", inicio) + "de".Length;
                     }
 
                     fin = pText.IndexOf("\n", inicio);
-                    if (fin == -1 || (fin != -1 && pText.IndexOf(".", inicio) < fin))
+                    if (fin == -1 || (pText.IndexOf(".", inicio) != -1 && pText.IndexOf(".", inicio) < fin))
                         fin = pText.IndexOf(".", inicio);
 
                     fechaInscripcion = arreglarFecha(pText, inicio, fin);
