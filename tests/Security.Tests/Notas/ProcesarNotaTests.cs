@@ -1201,15 +1201,16 @@ namespace Security.Tests.Notas
             Assert.Equal("50.000,00 euros", nota.Cargas[1].Capital);
         }
 
-        [Fact]
-        public void Roses2_CostasEnPesetas_NoPierdenLetras()
+        [Theory]
+        // Every "a" was deleted from the costs amount (IJRoses2.cs, IJBrivetro1.cs, IJBrivetro2.cs).
+        [InlineData("ROSES 2", "_______________________CARGAS_______________________\n------------------------------------------------------------------------------------\n", "__________________________________________\n")]
+        [InlineData("BRIVETRO 1", "_______________________ CARGAS _______________________\n", "__________________________________________\n")]
+        [InlineData("BRIVETRO 2", "-------------------------------------------------------------------------------\nCARGAS\n-------------------------------------------------------------------------------\n", "\n-------------------------------------------------------------------------------\n")]
+        public void CostasEnPesetas_NoPierdenLetras(string oficina, string inicioCargas, string finCargas)
         {
-            // Every "a" was deleted from the costs amount (IJRoses2.cs).
             NotaSimple nota = Procesar(
-                "NOTA SIMPLE\nRegistrador de la Propiedad de\nROSES 2\nFinca 1234\n" +
-                "_______________________CARGAS_______________________\n" + new string('-', 84) + "\n" +
-                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 9.000.000 pesetas de principal, intereses de demora, y la cantidad de 900.000 pesetas para costas y gastos.\n" +
-                new string('_', 42) + "\n");
+                "NOTA SIMPLE\nRegistrador de la Propiedad de\n" + oficina + "\nFinca 1234\n" + inicioCargas +
+                "HIPOTECA a favor de BANCO EJEMPLO, S.A., en garantía de 9.000.000 pesetas de principal, intereses de demora, y la cantidad de 900.000 pesetas para costas y gastos.\n" + finCargas);
             Assert.Equal("900.000 pesetas", Assert.Single(nota.Cargas).Costas);
         }
 

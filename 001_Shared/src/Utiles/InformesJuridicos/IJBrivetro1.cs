@@ -2097,8 +2097,8 @@ namespace    Shared.Utiles.InformesJuridicos
                     respuesta = nText.Substring(inicio, fin - inicio);
                 }
 
-                // Every lowercase "a" in the result is removed.
-                respuesta = respuesta.Replace("a", "");
+                // The word "a" is removed from the result.
+                respuesta = Regex.Replace(respuesta, "\\ba\\b", "");
 
                 return respuesta.Trim();
             }

@@ -2026,9 +2026,8 @@ namespace Shared.Utiles.InformesJuridicos
                             Resultado = Resultado.Substring(0, Resultado.IndexOf("EUROS") + "EUROS".Length);
                     }
                 }
-                // Every lower-case "a" is removed from the value, for example from "la" or
-                // "pesetas", leaving the amount and the capitalised words.
-                Resultado = Resultado.Replace("a", "");
+                // The word "a" is removed from the value, leaving the amount and its currency.
+                Resultado = Regex.Replace(Resultado, "\\ba\\b", "");
                 return Resultado.Trim();
             }
             catch (Exception)
