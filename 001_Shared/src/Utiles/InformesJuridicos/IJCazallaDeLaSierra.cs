@@ -7,6 +7,9 @@ namespace Shared.Utiles.InformesJuridicos
 {
     public class IJCazallaDeLaSierra : UtilesProcesarNotas
     {
+        // A DNI, NIE or CIF: 8 digits and a letter, a letter and 7-8 digits, or the dotted form.
+        private const string PatronDocumento = @"(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])";
+
         public NotaSimple Procesar(NotaSimple pNota)
         {
             pNota.TextoCompleto = pNota.TextoCompleto.Replace("http://www.registradores.org Pág. 1", "");
@@ -119,7 +122,7 @@ namespace Shared.Utiles.InformesJuridicos
 
             try
             {
-                Regex regex_titulares = new Regex(@"(?<=\n).*?(?=,.*(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])|(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])|497|\n100)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_titulares = new Regex(@"(?<=\n).*?(?=,.*" + PatronDocumento + @"|" + PatronDocumento + @"|497|\n100)", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 string strAux = "";
                 string strTitulares = "";
 
@@ -176,7 +179,7 @@ namespace Shared.Utiles.InformesJuridicos
             try
             {
                 string aux = "";
-                Regex regex_folio = new Regex(@"(?<=Folio:\s*|(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+\d+\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_folio = new Regex(@"(?<=Folio:\s*|" + PatronDocumento + @"\s+\d+\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_folio.Match(pTexto).ToString();
                 return aux.Trim();
             }
@@ -192,7 +195,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string aux = "";
                 pTexto = pTexto.Replace("\n", " ");
-                Regex regex_libro = new Regex(@"(?<=Libro:).*?(?=, Folio:)|(?<=(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_libro = new Regex(@"(?<=Libro:).*?(?=, Folio:)|(?<=" + PatronDocumento + @"\s+\d+\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_libro.Match(pTexto.Replace('\n', ' ')).ToString();
                 return aux.Trim();
             }
@@ -208,7 +211,7 @@ namespace Shared.Utiles.InformesJuridicos
             {
                 string aux = "";
                 pTexto = pTexto.Replace("\n", " ");
-                Regex regex_tomo = new Regex(@"(?<=Tomo:).*?(?=, Libro:)|(?<=(\d{8}-?[A-Z]|[A-Z]-?\d{7,8}[A-Z]?|\d{1,2}\.\d{3}\.\d{3}-?[A-Z])\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
+                Regex regex_tomo = new Regex(@"(?<=Tomo:).*?(?=, Libro:)|(?<=" + PatronDocumento + @"\s+)\d+", RegexOptions.Singleline | RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 aux = regex_tomo.Match(pTexto.Replace("\n", "")).ToString();
                 return aux.Trim();
             }
